@@ -1,0 +1,8 @@
+using System.Data.Entity;
+
+namespace mellaZo.model.ERP.GT
+{
+    public partial class GT : DbContext
+    {
+    }
+}

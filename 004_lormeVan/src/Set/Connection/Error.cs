@@ -1,0 +1,6 @@
+namespace lormeVan.Set.Connection {
+    using System.Data.SqlClient;
+
+    public partial class Error {
+    }
+}

@@ -1,0 +1,128 @@
+using calbetro.Core.web.ProduktyPomoc;
+using calbetro.Core.web.WartoscPomoc;
+using lormeVan.Set.Produkty.Images;
+using InsERT.Mox.Controlling.Events;
+using InsERT.Mox.Controlling.Events.Command;
+using InsERT.Mox.Controlling.Events.Command.Argument;
+using InsERT.Mox.Data;
+using InsERT.Mox.DataAccess;
+using InsERT.Mox.Devices;
+using InsERT.Moria.API;
+using InsERT.Moria.Asortymenty;
+using InsERT.Moria.Asortymenty.Operations;
+using InsERT.Moria.Asortymenty.Polecenia;
+using InsERT.Moria.BibliotekaDokumentow;
+using InsERT.Moria.BibliotekaDokumentow.Polecenia;
+using InsERT.Moria.Klienci;
+using InsERT.Moria.ModelDanych;
+using InsERT.Moria.PolaWlasne2;
+using InsERT.Moria.UnitsDomain;
+using InsERT.Mox.Utilities.Validation;
+using Newtonsoft.Json;
+using System;
+using System.Collections.Generic;
+using System.Data.Entity.Validation;
+using System.Linq;
+using calbetro.Core.web;
+using ProduktyModel = calbetro.Core.web.ProduktyPomoc.Produkty;
+using static calbetro.Core.web.GlobalStatic;
+using ProduktyDalkoModel = calbetro.Core.web.DalkoModel.Produkty;
+using static lormeVan.Set.Produkty.Nexo.UpdProductPrice;
+using emo.Common;
+using emo.Argumenty.Auth;
+using lormeVan.Get;
+using emoGenHelpers;
+using emo.Konfiguracje;
+using calbetro.Core.SATUS.Model;
+using static lormeVan.Set.Dokumenty.Clase.Korekta;
+using static lormeVan.Set.Produkty.Images.MyClass;
+using InsERT.Mox.BusinessObjects;
+using InsERT.Moria.API.Actions;
+using System.Windows.Interop;
+using Winista.Text.HtmlParser.Lex;
+using System.Data.Entity;
+using static Newtonsoft.Json.JsonConvert;
+
+namespace lormeVan.Set.Produkty
+{
+    public partial class Nexo : iProdukty
+    {
+        #region FlexINVOICE
+        public partial class UpdProductPrice
+        {
+            /// <summary>
+            /// When true, only the purchase markup is changed.
+            /// </summary>
+            public bool TylkoZakupuNarzut
+            {
+                get { return cep; }
+                set { cep = value; }
+            }
+            public string Field
+            {
+                get { return ceq; }
+                set { ceq = value; }
+            }
+            public UpdProductPrice()
+            {
+                // The backing strings start empty instead of null.
+                cei = "";
+                cej = "";
+                cek = "";
+                cel = "";
+                cem = "";
+                // By default the purchase price before discount is the price field that gets set.
+                Field = PolaCen.CenaZakupuBezRabatu;
+            }
+        }
+
+        #endregion
+
+    }
+
+    public static class Rozszerzenia
+    {
+        #region Rozszerzenia
+        /// <summary>
+        /// Returns an empty list when neither this object nor any participant of its unit of work
+        /// holds invalid data.
+        /// </summary>
+        internal static List<string> WypiszBledy(this InsERT.Mox.ObiektyBiznesowe.IObiektBiznesowy obiektBiznesowy)
+        {
+            List<string> wynik = new List<string>();
+            wynik.AddRange(((InsERT.Mox.BusinessObjects.IBusinessObject)obiektBiznesowy).WypiszBledy());
+            // Collects errors from every other business object in the same unit of work, so
+            // failures in related objects also reach the caller. The object itself is skipped here
+            // by reference comparison, since its errors were already added above.
+            foreach (var bo in ((InsERT.Mox.BusinessObjects.IGetUnitOfWork)obiektBiznesowy).UnitOfWork.Participants.OfType<InsERT.Mox.BusinessObjects.IBusinessObject>().Where(bo => (object)bo != (object)obiektBiznesowy))
+            {
+                wynik.AddRange(bo.WypiszBledy());
+            }
+            return wynik;
+        }
+        internal static List<string> WypiszBledy(this InsERT.Mox.BusinessObjects.IBusinessObject obiektBiznesowy)
+        {
+            List<string> wynik = new List<string>();
+            foreach (var encjaZBledami in obiektBiznesowy.InvalidData)
+            {
+                foreach (var err in encjaZBledami.Errors)
+                {
+                    // The message comes first and the entity type name on the next line, so the
+                    // failing entity can be identified.
+                    var item = $"{err}{Environment.NewLine}{encjaZBledami.GetType().Name}";
+                    wynik.Add(item);
+                }
+                foreach (var memberErr in encjaZBledami.MemberErrors)
+                {
+                    // Each line holds the member key, then the entity type name joined with each
+                    // of that member's messages, comma separated, as in "Name" followed by
+                    // "Towar-required,Towar-too long".
+                    var item = $"{memberErr.Key}{Environment.NewLine}{String.Join(",", memberErr.Select(b => encjaZBledami.GetType().Name + "-" + b))}";
+                    wynik.Add(item);
+                }
+            }
+            return wynik;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Xml.Serialization;
+
+namespace calbetro.WSDL.IAI_SetProducts
+{
+    [Serializable]
+    [SoapType(Namespace = "ApiProducts")]
+    [System.CodeDom.Compiler.GeneratedCode("System.Xml", "4.8.4161.0")]
+    public enum auctionPriceAutomatonPriceNameType
+    {
+        buy_now,
+        start,
+        minimal_auction,
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Xml.Serialization;
+
+namespace calbetro.WSDL.IAI_SetProducts
+{
+    [Serializable]
+    [SoapType(Namespace = "ApiProducts")]
+    [System.CodeDom.Compiler.GeneratedCode("System.Xml", "4.8.4161.0")]
+    public enum priceRoundModeType
+    {
+        none,
+        [SoapEnum("00")]
+        Item00,
+        x0,
+        [SoapEnum("99")]
+        Item99,
+        x9,
+    }
+}

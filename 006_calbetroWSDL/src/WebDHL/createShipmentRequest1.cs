@@ -1,0 +1,31 @@
+namespace calbetro.WSDL.WebDHL
+{
+	using System.Diagnostics;
+	using System.Xml.Serialization;
+	using System.ServiceModel;
+	using System.ComponentModel;
+
+	/// <remarks/>
+	[EditorBrowsable(EditorBrowsableState.Advanced)]
+	[MessageContract(WrapperName="createShipment", WrapperNamespace="https://dhl24.com.pl/webapi2/provider/service.html?ws=1", IsWrapped=true)]
+	[DebuggerStepThrough()]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+	public partial class createShipmentRequest1 {
+		
+		[MessageBodyMember(Namespace="https://dhl24.com.pl/webapi2/provider/service.html?ws=1", Order=0)]
+		[XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=true)]
+		public AuthData authData;
+		
+		[MessageBodyMember(Namespace="https://dhl24.com.pl/webapi2/provider/service.html?ws=1", Order=1)]
+		[XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=true)]
+		public CreateShipmentRequest shipment;
+		
+		public createShipmentRequest1() {
+		}
+		
+		public createShipmentRequest1(AuthData authData, CreateShipmentRequest shipment) {
+			this.authData = authData;
+			this.shipment = shipment;
+		}
+	}
+}

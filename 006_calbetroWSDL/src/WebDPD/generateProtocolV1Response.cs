@@ -1,0 +1,29 @@
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.ServiceModel;
+using System.Xml.Schema;
+using System.Xml.Serialization;
+
+namespace calbetro.WSDL.WebDPD
+{
+	[GeneratedCode("System.ServiceModel", "4.0.0.0")]
+	[DebuggerStepThrough]
+	[EditorBrowsable(EditorBrowsableState.Advanced)]
+	[MessageContract(WrapperName = "generateProtocolV1Response", WrapperNamespace = "http://dpdservices.dpd.com.pl/", IsWrapped = true)]
+	public class generateProtocolV1Response
+	{
+		[XmlElement(Form = XmlSchemaForm.Unqualified)]
+		[MessageBodyMember(Namespace = "http://dpdservices.dpd.com.pl/", Order = 0)]
+		public documentGenerationResponseV1 @return;
+
+		public generateProtocolV1Response()
+		{
+		}
+
+		public generateProtocolV1Response(documentGenerationResponseV1 @return)
+		{
+			this.@return = @return;
+		}
+	}
+}
