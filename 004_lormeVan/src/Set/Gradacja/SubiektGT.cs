@@ -1,9 +1,3 @@
-using InsERT.Moria.ModelDanych;
-using InsERT.Moria.Sfera;
-using lormeVan.Set;
-using subiekt_api;
-using System.Windows;
-using System.Windows.Forms;
 
 namespace lormeVan.Set.Gradacja
 {

@@ -1,6 +1,3 @@
-using lormeVan.Plugin.Map;
-using lormeVan.Set.OtherClass;
-using InsERT.Moria.Magazyny;
 using System;
 using System.Collections.Generic;
 using System.Linq;

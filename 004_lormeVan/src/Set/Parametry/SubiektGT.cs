@@ -1,13 +1,3 @@
-using InsERT.Moria.Asortymenty;
-using InsERT.Moria.Faktury;
-using InsERT.Moria.ModelDanych;
-using InsERT.Moria.Sfera;
-using Microsoft.SqlServer.Server;
-using lormeVan.Set;
-using subiekt_api;
-using subiekt_api.pro;
-using System.Windows;
-using System.Windows.Forms;
 
 namespace lormeVan.Set.Parametry
 {
