@@ -1,11 +1,8 @@
 using InsERT.Moria.Asortymenty;
 using InsERT.Moria.ModelDanych;
-using InsERT.Moria.ModelDanych.Atrybuty;
 using InsERT.Moria.Sfera;
 using System;
 using System.Linq;
-using System.Windows;
-using System.Windows.Forms;
 
 namespace lormeVan.Set.Parametry
 {

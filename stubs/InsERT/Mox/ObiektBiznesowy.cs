@@ -1,0 +1,163 @@
+// Stand-in for the nexo business-object layer (InsERT.Mox.ObiektyBiznesowe, InsERT.Mox.Validation):
+// a business object wraps one entity (Dane), checks it on Zapisz and then keeps it in the
+// handle's store, giving a new entity its Id; a manager lists the stored entities.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using InsERT.Moria.Sfera;
+
+namespace InsERT.Mox.Validation
+{
+    public partial interface IDataError
+    {
+    }
+
+    public partial interface ITypedDataErrorInfo
+    {
+        IEnumerable<IGrouping<IDataError, string>> MemberErrors { get; }
+    }
+
+    /// <summary>A failed check: the text, grouped under it the members it concerns.</summary>
+    public partial class DataError : IDataError
+    {
+        public DataError(string tekst)
+        {
+            Tekst = tekst;
+        }
+
+        public string Tekst { get; }
+
+        public override string ToString()
+        {
+            return Tekst;
+        }
+    }
+
+    public partial class TypedDataErrorInfo : ITypedDataErrorInfo
+    {
+        private readonly List<KeyValuePair<IDataError, string>> bledy = new List<KeyValuePair<IDataError, string>>();
+
+        public void Dodaj(string pole, string tekst)
+        {
+            bledy.Add(new KeyValuePair<IDataError, string>(new DataError(tekst), pole));
+        }
+
+        public bool Puste => bledy.Count == 0;
+
+        public IEnumerable<IGrouping<IDataError, string>> MemberErrors => bledy.GroupBy(b => b.Key, b => b.Value);
+    }
+}
+
+namespace InsERT.Mox.ObiektyBiznesowe
+{
+    using InsERT.Mox.Validation;
+
+    /// <summary>An entity the handle stores: an Id given on first save.</summary>
+    public abstract partial class EncjaBazowa
+    {
+        public int Id { get; set; }
+    }
+
+    public partial interface IObiektBiznesowy : IDisposable
+    {
+        bool Zapisz();
+        bool Usun();
+        IEnumerable<ITypedDataErrorInfo> Bledy { get; }
+    }
+
+    public partial interface IObiektBiznesowy<TDane> : IObiektBiznesowy
+    {
+        TDane Dane { get; }
+    }
+
+    public abstract partial class ObiektBiznesowy<TDane> : IObiektBiznesowy<TDane> where TDane : EncjaBazowa
+    {
+        private readonly List<ITypedDataErrorInfo> bledy = new List<ITypedDataErrorInfo>();
+
+        protected ObiektBiznesowy(Uchwyt uchwyt, TDane dane)
+        {
+            Uchwyt = uchwyt;
+            Dane = dane;
+        }
+
+        public Uchwyt Uchwyt { get; }
+
+        public TDane Dane { get; }
+
+        public IEnumerable<ITypedDataErrorInfo> Bledy => bledy;
+
+        /// <summary>Checks the entity; each failed check goes through <paramref name="blad"/>(member, text).</summary>
+        protected virtual void Sprawdz(Action<string, string> blad)
+        {
+        }
+
+        /// <summary>Stores what the entity refers to (addresses, contacts ...), after it is stored.</summary>
+        protected virtual void Zapisano()
+        {
+        }
+
+        protected static int NoweId<T>(List<T> zbior) where T : EncjaBazowa
+        {
+            return zbior.Count == 0 ? 1 : zbior.Max(e => e.Id) + 1;
+        }
+
+        public virtual bool Zapisz()
+        {
+            bledy.Clear();
+            TypedDataErrorInfo info = new TypedDataErrorInfo();
+            Sprawdz(info.Dodaj);
+            if (!info.Puste)
+            {
+                bledy.Add(info);
+                return false;
+            }
+            List<TDane> zbior = Uchwyt.Zbior<TDane>();
+            if (!zbior.Contains(Dane))
+            {
+                if (Dane.Id == 0)
+                    Dane.Id = NoweId(zbior);
+                zbior.Add(Dane);
+            }
+            Zapisano();
+            return true;
+        }
+
+        public virtual bool Usun()
+        {
+            return Uchwyt.Zbior<TDane>().Remove(Dane);
+        }
+
+        public void Dispose()
+        {
+        }
+    }
+
+    /// <summary>The stored entities of one type.</summary>
+    public partial class DaneZbioru<TDane>
+    {
+        private readonly Uchwyt uchwyt;
+
+        public DaneZbioru(Uchwyt uchwyt)
+        {
+            this.uchwyt = uchwyt;
+        }
+
+        public IQueryable<TDane> Wszystkie()
+        {
+            return uchwyt.Zbior<TDane>().AsQueryable();
+        }
+    }
+
+    public abstract partial class MenedzerObiektow<TDane> where TDane : EncjaBazowa
+    {
+        protected MenedzerObiektow(Uchwyt uchwyt)
+        {
+            Uchwyt = uchwyt;
+            Dane = new DaneZbioru<TDane>(uchwyt);
+        }
+
+        public Uchwyt Uchwyt { get; }
+
+        public DaneZbioru<TDane> Dane { get; }
+    }
+}
