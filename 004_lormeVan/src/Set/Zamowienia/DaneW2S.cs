@@ -1,21 +1,4 @@
 using System.Data.SqlClient;
-using Z = lormeVan.IZamowienia;
-using calbetro.Core.ERP.Dokumenty;
-using calbetro.Core.Interface;
-
-using calbetro.Core;
-using System.Data.Linq;
-using EmoConnection = calbetro.Connection.Model;
-using lormeVan.Koszt;
-using calbetro.Core.Drukowanie;
-using System.Linq.Expressions;
-using System.Net.Mail;
-using calbetro.Core.ERP;
-using lormeVan.RegulyZamien;
-using calbetro.Core.Identyfikacja;
-using lormeVan.Zalaczniki;
-
-
 namespace lormeVan.Set.Zamowienia
 {
   public class DaneW2S

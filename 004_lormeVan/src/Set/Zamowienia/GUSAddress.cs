@@ -1,4 +1,3 @@
-using calbetro.Connection.Model;
 namespace lormeVan.Set.Zamowienia
 {
   public class GUSAddress

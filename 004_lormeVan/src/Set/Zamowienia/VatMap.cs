@@ -1,27 +1,3 @@
-using InsERT;
-using InsERT.Moria.Promocje;
-using InsERT.Moria.Sprzedaz;
-using InsERT.Moria.Promocje.Sklep;
-using erp_API = InsERT;
-using InsERT.Moria.Sfera;
-using InsERT.Mox.Devices;
-using System.Windows.Forms;
-using InsERT.Mox.Forms;
-using InsERT.Moria.Magazyny;
-using InsERT.Moria.Konfiguracja;
-using InsERT.Moria.Konfiguracja.WidokiZnajdzOpakowanie;
-using lormeVan.Baza;
-using lormeVan.Set.PlikiSklepu;
-using InsERT.Moria.ModelDanych;
-using InsERT.Moria.Cechy;
-using lormeVan.Baza.POLA.CDN_DODATKOWE_POLA;
-using System.Security.Cryptography.X509Certificates;
-using lormeVan.quasalor.Baza;
-using System.Data.SqlTypes;
-using System.Xml.Serialization;
-using lormeVan.Klasy;
-using lormeVan.Baza.POLA.CDN_ATRYBUTY;
-
 namespace lormeVan.Set.Zamowienia
 {
     /// <summary>
