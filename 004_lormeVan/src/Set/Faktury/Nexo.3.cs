@@ -10,7 +10,6 @@ using InsERT.Moria.Dokumenty.Logistyka;
 using calbetro.Connection;
 using InsERT.Moria.Dokumenty;
 using InsERT.Mox.ObiektyBiznesowe;
-using lormeVan.Set.SzczegolyDodatkowe;
 using InsERT.Mox.DatabaseAccess;
 using InsERT.Moria.Kontrahenci;
 using InsERT.Moria.Kontrahenci.Klienci;

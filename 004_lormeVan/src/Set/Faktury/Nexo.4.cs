@@ -1,5 +1,4 @@
 using calbetro.Connection;
-using emo.Setup;
 using InsERT.Mox.ObiektyBiznesowe;
 using InsERT.Moria.Asortymenty;
 using InsERT.Moria.CennikiICeny;

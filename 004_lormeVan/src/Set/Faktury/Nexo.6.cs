@@ -1,5 +1,4 @@
 using calbetro.Core.Rejestry;
-using emo.Integracje.Sfera.Narzedzia;
 using InsERT.Moria.Asortymenty;
 using InsERT.Moria.CennikiICeny;
 using InsERT.Moria.Dokumenty;

@@ -5,7 +5,6 @@ using System.Data;
 using InsERT.Moria.ModelDanych;
 using InsERT.Mox.ObiektyBiznesowe;
 using InsERT.Moria.Sfera;
-using lormeVan.Set.MagazynSet;
 using InsERT.Moria.Dokumenty.Logistyka;
 using InsERT.Moria.Asortymenty;
 using InsERT.Moria.Kasa;

@@ -4,7 +4,6 @@ using lormeVan.Set.Connection;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using erp_api;
-using lormeVan.Set.Faktury.Nexo_Klasy;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.Sfera;
 

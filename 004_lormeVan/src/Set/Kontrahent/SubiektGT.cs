@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using calbetro.Context;
-using lormeVan.Set.Mail.Szablony;
 using subiekt_api;
 using subiekt_api.kontr;
 using System.Text.RegularExpressions;

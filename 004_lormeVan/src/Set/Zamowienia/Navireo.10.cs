@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using InsERT;
-using lormeVan.Properties;
-using lormeVan.Set.Support;
 using System.Data.SqlClient;
 using System.Linq;
 using calbetro.Core.ERP.Dokumenty;

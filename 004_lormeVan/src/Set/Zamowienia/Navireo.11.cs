@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using lormeVan.Set.Faktury;
-using lormeVan.Set.Towary;
 using InsERT;
 using System.Threading.Tasks;
 using System.Data;

@@ -5,8 +5,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using calbetro.Core;
 using calbetro.Core.ERP.Dokumenty;
-using calbetro.Core.ERP.Kontrahent;
-using calbetro.Core.ERP.Produkt;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using subiekt_api;

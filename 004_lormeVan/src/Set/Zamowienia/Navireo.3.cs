@@ -15,7 +15,6 @@ using subiekt_api.filetype;
 using subiekt_api.tre;
 using erp_api.knt;
 using Newtonsoft.Json;
-using lormeVan.API;
 using calbetro.Core.ERP.Dokumenty.FV_ZK;
 
 namespace lormeVan.Set.Zamowienia

@@ -2,24 +2,10 @@ using System;
 using System.Windows.Forms;
 using InsERT;
 using System.Collections.Generic;
-using lormeVan.Core;
-using lormeVan.Context;
-using lormeVan.Connections;
 using System.Linq;
-using lormeVan.Connections.SQL.Subiekt.Zamowienia;
-using lormeVan.Context.Subiekt;
-using calbetro.Core.ERP.Kategoria;
 using lormeVan.Set.Atrybut;
-using lormeVan.Set.Zamowienia.Models;
-using lormeVan.Set.Zamowienia.Moria;
-using lormeVan.Set.Zamowienia.Models.Export;
-using lormeVan.Connections.SQL.Moria;
 using calbetro.Core.ERP.Dokumenty;
 using calbetro.Core.ERP.Dokumenty.Settings;
-using lormeVan.Connections.Sfera.Subiekt;
-using lormeVan.Connections.Sfera.Subiekt.Zamowienia;
-using lormeVan.Connections.Sfera;
-using lormeVan.Connections.SQL.Navireo.Models;
 using subiekt_api;
 
 namespace lormeVan.Set.Zamowienia

@@ -8,9 +8,8 @@ using System.Threading;
 using System.Threading.Tasks;
 using calbetro.Context;
 using calbetro.Core;
-using calbetro.Core.lormeVan;
 using calbetro.Core.ERP.Dokumenty;
-using ImportDokumentu;
+using static lormeVan.Set.Zamowienia.ImportDokumentu;
 using InsERT;
 using subiekt_api;
 

@@ -5,12 +5,9 @@ using System.Linq;
 using System.Threading;
 using calbetro.Context;
 using System.Data;
-using calbetro.SetL.Dao;
-using ImportDokumentu;
+using static lormeVan.Set.Zamowienia.ImportDokumentu;
 using calbetro.Core.ERP.Dokumenty;
 using CrystalDecisions.CrystalReports.Engine;
-using SampleAPI;
-using calbetro.Core.DrukEtykietPaczek;
 
 namespace lormeVan.Set.Zamowienia
 {

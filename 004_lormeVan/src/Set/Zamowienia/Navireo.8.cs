@@ -1,4 +1,4 @@
-using ImportDokumentu;
+using static lormeVan.Set.Zamowienia.ImportDokumentu;
 using InsERT;
 using InsERT.Moria.ServiceIO;
 using Microsoft.SqlServer.Server;
@@ -17,11 +17,8 @@ using calbetro.Context.Models;
 using calbetro.Context.Models.Synchronized;
 using calbetro.Core;
 using calbetro.Core.ERP;
-using calbetro.Core.ERP.Dostawy;
 using calbetro.Core.ERP.Dokumenty;
-using calbetro.Core.ERP.Importy;
 using calbetro.Core.web;
-using ERP;
 using erp_api;
 
 

@@ -1,7 +1,6 @@
 namespace lormeVan.Set.Zamowienia
 {
   using calbetro.Connection;
-  using emo.Zamowienie;
   using erp_api;
   using calbetro.Context;
   using InsERT.Mox.DatabaseAccess;
@@ -15,7 +14,6 @@ namespace lormeVan.Set.Zamowienia
   using InsERT.Moria.Sfera;
   using InsERT.Moria.Klienci;
   using InsERT.Moria.Magazyny;
-  using emo.eSklep;
   using System.Data;
 
   public partial class Nexo : IZamowienia, IDisposable

@@ -1,6 +1,6 @@
 using calbetro.Core.ERP;
 using calbetro.Core.ERP.Dokumenty;
-using ImportDokumentu;
+using static lormeVan.Set.Zamowienia.ImportDokumentu;
 using InsERT.Moria.Asortymenty;
 using InsERT.Moria.Dokumenty.Logistyka;
 using InsERT.Moria.ModelOrganizacyjny;

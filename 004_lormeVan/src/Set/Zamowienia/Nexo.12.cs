@@ -1,6 +1,3 @@
-using emo.Nexo;
-using emo.Nexo.Fakturownia;
-using emo.Nexo.Wise;
 using InsERT.Mox.DatabaseAccess;
 using InsERT.Mox.EntityFrameworkSupport;
 using InsERT.Mox.ObiektyBiznesowe;

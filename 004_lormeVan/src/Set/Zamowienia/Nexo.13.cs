@@ -1,7 +1,6 @@
 using calbetro.Core;
 using calbetro.Core.ERP.Dokumenty;
 using lormeVan.Set.Faktury;
-using lormeVan.Set.Integracja;
 using InsERT.Moria.API;
 using InsERT.Moria.Asortymenty;
 using InsERT.Moria.BibliotekaDokumentow;

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 
 using calbetro.Connection;
-using lormeVan.Enumerators;
 using calbetro.Core;
 using calbetro.Context.Connections;
 

@@ -2,7 +2,6 @@ using calbetro.Connection;
 using calbetro.Context;
 using calbetro.Core.ERP.Dokumenty;
 using lormeVan.Set.Atrybut;
-using lormeVan.Set.Business;
 using lormeVan.Set.Produkty;
 using InsERT.Moria.Asortymenty;
 using InsERT.Moria.ModelDanych;

@@ -1,7 +1,5 @@
-using calbetro.Core.Document.Zamowienia;
 using calbetro.Core.ERP;
 using calbetro.Core.ERP.Dokumenty;
-using emo.Ustawienia;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.Slowniki;
 using System;

@@ -1,7 +1,7 @@
 using calbetro.Context;
 using calbetro.Context.Models;
 using calbetro.Core.ERP.Dokumenty;
-using ImportDokumentu;
+using static lormeVan.Set.Zamowienia.ImportDokumentu;
 using InsERT.Moria.Dokumenty.Logistyka;
 using InsERT.Moria.Klienci;
 using InsERT.Moria.ModelDanych;

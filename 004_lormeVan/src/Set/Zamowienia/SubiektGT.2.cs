@@ -1,8 +1,6 @@
 using calbetro.Connection;
 using calbetro.Core;
 using calbetro.Core.ERP.Dokumenty;
-using calbetro.Core.ERP.Kontrahent;
-using emo.SubiektCompare.Contractor;
 using InsERT.Mox.Core;
 using InsERT.Mox.DatabaseAccess;
 using InsERT.Mox.Devices;

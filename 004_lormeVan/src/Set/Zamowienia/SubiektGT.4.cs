@@ -1,6 +1,5 @@
 using lormeVan.Set.Atrybut;
 using calbetro.Core.ERP.Dokumenty;
-using calbetro.Core.Klient;
 using subiekt_api;
 using subiekt_api.dok;
 using subiekt_api.pro;

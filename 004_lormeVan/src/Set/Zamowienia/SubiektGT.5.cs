@@ -9,12 +9,9 @@ using System.Linq;
 using System.Security.Cryptography;
 
 using calbetro.Core.ERP.Dokumenty;
-using lormeVan.Context;
-using lormeVan.Set.Stany.Data;
 using InsERT.Mox.EntityFrameworkSupport;
 using InsERT.Moria.Sfera;
 using asseco_subiekt_api = subiekt_api;
-using lormeVan.Context.Sql;
 using erp_api;
 using InsERT.Moria.ModelDanych;
 

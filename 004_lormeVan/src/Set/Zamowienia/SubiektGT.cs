@@ -4,13 +4,11 @@ using calbetro.Core.ERP.Dokumenty;
 
 using erp_api;
 
-using fd.api;
 
-using fk.konfig;
 
 using InsERT;
 
-using ImportDokumentu;
+using static lormeVan.Set.Zamowienia.ImportDokumentu;
 
 using Newtonsoft.Json;
 

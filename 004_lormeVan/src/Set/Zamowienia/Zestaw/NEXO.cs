@@ -1,7 +1,5 @@
 #region Using directives
-using lormeVan.Base;
 using calbetro.Core.web;
-using lormeVan._0_aHelpClass;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

@@ -1,4 +1,3 @@
-using lormeVan.Base;
 using calbetro.Core.web;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 #region Using directives
-using lormeVan.Base;
 using calbetro.Core.web;
 using System;
 using System.Collections.Generic;
@@ -8,7 +7,6 @@ using System.Linq;
 using InsERT;
 using LibTowar = InsERT.Moria.ModelDanych.Towar;
 using System.Data.SqlClient;
-using lormeVan._0_aHelpClass;
 using System.Data;
 #endregion
 

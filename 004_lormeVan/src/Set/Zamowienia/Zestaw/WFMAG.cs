@@ -5,8 +5,6 @@ using System.Linq;
 using System.Collections.Generic;
 using lormeVan.Set.PZ;
 using calbetro.Connection;
-using emo.EmoSetting;
-using lormeVan.Set.Dokumenty;
 
 namespace lormeVan.Set.Zamowienia.Zestaw
 {
