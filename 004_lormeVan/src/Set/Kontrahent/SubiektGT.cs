@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using calbetro.Context;
 using subiekt_api;
 using subiekt_api.kontr;
 using System.Text.RegularExpressions;
