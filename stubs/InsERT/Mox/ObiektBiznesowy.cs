@@ -132,8 +132,19 @@ namespace InsERT.Mox.ObiektyBiznesowe
         }
     }
 
+    public partial interface IDaneZbioru<TEncja>
+    {
+        IQueryable<TEncja> Wszystkie();
+    }
+
+    /// <summary>A manager of business objects: the entities it lists.</summary>
+    public partial interface IObiektyBiznesowe<TEncja, TDane> where TDane : IDaneZbioru<TEncja>
+    {
+        TDane Dane { get; }
+    }
+
     /// <summary>The stored entities of one type.</summary>
-    public partial class DaneZbioru<TDane>
+    public partial class DaneZbioru<TDane> : IDaneZbioru<TDane>
     {
         private readonly Uchwyt uchwyt;
 
@@ -142,22 +153,45 @@ namespace InsERT.Mox.ObiektyBiznesowe
             this.uchwyt = uchwyt;
         }
 
+        protected Uchwyt Uchwyt => uchwyt;
+
         public IQueryable<TDane> Wszystkie()
         {
             return uchwyt.Zbior<TDane>().AsQueryable();
         }
     }
 
-    public abstract partial class MenedzerObiektow<TDane> where TDane : EncjaBazowa
+    public abstract partial class MenedzerObiektow<TEncja, TDane> where TEncja : EncjaBazowa where TDane : DaneZbioru<TEncja>
     {
-        protected MenedzerObiektow(Uchwyt uchwyt)
+        protected MenedzerObiektow(Uchwyt uchwyt, TDane dane)
         {
             Uchwyt = uchwyt;
-            Dane = new DaneZbioru<TDane>(uchwyt);
+            Dane = dane;
         }
 
         public Uchwyt Uchwyt { get; }
 
-        public DaneZbioru<TDane> Dane { get; }
+        public TDane Dane { get; }
+
+        /// <summary>The stored entity meeting <paramref name="warunek"/>, else <paramref name="domyslna"/> stored now (data the ERP ships with).</summary>
+        protected TEncja Domyslna(System.Func<TEncja, bool> warunek, System.Func<TEncja> domyslna)
+        {
+            List<TEncja> zbior = Uchwyt.Zbior<TEncja>();
+            TEncja encja = zbior.FirstOrDefault(warunek);
+            if (encja == null)
+            {
+                encja = domyslna();
+                encja.Id = zbior.Count == 0 ? 1 : zbior.Max(e => e.Id) + 1;
+                zbior.Add(encja);
+            }
+            return encja;
+        }
+    }
+
+    public abstract partial class MenedzerObiektow<TEncja> : MenedzerObiektow<TEncja, DaneZbioru<TEncja>> where TEncja : EncjaBazowa
+    {
+        protected MenedzerObiektow(Uchwyt uchwyt) : base(uchwyt, new DaneZbioru<TEncja>(uchwyt))
+        {
+        }
     }
 }
