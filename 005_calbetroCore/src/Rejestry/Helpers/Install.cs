@@ -1,4 +1,3 @@
-using EmoFunctions;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

@@ -1,8 +1,7 @@
-using EmoFunctions;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
-using static calbetro.Core.Rejestry.Helpers.HelpersRejestry;
+using static calbetro.Core.Rejestry.HelpersRejestry;
 
 namespace calbetro.Core.Rejestry.Helpers
 {

@@ -1,7 +1,6 @@
-using EmoFunctions;
 using System;
 using System.Collections.Generic;
-using static calbetro.Core.Rejestry.Helpers.HelpersRejestry;
+using static calbetro.Core.Rejestry.HelpersRejestry;
 
 namespace calbetro.Core.Rejestry.Helpers
 {

@@ -1,7 +1,7 @@
 using static calbetro.Core.Rejestry.HelpersRejestry;
 using System;
 using System.Collections.Generic;
-using static calbetro.Core.Rejestry.HelperBase;
+using static calbetro.Core.Rejestry.Helpers.HelperBase;
 
 namespace calbetro.Core.Rejestry.Helpers
 {
