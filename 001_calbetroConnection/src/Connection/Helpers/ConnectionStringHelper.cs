@@ -5,7 +5,7 @@ using calbetro.Core.Rejestry.Helpers;
 
 namespace calbetro.Connection.Connection.Helpers;
 
-public class ConnectionStringHelper : IDisposable
+public class ConnectionStringHelper : BaseConnectionStringHelper, IDisposable
 {
 	private readonly IDbConnectionConfiguration configuration;
 
@@ -18,7 +18,7 @@ public class ConnectionStringHelper : IDisposable
 		this.appParameters = appParameters;
 	}
 
-	public string BuildConnectionString(int TimeOut = 0)
+	public override string BuildConnectionString(int TimeOut = 0)
 	{
 		if (string.IsNullOrWhiteSpace(configuration.DatabaseName))
 		{
@@ -47,7 +47,7 @@ public class ConnectionStringHelper : IDisposable
 		return sqlConnectionStringBuilder.ToString();
 	}
 
-	public string BuildConnectionString(string DatabaseName, int TimeOut = 0)
+	public override string BuildConnectionString(string DatabaseName, int TimeOut = 0)
 	{
 		if (string.IsNullOrWhiteSpace(configuration.DatabaseName))
 		{

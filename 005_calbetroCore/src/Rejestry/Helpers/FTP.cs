@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using static calbetro.Core.Rejestry.HelpersRejestry;
+using static calbetro.Core.Rejestry.Helpers.HelpersRejestry;
 using static calbetro.Core.Helpers.Program.StoresValues;
 
 namespace calbetro.Core.Rejestry.Helpers

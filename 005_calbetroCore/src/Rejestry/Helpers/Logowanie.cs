@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
-using static calbetro.Core.Rejestry.HelpersRejestry;
+using static calbetro.Core.Rejestry.Helpers.HelpersRejestry;
 
 namespace calbetro.Core.Rejestry.Helpers
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using static calbetro.Core.Rejestry.HelpersRejestry;
+using static calbetro.Core.Rejestry.Helpers.HelpersRejestry;
 
 namespace calbetro.Core.Rejestry.Helpers
 {

@@ -1,4 +1,4 @@
-using static calbetro.Core.Rejestry.HelpersRejestry;
+using static calbetro.Core.Rejestry.Helpers.HelpersRejestry;
 using System;
 using System.Collections.Generic;
 using static calbetro.Core.Rejestry.Helpers.HelperBase;

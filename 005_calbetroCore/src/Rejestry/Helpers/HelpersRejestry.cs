@@ -2,7 +2,7 @@ using System;
 using System.Data.SqlClient;
 using calbetro.Core.Cryptography;
 
-namespace calbetro.Core.Rejestry
+namespace calbetro.Core.Rejestry.Helpers
 {
     /// <summary>
     /// The settings store: each value is one row of the table sklepy_ustawienia, found by the shop
