@@ -105,10 +105,11 @@ namespace calbetro.Core.Rejestry.Helpers
 
         /// <summary>
         /// Matches each map entry to its property. Name (or DBName) is compared with the property
-        /// name regardless of case, spaces, underscores and Polish letters. The entries left over
-        /// then go, in the order of the properties, to the properties left over between the same
-        /// two matched neighbours, each property to the entry sharing its longest beginning. Entries
-        /// with no property are left out.
+        /// name regardless of case, spaces, underscores and Polish letters. An entry left over
+        /// then looks among the properties left over between the properties of its matched
+        /// neighbours in Maps: as many entries as properties there pair off in order; otherwise
+        /// the names sharing the longest piece (three letters at least) pair off. Entries with no
+        /// property are left out.
         /// </summary>
         internal static List<KeyValuePair<HelpersRejestry.MapRegistry, PropertyInfo>> Dopasuj(List<HelpersRejestry.MapRegistry> maps, Type type)
         {
@@ -137,16 +138,30 @@ namespace calbetro.Core.Rejestry.Helpers
                 int od = i > 0 ? przypisane[i - 1] : -1;
                 int doo = koniec < maps.Count ? przypisane[koniec] : props.Count;
                 List<int> wolne = Enumerable.Range(i, koniec - i).ToList();
-                for (int p = od + 1; p < doo && wolne.Count > 0; p++)
+                List<int> miejsca = Enumerable.Range(od + 1, Math.Max(0, doo - od - 1)).ToList();
+                bool czysto = miejsca.All(p => !zajete.Contains(p));
+                miejsca.RemoveAll(p => zajete.Contains(p));
+                if (czysto && miejsca.Count == wolne.Count)
                 {
-                    if (zajete.Contains(p))
-                        continue;
-                    string nazwa = Normalizuj(props[p].Name);
-                    int najlepszy = wolne.OrderByDescending(m => WspolnyPoczatek(nazwa, Normalizuj(maps[m].Name))).First();
-                    przypisane[najlepszy] = p;
-                    zajete.Add(p);
-                    wolne.Remove(najlepszy);
+                    for (int k = 0; k < wolne.Count; k++)
+                        przypisane[wolne[k]] = miejsca[k];
                 }
+                else
+                {
+                    while (true)
+                    {
+                        var najlepsza = wolne.SelectMany(m => miejsca.Select(p => new { m, p, ile = WspolnyKawalek(Normalizuj(maps[m].Name), Normalizuj(props[p].Name)) }))
+                            .OrderByDescending(x => x.ile).FirstOrDefault();
+                        if (najlepsza == null || najlepsza.ile < 3)
+                            break;
+                        przypisane[najlepsza.m] = najlepsza.p;
+                        wolne.Remove(najlepsza.m);
+                        miejsca.Remove(najlepsza.p);
+                    }
+                }
+                foreach (int m in Enumerable.Range(i, koniec - i))
+                    if (przypisane[m] >= 0)
+                        zajete.Add(przypisane[m]);
                 i = koniec;
             }
             List<KeyValuePair<HelpersRejestry.MapRegistry, PropertyInfo>> wynik = new List<KeyValuePair<HelpersRejestry.MapRegistry, PropertyInfo>>();
@@ -156,12 +171,19 @@ namespace calbetro.Core.Rejestry.Helpers
             return wynik;
         }
 
-        private static int WspolnyPoczatek(string a, string b)
+        /// <summary>Length of the longest piece two names share.</summary>
+        private static int WspolnyKawalek(string a, string b)
         {
-            int n = 0;
-            while (n < a.Length && n < b.Length && a[n] == b[n])
-                n++;
-            return n;
+            int najdluzszy = 0;
+            for (int i = 0; i < a.Length; i++)
+                for (int j = 0; j < b.Length; j++)
+                {
+                    int n = 0;
+                    while (i + n < a.Length && j + n < b.Length && a[i + n] == b[j + n])
+                        n++;
+                    najdluzszy = Math.Max(najdluzszy, n);
+                }
+            return najdluzszy;
         }
 
         private static string Normalizuj(string text)
