@@ -54,7 +54,7 @@ namespace calbetro.Core.Helpers
             // For a negative number the remainder is negative, so the rule always moves the result
             // up. Example: -7 with interval 5 gives -5.
             var remainder = number % interval;
-            number += (remainder < interval / 2) ? -remainder : (interval - remainder);
+            number += (remainder * 2 < interval) ? -remainder : (interval - remainder);
             return number;
         }
     }

@@ -83,6 +83,14 @@ namespace mellaZo.Tests.Connection
         }
 
         [Fact]
+        public void AnUnreachableServerFailsTheCheckWithItsMessage()
+        {
+            string msg;
+            Assert.False(ConnectionHelper.CheckConnection("Data Source=localhost,1;Initial Catalog=emo;Integrated Security=false;User ID=sa;Password=x;Connect Timeout=2", out msg));
+            Assert.False(string.IsNullOrEmpty(msg));
+        }
+
+        [Fact]
         public void FormsLoadTheirIcons()
         {
             using (FirstRun f = new FirstRun(string.Empty, string.Empty))
