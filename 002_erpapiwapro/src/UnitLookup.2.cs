@@ -6,7 +6,7 @@ using System.Data;
 
 namespace erp_api.wapro
 {
-    public partial class UnitLookup
+    public static partial class sys
     {
         /* Auto generator ID tabel */
 

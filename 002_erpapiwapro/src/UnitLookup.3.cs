@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace erp_api.wapro
 {
-    public partial class UnitLookup
+    public static partial class sys
     {
         public static string znajdzNumerPelnyZam(int _dokId, SqlConnection _conn, SqlTransaction _trans)
         {

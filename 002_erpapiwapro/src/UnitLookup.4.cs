@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace erp_api.wapro
 {
-    public class UnitLookup
+    public static partial class sys
     {
         /// <summary>
         /// Returns the unit of the requested kind for article towarId, or null when the article,

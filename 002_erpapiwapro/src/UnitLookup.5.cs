@@ -1,14 +1,11 @@
-using subiekt_api.subiekt.types;
-using subiekt_api.wapro;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
-using subiekt_api;
 
 namespace erp_api.wapro
 {
-    public partial class UnitLookup
+    public static partial class sys
     {
         public static JEDNOSTKA znajdzDomyslnaJednostkeSprzedazy(int _firmaId, int towarId, SqlConnection _conn, SqlTransaction _trans)
         {
@@ -51,10 +48,10 @@ namespace erp_api.wapro
                             .Where(t => t.STAN > 0)
                             .Select(t => new TowarQty
                             {
-                                Towar = new Towar(t.ID_ARTYKULU, t.NAZWA_WWW),
-                                QTY = (decimal)t.STAN
+                                ID = (int)t.ID_ARTYKULU,
+                                Qty = (decimal)t.STAN
                             })
-                            .OrderByDescending(t=>t.QTY).ToList();
+                            .OrderByDescending(t=>t.Qty).ToList();
                 }
             }
             catch (Exception)

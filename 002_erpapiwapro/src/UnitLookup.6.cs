@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 
 namespace erp_api.wapro
 {
-    public partial class UnitLookup
+    public static partial class sys
     {
         /// <summary>
         /// Returns an article id within warehouse _magID: 0 when no row matches, -1 when any

@@ -1,14 +1,13 @@
 using System;
 using System.Linq;
 using System.Data.SqlClient;
-using erp_api_wapro;
 using System.Data.Linq.SqlClient;
 using System.Security.Policy;
 using System.Data;
 
 namespace erp_api.wapro
 {    
-    public partial class UnitLookup
+    public static partial class sys
     {
         public class TaxNumber
         {
@@ -20,6 +19,10 @@ namespace erp_api.wapro
             /// Numer NIP
             /// </summary>
             public string NIP { get; set; }
+            /// <summary>
+            /// Nazwa kontrahenta
+            /// </summary>
+            public string NAZWA { get; set; }
         }
 
         public class SearchSKU

@@ -7,7 +7,7 @@ using System.Data.Linq;
 
 namespace erp_api.wapro
 {
-    public partial class UnitLookup
+    public static partial class sys
     {
 
         /// <summary>

@@ -1,14 +1,12 @@
-using System.Data.Linq;
-
 namespace erp_api
 {
     /// <summary>
-    /// Operation mode for a business record; members are Dodaj, Modify, Usun.
+    /// Operation mode for a business record; members are Dodadj, Aktualizuj, Usun.
     /// </summary>
     public enum TrybPracy
     {
-        Dodaj,
-        Modify,
+        Dodadj,
+        Aktualizuj,
         Usun
     }
 }

@@ -5,7 +5,7 @@ namespace erp_api
 {
     namespace wapro
     {
-        public partial class UnitLookup
+        public static partial class sys
         {
 
             /// <summary>

@@ -76,7 +76,7 @@ namespace erp_api.wapro.produkt
                     // The presence of the GIDTYP column decides the record layout. When it is
                     // present, ARTYKUL84 is used, which adds PRG_ILOSC, PRG_LOJAL and
                     // INDEKS_PRODUCENTA. Otherwise ARTYKUL8 is used without them.
-                    if (UnitLookup.CheckColumn(db, "InsERT GT", "GIDTYP"))
+                    if (sys.CheckColumn(db, "InsERT GT", "GIDTYP"))
                     {
                         var artykul = new ARTYKUL84
                         {

@@ -1,8 +1,5 @@
 using subiekt_api;
 using subiekt_api.pro;
-using subiekt_api.pro.interfaces;
-using subiekt_api.cus;
-using subiekt_api.cus.interfaces;
 using System;
 using System.Data.Linq;
 using System.Data.SqlClient;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Data.SqlClient;
 using System.Data;
 
-using erp_api.Wapro;
 using subiekt_api.pro;
 
 namespace erp_api.wapro.produkt

@@ -70,7 +70,7 @@ namespace erp_api.wapro.produkt
                 // The new id is taken before the source row is checked. A missing source still
                 // consumes an id, and the caller sees it in _produktNowy even though false is
                 // returned.
-                nowyId = UnitLookup.IdentityTw(conn, trans);
+                nowyId = sys.IdentityTw(conn, trans);
                 _produktNowy = nowyId;
 
                 using (var context = new WaproDataContext(conn))
@@ -210,7 +210,7 @@ namespace erp_api.wapro.produkt
 
             try
             {
-                nowyId = UnitLookup.IdentityTw(conn, trans);
+                nowyId = sys.IdentityTw(conn, trans);
                 _produktNowy = nowyId;
 
                 using (var context = new WaproDataContext(conn))

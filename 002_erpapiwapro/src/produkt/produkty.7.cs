@@ -12,29 +12,8 @@ namespace erp_api.wapro.produkt
    /// Writes article rows for one product and attaches barcodes. Every method uses the shared conn
    /// and trans, so commit and rollback belong to the caller.
    /// </summary>
-   public class produkty : Produkt
+   public partial class produkty : Produkt
     {
-        public decimal Tw_IdKategoriiTree { get; set; }
-        private decimal tw_cena_zakupu_netto;
-
-        public string ErrMsg { get; set; }
-
-        private decimal tw_cena_zakupu_brutto;
-
-        public bool KopiujNaMagazyn { get; set; }
-
-        private decimal tw_IdKategorii;
-        private decimal tw_IdCenyDom;
-        private decimal unitId;
-        public int FirmaId { get; set; }
-
-        private string distinguisher;
-        private string tw_RodzajSlownie;
-        public string INDEKS_PRODUCENTA { get; set; }
-
-        private SqlConnection conn;
-        private SqlTransaction trans;
-
         /// <summary>
         /// Copies the article found by its virtual-warehouse number into the main warehouse. It
         /// returns false and sets ErrMsg when the source is missing or any step throws.
@@ -47,7 +26,7 @@ namespace erp_api.wapro.produkt
             {
                 // The new id is taken inside the same transaction before the insert. It is written
                 // to the ref argument even if a later step fails.
-                int _NowyId = UnitLookup.GetNewId(conn, trans);
+                int _NowyId = sys.GetNewId(conn, trans);
                 _produktNowyIdMagazynGlowny = _NowyId;
                 using (WaproDataContext db = new WaproDataContext(conn))
                 {                   

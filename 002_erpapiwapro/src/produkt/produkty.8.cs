@@ -394,7 +394,7 @@ namespace erp_api.wapro.produkt
             {
                 // The id comes from UnitLookup inside the same transaction. A value of zero or
                 // less is treated as failure and nothing is inserted.
-                int Id_artykulu = UnitLookup.GetNewId(
+                int Id_artykulu = sys.GetNewId(
                     this.conn,
                     this.trans);
 

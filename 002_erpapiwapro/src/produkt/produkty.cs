@@ -70,6 +70,8 @@ namespace erp_api.wapro.produkt
 
             this.conn = conn;
             this.trans = trans;
+            base.Conn = conn;
+            base.Transaction = trans;
         }
 
         /// <summary>
