@@ -33,8 +33,8 @@ namespace subiekt_api.pro
         public string Tw_CN { get; set; } = string.Empty;
         public string Tw_GTUJPK { get; set; } = string.Empty;
         public int Tw_rodzaj { get; set; } = 1;
-        public int Tw_idvatsp { get; set; }
-        public int Tw_idvatzak { get; set; }
+        public int? Tw_idvatsp { get; set; }
+        public int? Tw_idvatzak { get; set; }
         public int Tw_idgrupa { get; set; }
         public int Tw_idpodstdostawca { get; set; }
         public int Tw_idproducenta { get; set; }
@@ -63,8 +63,8 @@ namespace subiekt_api.pro
                     cmd.Parameters.Add("@symbol", SqlDbType.VarChar).Value = (object)Tw_symbol ?? DBNull.Value;
                     cmd.Parameters.Add("@nazwa", SqlDbType.VarChar).Value = (object)Tw_nazwa ?? DBNull.Value;
                     cmd.Parameters.Add("@opis", SqlDbType.VarChar).Value = (object)Tw_opis ?? DBNull.Value;
-                    cmd.Parameters.Add("@vatsp", SqlDbType.Int).Value = Tw_idvatsp;
-                    cmd.Parameters.Add("@vatzak", SqlDbType.Int).Value = Tw_idvatzak;
+                    cmd.Parameters.Add("@vatsp", SqlDbType.Int).Value = (object)Tw_idvatsp ?? DBNull.Value;
+                    cmd.Parameters.Add("@vatzak", SqlDbType.Int).Value = (object)Tw_idvatzak ?? DBNull.Value;
                     cmd.Parameters.Add("@jm", SqlDbType.VarChar).Value = (object)Tw_jednmiary ?? DBNull.Value;
                     cmd.Parameters.Add("@jmsprz", SqlDbType.VarChar).Value = (object)Tw_jednmiarysprz ?? DBNull.Value;
                     cmd.Parameters.Add("@jmzak", SqlDbType.VarChar).Value = (object)Tw_jednmiaryzak ?? DBNull.Value;

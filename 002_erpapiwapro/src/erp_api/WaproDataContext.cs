@@ -22,6 +22,7 @@ namespace erp_api
         public Table<JEDNOSTKA> JEDNOSTKAs => GetTable<JEDNOSTKA>();
         public Table<MAGAZYN> MAGAZYNs => GetTable<MAGAZYN>();
         public Table<KONTRAHENT> KONTRAHENTs => GetTable<KONTRAHENT>();
+        public Table<MIEJSCE_DOSTAWY> MIEJSCE_DOSTAWies => GetTable<MIEJSCE_DOSTAWY>();
         public Table<KONTAKT> KONTAKTs => GetTable<KONTAKT>();
         public Table<ZAMOWIENIE> ZAMOWIENIEs => GetTable<ZAMOWIENIE>();
         public Table<POZYCJA_ZAMOWIENIA> POZYCJA_ZAMOWIENIAs => GetTable<POZYCJA_ZAMOWIENIA>();
@@ -335,6 +336,17 @@ namespace erp_api
         [Column] public decimal? ID_FIRMY { get; set; }
         [Column] public string NAZWA { get; set; }
         [Column] public string NIP { get; set; }
+        [Column] public string TELEFON_FIRMOWY { get; set; }
+        [Column] public string ADRES_EMAIL { get; set; }
+    }
+
+    [Table(Name = "dbo.MIEJSCE_DOSTAWY")]
+    public partial class MIEJSCE_DOSTAWY
+    {
+        [Column(IsPrimaryKey = true, CanBeNull = false)] public decimal ID_MIEJSCA_DOSTAWY { get; set; }
+        [Column] public decimal? ID_KONTRAHENTA { get; set; }
+        [Column] public string ULICA_LOKAL { get; set; }
+        [Column] public string KOD_POCZTOWY { get; set; }
     }
 
     [Table(Name = "dbo.KONTAKT")]
