@@ -1,4 +1,3 @@
-using EmoFunctions;
 using System;
 using System.Collections.Generic;
 using static calbetro.Core.Rejestry.Helpers.HelpersRejestry;
