@@ -1,4 +1,3 @@
-using InsERT.Moria.Sfera;
 
 namespace lormeVan.Set.Faktury
 {

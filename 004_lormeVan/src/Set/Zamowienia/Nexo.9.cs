@@ -172,7 +172,7 @@ namespace lormeVan.Set.Zamowienia
                     }
                 }
             }
-            else if (Ustawienia.poCzymSzykacProduktu != calbetro.Core.Opcje.Linia.CzymSzykacProduktu.Domyslne.ToString() && Ustawienia.poCzymSzykacProduktu != calbetro.Core.Opcje.Linia.CzymSzykacProduktu.Symbol.ToString() && Ustawienia.poCzymSzykacProduktu != calbetro.Core.Opcje.Linia.CzymSzykacProduktu.EAN.ToString())
+            else if (Ustawienia.poCzymSzykacProduktu != Opcje.Linia.CzymSzykacProduktu.Domyslne.ToString() && Ustawienia.poCzymSzykacProduktu != Opcje.Linia.CzymSzykacProduktu.Symbol.ToString() && Ustawienia.poCzymSzykacProduktu != Opcje.Linia.CzymSzykacProduktu.EAN.ToString())
             {
                 // This branch runs only for a search option other than the three standard ones.
                 // The option marker is stripped to leave the field name.
@@ -193,56 +193,56 @@ namespace lormeVan.Set.Zamowienia
                             switch (strPole[10])
                             {
                                 case '1':
-                                    if (strPole == calbetro.Core.Opcje.Linia.CzymSzykacProduktu.Domyslne.ToString())
+                                    if (strPole == Opcje.Linia.CzymSzykacProduktu.Domyslne.ToString())
                                     {
                                         result = menedzerAsortymentow.Dane.Wszystkie().Where(x => x.PolaWlasne.PoleWlasne1 == itm.Symbol).FirstOrDefault();
                                     }
                                     break;
 
                                 case '2':
-                                    if (strPole == calbetro.Core.Opcje.Linia.CzymSzykacProduktu.EAN.ToString())
+                                    if (strPole == Opcje.Linia.CzymSzykacProduktu.EAN.ToString())
                                     {
                                         result = menedzerAsortymentow.Dane.Wszystkie().Where(x => x.PolaWlasne.PoleWlasne2 == itm.Symbol).FirstOrDefault();
                                     }
                                     break;
 
                                 case '3':
-                                    if (strPole == calbetro.Core.Opcje.Linia.CzymSzykacProduktu.Symbol.ToString())
+                                    if (strPole == Opcje.Linia.CzymSzykacProduktu.Symbol.ToString())
                                     {
                                         result = menedzerAsortymentow.Dane.Wszystkie().Where(x => x.PolaWlasne.PoleWlasne3 == itm.Symbol).FirstOrDefault();
                                     }
                                     break;
 
                                 case '4':
-                                    if (strPole == calbetro.Core.Opcje.Linia.CzymSzykacProduktu.SkrotNazwyZRosz.ToString())
+                                    if (strPole == Opcje.Linia.CzymSzykacProduktu.SkrotNazwyZRosz.ToString())
                                     {
                                         result = menedzerAsortymentow.Dane.Wszystkie().Where(x => x.PolaWlasne.PoleWlasne4 == itm.Symbol).FirstOrDefault();
                                     }
                                     break;
 
                                 case '5':
-                                    if (strPole == calbetro.Core.Opcje.Linia.CzymSzykacProduktu.SWW.ToString())
+                                    if (strPole == Opcje.Linia.CzymSzykacProduktu.SWW.ToString())
                                     {
                                         result = menedzerAsortymentow.Dane.Wszystkie().Where(x => x.PolaWlasne.PoleWlasne5 == itm.Symbol).FirstOrDefault();
                                     }
                                     break;
 
                                 case '6':
-                                    if (strPole == calbetro.Core.Opcje.Linia.CzymSzykacProduktu.PKWiU.ToString())
+                                    if (strPole == Opcje.Linia.CzymSzykacProduktu.PKWiU.ToString())
                                     {
                                         result = menedzerAsortymentow.Dane.Wszystkie().Where(x => x.PolaWlasne.PoleWlasne6 == itm.Symbol).FirstOrDefault();
                                     }
                                     break;
 
                                 case '7':
-                                    if (strPole == calbetro.Core.Opcje.Linia.CzymSzykacProduktu.PKOB.ToString())
+                                    if (strPole == Opcje.Linia.CzymSzykacProduktu.PKOB.ToString())
                                     {
                                         result = menedzerAsortymentow.Dane.Wszystkie().Where(x => x.PolaWlasne.PoleWlasne7 == itm.Symbol).FirstOrDefault();
                                     }
                                     break;
 
                                 case '8':
-                                    if (strPole == calbetro.Core.Opcje.Linia.CzymSzykacProduktu.SymbolProj.ToString())
+                                    if (strPole == Opcje.Linia.CzymSzykacProduktu.SymbolProj.ToString())
                                     {
                                         result = menedzerAsortymentow.Dane.Wszystkie().Where(x => x.PolaWlasne.PoleWlasne8 == itm.Symbol).FirstOrDefault();
                                     }

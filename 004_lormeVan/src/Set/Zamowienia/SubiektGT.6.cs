@@ -844,7 +844,7 @@ SELECT COUNT(*)
             return (Faktury.Message)source.Task.Result;
         }
 
-        public bool ObliczRotacje(List<calbetro.Core.ERP.Dokumenty.Linia> linie, lormeVan.Set.Opcje.Linia ustawienia, lormeVan.Set.Opcje.Dokument ustawieniaDokument)
+        public bool ObliczRotacje(List<calbetro.Core.ERP.Dokumenty.Linia> linie, Opcje.Linia ustawienia, Opcje.Dokument ustawieniaDokument)
         {
             return ObliczRotacjeWeryfikacja(linie, ustawienia, ustawieniaDokument);
         }

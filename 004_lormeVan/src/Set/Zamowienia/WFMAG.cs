@@ -2217,13 +2217,13 @@ namespace lormeVan.Set.Zamowienia
         /// <returns>
         /// — Dodano MM: true.
         /// </returns>
-        public bool DodajMM(List<Dokument> zam, lormeVan.Opcje.MM Ustawienia)
+        public bool DodajMM(List<Dokument> zam, Opcje.MM Ustawienia)
         {
             ErrMsg = "Nie realizowane, dedykowane pod wersje InsERT Nexo.";
             return false;
         }
 
-        public bool DodajDostawe(lormeVan.Opcje.Dostawa Konfiguracja, List<Dostawa> dtPozycje)
+        public bool DodajDostawe(Opcje.Dostawa Konfiguracja, List<Dostawa> dtPozycje)
         {
             ErrMsg = "Dostawy nie dedykowane.";
             return false;
