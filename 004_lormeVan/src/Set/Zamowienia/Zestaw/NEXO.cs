@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 
-using InsERT;
-using LibTowar = InsERT.Moria.ModelDanych.Towar;
 using System.Data;
 #endregion
 

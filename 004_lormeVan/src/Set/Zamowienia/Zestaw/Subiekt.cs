@@ -4,8 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using InsERT;
-using LibTowar = InsERT.Moria.ModelDanych.Towar;
 using System.Data.SqlClient;
 using System.Data;
 #endregion

@@ -3,8 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Collections.Generic;
-using lormeVan.Set.PZ;
-using calbetro.Connection;
 
 namespace lormeVan.Set.Zamowienia.Zestaw
 {
