@@ -56,12 +56,12 @@ namespace lormeVan.Set.Zamowienia
 
 		DataTable dtPlatnosci;
 
-		ConnectionInfo bav;
+		ConnectionInfo connectionInfo;
 
 		public ConnectionInfo ConnectionInfo
 		{
-			get { return bav; }
-			set { bav = value; }
+			get { return connectionInfo; }
+			set { connectionInfo = value; }
 		}
 
 		public static string GetNewSKU(string Nazwa, string NIP, string Mail, bool CzyNIPemail, SqlConnection lConn, SqlTransaction lTrans, int idUstawienia, string bazaEMO, out string ErrMsg)

@@ -250,7 +250,7 @@ namespace lormeVan.Set.Zamowienia
 
         public ImportDokumentu()
         {
-            bav = new ConnectionInfo();
+            connectionInfo = new ConnectionInfo();
         }
 
         static ImportDokumentu()

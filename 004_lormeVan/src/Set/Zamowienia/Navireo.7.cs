@@ -247,7 +247,7 @@ namespace lormeVan.Set.Zamowienia
 
         public Navireo()
         {
-            ahc = new ConnectionInfo();
+            connectionInfo = new ConnectionInfo();
         }
 
         public class Stany

@@ -107,7 +107,7 @@ namespace lormeVan.Set.Zamowienia
                         q => q.magazynGlowny == magazynGlowny).ToList();
                     // The options for this main warehouse may be missing, in which case no
                     // exclusions apply.
-                    var magazynGlownyOpcje = Ustawienia.KolejnoscMagazynow.Where(q => q.MagazynZrodlowy == magazynGlowny).FirstOrDefault();
+                    var magazynGlownyOpcje = Ustawienia.KolejnoscMagazynow.Where(q => q.Magazyn == magazynGlowny).FirstOrDefault();
 
                     foreach (var _itmMM in itemsMM)
                     {
@@ -185,7 +185,7 @@ namespace lormeVan.Set.Zamowienia
                                 {
                                     foreach (var z in wykluczenia)
                                     {
-                                        var doUsuniecia = MagazynyDomyslne.Where(w => w.MagazynZrodlowy == Convert.ToInt32(z)).FirstOrDefault();
+                                        var doUsuniecia = MagazynyDomyslne.Where(w => w.Magazyn == Convert.ToInt32(z)).FirstOrDefault();
                                         // Removing a null result (an id not in the list) is a
                                         // no-op, and only the first matching entry is removed.
                                         MagazynyDomyslne.Remove(doUsuniecia);
@@ -197,9 +197,9 @@ namespace lormeVan.Set.Zamowienia
                             // after exclusions and have autoMM enabled are used. They are visited
                             // in ascending PriorytetMM order.
                             foreach (var mag in StanyMagazynu.Where(q => q.Magazyn.Nazwa != "Sklep online" && q.Magazyn.Nazwa != "Sklep Online")
-                                .Join(MagazynyDomyslne, q => (int)q.Magazyn.Id, w => (int)w.MagazynZrodlowy, (a, b) => new { erp = a, zam = b })
-                                .Where(q => q.zam.autoMM == true)
-                                .OrderBy(q => q.zam.PriorytetMM).ToList())
+                                .Join(MagazynyDomyslne, q => (int)q.Magazyn.Id, w => (int)w.Magazyn, (a, b) => new { erp = a, zam = b })
+                                .Where(q => q.zam.AlwaysMM == true)
+                                .OrderBy(q => q.zam.Order).ToList())
                             {
                                 var magId = (int)mag.erp.Magazyn.Id;
                                 var idLiniiMm = (int)_itmMM.Id;

@@ -266,7 +266,7 @@ namespace lormeVan.Set.Zamowienia
 
         public Nexo()
         {
-            ym = new ConnectionInfo();
+            connectionInfo = new ConnectionInfo();
         }
 
         /// <summary>

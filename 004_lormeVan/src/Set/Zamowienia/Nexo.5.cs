@@ -396,7 +396,7 @@ namespace lormeVan.Set.Zamowienia
                         // The VAT mapping is chosen by the delivery country id, which may come
                         // from the payer, the statutory address or the delivery address above. A
                         // mapped category replaces the category set earlier from dane.
-                        VatMap checkTransaction = dane.VatMaps.Where(x => x.Kraj == kraj.Id).FirstOrDefault();
+                        VatMap checkTransaction = dane.VatMaps.Where(x => x.Country == kraj.Id).FirstOrDefault();
                         if (checkTransaction != null)
                         {
                             if (checkTransaction.Category.HasValue && checkTransaction.Category.Value > 0)

@@ -211,7 +211,7 @@ namespace lormeVan.Set.Zamowienia
             // the country both match.
             if (VatMaps != null && VatMaps.Count > 0)
             {
-              VatMap vatMap = ((IEnumerable<VatMap>) VatMaps).Where<VatMap>((System.Func<VatMap, bool>) (x => linia.VatS.Replace("%", "").Trim().ToLower() == x.OldVAT.Key.Replace("%", "").Trim().ToLower() && x.Kraj.Any<int>((System.Func<int, bool>) (k => kraj == k)))).FirstOrDefault<VatMap>();
+              VatMap vatMap = ((IEnumerable<VatMap>) VatMaps).Where<VatMap>((System.Func<VatMap, bool>) (x => linia.VatS.Replace("%", "").Trim().ToLower() == x.VAT.Replace("%", "").Trim().ToLower() && x.Country == kraj)).FirstOrDefault<VatMap>();
               if (vatMap != null)
                 stawkaVat = this.getVAT(new Guid(vatMap.NewVAT), (Uchwyt) this.Conn);
             }

@@ -10,6 +10,19 @@ namespace lormeVan.Opcje
     /// </summary>
     public partial class Linia
     {
+        /// <summary>The product field an order line is matched by (fields 1-8 of the product).</summary>
+        public enum CzymSzykacProduktu
+        {
+            Domyslne = 1,
+            EAN = 2,
+            Symbol = 3,
+            SkrotNazwyZRosz = 4,
+            SWW = 5,
+            PKWiU = 6,
+            PKOB = 7,
+            SymbolProj = 8
+        }
+
         public string ConnStr { get; set; }
         public string EprDB { get; set; }
         public string EmoDB { get; set; }
@@ -106,6 +119,12 @@ namespace lormeVan.Opcje
     /// </summary>
     public partial class MM
     {
+        public string poCzymSzykacProduktu { get; set; }
+        public bool szukajPoEAN { get; set; }
+        public bool SymbolToId { get; set; }
+        public string separatorAtrybutu { get; set; }
+        public bool CzyAtrybut { get; set; }
+        public bool CzyAtrybutzPolaWlasnego { get; set; }
         public bool OneToOne { get; set; }
         public bool MMOdlozonySkutekMagazynowy { get; set; }
         public bool MMZeSkutkiemNaZrodlowym { get; set; }

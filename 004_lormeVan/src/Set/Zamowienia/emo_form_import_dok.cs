@@ -8,6 +8,7 @@ namespace lormeVan.Set.Zamowienia
 
     public class DistributorSearch
     {
+        public int ItemID { get; set; }
         public string Name { get; set; }
         public string TaxID { get; set; }
     }

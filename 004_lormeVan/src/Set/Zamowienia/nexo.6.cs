@@ -218,7 +218,7 @@ namespace lormeVan.Set.Zamowienia
 
                                         int e = 0;
                                         decimal[] cenaDodatkowa = new decimal[pozycji];
-                                        bool WszyskieProdyktyMajaOkreslonaSprzedaz = zestaw.Count() == zestaw.Where(x => x.KwotaNA_ > 0).Count();
+                                        bool WszyskieProdyktyMajaOkreslonaSprzedaz = zestaw.Count() == zestaw.Where(x => x.CenaBrutto > 0).Count();
                                         foreach (ZestawProdukt x in zestaw)
                                         {
                                             //Obliczanie bazowe na całej pozycji, ewentualnie na przeliczonej ilości z zestawu

@@ -43,6 +43,13 @@ namespace calbetro.Core.ERP.Dokumenty
         public int Company { get; set; }
         public string DbName { get; set; } = string.Empty;
         public decimal AktualnyStanMagazynowy { get; set; }
+        public decimal Waga { get; set; }
+        public string Lokalizacja { get; set; } = string.Empty;
+        /// <summary>Kind of the line (6: a component of a kit, whose symbol is ParentSymbol).</summary>
+        public int TypeId { get; set; }
+        public string ParentSymbol { get; set; }
+        /// <summary>The kit's components the ERP holds, when it broke the kit into them.</summary>
+        public List<Linia> ERPZestaw { get; set; } = new List<Linia>();
         public Atrybuty Atrybut { get; set; }
         public List<calbetro.Core.web.Zestaw> Zestaw { get; set; } = new List<calbetro.Core.web.Zestaw>();
         public List<WspolczynnikRotacji> WspolczynnikRotacji { get; set; } = new List<WspolczynnikRotacji>();
@@ -86,6 +93,7 @@ namespace calbetro.Core.ERP.Dokumenty
     public partial class LiniaMM
     {
         public string Numer { get; set; } = string.Empty;
+        public string NumerMM { get; set; } = string.Empty;
         public int Towar { get; set; }
         public string SKU { get; set; } = string.Empty;
         public decimal Ilosc { get; set; }
