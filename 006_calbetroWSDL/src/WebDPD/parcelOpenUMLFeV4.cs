@@ -1,4 +1,3 @@
-using emo;
 using System;
 using System.CodeDom.Compiler;
 using System.ComponentModel;

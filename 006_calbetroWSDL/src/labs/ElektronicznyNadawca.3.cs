@@ -55,16 +55,16 @@ namespace calbetro.WSDL.labs
 
         private void OngetWplatyCKPOperationCompleted(object arg)
         {
-            // With no handler attached to bt, the finished call's result and any error are dropped
+            // With no handler attached to getWplatyCKPCompleted, the finished call's result and any error are dropped
             // without notice.
-            if ((this.bt != null))
+            if ((this.getWplatyCKPCompleted != null))
             {
                 // InvokeAsync always hands its completion callback an InvokeCompletedEventArgs, so
                 // this cast matches what the base class passes.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results holds the raw response array in the same order as the synchronous
                 // Invoke, return value first.
-                this.bt(this, new getWplatyCKPCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getWplatyCKPCompleted(this, new getWplatyCKPCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -97,11 +97,11 @@ namespace calbetro.WSDL.labs
 
         private void OnupdateShopEZwrotyOperationCompleted(object arg)
         {
-            // Without a bu handler, the errors returned by updateShopEZwroty are never seen.
-            if ((this.bu != null))
+            // Without a updateShopEZwrotyCompleted handler, the errors returned by updateShopEZwroty are never seen.
+            if ((this.updateShopEZwrotyCompleted != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bu(this, new updateShopEZwrotyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.updateShopEZwrotyCompleted(this, new updateShopEZwrotyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -149,11 +149,11 @@ namespace calbetro.WSDL.labs
 
         private void OngetListaZgodEZwrotowOperationCompleted(object arg)
         {
-            // Without a bv handler, the consent list fetched asynchronously is discarded.
-            if ((this.bv != null))
+            // Without a getListaZgodEZwrotowCompleted handler, the consent list fetched asynchronously is discarded.
+            if ((this.getListaZgodEZwrotowCompleted != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bv(this, new getListaZgodEZwrotowCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getListaZgodEZwrotowCompleted(this, new getListaZgodEZwrotowCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -186,10 +186,10 @@ namespace calbetro.WSDL.labs
 
         private void OnsetStatusZgodyNaEZwrotOperationCompleted(object arg)
         {
-            if ((this.bw != null))
+            if ((this.setStatusZgodyNaEZwrotCompleted != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bw(this, new setStatusZgodyNaEZwrotCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.setStatusZgodyNaEZwrotCompleted(this, new setStatusZgodyNaEZwrotCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -222,10 +222,10 @@ namespace calbetro.WSDL.labs
 
         private void OnwyslijLinkaOStatusieEZwrotuOperationCompleted(object arg)
         {
-            if ((this.bx != null))
+            if ((this.wyslijLinkaOStatusieEZwrotuCompleted != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bx(this, new wyslijLinkaOStatusieEZwrotuCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.wyslijLinkaOStatusieEZwrotuCompleted(this, new wyslijLinkaOStatusieEZwrotuCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -258,10 +258,10 @@ namespace calbetro.WSDL.labs
 
         private void OnisObszarMiastoOperationCompleted(object arg)
         {
-            if ((this.bz != null))
+            if ((this.isObszarMiastoCompleted != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bz(this, new isObszarMiastoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.isObszarMiastoCompleted(this, new isObszarMiastoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -299,10 +299,10 @@ namespace calbetro.WSDL.labs
 
         private void OnsetJednostkaOrganizacyjnaOperationCompleted(object arg)
         {
-            if ((this.ca != null))
+            if ((this.setJednostkaOrganizacyjnaCompleted != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ca(this, new setJednostkaOrganizacyjnaCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.setJednostkaOrganizacyjnaCompleted(this, new setJednostkaOrganizacyjnaCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -337,10 +337,10 @@ namespace calbetro.WSDL.labs
 
         private void OngetJednostkaOrganizacyjnaOperationCompleted(object arg)
         {
-            if ((this.cb != null))
+            if ((this.getJednostkaOrganizacyjnaCompleted != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cb(this, new getJednostkaOrganizacyjnaCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getJednostkaOrganizacyjnaCompleted(this, new getJednostkaOrganizacyjnaCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -376,10 +376,10 @@ namespace calbetro.WSDL.labs
 
         private void OngetPrintForParcelOperationCompleted(object arg)
         {
-            if ((this.cc != null))
+            if ((this.getPrintForParcelCompleted != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cc(this, new getPrintForParcelCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getPrintForParcelCompleted(this, new getPrintForParcelCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -420,11 +420,11 @@ namespace calbetro.WSDL.labs
 
         private void OncreateShopEZwrotyOperationCompleted(object arg)
         {
-            // Without a cd handler, the new shop id from an async create is lost.
-            if ((this.cd != null))
+            // Without a createShopEZwrotyCompleted handler, the new shop id from an async create is lost.
+            if ((this.createShopEZwrotyCompleted != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cd(this, new createShopEZwrotyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createShopEZwrotyCompleted(this, new createShopEZwrotyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -457,10 +457,10 @@ namespace calbetro.WSDL.labs
 
         private void OndeleteShopEZwrotyOperationCompleted(object arg)
         {
-            if ((this.ce != null))
+            if ((this.deleteShopEZwrotyCompleted != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ce(this, new deleteShopEZwrotyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteShopEZwrotyCompleted(this, new deleteShopEZwrotyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -490,10 +490,10 @@ namespace calbetro.WSDL.labs
 
         private void OngetShopEZwrotyListOperationCompleted(object arg)
         {
-            if ((this.cf != null))
+            if ((this.getShopEZwrotyListCompleted != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cf(this, new getShopEZwrotyListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getShopEZwrotyListCompleted(this, new getShopEZwrotyListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -525,11 +525,11 @@ namespace calbetro.WSDL.labs
 
         private void OngetLibrariesForLegalDepositsOperationCompleted(object arg)
         {
-            // Without a cg handler, the library list from an async call is discarded.
-            if ((this.cg != null))
+            // Without a getLibrariesForLegalDepositsCompleted handler, the library list from an async call is discarded.
+            if ((this.getLibrariesForLegalDepositsCompleted != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cg(this, new getLibrariesForLegalDepositsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getLibrariesForLegalDepositsCompleted(this, new getLibrariesForLegalDepositsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

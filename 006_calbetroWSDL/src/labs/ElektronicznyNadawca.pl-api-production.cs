@@ -61,11 +61,11 @@ namespace calbetro.WSDL.labs {
         private void OnorderEasyReturnSolutionLabelOperationCompleted(object arg) {
             // When this is null, nothing is raised and the finished call's results and any error
             // are dropped without notice.
-            if ((this.ch != null)) {
+            if ((this.orderEasyReturnSolutionLabelCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, Error, Cancelled and UserState are copied unchanged. When Error is set
                 // or Cancelled is true, Results is not meant to be read.
-                this.ch(this, new orderEasyReturnSolutionLabelCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.orderEasyReturnSolutionLabelCompleted(this, new orderEasyReturnSolutionLabelCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -97,9 +97,9 @@ namespace calbetro.WSDL.labs {
         }
         
         private void OngetPlacowkaPocztowaOperationCompleted(object arg) {
-            if ((this.ci != null)) {
+            if ((this.getPlacowkaPocztowaCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ci(this, new getPlacowkaPocztowaCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getPlacowkaPocztowaCompleted(this, new getPlacowkaPocztowaCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -132,9 +132,9 @@ namespace calbetro.WSDL.labs {
         }
         
         private void OngetParcelContentListOperationCompleted(object arg) {
-            if ((this.cj != null)) {
+            if ((this.getParcelContentListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cj(this, new getParcelContentListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getParcelContentListCompleted(this, new getParcelContentListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -171,9 +171,9 @@ namespace calbetro.WSDL.labs {
         }
         
         private void OncreateParcelContentOperationCompleted(object arg) {
-            if ((this.ck != null)) {
+            if ((this.createParcelContentCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ck(this, new createParcelContentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createParcelContentCompleted(this, new createParcelContentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -203,9 +203,9 @@ namespace calbetro.WSDL.labs {
         }
         
         private void OnupdateParcelContentOperationCompleted(object arg) {
-            if ((this.cl != null)) {
+            if ((this.updateParcelContentCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cl(this, new updateParcelContentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.updateParcelContentCompleted(this, new updateParcelContentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -235,9 +235,9 @@ namespace calbetro.WSDL.labs {
         }
         
         private void OndeleteParcelContentOperationCompleted(object arg) {
-            if ((this.cm != null)) {
+            if ((this.deleteParcelContentCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cm(this, new deleteParcelContentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteParcelContentCompleted(this, new deleteParcelContentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -274,9 +274,9 @@ namespace calbetro.WSDL.labs {
         }
         
         private void OncreateReturnDocumentsProfileOperationCompleted(object arg) {
-            if ((this.cn != null)) {
+            if ((this.createReturnDocumentsProfileCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cn(this, new createReturnDocumentsProfileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createReturnDocumentsProfileCompleted(this, new createReturnDocumentsProfileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -311,9 +311,9 @@ namespace calbetro.WSDL.labs {
         }
         
         private void OnupdateReturnDocumentsProfileOperationCompleted(object arg) {
-            if ((this.co != null)) {
+            if ((this.updateReturnDocumentsProfileCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.co(this, new updateReturnDocumentsProfileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.updateReturnDocumentsProfileCompleted(this, new updateReturnDocumentsProfileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -350,9 +350,9 @@ namespace calbetro.WSDL.labs {
         }
         
         private void OndeleteReturnDocumentsProfileOperationCompleted(object arg) {
-            if ((this.cp != null)) {
+            if ((this.deleteReturnDocumentsProfileCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cp(this, new deleteReturnDocumentsProfileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteReturnDocumentsProfileCompleted(this, new deleteReturnDocumentsProfileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -384,9 +384,9 @@ namespace calbetro.WSDL.labs {
         }
         
         private void OngetReturnDocumentsProfileListOperationCompleted(object arg) {
-            if ((this.cq != null)) {
+            if ((this.getReturnDocumentsProfileListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cq(this, new getReturnDocumentsProfileListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getReturnDocumentsProfileListCompleted(this, new getReturnDocumentsProfileListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -419,9 +419,9 @@ namespace calbetro.WSDL.labs {
         }
         
         private void OncreateChecklistTemplateOperationCompleted(object arg) {
-            if ((this.cr != null)) {
+            if ((this.createChecklistTemplateCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cr(this, new createChecklistTemplateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createChecklistTemplateCompleted(this, new createChecklistTemplateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -451,9 +451,9 @@ namespace calbetro.WSDL.labs {
         }
         
         private void OnupdateChecklistTemplateOperationCompleted(object arg) {
-            if ((this.cs != null)) {
+            if ((this.updateChecklistTemplateCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cs(this, new updateChecklistTemplateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.updateChecklistTemplateCompleted(this, new updateChecklistTemplateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -485,9 +485,9 @@ namespace calbetro.WSDL.labs {
         }
         
         private void OndeleteChecklistTemplateOperationCompleted(object arg) {
-            if ((this.ct != null)) {
+            if ((this.deleteChecklistTemplateCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ct(this, new deleteChecklistTemplateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteChecklistTemplateCompleted(this, new deleteChecklistTemplateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }
