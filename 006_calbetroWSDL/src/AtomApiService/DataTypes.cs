@@ -1,8 +1,3 @@
-using System;
-using System.ServiceModel;
-using System.Threading.Tasks;
-using System.Xml.Schema;
-using System.Xml.Serialization;
 namespace calbetro.WSDL.AtomApiService
 {
 

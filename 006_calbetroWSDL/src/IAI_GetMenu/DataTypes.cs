@@ -1,7 +1,3 @@
-using System;
-using System.ComponentModel;
-using System.Diagnostics;
-using System.Xml.Serialization;
 namespace calbetro.WSDL.IAI_GetMenu
 {
 

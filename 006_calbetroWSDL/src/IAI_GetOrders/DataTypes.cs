@@ -1,10 +1,3 @@
-using System;
-using System.CodeDom.Compiler;
-using System.ComponentModel;
-using System.Diagnostics;
-using System.ServiceModel;
-using System.Threading.Tasks;
-using System.Xml.Serialization;
 namespace calbetro.WSDL.IAI_GetOrders
 {
 

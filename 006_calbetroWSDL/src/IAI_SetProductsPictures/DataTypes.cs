@@ -1,6 +1,4 @@
 using System;
-using System.CodeDom.Compiler;
-using System.ServiceModel;
 using System.Xml.Serialization;
 namespace calbetro.WSDL.IAI_SetProductsPictures
 {

@@ -1,11 +1,6 @@
-using System;
-using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.ServiceModel;
-using System.Web.Services;
-using System.Web.Services.Protocols;
-using System.Xml.Schema;
 using System.Xml.Serialization;
 namespace calbetro.WSDL.SandboxDHL
 {

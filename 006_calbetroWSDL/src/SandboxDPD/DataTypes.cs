@@ -1,15 +1,8 @@
-using RuntimeSupport;
-using StringSupport;
 using System;
 using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Diagnostics;
-using System.ServiceModel;
 using System.Threading;
-using System.Web.Services;
-using System.Web.Services.Description;
-using System.Web.Services.Protocols;
-using System.Xml;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 namespace calbetro.WSDL.SandboxDPD

@@ -1,9 +1,3 @@
-using System;
-using System.CodeDom.Compiler;
-using System.Diagnostics;
-using System.ServiceModel;
-using System.ServiceModel.Channels;
-using System.Threading.Tasks;
 namespace calbetro.WSDL.ServiceReferenceHTTPS
 {
 

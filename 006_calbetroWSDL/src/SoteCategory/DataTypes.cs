@@ -1,6 +1,3 @@
-using System;
-using System.ServiceModel;
-using System.Xml.Serialization;
 namespace calbetro.WSDL.SoteCategory
 {
 

@@ -1,8 +1,3 @@
-using System;
-using System.ComponentModel;
-using System.Web.Services;
-using System.Web.Services.Protocols;
-using System.Xml.Serialization;
 namespace calbetro.WSDL.labs
 {
 
