@@ -5,6 +5,8 @@ namespace ModuleProtection
     public static partial class ModuleInitializer
     {
         public static void Initialize() { }
+
+        public static void Run() { }
     }
 
     public static partial class Bootstrap
@@ -41,17 +43,6 @@ namespace ModuleGuard
 {
     public static partial class Initializer
     {
-        public static void Run() { }
-    }
-}
-
-// The clients that name this initialiser without a using directive (files in calbetro.WSDL.*).
-namespace calbetro.WSDL
-{
-    public static partial class ModuleInitializer
-    {
-        public static void Initialize() { }
-
         public static void Run() { }
     }
 }

@@ -49,17 +49,3 @@ namespace StringCipher
         public static string Decode(int key) => key.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 }
-
-// The clients that name these two hiders without a using directive (files in calbetro.WSDL.*).
-namespace calbetro.WSDL
-{
-    public static partial class StringDecoder
-    {
-        public static string Decode(int key) => key.ToString(System.Globalization.CultureInfo.InvariantCulture);
-    }
-
-    public static partial class StringDecryptor
-    {
-        public static string Decrypt(int key) => key.ToString(System.Globalization.CultureInfo.InvariantCulture);
-    }
-}

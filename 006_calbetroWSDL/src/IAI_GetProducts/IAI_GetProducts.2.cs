@@ -4,6 +4,7 @@ using System.Xml.Serialization;
 
 namespace calbetro.WSDL.IAI_GetProducts
 {
+    using StringEncryption;
 
     /// <summary>
     /// This is the product series record used by the product service. SoapType puts it in the

@@ -3,6 +3,8 @@ namespace calbetro.WSDL.IAI_SetProducts {
     using System.Diagnostics;
     using System.Xml.Serialization;
     using System;
+    using ModuleProtection;
+    using StringSupport;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4161.0")]

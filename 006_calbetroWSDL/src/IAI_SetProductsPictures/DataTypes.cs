@@ -1,7 +1,7 @@
-using System;
-using System.Xml.Serialization;
 namespace calbetro.WSDL.IAI_SetProductsPictures
 {
+    using System;
+    using System.Xml.Serialization;
 
     [Serializable]
     [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -1,9 +1,9 @@
-using System.ComponentModel;
-using System.Diagnostics;
-using System.ServiceModel;
-using System.Xml.Serialization;
 namespace calbetro.WSDL.SandboxDHL
 {
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.ServiceModel;
+    using System.Xml.Serialization;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
     [System.SerializableAttribute()]

@@ -1,12 +1,12 @@
-using System;
-using System.CodeDom.Compiler;
-using System.ComponentModel;
-using System.Diagnostics;
-using System.Threading;
-using System.Xml.Schema;
-using System.Xml.Serialization;
 namespace calbetro.WSDL.SandboxDPD
 {
+    using System;
+    using System.CodeDom.Compiler;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Threading;
+    using System.Xml.Schema;
+    using System.Xml.Serialization;
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
     [global::System.SerializableAttribute()]

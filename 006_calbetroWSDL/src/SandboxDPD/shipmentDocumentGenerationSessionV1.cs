@@ -4,10 +4,10 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Xml.Schema;
 using System.Xml.Serialization;
-using StringSupport;
 using RuntimeSupport;
 namespace calbetro.WSDL.SandboxDPD
 {
+    using StringSupport;
     [GeneratedCode("System.Xml", "4.8.9032.0")]
     [Serializable]
     [DebuggerStepThrough]

@@ -1,10 +1,10 @@
-using System;
-using System.CodeDom.Compiler;
-using System.ComponentModel;
-using System.Diagnostics;
-using System.Xml.Serialization;
 namespace calbetro.WSDL.SoteCustomer
 {
+    using System;
+    using System.CodeDom.Compiler;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
 
     [Serializable]
     [SoapType(Namespace = "urn:StWebApi")]

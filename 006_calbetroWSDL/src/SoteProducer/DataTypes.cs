@@ -1,10 +1,10 @@
-using System;
-using System.CodeDom.Compiler;
-using System.ComponentModel;
-using System.Diagnostics;
-using System.Xml.Serialization;
 namespace calbetro.WSDL.SoteProducer
 {
+    using System;
+    using System.CodeDom.Compiler;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
 
     [SoapType(Namespace="urn:StWebApi")]
     [DebuggerStepThrough]

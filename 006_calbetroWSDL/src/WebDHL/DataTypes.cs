@@ -1,12 +1,12 @@
-using System;
-using System.CodeDom.Compiler;
-using System.ComponentModel;
-using System.Diagnostics;
-using System.ServiceModel;
-using System.Xml.Schema;
-using System.Xml.Serialization;
 namespace calbetro.WSDL.WebDHL
 {
+    using System;
+    using System.CodeDom.Compiler;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.ServiceModel;
+    using System.Xml.Schema;
+    using System.Xml.Serialization;
 
     [GeneratedCode("System.Xml", "4.8.9032.0")]
     [DebuggerStepThrough]

@@ -1,13 +1,13 @@
-using RuntimeSupport;
-using StringSupport;
-using System;
-using System.CodeDom.Compiler;
-using System.ComponentModel;
-using System.Diagnostics;
-using System.Xml.Schema;
-using System.Xml.Serialization;
 namespace calbetro.WSDL.WebDPD
 {
+    using RuntimeSupport;
+    using StringSupport;
+    using System;
+    using System.CodeDom.Compiler;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Xml.Schema;
+    using System.Xml.Serialization;
 
     [DebuggerStepThrough]
     [GeneratedCode("System.Xml", "4.8.9037.0")]
