@@ -1,6 +1,5 @@
 namespace calbetro.WSDL.IAI_GetShopsData
 {
-
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4161.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]

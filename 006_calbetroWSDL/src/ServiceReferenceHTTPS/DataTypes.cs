@@ -1,6 +1,5 @@
 namespace calbetro.WSDL.ServiceReferenceHTTPS
 {
-
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]

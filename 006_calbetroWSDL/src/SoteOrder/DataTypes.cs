@@ -1,6 +1,5 @@
 namespace calbetro.WSDL.SoteOrder
 {
-
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.SoapTypeAttribute(Namespace = "urn:StWebApi")]

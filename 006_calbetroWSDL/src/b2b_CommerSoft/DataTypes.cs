@@ -1,6 +1,5 @@
 namespace calbetro.WSDL.b2b_CommerSoft
 {
-
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="ConnectorInfo", Namespace="http://schemas.datacontract.org/2004/07/CommS.Web.Classes")]
