@@ -692,7 +692,7 @@ namespace mellaZo.objekty
                     .Join(xSklepStatus,
                     s => s.dyss_SklepStatus,
                     t => t.stat_id.ToString(),
-                    (s, t) => new { status = s, status_sklepu = t }).Select(a => new { ObceId = a.status.stat_ObceId }).FirstOrDefault();
+                    (s, t) => new { status = s, status_sklepu = t }).Select(a => new { ObceId = a.status_sklepu.stat_ObceId }).FirstOrDefault();
 
                 if (rr == null)
                     result = consts.status_Nieznany;
