@@ -13,6 +13,7 @@ namespace mellaZo.objekty
         string opis;
         string jm;
         string typ;
+        string pole;
 
         [XmlAttribute("nazwa")]
         public string Nazwa
@@ -43,6 +44,16 @@ namespace mellaZo.objekty
         }
 
         /// <summary>
+        /// ERP field the value is written to, as "a.b.c"; empty when none.
+        /// </summary>
+        [XmlAttribute("pole")]
+        public string Pole
+        {
+            get { return pole; }
+            set { pole = value; }
+        }
+
+        /// <summary>
         /// Fields start empty rather than null, so an attribute missing from the XML still reads
         /// back as an empty string.
         /// </summary>
@@ -52,6 +63,7 @@ namespace mellaZo.objekty
             opis = String.Empty;
             jm = String.Empty;
             typ = String.Empty;
+            pole = String.Empty;
         }
 
     }
