@@ -386,7 +386,7 @@ namespace mellaZo.objekty.Interface
                 {
                     result = true;
                     errMsg = _adr.ErrMsg;
-                    emoToolKit.raport.subiekt.Error error = new emoToolKit.raport.subiekt.Error();
+                    emoToolKit.objekty.Raport.Error error = new emoToolKit.objekty.Raport.Error();
                     error.Miejsce = EmuModel.vbT("!/)#!!2-!66*", ~-1506584972 ^ 1506597950);
                     error.Opis = _adr.ErrMsg;
                     Produkt.Bledy.Add(error);
@@ -409,7 +409,7 @@ namespace mellaZo.objekty.Interface
                 {
                     result = true;
                     errMsg = _adr.ErrMsg;
-                    emoToolKit.raport.subiekt.Error error = new emoToolKit.raport.subiekt.Error();
+                    emoToolKit.objekty.Raport.Error error = new emoToolKit.objekty.Raport.Error();
                     error.Miejsce = EmuModel.vbT("(!  !/1\"..", -1263257150);
                     error.Opis = _adr.ErrMsg;
                     Produkt.Bledy.Add(error);
@@ -809,8 +809,8 @@ namespace mellaZo.objekty.Interface
                     // list below fully replaces them, including the supplier feature added above.
                     _cecha.UsunMasowoProdukt("TW_ID", idProduktu);
 
-                    emoToolKit.objekty.Action.parametr[] technologijiu = _technika;
-                    foreach (emoToolKit.objekty.Action.parametr parametr4 in technologijiu)
+                    parametr[] technologijiu = _technika.ToArray();
+                    foreach (parametr parametr4 in technologijiu)
                     {
                         // Each parameter becomes a category named "Nazwa=Opis". For example,
                         // "Kolor" with "Czarny" becomes "Kolor=Czarny". The category is created on

@@ -19,7 +19,7 @@ using tw_Opis = subiekt_api.tw.tw_Opis;
 
 namespace mellaZo.objekty.Interface
 {
-    internal partial class ASubiekt:mellaZo.objekty.IProgram
+    internal partial class ASubiekt : IProgram
     {
         #region Private functions
 

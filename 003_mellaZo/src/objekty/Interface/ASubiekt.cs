@@ -85,8 +85,8 @@ namespace mellaZo.objekty.Interface
             get { return opis; }
             set { opis = value; }
         }
-        private List<emoToolKit.objekty.Action.parametr> technika;
-        public List<emoToolKit.objekty.Action.parametr> _technika
+        private List<parametr> technika;
+        public List<parametr> _technika
         {
             get { return technika; }
             set { technika = value; }
