@@ -1,13 +1,6 @@
 using mellaZo.model.ERP.GT;
-using a2sSC.Enums;
 using calbetro.Core.Helpers;
-using emoToolKit;
-using subiekt_api;
 using subiekt_api.slownik;
-using subiekt_api.tw;
-using subiekt_api.tw_Cena;
-using Subiekt_gt;
-using Subiekt_gt.t2;
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -15,7 +8,6 @@ using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using tw_Opis = subiekt_api.tw.tw_Opis;
 
 namespace mellaZo.objekty.Interface
 {

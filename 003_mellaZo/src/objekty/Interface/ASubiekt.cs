@@ -229,8 +229,6 @@ namespace mellaZo.objekty.Interface
 
         public void MetodyWejscia(int MagazynId, List<int?> ProductIds)
         {
-            bl ulErp = new bl();
-            ulErp.MagazynId = MagazynId;
             string metoda = string.Empty;
 
             try
@@ -242,7 +240,7 @@ namespace mellaZo.objekty.Interface
                     // ProductIds are changed; the whole flagged set is loaded into memory before
                     // the join, so every flagged product is read on each run.
                     var zw = dcSubiekt.tw__Towar.Where(z => z.tw_SklepInternet == true)
-                        .ToList().Join(ProductIds, z => z.tw_Id, c => c, (z, c) => z);
+                        .ToList().Join(ProductIds, z => (int?)z.tw_Id, c => c, (z, c) => z);
                     // A null entry in ProductIds never matches a tw_Id, and an empty ProductIds
                     // leaves nothing to update, so BulkUpdate is skipped.
                     if (zw != null && zw.Count() > 0)
@@ -259,12 +257,12 @@ namespace mellaZo.objekty.Interface
 
                 // A MagazynId of zero or below means no virtual warehouse, so stock is reset only
                 // when a real warehouse id is given.
-                if (config.ogolne.ZerujWirtualny && ulErp.MagazynId > 0)
+                if (config.ogolne.ZerujWirtualny && MagazynId > 0)
                 {
                     metoda = "Reset wirtualnego";
                     // UpdateFromQuery runs a single set-based UPDATE in the database, so every
                     // stock row of that warehouse is set to zero without loading the rows.
-                    dcSubiekt.tw_Stan.Where(z => z.st_MagId == ulErp.MagazynId).UpdateFromQuery(x => new tw_Stan
+                    dcSubiekt.tw_Stan.Where(z => z.st_MagId == MagazynId).UpdateFromQuery(x => new tw_Stan
                     {
                         st_Stan = 0,
                     });
