@@ -14,425 +14,65 @@ namespace mellaZo.objekty.Interface
 
     internal class ANexo : IProgram
     {
-        private Ustawienia qr;
+        public Ustawienia config { get; set; }
 
-        private bool qs;
+        public bool Error { get; set; }
 
-        private string qt;
+        public string errMsg { get; set; }
 
-        private int qu;
+        public int sklep { get; set; }
 
-        private int qv;
+        public int Firma { get; set; }
 
-        private int qw;
+        public int idProduktu { get; set; }
 
-        private int qx;
+        public int idPamietane { get; set; }
 
-        private int qy;
+        public int MagazynEmo { get; set; }
 
-        private opis qz;
+        public opis _opis { get; set; }
 
-        private List<parametr> ra;
+        public List<parametr> _technika { get; set; }
 
-        private DataTable rb;
+        public DataTable _dt { get; set; }
 
-        private List<Warianty> rc;
+        public List<Warianty> dsTmpRoz { get; set; }
 
-        private object rd;
+        public object ConnERP { get; set; }
 
-        private bool re;
+        public bool _aCena { get; set; }
 
-        private bool rf;
+        public bool _aNazwa { get; set; }
 
-        private bool rg;
+        public bool _aOpis { get; set; }
 
-        private bool rh;
+        public bool _aSpecyfikacja { get; set; }
 
-        private bool ri;
+        public bool _aGrupa { get; set; }
 
-        private bool rj;
+        public bool _aZdjecia { get; set; }
 
-        private bool rk;
+        public bool _aSklep { get; set; }
 
-        private bool rl;
+        public bool _aData { get; set; }
 
-        private bool rm;
+        public bool _eksportParametrow { get; set; }
 
-        private bool rn;
+        public bool _parametryMojaKonfiguracja { get; set; }
 
-        private string ro;
+        public string _idPola { get; set; }
 
-        private List<UpdateAtrybut> rp;
+        public List<UpdateAtrybut> doBazy { get; set; }
 
-        private string rq;
+        public string PrefiksDystrybutora { get; set; }
 
-        private calbetro.Core.Helpers.EventLogHelper rr;
+        public calbetro.Core.Helpers.EventLogHelper evLog { get; set; }
 
-        private calbetro.Core.Rejestry.Helpers.Produkty rs;
+        public calbetro.Core.Rejestry.Helpers.Produkty uProdukty { get; set; }
 
-        private List<RaportBledowDefinicja> rt;
+        public List<RaportBledowDefinicja> RaportBledow { get; set; }
 
-        private List<produkty_Zdjecia> ru;
-
-        public Ustawienia config
-        {
-            get
-            {
-                return this.qr;
-            }
-            set
-            {
-                this.qr = value;
-            }
-        }
-
-        public bool Error
-        {
-            get
-            {
-                return this.qs;
-            }
-            set
-            {
-                this.qs = value;
-            }
-        }
-
-        public string errMsg
-        {
-            get
-            {
-                return this.qt;
-            }
-            set
-            {
-                this.qt = value;
-            }
-        }
-
-        public int sklep
-        {
-            get
-            {
-                return this.qu;
-            }
-            set
-            {
-                this.qu = value;
-            }
-        }
-
-        public int Firma
-        {
-            get
-            {
-                return this.qv;
-            }
-            set
-            {
-                this.qv = value;
-            }
-        }
-
-        public int idProduktu
-        {
-            get
-            {
-                return this.qw;
-            }
-            set
-            {
-                this.qw = value;
-            }
-        }
-
-        public int idPamietane
-        {
-            get
-            {
-                return this.qx;
-            }
-            set
-            {
-                this.qx = value;
-            }
-        }
-
-        public int MagazynEmo
-        {
-            get
-            {
-                return this.qy;
-            }
-            set
-            {
-                this.qy = value;
-            }
-        }
-
-        public opis _opis
-        {
-            get
-            {
-                return this.qz;
-            }
-            set
-            {
-                this.qz = value;
-            }
-        }
-
-        public List<parametr> _technika
-        {
-            get
-            {
-                return this.ra;
-            }
-            set
-            {
-                this.ra = value;
-            }
-        }
-
-        public DataTable _dt
-        {
-            get
-            {
-                return this.rb;
-            }
-            set
-            {
-                this.rb = value;
-            }
-        }
-
-        public List<Warianty> dsTmpRoz
-        {
-            get
-            {
-                return this.rc;
-            }
-            set
-            {
-                this.rc = value;
-            }
-        }
-
-        public object ConnERP
-        {
-            get
-            {
-                return this.rd;
-            }
-            set
-            {
-                this.rd = value;
-            }
-        }
-
-        public bool _aCena
-        {
-            get
-            {
-                return this.re;
-            }
-            set
-            {
-                this.re = value;
-            }
-        }
-
-        public bool _aNazwa
-        {
-            get
-            {
-                return this.rf;
-            }
-            set
-            {
-                this.rf = value;
-            }
-        }
-
-        public bool _aOpis
-        {
-            get
-            {
-                return this.rg;
-            }
-            set
-            {
-                this.rg = value;
-            }
-        }
-
-        public bool _aSpecyfikacja
-        {
-            get
-            {
-                return this.rh;
-            }
-            set
-            {
-                this.rh = value;
-            }
-        }
-
-        public bool _aGrupa
-        {
-            get
-            {
-                return this.ri;
-            }
-            set
-            {
-                this.ri = value;
-            }
-        }
-
-        public bool _aZdjecia
-        {
-            get
-            {
-                return this.rj;
-            }
-            set
-            {
-                this.rj = value;
-            }
-        }
-
-        public bool _aSklep
-        {
-            get
-            {
-                return this.rk;
-            }
-            set
-            {
-                this.rk = value;
-            }
-        }
-
-        public bool _aData
-        {
-            get
-            {
-                return this.rl;
-            }
-            set
-            {
-                this.rl = value;
-            }
-        }
-
-        public bool _eksportParametrow
-        {
-            get
-            {
-                return this.rm;
-            }
-            set
-            {
-                this.rm = value;
-            }
-        }
-
-        public bool _parametryMojaKonfiguracja
-        {
-            get
-            {
-                return this.rn;
-            }
-            set
-            {
-                this.rn = value;
-            }
-        }
-
-        public string _idPola
-        {
-            get
-            {
-                return this.ro;
-            }
-            set
-            {
-                this.ro = value;
-            }
-        }
-
-        public List<UpdateAtrybut> doBazy
-        {
-            get
-            {
-                return this.rp;
-            }
-            set
-            {
-                this.rp = value;
-            }
-        }
-
-        public string PrefiksDystrybutora
-        {
-            get
-            {
-                return this.rq;
-            }
-            set
-            {
-                this.rq = value;
-            }
-        }
-
-        public calbetro.Core.Helpers.EventLogHelper evLog
-        {
-            get
-            {
-                return this.rr;
-            }
-            set
-            {
-                this.rr = value;
-            }
-        }
-
-        public calbetro.Core.Rejestry.Helpers.Produkty uProdukty
-        {
-            get
-            {
-                return this.rs;
-            }
-            set
-            {
-                this.rs = value;
-            }
-        }
-
-        public List<RaportBledowDefinicja> RaportBledow
-        {
-            get
-            {
-                return this.rt;
-            }
-            set
-            {
-                this.rt = value;
-            }
-        }
-
-        public List<produkty_Zdjecia> dtZdjecia
-        {
-            get
-            {
-                return this.ru;
-            }
-            set
-            {
-                this.ru = value;
-            }
-        }
+        public List<produkty_Zdjecia> dtZdjecia { get; set; }
 
         public void Open()
         {
@@ -1065,7 +705,7 @@ namespace mellaZo.objekty.Interface
         /// </summary>
         public ANexo()
         {
-            this.rc = new List<Warianty>();
+            this.dsTmpRoz = new List<Warianty>();
         }
     }
 

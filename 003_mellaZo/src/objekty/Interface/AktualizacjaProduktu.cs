@@ -1,18 +1,10 @@
 using mellaZo.Formatki;
-using mellaZo.Formatki.Cennik.a2c_produkty;
+using static mellaZo.Formatki.Cennik.a2c_produkty;
 using mellaZo.model;
-using mellaZo.Products.Converter.Formatki;
-using DocumentFormat.OpenXml.Wordprocessing;
 using lormeVan;
 using emoToolKit.Data.A2C.ADuserProfisellt;
 using emoToolKit.objekty;
 using emoToolKit.objekty.Action;
-using emoToolKit.objekty.online.gt;
-using emoToolKit.objekty.online.Proline;
-using emoToolKit.objekty.online.Procar;
-using emoToolKit.objekty.online.Nordhoff;
-using emoToolKit.objekty.online.Nordic;
-using emoToolKit.objekty.online.Profisell;
 using calbetro.Core.Helpers;
 using System;
 using System.Collections.Generic;
@@ -21,9 +13,6 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
-using emoToolKit.Data.A2C;
-using emoToolKit.objekty.online.StockInsight;
-using emoToolKit.objekty.online.TakeNota;
 using calbetro.Core.Rejestry.Helpers;
 using System.Windows.Forms;
 
@@ -31,70 +20,34 @@ namespace mellaZo.objekty.Interface
 {
     class AktualizacjaProduktu : IAktualizacja
     {
-        private Ustawienia wn;
-        private List<RaportBledowDefinicja> wo;
-        private bool wp;
-        private string wq;
-        private int wr;
-        private int ws;
-        private int wt;
-        private int wu;
-        private int wv;
-        private int ww;
-        private DataSet wx;
-        private DataTable wy;
-        private string wz;
-        private string xa;
-        private opis xb;
-        private List<parametr> xc;
-        private List<produkty_Zdjecia> xd;
-        private EventLogHelper xe;
-        private List<Warianty> xf;
-        private calbetro.Core.Rejestry.Helpers.Produkty xg;
-        private object xh;
-        private string xi;
-        private SqlConnection xj;
-        private List<UpdateAtrybut> xk;
         private static List<WarehouseItem> Warehouses = new List<WarehouseItem>();
 
         private List<ZdjeciaGrid> dsIMG;
 
-        public Ustawienia config
-        {
-            get => wn;
-            set => wn = value;
-        }
+        public Ustawienia config { get; set; }
 
-        public List<RaportBledowDefinicja> RaportBledow
-        {
-            get => wo;
-            set => wo = value;
-        }
+        public List<RaportBledowDefinicja> RaportBledow { get; set; }
 
-        public bool Error
-        {
-            get => wp;
-            set => wp = value;
-        }
+        public bool Error { get; set; }
 
-        public string errMsg { get => wq; set => wq = value; }
-        public int TypAktualizacji { get => wr; set => wr = value; }
-        public int Program { get => ws; set => ws = value; }
-        public int Firma { get => wt; set => wt = value; }
-        public int Sklep { get => wu; set => wu = value; }
-        public int idProduktu { get => wv; set => wv = value; }
-        public int idPamietane { get => ww; set => ww = value; }
+        public string errMsg { get; set; }
+        public int TypAktualizacji { get; set; }
+        public int Program { get; set; }
+        public int Firma { get; set; }
+        public int Sklep { get; set; }
+        public int idProduktu { get; set; }
+        public int idPamietane { get; set; }
 
-        private DataSet dsTmpIMG { get => wx; set => wx = value; }
-        private DataTable _dt { get => wy; set => wy = value; }
-        public string PrefiksDystrybutora { get => wz; set => wz = value; }
-        public string Symbol { get => xa; set => xa = value; }
-        private opis _opis { get => xb; set => xb = value; }
-        private List<parametr> _technika { get => xc; set => xc = value; }
-        private List<produkty_Zdjecia> dtZdjecia { get => xd; set => xd = value; }
-        public EventLogHelper evLog { get => xe; set => xe = value; }
-        private List<Warianty> dsTmpRoz { get => xf; set => xf = value; }
-        public calbetro.Core.Rejestry.Helpers.Produkty uProdukty { get => xg; set => xg = value; }
+        private DataSet dsTmpIMG { get; set; }
+        private DataTable _dt { get; set; }
+        public string PrefiksDystrybutora { get; set; }
+        public string Symbol { get; set; }
+        private opis _opis { get; set; }
+        private List<parametr> _technika { get; set; }
+        private List<produkty_Zdjecia> dtZdjecia { get; set; }
+        public EventLogHelper evLog { get; set; }
+        private List<Warianty> dsTmpRoz { get; set; }
+        public calbetro.Core.Rejestry.Helpers.Produkty uProdukty { get; set; }
 
         /// <summary>
         /// Builds a separate program object just to read price names. The shop, company and ERP
@@ -111,10 +64,10 @@ namespace mellaZo.objekty.Interface
             return pr.NazwyCen();
         }
 
-        public object Conn { get => xh; set => xh = value; }
-        public string ConnStrEmo { get => xi; set => xi = value; }
-        public SqlConnection ConnSQL { get => xj; set => xj = value; }
-        public List<UpdateAtrybut> doBazy { get => xk; set => xk = value; }
+        public object Conn { get; set; }
+        public string ConnStrEmo { get; set; }
+        public SqlConnection ConnSQL { get; set; }
+        public List<UpdateAtrybut> doBazy { get; set; }
 
         public void Aktualizuj(ProductModelView dr, string Warehouse, string fieldSKU,
             List<int?> xProductHideIds, List<Warianty> variants)
