@@ -35,6 +35,7 @@ public sealed partial class Engine
 
     static NpgsqlParameter Typed(SqlType t, object value)
     {
+        value = Coerce(value, t);
         var p = new NpgsqlParameter { Value = value ?? DBNull.Value };
         p.NpgsqlDbType = t.Name switch
         {

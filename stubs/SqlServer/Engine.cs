@@ -544,7 +544,7 @@ public sealed partial class Engine : IDisposable
                 var target = Lookup(vr.Name, f); target.Value = Coerce(ov.Value, target.Type);
             }
         }
-        if (spec.Variable != null) Lookup(spec.Variable.Name, f).Value = status;
+        if (spec.Variable != null) { var rv = Lookup(spec.Variable.Name, f); rv.Value = Coerce(status, rv.Type); }
     }
 
     string DeclaredName(string proc, int i)

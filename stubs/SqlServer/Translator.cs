@@ -21,6 +21,7 @@ public sealed class Translator
     readonly HashSet<TSqlFragment> stack = new();
     readonly Dictionary<TSqlFragment, string> forced = new();
     IList<TSqlParserToken> tokens;
+    readonly Dictionary<string, string> aliases = new();
     /// <summary>Variables (by lower-case name, with @) in the order of their $n parameters.</summary>
     public readonly List<string> Parameters = new();
 
@@ -43,6 +44,7 @@ public sealed class Translator
         {
             if (x.FirstTokenIndex < 0) continue;
             if (x is Identifier) { identifierTokens.Add(x.FirstTokenIndex); continue; }
+            if (x is SelectScalarExpression { ColumnName: not null } sse) aliases[(sse.ColumnName.Value ?? sse.ColumnName.Identifier?.Value).ToLowerInvariant()] = sse.ColumnName.Value ?? sse.ColumnName.Identifier?.Value;
             if (!starts.TryGetValue(x.FirstTokenIndex, out var l)) starts[x.FirstTokenIndex] = l = new();
             l.Add(x);
         }
@@ -114,7 +116,7 @@ public sealed class Translator
         or IIfCall or DataTypeReference or QuerySpecification or SelectScalarExpression or NamedTableReference or VariableTableReference
         or VariableReference or GlobalVariableExpression or ColumnReferenceExpression or InsertSpecification or DeleteSpecification
         or UpdateSpecification or AssignmentSetClause or SelectSetVariable or LikePredicate or BinaryLiteral or TableHint or OutputClause
-        or LeftFunctionCall or RightFunctionCall or ParseCall or NextValueForExpression or OdbcFunctionCall or TopRowFilter;
+        or ExpressionWithSortOrder or LeftFunctionCall or RightFunctionCall or ParseCall or NextValueForExpression or OdbcFunctionCall or TopRowFilter;
 
     string Handle(TSqlFragment f)
     {
@@ -143,12 +145,16 @@ public sealed class Translator
                         return expr + " AS \"" + (s.ColumnName.Value ?? s.ColumnName.Identifier?.Value).Replace("\"", "\"\"") + "\"";
                     if (s.Expression is ColumnReferenceExpression cr && cr.MultiPartIdentifier != null && cr.ColumnType == ColumnType.Regular)
                         return expr + " AS \"" + cr.MultiPartIdentifier.Identifiers.Last().Value.Replace("\"", "\"\"") + "\"";
-                    return expr;
+                    return s.Expression is ColumnReferenceExpression ? expr : expr + " AS \"?column?\"";
                 }
             case SelectSetVariable sv: return Render(sv.Expression);
             case NamedTableReference t:
                 return TableName(t.SchemaObject) + (t.Alias != null ? " AS " + Id(t.Alias.Value) : "");
             case TableHint: return "";
+            case ExpressionWithSortOrder es when es.Expression is ColumnReferenceExpression { MultiPartIdentifier.Count: 1 } oc
+                && aliases.TryGetValue(oc.MultiPartIdentifier.Identifiers[0].Value.ToLowerInvariant(), out var alias):
+                return "\"" + alias.Replace("\"", "\"\"") + "\"" + (es.SortOrder == SortOrder.Descending ? " DESC" : "");
+            case ExpressionWithSortOrder: return null;
             case VariableTableReference vt: return Id(vt.Variable.Name) + (vt.Alias != null ? " AS " + Id(vt.Alias.Value) : "");
             case VariableReference v: return isTableVariable(v.Name) ? Id(v.Name) : Param(v.Name);
             case GlobalVariableExpression g:
@@ -258,7 +264,7 @@ public sealed class Translator
 
     static readonly Dictionary<string, string> SimpleFunctions = new(StringComparer.OrdinalIgnoreCase)
     {
-        ["ISNULL"] = "coalesce", ["LEN"] = "__tds.len", ["DATALENGTH"] = "octet_length", ["NEWID"] = "gen_random_uuid",
+        ["ISNULL"] = "__tds.isnull", ["LEN"] = "__tds.len", ["DATALENGTH"] = "octet_length", ["NEWID"] = "gen_random_uuid",
         ["QUOTENAME"] = "__tds.quotename", ["SCOPE_IDENTITY"] = "__tds.scope_identity", ["IDENT_CURRENT"] = "__tds.scope_identity",
         ["SERVERPROPERTY"] = "__tds.serverproperty", ["REPLICATE"] = "repeat", ["CEILING"] = "ceiling", ["ISNUMERIC"] = "__tds.isnumeric",
         ["ISDATE"] = "__tds.isdate", ["SQUARE"] = "__tds.square", ["STR"] = "__tds.str", ["CHARINDEX"] = "__tds.charindex",
