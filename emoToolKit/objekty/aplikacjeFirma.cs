@@ -8,6 +8,11 @@ namespace emoToolKit.objekty
     {
         public int Aplikacja { get; set; }
         public int Firma { get; set; }
-        public string nazwa { get; set; }
+
+        /// <summary>The program's name as its settings know it: the file name of the program given, without folder and extension.</summary>
+        public static string nazwa(string program)
+        {
+            return System.IO.Path.GetFileNameWithoutExtension(program ?? string.Empty);
+        }
     }
 }
