@@ -1,5 +1,3 @@
-using lormeVan.Models;
-using LicytacjeAPI.FiskalizacjaSzkola;
 using System.Collections.Generic;
 
 namespace lormeVan.Fiscalization.Interface

@@ -1,5 +1,4 @@
 using lormeVan.Fiscalization.Tools;
-using erp_api;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,3 @@
-using lormeVan.Models;
 using System.Collections.Generic;
 
 namespace lormeVan.Fiscalization.Interface
