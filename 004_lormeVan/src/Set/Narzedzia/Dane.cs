@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data.SqlClient;
-using lormeVan.Set.Produkty;
 
 namespace lormeVan.Set.Narzedzia
 {

@@ -58,7 +58,7 @@ namespace lormeVan.Set.Narzedzia
             }
             return blad;
         }
-        public bool Wykonaj(Start.App.Dane d)
+        public bool Wykonaj(Dane d)
         {
             this.ErrMsg = string.Empty;
             bool blad = true;

@@ -1,5 +1,4 @@
 using System.Data.SqlClient;
-using InsERTInterop = InsERT;
 
 namespace lormeVan.Set.Narzedzia
 {
