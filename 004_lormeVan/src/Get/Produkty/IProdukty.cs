@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using calbetro.Core.Helpers;
-using lormeVan.Models;
 
 namespace lormeVan.Get.Produkty
 {

@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 
-using InsERT;
 using System.Data.SqlClient;
 using System.Data.Linq;
 using calbetro.Core.Helpers;
@@ -13,14 +12,10 @@ using System.Data.OleDb;
 using System.Data;
 using calbetro.Connection;
 using calbetro.Core;
-using InsERT.Mox.BusinessLayerCF;
 using System.Data.Entity;
 using calbetro.Context;
-using emo.XLConnection;
 using calbetro.Connection.OledbReturn;
 using System.Reflection;
-using erp_api;
-using erp_api.Model;
 
 namespace lormeVan.Get.Produkty
 {
