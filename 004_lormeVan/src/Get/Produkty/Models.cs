@@ -16,6 +16,6 @@ namespace lormeVan.Get.Produkty
         public int MagazynId { get; set; }
         public string NazwaProduktu { get; set; }
         public string ProduktSuffix { get; set; }
-        public decimal Stan { get; set; }
+        public string Stan { get; set; }
     }
 }

@@ -14,7 +14,6 @@ using calbetro.Connection;
 using calbetro.Core;
 using System.Data.Entity;
 using calbetro.Context;
-using calbetro.Connection.OledbReturn;
 using System.Reflection;
 
 namespace lormeVan.Get.Produkty

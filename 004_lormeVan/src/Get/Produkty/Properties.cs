@@ -104,6 +104,7 @@ namespace lormeVan.Get.Produkty
     {
         public int mag_MagazynId { get; set; }
         public string mag_NazwaMagazynu { get; set; }
+        public bool mag_Substract { get; set; }
     }
 
     /// <summary>Helpers the product readers share.</summary>

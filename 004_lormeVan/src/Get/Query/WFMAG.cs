@@ -1200,6 +1200,68 @@ WHERE ptt1.tw_idkategoria=@id_kategorii";
             return SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-1418645117 ^ -1419597727);
         }
 
+        /// <summary>
+        /// Stock of an article as a SQL expression: {0} the warehouse ids, {1} the stock counted in
+        /// other databases (StanyWieleBaz), {2} the custom field holding the stock.
+        /// </summary>
+        public string StanyPoleWlasne2()
+        {
+            return "ISNULL((SELECT SUM(CAST({2} AS numeric(18,4))) FROM dbo.STAN_MAGAZYNU WHERE sts_ArtId = ar_ArtId AND sts_MagId IN ({0})), 0){1}";
+        }
+
+        /// <summary>Stock without reservations: {0} the warehouse ids, {1} other databases.</summary>
+        public string StanyBezRezerwacji()
+        {
+            return "ISNULL((SELECT SUM(sts_Stan + sts_StanPrzyjecia - sts_StanWydania) FROM dbo.STAN_MAGAZYNU WHERE sts_ArtId = ar_ArtId AND sts_MagId IN ({0})), 0){1}";
+        }
+
+        /// <summary>
+        /// Stock less the reservations of customers' orders only: {0} the warehouse ids, {1} other
+        /// databases.
+        /// </summary>
+        public string StanyBezRezerwacjiOdbOfer()
+        {
+            return "ISNULL((SELECT SUM(sts_Stan + sts_StanPrzyjecia - sts_StanWydania - sts_StanRezerwacjiOdb) FROM dbo.STAN_MAGAZYNU WHERE sts_ArtId = ar_ArtId AND sts_MagId IN ({0})), 0){1}";
+        }
+
+        /// <summary>
+        /// Stock less all reservations: {0} the warehouse ids, {1} other databases, {2} the shop.
+        /// </summary>
+        public string StanyDomyslne()
+        {
+            return "ISNULL((SELECT SUM(sts_Stan - sts_StanRezerwacji) FROM dbo.STAN_MAGAZYNU WHERE sts_ArtId = ar_ArtId AND sts_MagId IN ({0})), 0){1}";
+        }
+
+        /// <summary>
+        /// Stock of one warehouse of another database ({0} the warehouse, {1} the database, {2} the
+        /// alias number), taken off the total.
+        /// </summary>
+        public string StanyWieleBazSubstract()
+        {
+            return " - ISNULL((SELECT SUM(s{2}.sts_Stan - s{2}.sts_StanRezerwacji) FROM {1}.dbo.STAN_MAGAZYNU s{2} WHERE s{2}.sts_ArtId = ar_ArtId AND s{2}.sts_MagId = {0}), 0)";
+        }
+
+        /// <summary>As StanyWieleBazSubstract, added and without reservations.</summary>
+        public string StanyWieleBazBezRezerwacji()
+        {
+            return " + ISNULL((SELECT SUM(s{2}.sts_Stan + s{2}.sts_StanPrzyjecia - s{2}.sts_StanWydania) FROM {1}.dbo.STAN_MAGAZYNU s{2} WHERE s{2}.sts_ArtId = ar_ArtId AND s{2}.sts_MagId = {0}), 0)";
+        }
+
+        /// <summary>As StanyWieleBazSubstract, added.</summary>
+        public string StanyWieleBazDomyslne()
+        {
+            return " + ISNULL((SELECT SUM(s{2}.sts_Stan - s{2}.sts_StanRezerwacji) FROM {1}.dbo.STAN_MAGAZYNU s{2} WHERE s{2}.sts_ArtId = ar_ArtId AND s{2}.sts_MagId = {0}), 0)";
+        }
+
+        /// <summary>
+        /// Quantity column of the shop: {0} the shop's warehouse (0 = none chosen), {1} the stock
+        /// expression.
+        /// </summary>
+        public string SklepiIlosc()
+        {
+            return "CASE WHEN {0} > 0 THEN ({1}) ELSE 0 END AS quantity";
+        }
+
         public string StanyPoleWlasne()
         {
             return string.Empty;

@@ -24,17 +24,17 @@ namespace lormeVan.Get.Ustawienia
         /// </summary>
         public DataTable LadowanieStawkaVAT()
         {
-            Query.Nexo query = new Query.Nexo();
+            Get.Query.Nexo query = new Get.Query.Nexo();
             return FillDT("StawkaVat", query.StawkaVAT());
         }
         public DataTable LadowanieEmoStan()
         {
-            Query.Nexo query = new Query.Nexo();
+            Get.Query.Nexo query = new Get.Query.Nexo();
             return FillDT("emoStan", query.emoStan());
         }
         public DataTable LadowanieStawkaVAT2()
         {
-            Query.Nexo query = new Query.Nexo();
+            Get.Query.Nexo query = new Get.Query.Nexo();
             return FillDT("StawkaVAT2", query.StawkaVAT2());
         }
         public DataTable LadowanieKontroliRezerwacji()
@@ -44,7 +44,7 @@ namespace lormeVan.Get.Ustawienia
         }
         public DataTable LadowaniePanstwa()
         {
-            Query.Nexo query = new Query.Nexo();
+            Get.Query.Nexo query = new Get.Query.Nexo();
             return FillDT("Panstwa", query.Panstwa());
         }
 
@@ -117,7 +117,7 @@ namespace lormeVan.Get.Ustawienia
         }
         public DataTable FlagaAll()
         {
-            Query.Nexo query = new Query.Nexo();
+            Get.Query.Nexo query = new Get.Query.Nexo();
             return FillDT("Flaga", query.FlagaAll());
         }
         /// <summary>
