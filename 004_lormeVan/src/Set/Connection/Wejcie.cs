@@ -35,6 +35,8 @@ namespace lormeVan.Set.Connection
 
 		private int orderId;
 
+		private ApplicationParameters parametry;
+
 		public SqlConnection sqlConn
 		{
 			get
@@ -171,12 +173,29 @@ namespace lormeVan.Set.Connection
 		/// Starts with no connection, no automation object and no reuse. Open then either logs in
 		/// from scratch or picks up ConnStat.
 		/// </summary>
+		/// <summary>
+		/// Names of the ERP and link databases (BazaEmo, DB, dbMultiple, DBName) the connection
+		/// classes build their connection string from.
+		/// </summary>
+		public ApplicationParameters Parametry
+		{
+			get
+			{
+				return parametry;
+			}
+			set
+			{
+				parametry = value;
+			}
+		}
+
 		public Wejcie()
 		{
 			OrderId = 0;
 			sqlConn = null;
 			Conn = (Trans = null);
 			TrzymajPolaczenie = false;
+			Parametry = new ApplicationParameters();
 		}
 	}
 }
