@@ -3,6 +3,7 @@
 // database; the operators of a database are those registered with DodajOperatora, and a login
 // succeeds only with an operator's own password.
 using System.Collections.Generic;
+using System.Linq;
 
 namespace InsERT.Mox.Product
 {
@@ -77,12 +78,27 @@ namespace InsERT.Moria.Sfera
 
         public Uchwyt Polacz(DanePolaczenia dane, InsERT.Mox.Product.ProductId produkt)
         {
-            return new Uchwyt { Polaczenie = dane, Produkt = produkt };
+            Uchwyt uchwyt = new Uchwyt { Polaczenie = dane, Produkt = produkt };
+            lock (Uchwyt.otwarte)
+                Uchwyt.otwarte.Add(new System.WeakReference(uchwyt));
+            return uchwyt;
         }
     }
 
     public partial class Uchwyt
     {
+        internal static readonly List<System.WeakReference> otwarte = new List<System.WeakReference>();
+
+        /// <summary>The handles opened by MenedzerPolaczen that are still alive.</summary>
+        internal static List<Uchwyt> Otwarte()
+        {
+            lock (otwarte)
+            {
+                otwarte.RemoveAll(w => !w.IsAlive);
+                return otwarte.Select(w => w.Target as Uchwyt).Where(u => u != null).ToList();
+            }
+        }
+
         public DanePolaczenia Polaczenie { get; internal set; }
         public InsERT.Mox.Product.ProductId Produkt { get; internal set; }
         public string Operator { get; private set; }

@@ -4,9 +4,7 @@ using System.Linq;
 using calbetro.Connection.Connection;
 using calbetro.Connection.Connection.Configuration;
 using calbetro.Connection.Connection.Helpers;
-using InsERT.Moria.Narzedzia;
 using InsERT.Moria.Sfera;
-using SubiektDLL;
 
 namespace lormeVan.Set.Connection
 {

@@ -10,7 +10,6 @@ using calbetro.Connection.Connection.Configuration;
 using calbetro.Connection.Connection.Helpers;
 using calbetro.Context;
 using InsERT;
-using SubiektDLL;
 
 namespace lormeVan.Set.Connection
 {
@@ -378,12 +377,12 @@ namespace lormeVan.Set.Connection
                     // the match start; the text after the first colon is then used.
                     if (Regex.IsMatch(message, @"(?!.*CRITICAL_ERROR)(error = (\w+,){3}([A-Za-z0-9]+))", RegexOptions.IgnoreCase))
                     {
-                        zwrot = calbetro.Connection.Connection.Error.GetError(Regex.Match(message, @"(error = (\w+,){3}([A-Za-z0-9]+))", RegexOptions.IgnoreCase).Groups[0].Value.Split(':')[1].Trim());
+                        zwrot = Error.GetError(Regex.Match(message, @"(error = (\w+,){3}([A-Za-z0-9]+))", RegexOptions.IgnoreCase).Groups[0].Value.Split(':')[1].Trim());
                     }
                     else
                     {
                         // If there is no colon, index 1 is out of range and this throws.
-                        zwrot = calbetro.Connection.Connection.Error.GetError(message.Split(':')[1].Trim());
+                        zwrot = Error.GetError(message.Split(':')[1].Trim());
                     }
                 }
             }
