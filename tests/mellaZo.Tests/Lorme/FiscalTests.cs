@@ -30,7 +30,7 @@ namespace mellaZo.Tests.Lorme
                 new Line { Name = "Usługa", VAT = "ZW", Price = 5m, Qty = 1m, JM = "szt" },
             };
 
-            var msg = kasa.AddReceipt(new Parametr { TypeConnection = Connection.RS232, Name = "COM3", PaymentName = "Gotówka", Number = "7" }, lines);
+            var msg = kasa.AddReceipt(new Parametr { TypeConnection = lormeVan.Fiscalization.Interface.Connection.RS232, Name = "COM3", PaymentName = "Gotówka", Number = "7" }, lines);
 
             Assert.False(msg.Error, msg.Msg);
             var p = Assert.Single(ElzabDevice.Paragony);
@@ -44,7 +44,7 @@ namespace mellaZo.Tests.Lorme
         [Fact]
         public void ElzabReportsTheRegistersErrorWhenThereIsNoPort()
         {
-            var msg = Fabryka.MakeReceipt(2).AddReceipt(new Parametr { TypeConnection = Connection.RS232, Name = "USB" }, new List<Line>());
+            var msg = Fabryka.MakeReceipt(2).AddReceipt(new Parametr { TypeConnection = lormeVan.Fiscalization.Interface.Connection.RS232, Name = "USB" }, new List<Line>());
             Assert.True(msg.Error);
             Assert.Equal("Brak komunikacji z kasą", msg.Msg);
         }
