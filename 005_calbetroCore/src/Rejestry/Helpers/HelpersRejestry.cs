@@ -5,7 +5,8 @@ using calbetro.Core.Cryptography;
 namespace calbetro.Core.Rejestry.Helpers
 {
     /// <summary>
-    /// The settings store: each value is one row of the table sklepy_ustawienia, found by the shop
+    /// The settings store: each value is one row of the table sklepy_ustawienia (of the program's
+    /// database, baza, when the connection is open on another one), found by the shop
     /// (su_Sklep = IdUstawienia), the section path (su_Path, from GetRegistry) and the stored key
     /// (su_Name = MapRegistry.DBName). Values with Koduj set are kept DES-encrypted.
     /// </summary>
@@ -36,10 +37,16 @@ namespace calbetro.Core.Rejestry.Helpers
             return programName + "\\" + section;
         }
 
+        /// <summary>The settings table, in database baza when one is named.</summary>
+        private static string Tabela(string baza)
+        {
+            return string.IsNullOrEmpty(baza) ? "sklepy_ustawienia" : "[" + baza.Replace("]", "]]") + "].dbo.sklepy_ustawienia";
+        }
+
         /// <summary>Reads one value; an absent value reads as an empty text.</summary>
         public static string Get(SqlConnection conn, string baza, int idUstawienia, string rejestry, string name, bool koduj, bool withOutTrim)
         {
-            using (SqlCommand cmd = new SqlCommand("SELECT su_Value FROM sklepy_ustawienia WHERE su_Sklep = @sklep AND su_Path = @path AND su_Name = @name", conn))
+            using (SqlCommand cmd = new SqlCommand("SELECT su_Value FROM " + Tabela(baza) + " WHERE su_Sklep = @sklep AND su_Path = @path AND su_Name = @name", conn))
             {
                 cmd.Parameters.AddWithValue("@sklep", idUstawienia);
                 cmd.Parameters.AddWithValue("@path", rejestry);
@@ -54,7 +61,7 @@ namespace calbetro.Core.Rejestry.Helpers
         public static void Set(SqlConnection conn, string baza, int idUstawienia, string rejestry, string name, bool koduj, string value)
         {
             string text = Encode(value, koduj, false);
-            using (SqlCommand cmd = new SqlCommand("UPDATE sklepy_ustawienia SET su_Value = @value WHERE su_Sklep = @sklep AND su_Path = @path AND su_Name = @name", conn))
+            using (SqlCommand cmd = new SqlCommand("UPDATE " + Tabela(baza) + " SET su_Value = @value WHERE su_Sklep = @sklep AND su_Path = @path AND su_Name = @name", conn))
             {
                 cmd.Parameters.AddWithValue("@value", (object)text ?? DBNull.Value);
                 cmd.Parameters.AddWithValue("@sklep", idUstawienia);
@@ -62,7 +69,7 @@ namespace calbetro.Core.Rejestry.Helpers
                 cmd.Parameters.AddWithValue("@name", name);
                 if (cmd.ExecuteNonQuery() > 0)
                     return;
-                cmd.CommandText = "INSERT INTO sklepy_ustawienia (su_Sklep, su_Path, su_Name, su_Value) VALUES (@sklep, @path, @name, @value)";
+                cmd.CommandText = "INSERT INTO " + Tabela(baza) + " (su_Sklep, su_Path, su_Name, su_Value) VALUES (@sklep, @path, @name, @value)";
                 cmd.ExecuteNonQuery();
             }
         }
