@@ -5,7 +5,7 @@ using calbetro.Connection.Connection.Helpers;
 using calbetro.Connection.Formatka;
 using Xunit;
 
-namespace mellaZo.Tests.Connection
+namespace mellaZo.Tests.CalbetroConnection
 {
     /// <summary>
     /// The connection settings: credentials kept encrypted in the stored parameters, and the

@@ -5,7 +5,7 @@ using calbetro.Core.web;
 using Newtonsoft.Json;
 using Xunit;
 
-namespace mellaZo.Tests.Core
+namespace mellaZo.Tests.CalbetroCore
 {
     /// <summary>
     /// A shop order (dok) travels in the envelope zamowienia as XML, is deep-copied by Clone and

@@ -3,7 +3,7 @@ using System.Threading;
 using calbetro.Core.Helpers;
 using Xunit;
 
-namespace mellaZo.Tests.Core
+namespace mellaZo.Tests.CalbetroCore
 {
     /// <summary>
     /// The text-to-number helpers the order import reads shop values with (Polish settings: the

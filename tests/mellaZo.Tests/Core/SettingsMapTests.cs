@@ -4,7 +4,7 @@ using System.Linq;
 using calbetro.Core.Rejestry.Helpers;
 using Xunit;
 
-namespace mellaZo.Tests.Core
+namespace mellaZo.Tests.CalbetroCore
 {
     /// <summary>
     /// The settings store's mapping (HelperBase): each map entry of a settings class finds its
