@@ -25,6 +25,8 @@ namespace erp_api
         public Table<MIEJSCE_DOSTAWY> MIEJSCE_DOSTAWies => GetTable<MIEJSCE_DOSTAWY>();
         public Table<KONTAKT> KONTAKTs => GetTable<KONTAKT>();
         public Table<ZAMOWIENIE> ZAMOWIENIEs => GetTable<ZAMOWIENIE>();
+        public Table<ZAMOWIENIE8> ZAMOWIENIE8s => GetTable<ZAMOWIENIE8>();
+        public Table<ZAMOWIENIE80> ZAMOWIENIE80s => GetTable<ZAMOWIENIE80>();
         public Table<POZYCJA_ZAMOWIENIA> POZYCJA_ZAMOWIENIAs => GetTable<POZYCJA_ZAMOWIENIA>();
         public Table<CENA> CENAs => GetTable<CENA>();
         public Table<CENA_ARTYKULU> CENA_ARTYKULUs => GetTable<CENA_ARTYKULU>();
@@ -362,7 +364,62 @@ namespace erp_api
         [Column(IsPrimaryKey = true, CanBeNull = false)] public decimal ID_ZAMOWIENIA { get; set; }
         [Column] public decimal? ID_FIRMY { get; set; }
         [Column] public decimal? ID_MAGAZYNU { get; set; }
+        [Column] public decimal? ID_KONTRAHENTA { get; set; }
+        [Column] public decimal? ID_UZYTKOWNIKA { get; set; }
         [Column] public string NUMER { get; set; }
+        [Column] public string NR_ZAMOWIENIA_KLIENTA { get; set; }
+        [Column] public int? DATA { get; set; }
+        [Column] public string OBLICZANIE_WG_CEN { get; set; }
+        [Column] public string STAN_REALIZ { get; set; }
+        [Column] public string STATUS_ZAM { get; set; }
+        [Column] public byte? TYP { get; set; }
+        [Column] public int? AUTONUMER { get; set; }
+        [Column] public byte? SEMAFOR { get; set; }
+        [Column] public byte? FLAGA_STANU { get; set; }
+    }
+
+    [Table(Name = "dbo.ZAMOWIENIE8")]
+    public partial class ZAMOWIENIE8
+    {
+        [Column(IsPrimaryKey = true, CanBeNull = false)] public decimal ID_ZAMOWIENIA { get; set; }
+        [Column] public decimal? ID_FIRMY { get; set; }
+        [Column] public decimal? ID_MAGAZYNU { get; set; }
+        [Column] public decimal? ID_KONTRAHENTA { get; set; }
+        [Column] public decimal? ID_UZYTKOWNIKA { get; set; }
+        [Column] public string NUMER { get; set; }
+        [Column] public string NR_ZAMOWIENIA_KLIENTA { get; set; }
+        [Column] public int? DATA { get; set; }
+        [Column] public string OBLICZANIE_WG_CEN { get; set; }
+        [Column] public string STAN_REALIZ { get; set; }
+        [Column] public string STATUS_ZAM { get; set; }
+        [Column] public byte? TYP { get; set; }
+        [Column] public int? AUTONUMER { get; set; }
+        [Column] public byte? SEMAFOR { get; set; }
+        [Column] public byte? FLAGA_STANU { get; set; }
+        [Column] public string FORMA_PLATNOSCI { get; set; }
+        [Column] public int? DNI_PLATNOSCI { get; set; }
+    }
+
+    [Table(Name = "dbo.ZAMOWIENIE80")]
+    public partial class ZAMOWIENIE80
+    {
+        [Column(IsPrimaryKey = true, CanBeNull = false)] public decimal ID_ZAMOWIENIA { get; set; }
+        [Column] public decimal? ID_FIRMY { get; set; }
+        [Column] public decimal? ID_MAGAZYNU { get; set; }
+        [Column] public decimal? ID_KONTRAHENTA { get; set; }
+        [Column] public decimal? ID_UZYTKOWNIKA { get; set; }
+        [Column] public string NUMER { get; set; }
+        [Column] public string NR_ZAMOWIENIA_KLIENTA { get; set; }
+        [Column] public int? DATA { get; set; }
+        [Column] public string OBLICZANIE_WG_CEN { get; set; }
+        [Column] public string STAN_REALIZ { get; set; }
+        [Column] public string STATUS_ZAM { get; set; }
+        [Column] public byte? TYP { get; set; }
+        [Column] public int? AUTONUMER { get; set; }
+        [Column] public byte? SEMAFOR { get; set; }
+        [Column] public byte? FLAGA_STANU { get; set; }
+        [Column] public string FORMA_PLATNOSCI { get; set; }
+        [Column] public int? DNI_PLATNOSCI { get; set; }
     }
 
     [Table(Name = "dbo.POZYCJA_ZAMOWIENIA")]
