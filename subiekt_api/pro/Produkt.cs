@@ -41,6 +41,14 @@ namespace subiekt_api.pro
         public decimal Tw_masa { get; set; }
         public bool Tw_sklepinternet { get; set; }
         public bool Tw_cenaotwarta { get; set; }
+        public string Tw_pole1 { get; set; } = string.Empty;
+        public string Tw_pole2 { get; set; } = string.Empty;
+        public string Tw_pole3 { get; set; } = string.Empty;
+        public string Tw_pole4 { get; set; } = string.Empty;
+        public string Tw_pole5 { get; set; } = string.Empty;
+        public string Tw_pole6 { get; set; } = string.Empty;
+        public string Tw_pole7 { get; set; } = string.Empty;
+        public string Tw_pole8 { get; set; } = string.Empty;
 
         private SqlCommand Polecenie(string sql)
         {
@@ -55,8 +63,8 @@ namespace subiekt_api.pro
             try
             {
                 using (SqlCommand cmd = Polecenie(
-                    "INSERT INTO tw__Towar (tw_Id, tw_Zablokowany, tw_Rodzaj, tw_Symbol, tw_Nazwa, tw_Opis, tw_IdVatSp, tw_IdVatZak, tw_JednMiary, tw_JednMiarySprz, tw_JednMiaryZak, tw_PKWiU, tw_SWW, tw_IdPodstDostawca, tw_DostSymbol, tw_UrzNazwa, tw_PodstKodKresk, tw_CenaOtwarta, tw_IdGrupa, tw_SklepInternet, tw_Masa, tw_Charakter, tw_KodTowaru, tw_IdProducenta, tw_Usuniety) " +
-                    "VALUES (@id, 0, @rodzaj, @symbol, @nazwa, @opis, @vatsp, @vatzak, @jm, @jmsprz, @jmzak, @pkwiu, @sww, @dostawca, @dostsymbol, @urznazwa, @kodkresk, @cenaotwarta, @grupa, @sklep, @masa, @charakter, @kodtowaru, @producent, 0)"))
+                    "INSERT INTO tw__Towar (tw_Id, tw_Zablokowany, tw_Rodzaj, tw_Symbol, tw_Nazwa, tw_Opis, tw_IdVatSp, tw_IdVatZak, tw_JednMiary, tw_JednMiarySprz, tw_JednMiaryZak, tw_PKWiU, tw_SWW, tw_IdPodstDostawca, tw_DostSymbol, tw_UrzNazwa, tw_PodstKodKresk, tw_CenaOtwarta, tw_IdGrupa, tw_SklepInternet, tw_Masa, tw_Charakter, tw_KodTowaru, tw_IdProducenta, tw_Pole1, tw_Pole2, tw_Pole3, tw_Pole4, tw_Pole5, tw_Pole6, tw_Pole7, tw_Pole8, tw_Usuniety) " +
+                    "VALUES (@id, 0, @rodzaj, @symbol, @nazwa, @opis, @vatsp, @vatzak, @jm, @jmsprz, @jmzak, @pkwiu, @sww, @dostawca, @dostsymbol, @urznazwa, @kodkresk, @cenaotwarta, @grupa, @sklep, @masa, @charakter, @kodtowaru, @producent, @pole1, @pole2, @pole3, @pole4, @pole5, @pole6, @pole7, @pole8, 0)"))
                 {
                     cmd.Parameters.Add("@id", SqlDbType.Int).Value = Tw_id;
                     cmd.Parameters.Add("@rodzaj", SqlDbType.Int).Value = Tw_rodzaj;
@@ -81,6 +89,9 @@ namespace subiekt_api.pro
                     cmd.Parameters.Add("@charakter", SqlDbType.VarChar).Value = (object)Tw_charakter ?? DBNull.Value;
                     cmd.Parameters.Add("@kodtowaru", SqlDbType.VarChar).Value = (object)Tw_kodtowaru ?? DBNull.Value;
                     cmd.Parameters.Add("@producent", SqlDbType.Int).Value = Tw_idproducenta > 0 ? (object)Tw_idproducenta : DBNull.Value;
+                    string[] pola = { Tw_pole1, Tw_pole2, Tw_pole3, Tw_pole4, Tw_pole5, Tw_pole6, Tw_pole7, Tw_pole8 };
+                    for (int i = 0; i < pola.Length; i++)
+                        cmd.Parameters.Add("@pole" + (i + 1), SqlDbType.VarChar).Value = (object)pola[i] ?? DBNull.Value;
                     return cmd.ExecuteNonQuery() > 0;
                 }
             }

@@ -28,6 +28,7 @@ namespace erp_api
         public Table<ZAMOWIENIE8> ZAMOWIENIE8s => GetTable<ZAMOWIENIE8>();
         public Table<ZAMOWIENIE80> ZAMOWIENIE80s => GetTable<ZAMOWIENIE80>();
         public Table<POZYCJA_ZAMOWIENIA> POZYCJA_ZAMOWIENIAs => GetTable<POZYCJA_ZAMOWIENIA>();
+        public Table<DOSTAWA> DOSTAWAs => GetTable<DOSTAWA>();
         public Table<CENA> CENAs => GetTable<CENA>();
         public Table<CENA_ARTYKULU> CENA_ARTYKULUs => GetTable<CENA_ARTYKULU>();
         public Table<ARTYKUL_BLOB> ARTYKUL_BLOBs => GetTable<ARTYKUL_BLOB>();
@@ -314,6 +315,7 @@ namespace erp_api
         [Column] public decimal? ID_FIRMY { get; set; }
         [Column] public string SKROT { get; set; }
         [Column] public string NAZWA { get; set; }
+        [Column] public decimal? PRZELICZNIK { get; set; }
     }
 
     [Table(Name = "dbo.MAGAZYN")]
@@ -428,6 +430,40 @@ namespace erp_api
         [Column(IsPrimaryKey = true, CanBeNull = false)] public decimal ID_POZYCJI_ZAMOWIENIA { get; set; }
         [Column] public decimal? ID_ZAMOWIENIA { get; set; }
         [Column] public decimal? ID_ARTYKULU { get; set; }
+        [Column] public decimal? ID_MAGAZYNU { get; set; }
+        [Column] public decimal? ID_DOKUMENTU_HANDLOWEGO { get; set; }
+        [Column] public int? LP { get; set; }
+        [Column] public int? LP_MAG { get; set; }
+        [Column] public int? ZNAK { get; set; }
+        [Column] public int? RODZAJ_ARTYKULU { get; set; }
+        [Column] public decimal? ILOSC { get; set; }
+        [Column] public decimal? ILOSC_MAG { get; set; }
+        [Column] public decimal? PRZELICZNIK { get; set; }
+        [Column] public string JEDNOSTKA { get; set; }
+        [Column] public string OPIS { get; set; }
+        [Column] public decimal? CENA_NETTO { get; set; }
+        [Column] public decimal? CENA_BRUTTO { get; set; }
+        [Column] public decimal? CENA_WALUTA { get; set; }
+        [Column] public decimal? RABAT { get; set; }
+        [Column] public decimal? WARTOSC_NETTO { get; set; }
+        [Column] public decimal? WARTOSC_BRUTTO { get; set; }
+        [Column] public decimal? WARTOSC_VAT { get; set; }
+        [Column] public string KOD_VAT { get; set; }
+        [Column] public decimal? STAWKA_VAT { get; set; }
+        [Column] public decimal? DO_REZERWACJI { get; set; }
+        [Column] public int? DATA_DODANIA { get; set; }
+        [Column] public string WALUTA { get; set; }
+        [Column] public string TRANSAKCJA { get; set; }
+    }
+
+    [Table(Name = "dbo.DOSTAWA")]
+    public partial class DOSTAWA
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, CanBeNull = false)] public decimal ID_DOSTAWY { get; set; }
+        [Column] public decimal? ID_ZAMOWIENIA { get; set; }
+        [Column] public decimal? ID_DOK_MAGAZYNOWEGO { get; set; }
+        [Column] public decimal? ID_FORMY_DOSTAWY { get; set; }
+        [Column] public decimal? ID_MIEJSCA_DOSTAWY { get; set; }
     }
 
     [Table(Name = "dbo.CENA")]
@@ -445,6 +481,8 @@ namespace erp_api
         [Column(IsPrimaryKey = true, CanBeNull = false)] public decimal ID_CENA_ARTYKULU { get; set; }
         [Column] public decimal? ID_ARTYKULU { get; set; }
         [Column] public decimal? ID_CENY { get; set; }
+        [Column] public decimal? CENA_NETTO { get; set; }
+        [Column] public decimal? CENA_BRUTTO { get; set; }
     }
 
     [Table(Name = "dbo.ARTYKUL_BLOB")]
