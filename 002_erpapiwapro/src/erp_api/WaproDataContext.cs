@@ -339,9 +339,43 @@ namespace erp_api
         [Column(IsPrimaryKey = true, CanBeNull = false)] public decimal ID_KONTRAHENTA { get; set; }
         [Column] public decimal? ID_FIRMY { get; set; }
         [Column] public string NAZWA { get; set; }
+        [Column] public string NAZWA_PELNA { get; set; }
         [Column] public string NIP { get; set; }
         [Column] public string TELEFON_FIRMOWY { get; set; }
         [Column] public string ADRES_EMAIL { get; set; }
+        [Column] public string IMIE { get; set; }
+        [Column] public string NAZWISKO { get; set; }
+        [Column] public byte? OSOBA_FIZYCZNA { get; set; }
+        [Column] public byte? ODBIORCA_DETALICZNY { get; set; }
+        [Column] public byte? PLATNIK_VAT { get; set; }
+        [Column] public byte? PRODUCENT { get; set; }
+        [Column] public int? RODZAJ { get; set; }
+        [Column] public byte? ADRES_DOSTAWY { get; set; }
+        [Column] public decimal? ID_CENY { get; set; }
+        [Column] public decimal? ID_FORMY_PLATNOSCI { get; set; }
+        [Column] public decimal? ID_RABATU { get; set; }
+        [Column] public decimal? ID_GRUPY { get; set; }
+        [Column] public string OSOBA_KONTAKTOWA { get; set; }
+        [Column] public string PRACOWNIK { get; set; }
+        [Column] public string SYM_WALUTY { get; set; }
+        [Column] public string LOGIN_ALLEGRO { get; set; }
+        [Column] public string POLE1 { get; set; }
+        [Column] public string POLE2 { get; set; }
+        [Column] public string POLE3 { get; set; }
+        [Column] public string POLE4 { get; set; }
+        [Column] public string POLE5 { get; set; }
+        [Column] public string POLE6 { get; set; }
+        [Column] public string POLE7 { get; set; }
+        [Column] public string POLE8 { get; set; }
+        [Column] public string POLE9 { get; set; }
+        [Column] public string POLE10 { get; set; }
+        [Column] public string ULICA_LOKAL { get; set; }
+        [Column] public string KOD_POCZTOWY { get; set; }
+        [Column] public string MIEJSCOWOSC { get; set; }
+        [Column] public string SYM_KRAJU { get; set; }
+        [Column] public string ULICA { get; set; }
+        [Column] public string NR_DOMU { get; set; }
+        [Column] public string NR_LOKALU { get; set; }
     }
 
     [Table(Name = "dbo.MIEJSCE_DOSTAWY")]
@@ -349,8 +383,20 @@ namespace erp_api
     {
         [Column(IsPrimaryKey = true, CanBeNull = false)] public decimal ID_MIEJSCA_DOSTAWY { get; set; }
         [Column] public decimal? ID_KONTRAHENTA { get; set; }
+        [Column] public string FIRMA { get; set; }
+        [Column] public string FIRMA_PELNA { get; set; }
+        [Column] public string ODBIORCA { get; set; }
+        [Column] public string TELEFON { get; set; }
+        [Column] public string NIP { get; set; }
+        [Column] public string SYMBOL { get; set; }
+        [Column] public string PUNKT_ODBIORU { get; set; }
         [Column] public string ULICA_LOKAL { get; set; }
         [Column] public string KOD_POCZTOWY { get; set; }
+        [Column] public string MIEJSCOWOSC { get; set; }
+        [Column] public string SYM_KRAJU { get; set; }
+        [Column] public string ULICA { get; set; }
+        [Column] public string NR_DOMU { get; set; }
+        [Column] public string NR_LOKALU { get; set; }
     }
 
     [Table(Name = "dbo.KONTAKT")]
@@ -358,6 +404,12 @@ namespace erp_api
     {
         [Column(IsPrimaryKey = true, CanBeNull = false)] public decimal ID_KONTAKTU { get; set; }
         [Column] public decimal? ID_KONTRAHENTA { get; set; }
+        [Column] public decimal? ID_FIRMY { get; set; }
+        [Column] public string IMIE { get; set; }
+        [Column] public string NAZWISKO { get; set; }
+        [Column] public string TELEFON { get; set; }
+        [Column] public string TEL_KOMORKOWY { get; set; }
+        [Column] public string E_MAIL { get; set; }
     }
 
     [Table(Name = "dbo.ZAMOWIENIE")]
