@@ -542,6 +542,10 @@ namespace erp_api
     {
         [Column(IsPrimaryKey = true, CanBeNull = false)] public decimal ID_BLOBA { get; set; }
         [Column] public decimal? ID_ARTYKULU { get; set; }
+        [Column] public string NAZWA { get; set; }
+        [Column] public byte[] BLOB { get; set; }
+        [Column] public decimal? CRC { get; set; }
+        [Column] public byte? DOMYSLNE { get; set; }
     }
 
     [Table(Name = "dbo.KRAJE")]
