@@ -1,7 +1,6 @@
 using mellaZo.model.ERP;
 using mellaZo.model.ERP.GT;
 using Subiekt = mellaZo.model.ERP.GT;
-using mellaZo.objekty.Helpers;
 using Microsoft.Win32.TaskScheduler;
 using Newtonsoft.Json;
 using System;
@@ -21,8 +20,6 @@ using System.Text.RegularExpressions;
 using subiekt_api.kat;
 using subiekt_api.pro;
 using System.Data.Entity.Infrastructure;
-using subiekt_api.fra;
-using mellaZo.objekty.accounting;
 
 namespace mellaZo.objekty.Interface
 {

@@ -1,8 +1,5 @@
-using mellaZo.beta;
 using mellaZo.Formatki;
-using mellaZo.Formatki.API;
 using mellaZo.Formatki.Cennik;
-using mellaZo.Formatki.Get;
 using mellaZo.model;
 using mellaZo.model.ERP.GT;
 using crc32;

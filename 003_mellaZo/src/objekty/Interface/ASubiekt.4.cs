@@ -1,4 +1,3 @@
-using mellaZo.formularze;
 using mellaZo.model;
 using mellaZo.model.ERP.GT;
 using emoToolKit.Helpers;

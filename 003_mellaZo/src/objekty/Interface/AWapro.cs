@@ -16,7 +16,6 @@ using Telerik.WinControls.UI;
 using calbetro.Core.Helpers;
 using System.Diagnostics;
 using System.Linq;
-using mellaZo.Helpers;
 using mellaZo.model;
 
 namespace mellaZo.objekty.Interface
