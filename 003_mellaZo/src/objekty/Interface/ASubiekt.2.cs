@@ -42,7 +42,7 @@ namespace mellaZo.objekty.Interface
             // idProduktu is reused for each variant and restored after the loop, so the caller's
             // product id is unchanged on return.
             int _id = this.idProduktu;
-            this.doBazy = new List<mellaZo.objekty.Helpers.UpdateAtrybut>();
+            this.doBazy = new List<UpdateAtrybut>();
 
             foreach (var item in this.dsTmpRoz)
             {
