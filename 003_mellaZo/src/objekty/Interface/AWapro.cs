@@ -17,6 +17,8 @@ using calbetro.Core.Helpers;
 using System.Diagnostics;
 using System.Linq;
 using mellaZo.model;
+using produkty = erp_api.wapro.produkt.produkty;
+using Obrazki = emoToolKit.objekty.Raport.Obrazki;
 
 namespace mellaZo.objekty.Interface
 {

@@ -4,7 +4,7 @@ namespace mellaZo.objekty.Interface
     /// Root of the sync settings; every section starts out null and only the caller assigns it, so
     /// each section must be set before it is read.
     /// </summary>
-    public class Ustawienia
+    public partial class Ustawienia
     {
         private Magazyn _magazyn;
         private Ceny _ceny;
@@ -183,7 +183,7 @@ namespace mellaZo.objekty.Interface
         /// <summary>
         /// General product sync options; all flags default to false and the two ints default to 0.
         /// </summary>
-        public class Ogolne
+        public partial class Ogolne
         {
             private string _productPrefix;
             private bool _szukajKoduDostawcy;
