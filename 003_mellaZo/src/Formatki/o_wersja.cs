@@ -1,4 +1,3 @@
-using mellaZo.Classes;
 using calbetro.Context;
 using System;
 using System.Collections.Generic;

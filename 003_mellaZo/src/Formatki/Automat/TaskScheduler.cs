@@ -1,7 +1,7 @@
 using calbetro.Connection.Connection.Configuration;
 using calbetro.Context;
 using lormeVan;
-using calbetro.Connection.Configuration;
+using calbetro.Connection.Connection.Configuration;
 
 using calbetro.Core.Helpers;
 using calbetro.Core.Cryptography;

@@ -1,4 +1,3 @@
-using mellaZo.Komunikaty;
 using calbetro.Context;
 using Microsoft.Win32.TaskScheduler;
 using System;

@@ -1,5 +1,4 @@
 using mellaZo.model;
-using calbetro.Connection.config;
 using lormeVan;
 using System.Collections.Generic;
 using System.Data.Entity;

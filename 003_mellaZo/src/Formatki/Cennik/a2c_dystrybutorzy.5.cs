@@ -1,4 +1,3 @@
-using emoToolKit.ExtensionMethods;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;

@@ -7,12 +7,10 @@ using System.Windows.Forms;
 using System.Web.Services;
 using System.ServiceModel;
 using calbetro.Context;
-using mellaZo_elements;
 using System.IO;
 using System.Data.SqlClient;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.Data;
-using Telerik.WinControls.Primitives;
 using mellaZo.model;
 namespace mellaZo.Formatki.Cennik
 {

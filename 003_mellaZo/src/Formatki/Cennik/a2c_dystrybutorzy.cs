@@ -11,13 +11,11 @@ using System.Linq;
 using System.Windows.Forms;
 
 using mellaZo.Formatki.Cennik;
-using mellaZo.Global;
 using mellaZo.model;
 
 using calbetro.Core;
 using calbetro.Core.Helpers;
 using lormeVan.Get.Ustawienia;
-using emoToolKit.Components;
 
 using Telerik.WinControls.UI;
 

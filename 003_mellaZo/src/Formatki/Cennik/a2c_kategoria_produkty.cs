@@ -3,7 +3,6 @@
 
 using calbetro.Context;
 using calbetro.Core.Helpers;
-using emo.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -2,8 +2,6 @@ using mellaZo.model;
 using calbetro.Connection;
 using calbetro.Context;
 using emoToolKit.objekty;
-using emoToolKit.producent;
-using emoToolKit.narzedzia;
 using Telerik.WinControls.Data;
 using calbetro.Core.Helpers;
 
@@ -18,9 +16,6 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Telerik.WinControls.UI;
-using Telerik.WinControls.Primitives;
-using Telerik.WinControls.UI.Localization;
-using Telerik.WinControls.UI.Export;
 using Telerik.WinControls;
 using System.Data.Linq;
 using System.IO;

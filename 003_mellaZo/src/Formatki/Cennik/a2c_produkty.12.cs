@@ -1,11 +1,8 @@
 using mellaZo.model;
-using Ap;
 using calbetro.Connection;
 using calbetro.Context;
 using calbetro.Core;
-using lormeVan.DBStrukture;
 using emoToolKit;
-using emoToolKit.Pakietowanie;
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -1,8 +1,7 @@
 using calbetro.Core.Helpers;
 using calbetro.Core.Rejestry.Helpers;
 using emoToolKit.Data.A2C;
-using emoToolKit.ERP;
-using emoToolKit.objekty.ListToCSV;
+using emoToolKit.objekty;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

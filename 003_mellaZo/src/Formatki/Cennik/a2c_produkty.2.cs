@@ -1,14 +1,7 @@
 using calbetro.Core.Helpers;
-using lormeVan.Helpers;
-using lormeVan.Messagbox;
-using emoToolKit.forms;
 using emoToolKit.objekty;
-using emoToolKit.objekty.abstr;
 using emoToolKit.objekty.baza;
 using emoToolKit.objekty.baza.action;
-using emoToolKit.objekty.dictionaries;
-using emoToolKit.objekty.module;
-using emoToolKit.utils;
 using mellaZo.model;
 using Newtonsoft.Json;
 using Telerik.WinControls.UI;

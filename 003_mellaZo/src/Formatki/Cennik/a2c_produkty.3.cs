@@ -1,7 +1,6 @@
-using mellaZo.Data.Cennik;
-using mellaZo.Formatki.Obrazki.Grupy;
 using Microsoft.Win32;
 using Microsoft.Win32.TaskScheduler;
+using emoToolKit.DataNew;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -15,9 +14,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Web.Services.Description;
 using System.Windows.Forms;
-using mellaZo.ERP.OpcjeKategorii;
 using calbetro.Core.Rejestry.Helpers;
-using emoToolKit.DataNew;
 
 namespace mellaZo.Formatki.Cennik
 {
@@ -441,10 +438,10 @@ namespace mellaZo.Formatki.Cennik
         /// </summary>
         private decimal VatByLang(List<emoToolKit.DataNew.vat> xVat, List<emoToolKit.DataNew.vat_lang> xVatLang, decimal vat, int lang)
         {
-            var _vatDB = xVat.Where(v => v.sklepId == sklep && v.vat == vat).FirstOrDefault();
+            var _vatDB = xVat.Where(v => v.sklepId == sklep && v.vat_Stawka == vat).FirstOrDefault();
             if (_vatDB != null)
             {
-                var _vatLang = xVatLang.Where(k => k.vatId == _vatDB.vatId && k.langId == lang).FirstOrDefault();
+                var _vatLang = xVatLang.Where(k => k.vatLang_Vat == _vatDB.vat_Id && k.vatLang_Lang == lang).FirstOrDefault();
                 if (_vatLang != null)
                 {
                     return _vatLang.vatLang_Stawka;

@@ -1,11 +1,7 @@
-using emo_A2C;
-using emo_A2C.Parsers;
 using calbetro.Core.Helpers;
 using calbetro.Core.Rejestry.Helpers;
 using emoToolKit.Data.A2C;
-using emoToolKit.Data.SubiektGT;
 using emoToolKit.objekty;
-using emoToolKit.statica;
 using Microsoft.Win32.TaskScheduler;
 using Newtonsoft.Json;
 using System;
@@ -19,11 +15,7 @@ using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Telerik.WinControls.Data;
-using Telerik.WinControls.Localization;
 using Telerik.WinControls.UI;
-using emo_A2C.Helpers;
-using mellaZo.Data;
-using emoToolKit.Jdefs;
 
 namespace mellaZo.Formatki.Cennik
 {

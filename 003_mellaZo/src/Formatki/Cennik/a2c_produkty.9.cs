@@ -1,11 +1,7 @@
-using emoContext.Enums.Eksport;
-using emoContext.Misc;
-using emoContext.uwMysql.ExtensionMethods;
 using lormeVan;
 using erp_api;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.UI.Data;
 using System;
 using System.Collections.Generic;
 using System.Data;

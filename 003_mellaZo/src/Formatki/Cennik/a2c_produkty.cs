@@ -10,36 +10,18 @@ using emoToolKit.objekty;
 using mellaZo.model;
 using System.ServiceModel;
 using System.Security.Cryptography;
-using emoToolKit.Eksport.Model;
 using Telerik.WinControls.UI;
 using emoToolKit.Data.A2C;
-using emoToolKit.Eksport;
 using System.Management;
 using Telerik.WinControls.Data;
-using calbetro.Core.Models.ProdukcjaPlanowanie.CeneoModels;
-using calbetro.Core.Models.ProdukcjaPlanowanie.CeneoAPIModels;
 using Newtonsoft.Json;
-using emoToolKit.Eksport.Product;
-using emoToolKit.Eksport.Interface.Produkt;
-using emoToolKit.Eksport.AmazonEksport;
-using emoToolKit.Eksport.Interface.ExportFile;
-using emoToolKit.Eksport.Interface;
 using calbetro.Core.Rejestry;
 using calbetro.Core.Helpers;
 using calbetro.Core.Rejestry.Helpers;
-using calbetro.Core.ConstAndEnums.Constants;
 using Telerik.WinControls;
-using calbetro.Core.Models;
-using calbetro.Core.Interfaces;
-using calbetro.Core.Models.Commern;
-using emoToolKit.Data.Eksport.Model;
-using Telerik.WinControls.UI.Export;
 using System.Data.Entity;
-using lormeVan.Data.Tables.Allegro;
 using Newtonsoft.Json.Linq;
-using emoToolKit.Data.Eksport.Interface;
 using Newtonsoft.Json.Serialization;
-using emoToolKit.Eksport.AmazonEksport.Interface;
 namespace mellaZo.Formatki.Cennik
 {
     public partial class a2c_produkty : Form

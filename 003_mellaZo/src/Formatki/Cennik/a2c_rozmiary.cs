@@ -4,12 +4,10 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using System.Data.SqlClient;
-using emo.API;
 using DocumentFormat.OpenXml.Wordprocessing;
 using System.CodeDom;
 using System.Runtime.Hosting;
 
-using a2.Core.Dlgs;
 
 namespace mellaZo.Formatki.Cennik
 {

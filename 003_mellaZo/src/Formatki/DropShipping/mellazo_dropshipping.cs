@@ -1,7 +1,4 @@
 using mellaZo.model;
-using mellaZo.model.Helpers;
-using mellaZo.Models;
-using calbetro.Core.Attributes;
 using calbetro.Core.Helpers;
 using calbetro.Core.Rejestry.Helpers;
 using calbetro.Core.web;
