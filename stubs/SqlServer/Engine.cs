@@ -47,7 +47,7 @@ public sealed partial class Engine : IDisposable
     public string Database, LoginDatabase, Login, Host, App;
     public int Spid;
     public TokenWriter Out;
-    public bool NoCount;
+    public bool NoCount, Echo;
     public int TranCount;
     public long TranId;
     static long tranSeq;
@@ -143,6 +143,7 @@ public sealed partial class Engine : IDisposable
     void SendError(SqlError e, string proc)
     {
         globals["@@ERROR"] = e.Number;
+        if (Echo) Console.Error.WriteLine($"Msg {e.Number}: {e.Message}");
         Out.Message(true, e.Number, e.State, e.Class, e.Message, Server, proc ?? "", 1);
     }
 

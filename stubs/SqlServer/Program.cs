@@ -25,6 +25,7 @@ public static class Program
             using var cmd = new NpgsqlCommand(Catalog.Setup, c);
             cmd.ExecuteNonQuery();
         }
+        if (opts.TryGetValue("load", out var load)) Load(pgcs, File.ReadAllText(load));
         var listener = new TcpListener(IPAddress.Loopback, port);
         listener.Start();
         Console.WriteLine($"SQL Server stand-in listening on 127.0.0.1,{port}");
@@ -35,6 +36,15 @@ public static class Program
             var id = Interlocked.Increment(ref spid);
             new Thread(() => new Session(client, pgcs, logins, id).Run()) { IsBackground = true }.Start();
         }
+    }
+
+    /// <summary>Runs a T-SQL script (batches split by GO lines) as sa in master; errors are printed.</summary>
+    static void Load(string pgcs, string script)
+    {
+        using var e = new Engine(pgcs) { Login = "sa", Out = new TokenWriter(), Echo = true };
+        e.Use("master", false);
+        foreach (var batch in System.Text.RegularExpressions.Regex.Split(script, @"^\s*GO\s*$", System.Text.RegularExpressions.RegexOptions.Multiline))
+            if (batch.Trim().Length > 0) e.RunBatch(batch, null, false);
     }
 }
 

@@ -90,19 +90,18 @@ namespace mellaZo.Tests.Database
             Assert.Contains("Login failed", blad);
         }
 
+        /// <summary>The demo databases of stubs/SqlServer/erp.sql, loaded by start.sh.</summary>
         [DatabaseFact]
         public void DatabaseScanFindsTheDatabasesOfTheErp()
         {
-            DatabaseFixture.Wykonaj("master", "IF DB_ID('Firma_GT') IS NULL CREATE DATABASE Firma_GT");
-            DatabaseFixture.Wykonaj("Firma_GT", "IF OBJECT_ID('dbo.tw__Towar', 'U') IS NULL CREATE TABLE dbo.tw__Towar (tw_Id int NOT NULL PRIMARY KEY)");
-            DatabaseFixture.Wykonaj("master", "IF DB_ID('Firma_WAPRO') IS NULL CREATE DATABASE Firma_WAPRO");
-            DatabaseFixture.Wykonaj("Firma_WAPRO", "IF OBJECT_ID('dbo.ARTYKUL', 'U') IS NULL CREATE TABLE dbo.ARTYKUL (ID_ARTYKULU numeric(18, 0) NOT NULL PRIMARY KEY)");
-
-            Assert.True(baza_lista.CheckDB(DatabaseFixture.Baza("master"), "Subiekt", "Firma_GT"));
-            Assert.False(baza_lista.CheckDB(DatabaseFixture.Baza("master"), "Subiekt", "Firma_WAPRO"));
-            Assert.True(baza_lista.CheckDB(DatabaseFixture.Baza("master"), "Wapro", "Firma_WAPRO"));
-            Assert.True(baza_lista.CheckDB(DatabaseFixture.Baza("master"), "A2S", "Firma_WAPRO"));
-            Assert.False(baza_lista.CheckDB(DatabaseFixture.Baza("master"), "Symfonia", "Firma_GT"));
+            string master = DatabaseFixture.Baza("master");
+            Assert.True(baza_lista.CheckDB(master, "Subiekt", "Subiekt_Demo"));
+            Assert.True(baza_lista.CheckDB(master, "Subiekt", "Nexo_Demo"));
+            Assert.False(baza_lista.CheckDB(master, "Subiekt", "WAPRO_Demo"));
+            Assert.True(baza_lista.CheckDB(master, "Wapro", "WAPRO_Demo"));
+            Assert.False(baza_lista.CheckDB(master, "Wapro", "Subiekt_Demo"));
+            Assert.True(baza_lista.CheckDB(master, "A2S", "WAPRO_Demo"));
+            Assert.False(baza_lista.CheckDB(master, "Symfonia", "Subiekt_Demo"));
         }
 
         [DatabaseFact]
