@@ -25,7 +25,10 @@ namespace erp_api
         public Table<MIEJSCE_DOSTAWY> MIEJSCE_DOSTAWies => GetTable<MIEJSCE_DOSTAWY>();
         public Table<KONTAKT> KONTAKTs => GetTable<KONTAKT>();
         public Table<ZAMOWIENIE> ZAMOWIENIEs => GetTable<ZAMOWIENIE>();
+        public Table<ZAMOWIENIE8> ZAMOWIENIE8s => GetTable<ZAMOWIENIE8>();
+        public Table<ZAMOWIENIE80> ZAMOWIENIE80s => GetTable<ZAMOWIENIE80>();
         public Table<POZYCJA_ZAMOWIENIA> POZYCJA_ZAMOWIENIAs => GetTable<POZYCJA_ZAMOWIENIA>();
+        public Table<DOSTAWA> DOSTAWAs => GetTable<DOSTAWA>();
         public Table<CENA> CENAs => GetTable<CENA>();
         public Table<CENA_ARTYKULU> CENA_ARTYKULUs => GetTable<CENA_ARTYKULU>();
         public Table<ARTYKUL_BLOB> ARTYKUL_BLOBs => GetTable<ARTYKUL_BLOB>();
@@ -312,6 +315,7 @@ namespace erp_api
         [Column] public decimal? ID_FIRMY { get; set; }
         [Column] public string SKROT { get; set; }
         [Column] public string NAZWA { get; set; }
+        [Column] public decimal? PRZELICZNIK { get; set; }
     }
 
     [Table(Name = "dbo.MAGAZYN")]
@@ -335,9 +339,43 @@ namespace erp_api
         [Column(IsPrimaryKey = true, CanBeNull = false)] public decimal ID_KONTRAHENTA { get; set; }
         [Column] public decimal? ID_FIRMY { get; set; }
         [Column] public string NAZWA { get; set; }
+        [Column] public string NAZWA_PELNA { get; set; }
         [Column] public string NIP { get; set; }
         [Column] public string TELEFON_FIRMOWY { get; set; }
         [Column] public string ADRES_EMAIL { get; set; }
+        [Column] public string IMIE { get; set; }
+        [Column] public string NAZWISKO { get; set; }
+        [Column] public byte? OSOBA_FIZYCZNA { get; set; }
+        [Column] public byte? ODBIORCA_DETALICZNY { get; set; }
+        [Column] public byte? PLATNIK_VAT { get; set; }
+        [Column] public byte? PRODUCENT { get; set; }
+        [Column] public int? RODZAJ { get; set; }
+        [Column] public byte? ADRES_DOSTAWY { get; set; }
+        [Column] public decimal? ID_CENY { get; set; }
+        [Column] public decimal? ID_FORMY_PLATNOSCI { get; set; }
+        [Column] public decimal? ID_RABATU { get; set; }
+        [Column] public decimal? ID_GRUPY { get; set; }
+        [Column] public string OSOBA_KONTAKTOWA { get; set; }
+        [Column] public string PRACOWNIK { get; set; }
+        [Column] public string SYM_WALUTY { get; set; }
+        [Column] public string LOGIN_ALLEGRO { get; set; }
+        [Column] public string POLE1 { get; set; }
+        [Column] public string POLE2 { get; set; }
+        [Column] public string POLE3 { get; set; }
+        [Column] public string POLE4 { get; set; }
+        [Column] public string POLE5 { get; set; }
+        [Column] public string POLE6 { get; set; }
+        [Column] public string POLE7 { get; set; }
+        [Column] public string POLE8 { get; set; }
+        [Column] public string POLE9 { get; set; }
+        [Column] public string POLE10 { get; set; }
+        [Column] public string ULICA_LOKAL { get; set; }
+        [Column] public string KOD_POCZTOWY { get; set; }
+        [Column] public string MIEJSCOWOSC { get; set; }
+        [Column] public string SYM_KRAJU { get; set; }
+        [Column] public string ULICA { get; set; }
+        [Column] public string NR_DOMU { get; set; }
+        [Column] public string NR_LOKALU { get; set; }
     }
 
     [Table(Name = "dbo.MIEJSCE_DOSTAWY")]
@@ -345,8 +383,20 @@ namespace erp_api
     {
         [Column(IsPrimaryKey = true, CanBeNull = false)] public decimal ID_MIEJSCA_DOSTAWY { get; set; }
         [Column] public decimal? ID_KONTRAHENTA { get; set; }
+        [Column] public string FIRMA { get; set; }
+        [Column] public string FIRMA_PELNA { get; set; }
+        [Column] public string ODBIORCA { get; set; }
+        [Column] public string TELEFON { get; set; }
+        [Column] public string NIP { get; set; }
+        [Column] public string SYMBOL { get; set; }
+        [Column] public string PUNKT_ODBIORU { get; set; }
         [Column] public string ULICA_LOKAL { get; set; }
         [Column] public string KOD_POCZTOWY { get; set; }
+        [Column] public string MIEJSCOWOSC { get; set; }
+        [Column] public string SYM_KRAJU { get; set; }
+        [Column] public string ULICA { get; set; }
+        [Column] public string NR_DOMU { get; set; }
+        [Column] public string NR_LOKALU { get; set; }
     }
 
     [Table(Name = "dbo.KONTAKT")]
@@ -354,6 +404,12 @@ namespace erp_api
     {
         [Column(IsPrimaryKey = true, CanBeNull = false)] public decimal ID_KONTAKTU { get; set; }
         [Column] public decimal? ID_KONTRAHENTA { get; set; }
+        [Column] public decimal? ID_FIRMY { get; set; }
+        [Column] public string IMIE { get; set; }
+        [Column] public string NAZWISKO { get; set; }
+        [Column] public string TELEFON { get; set; }
+        [Column] public string TEL_KOMORKOWY { get; set; }
+        [Column] public string E_MAIL { get; set; }
     }
 
     [Table(Name = "dbo.ZAMOWIENIE")]
@@ -362,7 +418,62 @@ namespace erp_api
         [Column(IsPrimaryKey = true, CanBeNull = false)] public decimal ID_ZAMOWIENIA { get; set; }
         [Column] public decimal? ID_FIRMY { get; set; }
         [Column] public decimal? ID_MAGAZYNU { get; set; }
+        [Column] public decimal? ID_KONTRAHENTA { get; set; }
+        [Column] public decimal? ID_UZYTKOWNIKA { get; set; }
         [Column] public string NUMER { get; set; }
+        [Column] public string NR_ZAMOWIENIA_KLIENTA { get; set; }
+        [Column] public int? DATA { get; set; }
+        [Column] public string OBLICZANIE_WG_CEN { get; set; }
+        [Column] public string STAN_REALIZ { get; set; }
+        [Column] public string STATUS_ZAM { get; set; }
+        [Column] public byte? TYP { get; set; }
+        [Column] public int? AUTONUMER { get; set; }
+        [Column] public byte? SEMAFOR { get; set; }
+        [Column] public byte? FLAGA_STANU { get; set; }
+    }
+
+    [Table(Name = "dbo.ZAMOWIENIE8")]
+    public partial class ZAMOWIENIE8
+    {
+        [Column(IsPrimaryKey = true, CanBeNull = false)] public decimal ID_ZAMOWIENIA { get; set; }
+        [Column] public decimal? ID_FIRMY { get; set; }
+        [Column] public decimal? ID_MAGAZYNU { get; set; }
+        [Column] public decimal? ID_KONTRAHENTA { get; set; }
+        [Column] public decimal? ID_UZYTKOWNIKA { get; set; }
+        [Column] public string NUMER { get; set; }
+        [Column] public string NR_ZAMOWIENIA_KLIENTA { get; set; }
+        [Column] public int? DATA { get; set; }
+        [Column] public string OBLICZANIE_WG_CEN { get; set; }
+        [Column] public string STAN_REALIZ { get; set; }
+        [Column] public string STATUS_ZAM { get; set; }
+        [Column] public byte? TYP { get; set; }
+        [Column] public int? AUTONUMER { get; set; }
+        [Column] public byte? SEMAFOR { get; set; }
+        [Column] public byte? FLAGA_STANU { get; set; }
+        [Column] public string FORMA_PLATNOSCI { get; set; }
+        [Column] public int? DNI_PLATNOSCI { get; set; }
+    }
+
+    [Table(Name = "dbo.ZAMOWIENIE80")]
+    public partial class ZAMOWIENIE80
+    {
+        [Column(IsPrimaryKey = true, CanBeNull = false)] public decimal ID_ZAMOWIENIA { get; set; }
+        [Column] public decimal? ID_FIRMY { get; set; }
+        [Column] public decimal? ID_MAGAZYNU { get; set; }
+        [Column] public decimal? ID_KONTRAHENTA { get; set; }
+        [Column] public decimal? ID_UZYTKOWNIKA { get; set; }
+        [Column] public string NUMER { get; set; }
+        [Column] public string NR_ZAMOWIENIA_KLIENTA { get; set; }
+        [Column] public int? DATA { get; set; }
+        [Column] public string OBLICZANIE_WG_CEN { get; set; }
+        [Column] public string STAN_REALIZ { get; set; }
+        [Column] public string STATUS_ZAM { get; set; }
+        [Column] public byte? TYP { get; set; }
+        [Column] public int? AUTONUMER { get; set; }
+        [Column] public byte? SEMAFOR { get; set; }
+        [Column] public byte? FLAGA_STANU { get; set; }
+        [Column] public string FORMA_PLATNOSCI { get; set; }
+        [Column] public int? DNI_PLATNOSCI { get; set; }
     }
 
     [Table(Name = "dbo.POZYCJA_ZAMOWIENIA")]
@@ -371,6 +482,40 @@ namespace erp_api
         [Column(IsPrimaryKey = true, CanBeNull = false)] public decimal ID_POZYCJI_ZAMOWIENIA { get; set; }
         [Column] public decimal? ID_ZAMOWIENIA { get; set; }
         [Column] public decimal? ID_ARTYKULU { get; set; }
+        [Column] public decimal? ID_MAGAZYNU { get; set; }
+        [Column] public decimal? ID_DOKUMENTU_HANDLOWEGO { get; set; }
+        [Column] public int? LP { get; set; }
+        [Column] public int? LP_MAG { get; set; }
+        [Column] public int? ZNAK { get; set; }
+        [Column] public int? RODZAJ_ARTYKULU { get; set; }
+        [Column] public decimal? ILOSC { get; set; }
+        [Column] public decimal? ILOSC_MAG { get; set; }
+        [Column] public decimal? PRZELICZNIK { get; set; }
+        [Column] public string JEDNOSTKA { get; set; }
+        [Column] public string OPIS { get; set; }
+        [Column] public decimal? CENA_NETTO { get; set; }
+        [Column] public decimal? CENA_BRUTTO { get; set; }
+        [Column] public decimal? CENA_WALUTA { get; set; }
+        [Column] public decimal? RABAT { get; set; }
+        [Column] public decimal? WARTOSC_NETTO { get; set; }
+        [Column] public decimal? WARTOSC_BRUTTO { get; set; }
+        [Column] public decimal? WARTOSC_VAT { get; set; }
+        [Column] public string KOD_VAT { get; set; }
+        [Column] public decimal? STAWKA_VAT { get; set; }
+        [Column] public decimal? DO_REZERWACJI { get; set; }
+        [Column] public int? DATA_DODANIA { get; set; }
+        [Column] public string WALUTA { get; set; }
+        [Column] public string TRANSAKCJA { get; set; }
+    }
+
+    [Table(Name = "dbo.DOSTAWA")]
+    public partial class DOSTAWA
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, CanBeNull = false)] public decimal ID_DOSTAWY { get; set; }
+        [Column] public decimal? ID_ZAMOWIENIA { get; set; }
+        [Column] public decimal? ID_DOK_MAGAZYNOWEGO { get; set; }
+        [Column] public decimal? ID_FORMY_DOSTAWY { get; set; }
+        [Column] public decimal? ID_MIEJSCA_DOSTAWY { get; set; }
     }
 
     [Table(Name = "dbo.CENA")]
@@ -388,6 +533,8 @@ namespace erp_api
         [Column(IsPrimaryKey = true, CanBeNull = false)] public decimal ID_CENA_ARTYKULU { get; set; }
         [Column] public decimal? ID_ARTYKULU { get; set; }
         [Column] public decimal? ID_CENY { get; set; }
+        [Column] public decimal? CENA_NETTO { get; set; }
+        [Column] public decimal? CENA_BRUTTO { get; set; }
     }
 
     [Table(Name = "dbo.ARTYKUL_BLOB")]
@@ -395,6 +542,10 @@ namespace erp_api
     {
         [Column(IsPrimaryKey = true, CanBeNull = false)] public decimal ID_BLOBA { get; set; }
         [Column] public decimal? ID_ARTYKULU { get; set; }
+        [Column] public string NAZWA { get; set; }
+        [Column] public byte[] BLOB { get; set; }
+        [Column] public decimal? CRC { get; set; }
+        [Column] public byte? DOMYSLNE { get; set; }
     }
 
     [Table(Name = "dbo.KRAJE")]
