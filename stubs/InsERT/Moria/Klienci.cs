@@ -153,7 +153,7 @@ namespace InsERT.Moria.ModelDanych
 
 namespace InsERT.Moria.Klienci
 {
-    public partial interface IPodmiotyDane : IDaneZbioru<Podmiot>
+    public partial interface IPodmiotyDane : IDane<Podmiot>
     {
         IQueryable<Podmiot> WszystkieFirmy();
     }
@@ -460,7 +460,7 @@ namespace InsERT.Moria.Waluty
 
 namespace InsERT.Moria.CennikiICeny
 {
-    public partial interface IPoziomyCenDane : IDaneZbioru<PoziomCen>
+    public partial interface IPoziomyCenDane : IDane<PoziomCen>
     {
     }
 

@@ -132,19 +132,19 @@ namespace InsERT.Mox.ObiektyBiznesowe
         }
     }
 
-    public partial interface IDaneZbioru<TEncja>
+    public partial interface IDane<TEncja>
     {
         IQueryable<TEncja> Wszystkie();
     }
 
     /// <summary>A manager of business objects: the entities it lists.</summary>
-    public partial interface IObiektyBiznesowe<TEncja, TDane> where TDane : IDaneZbioru<TEncja>
+    public partial interface IObiektyBiznesowe<TEncja, TDane> where TDane : IDane<TEncja>
     {
         TDane Dane { get; }
     }
 
     /// <summary>The stored entities of one type.</summary>
-    public partial class DaneZbioru<TDane> : IDaneZbioru<TDane>
+    public partial class DaneZbioru<TDane> : IDane<TDane>
     {
         private readonly Uchwyt uchwyt;
 

@@ -53,7 +53,7 @@ namespace lormeVan.Set.Zamowienia
         public int Kraj { get; set; }
         public bool IsCompany { get; set; }
         public string Wystawil { get; set; } = string.Empty;
-        public int WystawilId { get; set; }
+        public int? WystawilId { get; set; }
         public string Odebral { get; set; } = string.Empty;
         public int PersonelId { get; set; }
         public int PracownikWystawil { get; set; }

@@ -78,7 +78,7 @@ namespace lormeVan.Set.Zamowienia
                 #region mm
                 int magGl = 0;
                 int.TryParse(magG, out magGl);
-                foreach (mmItem p in przedmioty.Pobierz().Where(i => i.magGlowny.ToString() == magG).ToList())
+                foreach (mmItem p in przedmioty.Pobierz().Where(i => i.magazynGlowny.ToString() == magG).ToList())
                 {
 
 

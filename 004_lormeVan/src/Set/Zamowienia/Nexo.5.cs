@@ -57,7 +57,7 @@ namespace lormeVan.Set.Zamowienia
                     // warehouse. The lookup assumes the returned id exists; if it does not,
                     // dereferencing null throws into the outer catch.
                     var nowyMagazyn = PodmienMagazyn(dane.Magazyn, dane.Linie, dane.Ustawienia.jakieMagazyny, dane.UstawieniaLinia);
-                    magazyn = Conn.PodajObiektTypu<IMagazyny>().Dane.Wszystkie().Where(x => x.Id == nowyMagazyn).FirstOrDefault();
+                    magazyn = ((Uchwyt)Conn).PodajObiektTypu<IMagazyny>().Dane.Wszystkie().Where(x => x.Id == nowyMagazyn).FirstOrDefault();
                     dane.Magazyn = magazyn.Id;
                     dane.MagazynNazwa = magazyn.Nazwa;
                     dane.UstawieniaLinia.Magazyn = magazyn.Id;
@@ -66,7 +66,7 @@ namespace lormeVan.Set.Zamowienia
                 {
                     if (dane.Magazyn > 0)
                     {
-                        magazyn = Conn.PodajObiektTypu<IMagazyny>().Dane.Wszystkie().Where(x => x.Id == dane.Magazyn).FirstOrDefault();
+                        magazyn = ((Uchwyt)Conn).PodajObiektTypu<IMagazyny>().Dane.Wszystkie().Where(x => x.Id == dane.Magazyn).FirstOrDefault();
                         dane.Magazyn = magazyn.Id;
                         dane.MagazynNazwa = magazyn.Nazwa;
                         dane.UstawieniaLinia.Magazyn = magazyn.Id;
@@ -78,7 +78,7 @@ namespace lormeVan.Set.Zamowienia
                 // previous values.
                 if (magazyn == null)
                 {
-                    magazyn = Conn.PodajObiektTypu<IMagazyny>().Dane.Wszystkie().FirstOrDefault();
+                    magazyn = ((Uchwyt)Conn).PodajObiektTypu<IMagazyny>().Dane.Wszystkie().FirstOrDefault();
                     if (magazyn != null)
                     {
                         dane.Magazyn = magazyn.Id;
@@ -163,13 +163,13 @@ namespace lormeVan.Set.Zamowienia
                         zamow.Dane.KategoriaDokumentu = kat;
                     }
 
-                    kh = Conn.PodajObiektTypu<IPodmioty>();
+                    kh = ((Uchwyt)Conn).PodajObiektTypu<IPodmioty>();
                     platnik = kh.Dane.Wszystkie().Where(x => x.Id == dane.PlatnikId).FirstOrDefault();
                     zamow.Dane.Podmiot = platnik;
 
                     // A true FakturaCzyParagon selects the VAT invoice configuration for
                     // fulfilment. Both false and null select the named receipt configuration.
-                    zamow.Dane.KonfiguracjaRealizujacego = dane.Ustawienia.FakturaCzyParagon.HasValue && dane.Ustawienia.FakturaCzyParagon.Value ? Conn.PodajObiektTypu<IKonfiguracje>().DaneDomyslne.FakturaVAT : Conn.PodajObiektTypu<IKonfiguracje>().DaneDomyslne.ParagonImienny;
+                    zamow.Dane.KonfiguracjaRealizujacego = dane.Ustawienia.FakturaCzyParagon.HasValue && dane.Ustawienia.FakturaCzyParagon.Value ? ((Uchwyt)Conn).PodajObiektTypu<IKonfiguracje>().DaneDomyslne.FakturaVAT : ((Uchwyt)Conn).PodajObiektTypu<IKonfiguracje>().DaneDomyslne.ParagonImienny;
 
                     zamow.Dane.DataWprowadzenia = dane.DataWyst;
                     zamow.Dane.TerminRealizacji = dane.TerminRealizacji;
@@ -251,7 +251,7 @@ namespace lormeVan.Set.Zamowienia
 
                     if (dane.Oddzial > 0)
                     {
-                        zamow.Dane.MiejsceSprzedazy = Conn.PodajObiektTypu<InsERT.Moria.ModelOrganizacyjny.IMiejscaSprzedazy>().Dane.Wszystkie().Where(x => x.Id == (int)dane.Oddzial).FirstOrDefault();
+                        zamow.Dane.MiejsceSprzedazy = ((Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.ModelOrganizacyjny.IMiejscaSprzedazy>().Dane.Wszystkie().Where(x => x.Id == (int)dane.Oddzial).FirstOrDefault();
                         // Assumes the sales point id exists; a missing one makes this line throw
                         // into the outer catch.
                         zamow.Dane.MiejsceWprowadzenia = zamow.Dane.MiejsceSprzedazy.JednostkaOrganizacyjna;
@@ -332,7 +332,7 @@ namespace lormeVan.Set.Zamowienia
 
                     if (priceLevel > 0)
                     {
-                        var poziomyCen = Conn.PodajObiektTypu<InsERT.Moria.CennikiICeny.IPoziomyCen>().Dane.Wszystkie();
+                        var poziomyCen = ((Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.CennikiICeny.IPoziomyCen>().Dane.Wszystkie();
                         if (poziomyCen != null)
                         {
                             var level = poziomyCen.Where(x => x.Id == priceLevel).FirstOrDefault();
@@ -390,7 +390,7 @@ namespace lormeVan.Set.Zamowienia
                     }
 
                     //transakcja handlowa
-                    var th = Conn.PodajObiektTypu<ITransakcjeHandlowe>();
+                    var th = ((Uchwyt)Conn).PodajObiektTypu<ITransakcjeHandlowe>();
                     if (th != null)
                     {
                         // The VAT mapping is chosen by the delivery country id, which may come
@@ -582,7 +582,7 @@ namespace lormeVan.Set.Zamowienia
 
                         if (dane.PolaWlasne != null && dane.PolaWlasne.Count > 0)
                         {
-                            var pwua = Conn.PodajObiektTypu<InsERT.Moria.PolaWlasne2.IZaawansowanePolaWlasne>();
+                            var pwua = ((Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.PolaWlasne2.IZaawansowanePolaWlasne>();
                             if (pwua.SprobujPobracZaawansowanePolaWlasne<InsERT.Moria.ModelDanych.DokumentZK>(out IEnumerable<InsERT.Moria.PolaWlasne2.IZaawansowanePoleWlasne> polaWlasne))
                             {
                                 foreach (var p in dane.PolaWlasne)
@@ -590,7 +590,7 @@ namespace lormeVan.Set.Zamowienia
                                     var pole = polaWlasne.Where(x => x.Nazwa == p.Pole).FirstOrDefault();
                                     if (pole != null)
                                     {
-                                        var accessor = Conn.UtworzPolaWlasneAdv2Accessor(zamow.Dane, true);
+                                        var accessor = ((Uchwyt)Conn).UtworzPolaWlasneAdv2Accessor(zamow.Dane, true);
 
                                         switch (pole.Typ)
                                         {

@@ -90,7 +90,7 @@ namespace lormeVan.Set.Zamowienia
                 // Everything from here on runs inside the try, so any exception ends in the catch
                 // below, where ErrMsg is replaced with the exception message and false is
                 // returned.
-                var asorSet = Conn.PodajObiektTypu<IAsortymenty>();
+                var asorSet = ((Uchwyt)Conn).PodajObiektTypu<IAsortymenty>();
                 InsERT.Moria.ModelDanych.JednostkaMiary jm = lormeVan.Set.Produkty.Nexo.GetJM(itm.JMs, Conn);
                 using (IAsortyment nowyTowar = asorSet.Utworz())
                 {
@@ -143,7 +143,7 @@ namespace lormeVan.Set.Zamowienia
                     else
                         nowyTowar.Dane.SklepInternetowy = false;
 
-                    IRodzajeAsortymentu rodzajAsortymentu = Conn.PodajObiektTypu<IRodzajeAsortymentu>();
+                    IRodzajeAsortymentu rodzajAsortymentu = ((Uchwyt)Conn).PodajObiektTypu<IRodzajeAsortymentu>();
                    
                     // A kit is used only for non-service lines when ZestawJezeliNieMa is on;
                     // otherwise the service check is done on the lower-cased symbol.
@@ -163,11 +163,11 @@ namespace lormeVan.Set.Zamowienia
                     if (!string.IsNullOrEmpty(itm.Producent))
                     {
                         string producentS = itm.Producent;
-                        InsERT.Moria.Klienci.IPodmioty producentASORD = Conn.PodajObiektTypu<InsERT.Moria.Klienci.IPodmioty>();
+                        InsERT.Moria.Klienci.IPodmioty producentASORD = ((Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.Klienci.IPodmioty>();
                         var klient = producentASORD.Dane.Wszystkie().Where(x => x.NazwaSkrocona == producentS).FirstOrDefault();
                         if (klient == null)
                         {
-                            InsERT.Moria.Klienci.IPodmiot nexoklient = Conn.PodajObiektTypu<InsERT.Moria.Klienci.Podmioty>().UtworzFirme();
+                            InsERT.Moria.Klienci.IPodmiot nexoklient = ((Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.Klienci.Podmioty>().UtworzFirme();
                             nexoklient.NadajNumer();
                             nexoklient.Dane.NazwaSkrocona = producentS;
                             // When saving the manufacturer fails, ErrMsg is overwritten per error,
@@ -242,7 +242,7 @@ namespace lormeVan.Set.Zamowienia
                             else
                             {
                                 var _asortyment = itm;
-                                IModele ModelASOR = Conn.PodajObiektTypu<IModele>();
+                                IModele ModelASOR = ((Uchwyt)Conn).PodajObiektTypu<IModele>();
                                 var symbolRodzica = _asortyment.Symbol;
                                 // When the line symbol equals the attribute symbol, the parent
                                 // model symbol is the part before the first separator, e.g.
@@ -255,8 +255,8 @@ namespace lormeVan.Set.Zamowienia
                                 }
 
                                 InsERT.Moria.ModelDanych.Model model = ModelASOR.Dane.Wszystkie().Where(x => x.Sygnatura.PelnaSygnatura == symbolRodzica).FirstOrDefault();
-                                ICechyAsortymentu cechyASORD = Conn.PodajObiektTypu<ICechyAsortymentu>();
-                                IWlasciwosci wlsciwosciAsort = Conn.PodajObiektTypu<IWlasciwosci>();
+                                ICechyAsortymentu cechyASORD = ((Uchwyt)Conn).PodajObiektTypu<ICechyAsortymentu>();
+                                IWlasciwosci wlsciwosciAsort = ((Uchwyt)Conn).PodajObiektTypu<IWlasciwosci>();
                                 IModel modelASOR = null;
                                 if (model != null)
                                 {

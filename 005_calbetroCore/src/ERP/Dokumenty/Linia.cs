@@ -112,8 +112,16 @@ namespace calbetro.Core.ERP.Dokumenty
         public string Symbol { get; set; } = string.Empty;
         public int Lp { get; set; }
         public bool Pomin { get; set; }
-        public object Naglowek { get; set; }
+        public Naglowek Naglowek { get; set; } = new Naglowek();
         public List<Linia> Linie { get; set; } = new List<Linia>();
+    }
+
+    /// <summary>The header of an order a transfer is made for.</summary>
+    public partial class Naglowek
+    {
+        public string Numer { get; set; } = string.Empty;
+        public int Magazyn { get; set; }
+        public bool AllwaysMM { get; set; }
     }
 
     /// <summary>The parcel number to set on an order.</summary>
@@ -123,21 +131,5 @@ namespace calbetro.Core.ERP.Dokumenty
         public int DokId { get; set; }
         public string NumerPaczki { get; set; } = string.Empty;
         public string Dostawca { get; set; } = string.Empty;
-    }
-
-    public enum TypeDocument
-    {
-        KP = 1,
-        RemoveKP = 2
-    }
-
-    /// <summary>A document the ERP made or removed, or the error it gave.</summary>
-    public partial class ResultDocument
-    {
-        public int ID { get; set; }
-        public string Numer { get; set; } = string.Empty;
-        public TypeDocument TypeID { get; set; }
-        public bool Error { get; set; }
-        public string ErrorMsg { get; set; } = string.Empty;
     }
 }

@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace lormeVan.Set.Zamowienia
+{
+    /// <summary>Helpers for order lines: product symbols and the kit-splitting exclusions.</summary>
+    public static partial class pomoc
+    {
+        /// <summary>
+        /// The model part of a product symbol: the text before the attribute separator, so
+        /// that the attribute values can be appended after it.
+        /// </summary>
+        public static string CheckSymbol(string symbol, string separator)
+        {
+            if (string.IsNullOrEmpty(symbol) || string.IsNullOrEmpty(separator))
+                return symbol;
+            int i = symbol.IndexOf(separator, StringComparison.Ordinal);
+            return i > 0 ? symbol.Substring(0, i) : symbol;
+        }
+
+        /// <summary>
+        /// True when the product name matches none of the exclusions, so its kit may be split
+        /// into components.
+        /// </summary>
+        public static bool CheckWyjatkiWykluczenia(string nazwa, IEnumerable<string> wyjatki)
+        {
+            if (wyjatki == null || string.IsNullOrEmpty(nazwa))
+                return true;
+            return !wyjatki.Select(w => w.Trim()).Where(w => w.Length > 0)
+                .Any(w => nazwa.IndexOf(w, StringComparison.OrdinalIgnoreCase) >= 0);
+        }
+    }
+
+    /// <summary>The messages the order handlers report, by key.</summary>
+    public static partial class lormeVanStrona
+    {
+        private static readonly Dictionary<string, string> teksty = new Dictionary<string, string>
+        {
+            { "DokNr", "Dokument nr " },
+            { "errorCreateOrder", "Błąd tworzenia zamówienia." },
+            { "ChangeFlagErr", "Błąd zmiany flagi dokumentu." },
+        };
+
+        public static string Dictionary(string klucz)
+        {
+            string tekst;
+            return teksty.TryGetValue(klucz, out tekst) ? tekst : klucz;
+        }
+    }
+
+    public partial class Nexo
+    {
+        /// <summary>The stock of a product in a warehouse.</summary>
+        public class Stany
+        {
+            public int Towar { get; set; }
+            public int Magazyn { get; set; }
+            public decimal Stan { get; set; }
+        }
+    }
+}
