@@ -12,6 +12,7 @@ namespace InsERT.Moria.ModelDanych
     {
         public string Symbol { get; set; }
         public string Nazwa { get; set; }
+        public bool Aktywny { get; set; } = true;
         public ICollection<CechaAsortymentu> Cechy { get; } = new List<CechaAsortymentu>();
     }
 
@@ -23,13 +24,85 @@ namespace InsERT.Moria.ModelDanych
 
 namespace InsERT.Moria.Asortymenty
 {
-    public partial interface IAsortyment : IObiektBiznesowy<Asortyment>
+    /// <summary>The units of measure of a product.</summary>
+    public partial class JednostkiMiaryAsortymentu
     {
+        private readonly Asortyment asortyment;
+
+        public JednostkiMiaryAsortymentu(Asortyment asortyment)
+        {
+            this.asortyment = asortyment;
+        }
+
+        public JednostkaMiaryAsortymentu DodajPodstawowaJednostkeMiary(JednostkaMiary jednostka)
+        {
+            JednostkaMiaryAsortymentu jm = new JednostkaMiaryAsortymentu { JednostkaMiary = jednostka };
+            asortyment.JednostkiMiar.Add(jm);
+            asortyment.PodstawowaJednostkaMiaryAsortymentu = jm;
+            if (asortyment.JednostkaSprzedazy == null)
+                asortyment.JednostkaSprzedazy = jm;
+            return jm;
+        }
+
+        public JednostkaMiaryAsortymentu PobierzPodstawowaJednostkaMiary()
+        {
+            return asortyment.PodstawowaJednostkaMiaryAsortymentu;
+        }
     }
 
-    public partial interface IAsortymenty
+    public partial class DostawcaAsortymentu
     {
-        DaneZbioru<Asortyment> Dane { get; }
+        public Podmiot Dostawca { get; set; }
+    }
+
+    /// <summary>The suppliers of a product.</summary>
+    public partial class DostawcyAsortymentu
+    {
+        public List<DostawcaAsortymentu> Dane { get; } = new List<DostawcaAsortymentu>();
+
+        public void Dodaj(Podmiot dostawca)
+        {
+            Dane.Add(new DostawcaAsortymentu { Dostawca = dostawca });
+        }
+    }
+
+    /// <summary>The producer of a product.</summary>
+    public partial class ProducentAsortymentu
+    {
+        public Podmiot Producent { get; private set; }
+
+        public void Ustaw(Podmiot producent)
+        {
+            Producent = producent;
+        }
+    }
+
+    public partial interface IAsortyment : IObiektBiznesowy<Asortyment>
+    {
+        JednostkiMiaryAsortymentu JednostkiMiary { get; }
+        DostawcyAsortymentu Dostawcy { get; }
+        ProducentAsortymentu Producent { get; }
+    }
+
+    public partial interface IAsortymentyDane : IDane<Asortyment>
+    {
+        IQueryable<Asortyment> Nieaktywne();
+    }
+
+    public partial class AsortymentyDane : DaneZbioru<Asortyment>, IAsortymentyDane
+    {
+        public AsortymentyDane(Uchwyt uchwyt) : base(uchwyt)
+        {
+        }
+
+        public IQueryable<Asortyment> Nieaktywne()
+        {
+            return Wszystkie().Where(a => !a.Aktywny);
+        }
+    }
+
+    public partial interface IAsortymenty : IObiektyBiznesowe<Asortyment, IAsortymentyDane>
+    {
         IAsortyment Znajdz(Asortyment asortyment);
     }
 
@@ -48,14 +121,21 @@ namespace InsERT.Moria.Asortymenty
     {
         public AsortymentBO(Uchwyt uchwyt, Asortyment dane) : base(uchwyt, dane)
         {
+            JednostkiMiary = new JednostkiMiaryAsortymentu(dane);
         }
+
+        public JednostkiMiaryAsortymentu JednostkiMiary { get; }
+        public DostawcyAsortymentu Dostawcy { get; } = new DostawcyAsortymentu();
+        public ProducentAsortymentu Producent { get; } = new ProducentAsortymentu();
     }
 
-    internal partial class AsortymentyBO : MenedzerObiektow<Asortyment>, IAsortymenty
+    internal partial class AsortymentyBO : MenedzerObiektow<Asortyment, AsortymentyDane>, IAsortymenty
     {
-        public AsortymentyBO(Uchwyt uchwyt) : base(uchwyt)
+        public AsortymentyBO(Uchwyt uchwyt) : base(uchwyt, new AsortymentyDane(uchwyt))
         {
         }
+
+        IAsortymentyDane IObiektyBiznesowe<Asortyment, IAsortymentyDane>.Dane => Dane;
 
         public IAsortyment Znajdz(Asortyment asortyment)
         {

@@ -142,6 +142,7 @@ namespace InsERT.Moria.ModelDanych
     public partial class Konfiguracja : EncjaBazowa
     {
         public string Nazwa { get; set; }
+        public string Symbol { get; set; }
     }
 
     public partial class OperacjePodmiotuDlaDokumentu
@@ -196,6 +197,7 @@ namespace InsERT.Moria.Klienci
     public partial interface IPodmiot : IObiektBiznesowy<Podmiot>
     {
         void AutoSymbol();
+        void NadajNumer();
         AdresPodmiotu DodajAdres(TypAdresu typ);
         OperacjePodmiotu OperacjePodmiotuDlaDokumentu { get; }
         Przedstawiciele Przedstawiciele { get; }
@@ -242,6 +244,12 @@ namespace InsERT.Moria.Klienci
                     numer = n;
             }
             Dane.Sygnatura.PelnaSygnatura = (numer + 1).ToString();
+        }
+
+        /// <summary>Gives the subject the next free numeric symbol, as AutoSymbol does.</summary>
+        public void NadajNumer()
+        {
+            AutoSymbol();
         }
 
         public AdresPodmiotu DodajAdres(TypAdresu typ)
@@ -507,15 +515,44 @@ namespace InsERT.Moria.Dokumenty.Logistyka
         public const int ZamowienieOdKlienta_ID = 15;
     }
 
+    public partial class KonfiguracjeDomyslne
+    {
+        public Konfiguracja ZamowienieOdKlienta { get; set; }
+        public Konfiguracja FakturaVAT { get; set; }
+        public Konfiguracja ParagonImienny { get; set; }
+        public Konfiguracja RozchodWewnetrzny { get; set; }
+        public Konfiguracja PrzychodWewnetrzny { get; set; }
+        public Konfiguracja PrzyjecieMiedzymagazynowe { get; set; }
+    }
+
     public partial interface IKonfiguracje
     {
         DaneZbioru<Konfiguracja> Dane { get; }
+        KonfiguracjeDomyslne DaneDomyslne { get; }
     }
 
     internal partial class KonfiguracjeBO : MenedzerObiektow<Konfiguracja>, IKonfiguracje
     {
         public KonfiguracjeBO(Uchwyt uchwyt) : base(uchwyt)
         {
+        }
+
+        /// <summary>The document configurations the ERP ships with (the order one has ZamowienieOdKlienta_ID).</summary>
+        public KonfiguracjeDomyslne DaneDomyslne
+        {
+            get
+            {
+                Konfiguracja zk = Domyslna(k => k.Symbol == "ZK", () => new Konfiguracja { Id = KonfiguracjeDokumentow.ZamowienieOdKlienta_ID, Nazwa = "Zamówienie od klienta", Symbol = "ZK" });
+                return new KonfiguracjeDomyslne
+                {
+                    ZamowienieOdKlienta = zk,
+                    FakturaVAT = Domyslna(k => k.Symbol == "FS", () => new Konfiguracja { Nazwa = "Faktura VAT", Symbol = "FS" }),
+                    ParagonImienny = Domyslna(k => k.Symbol == "PAi", () => new Konfiguracja { Nazwa = "Paragon imienny", Symbol = "PAi" }),
+                    RozchodWewnetrzny = Domyslna(k => k.Symbol == "RW", () => new Konfiguracja { Nazwa = "Rozchód wewnętrzny", Symbol = "RW" }),
+                    PrzychodWewnetrzny = Domyslna(k => k.Symbol == "PW", () => new Konfiguracja { Nazwa = "Przychód wewnętrzny", Symbol = "PW" }),
+                    PrzyjecieMiedzymagazynowe = Domyslna(k => k.Symbol == "MM", () => new Konfiguracja { Nazwa = "Przyjęcie międzymagazynowe", Symbol = "MM" }),
+                };
+            }
         }
     }
 }

@@ -22,6 +22,11 @@ namespace InsERT.Moria.Dokumenty.Logistyka
     public partial interface IZamowienieOdKlienta : IObiektBiznesowy<DokumentZK>
     {
         Promocje Promocje { get; }
+        Dokument Dokument { get; }
+        PozycjeDokumentu Pozycje { get; }
+        ObslugaRezerwacji ObslugaRezerwacji { get; }
+        PlatnosciDokumentu Platnosci { get; }
+        void Przelicz();
     }
 
     public partial interface IZamowieniaOdKlientow : IObiektyBiznesowe<DokumentZK, IZamowieniaOdKlientowDane>
@@ -37,7 +42,7 @@ namespace InsERT.Moria.Dokumenty.Logistyka
         }
     }
 
-    internal partial class ZamowienieOdKlientaBO : ObiektBiznesowy<DokumentZK>, IZamowienieOdKlienta
+    internal partial class ZamowienieOdKlientaBO : DokumentBO<DokumentZK>, IZamowienieOdKlienta
     {
         public ZamowienieOdKlientaBO(Uchwyt uchwyt, DokumentZK dane) : base(uchwyt, dane)
         {
@@ -68,7 +73,12 @@ namespace InsERT.Moria.Dokumenty.Logistyka
     public partial class StatusyDokumentowDomyslne
     {
         public StatusDokumentu ZamowienieOdKlienta { get; set; }
+        public StatusDokumentu ZamowienieOdKlienta_BezRezerwacji { get; set; }
+        public StatusDokumentu ZamowienieOdKlienta_RezerwacjaStanu { get; set; }
+        public StatusDokumentu ZamowienieOdKlienta_RezerwacjaDostawy { get; set; }
+        public StatusDokumentu ZamowienieOdKlienta_CzesciowaRezerwacjaDostawy { get; set; }
         public StatusDokumentu Rozchod { get; set; }
+        public StatusDokumentu Rozchod_WydanyTowar { get; set; }
     }
 
     public partial interface IStatusyDokumentow
@@ -83,10 +93,21 @@ namespace InsERT.Moria.Dokumenty.Logistyka
         {
         }
 
+        private StatusDokumentu Status(string nazwa)
+        {
+            return Domyslna(s => s.Nazwa == nazwa, () => new StatusDokumentu { Nazwa = nazwa });
+        }
+
+        /// <summary>The statuses the ERP ships with.</summary>
         public StatusyDokumentowDomyslne DaneDomyslne => new StatusyDokumentowDomyslne
         {
-            ZamowienieOdKlienta = Domyslna(s => s.Nazwa == "Zamówienie od klienta", () => new StatusDokumentu { Nazwa = "Zamówienie od klienta" }),
-            Rozchod = Domyslna(s => s.Nazwa == "Rozchód", () => new StatusDokumentu { Nazwa = "Rozchód" }),
+            ZamowienieOdKlienta = Status("Zamówienie od klienta"),
+            ZamowienieOdKlienta_BezRezerwacji = Status("Zamówienie od klienta - bez rezerwacji"),
+            ZamowienieOdKlienta_RezerwacjaStanu = Status("Zamówienie od klienta - rezerwacja stanu"),
+            ZamowienieOdKlienta_RezerwacjaDostawy = Status("Zamówienie od klienta - rezerwacja dostawy"),
+            ZamowienieOdKlienta_CzesciowaRezerwacjaDostawy = Status("Zamówienie od klienta - częściowa rezerwacja dostawy"),
+            Rozchod = Status("Rozchód"),
+            Rozchod_WydanyTowar = Status("Rozchód - wydany towar"),
         };
     }
 
@@ -152,6 +173,7 @@ namespace InsERT.Moria.Slowniki
     public partial interface IStawkiVat
     {
         DaneZbioru<StawkaVat> Dane { get; }
+        StawkaVat Podstawowa { get; }
     }
 
     internal partial class StawkiVatBO : MenedzerObiektow<StawkaVat>, IStawkiVat
@@ -159,5 +181,8 @@ namespace InsERT.Moria.Slowniki
         public StawkiVatBO(Uchwyt uchwyt) : base(uchwyt)
         {
         }
+
+        /// <summary>The basic rate the ERP ships with (23%).</summary>
+        public StawkaVat Podstawowa => Domyslna(v => v.Symbol == "23", () => new StawkaVat { Symbol = "23", Stawka = 0.23m });
     }
 }

@@ -181,7 +181,8 @@ namespace InsERT.Mox.ObiektyBiznesowe
             if (encja == null)
             {
                 encja = domyslna();
-                encja.Id = zbior.Count == 0 ? 1 : zbior.Max(e => e.Id) + 1;
+                if (encja.Id == 0)
+                    encja.Id = zbior.Count == 0 ? 1 : zbior.Max(e => e.Id) + 1;
                 zbior.Add(encja);
             }
             return encja;
