@@ -8,7 +8,7 @@ using InsERT.Mox.ObiektyBiznesowe;
 
 namespace InsERT.Moria.ModelDanych
 {
-    public partial class Asortyment : EncjaBazowa
+    public partial class Asortyment : EncjaBazowa, IAktywnosc
     {
         public string Symbol { get; set; }
         public string Nazwa { get; set; }
@@ -86,18 +86,12 @@ namespace InsERT.Moria.Asortymenty
 
     public partial interface IAsortymentyDane : IDane<Asortyment>
     {
-        IQueryable<Asortyment> Nieaktywne();
     }
 
     public partial class AsortymentyDane : DaneZbioru<Asortyment>, IAsortymentyDane
     {
         public AsortymentyDane(Uchwyt uchwyt) : base(uchwyt)
         {
-        }
-
-        public IQueryable<Asortyment> Nieaktywne()
-        {
-            return Wszystkie().Where(a => !a.Aktywny);
         }
     }
 
@@ -114,6 +108,7 @@ namespace InsERT.Moria.Asortymenty
     {
         DaneZbioru<CechaAsortymentu> Dane { get; }
         ICechaAsortymentu Znajdz(string nazwa);
+        ICechaAsortymentu Znajdz(CechaAsortymentu cecha);
         ICechaAsortymentu Utworz();
     }
 
@@ -162,6 +157,11 @@ namespace InsERT.Moria.Asortymenty
     {
         public CechyAsortymentuBO(Uchwyt uchwyt) : base(uchwyt)
         {
+        }
+
+        public ICechaAsortymentu Znajdz(CechaAsortymentu cecha)
+        {
+            return cecha == null ? null : new CechaAsortymentuBO(Uchwyt, cecha);
         }
 
         public ICechaAsortymentu Znajdz(string nazwa)

@@ -44,9 +44,9 @@ namespace InsERT.Moria.Dokumenty.Logistyka
         }
 
         /// <summary>A one-off position of a product not in the register (symbol and name only).</summary>
-        public PozycjaDokumentu Dodaj(string symbol, string nazwa, decimal ilosc, JednostkaMiaryAsortymentu jednostka, int? stawka, string opis, KlasyfikacjaPKWIU klasyfikacja)
+        public PozycjaDokumentu Dodaj(string symbol, string nazwa, decimal ilosc, JednostkaMiary jednostka, int? stawka, string opis, KlasyfikacjaPKWIU klasyfikacja)
         {
-            PozycjaDokumentu pozycja = Dodaj((Asortyment)null, ilosc, jednostka);
+            PozycjaDokumentu pozycja = Dodaj((Asortyment)null, ilosc, new JednostkaMiaryAsortymentu { JednostkaMiary = jednostka });
             pozycja.Opis = string.IsNullOrEmpty(opis) ? symbol + " " + nazwa : opis;
             return pozycja;
         }
@@ -106,7 +106,7 @@ namespace InsERT.Moria.Dokumenty.Logistyka
 
         private PlatnoscDokumentu Dodaj(FormaPlatnosci forma, decimal kwota)
         {
-            PlatnoscDokumentu platnosc = new PlatnoscDokumentu { FormaPlatnosci = forma, KwotaPlatnosci = kwota, KwotaDokumentu = dokument.KwotaDoZaplaty, Waluta = dokument.Waluta };
+            PlatnoscDokumentu platnosc = new PlatnoscDokumentu { FormaPlatnosci = forma, KwotaPlatnosci = kwota, KwotaDokumentu = dokument.KwotaDoZaplaty, Dokument = dokument };
             dokument.PlatnosciDokumentow.Add(platnosc);
             return platnosc;
         }

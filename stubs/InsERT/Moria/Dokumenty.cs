@@ -17,8 +17,10 @@ namespace InsERT.Moria.ModelDanych
         public string Symbol { get; set; }
     }
 
-    public partial class StawkaVat : EncjaBazowa
+    /// <summary>A VAT rate; rates are keyed by a Guid.</summary>
+    public partial class StawkaVat
     {
+        public Guid Id { get; set; } = Guid.NewGuid();
         public string Symbol { get; set; }
         public decimal Stawka { get; set; }
     }

@@ -32,7 +32,7 @@ namespace InsERT.Moria.ModelDanych
         public string Nazwa { get; set; } = string.Empty;
     }
 
-    public partial class Podmiot : EncjaBazowa
+    public partial class Podmiot : EncjaBazowa, IAktywnosc
     {
         public TypPodmiotu Typ { get; set; }
         public bool Aktywny { get; set; } = true;

@@ -176,13 +176,31 @@ namespace InsERT.Moria.Slowniki
         StawkaVat Podstawowa { get; }
     }
 
-    internal partial class StawkiVatBO : MenedzerObiektow<StawkaVat>, IStawkiVat
+    internal partial class StawkiVatBO : IStawkiVat
     {
-        public StawkiVatBO(Uchwyt uchwyt) : base(uchwyt)
+        private readonly Uchwyt uchwyt;
+
+        public StawkiVatBO(Uchwyt uchwyt)
         {
+            this.uchwyt = uchwyt;
+            Dane = new DaneZbioru<StawkaVat>(uchwyt);
         }
 
+        public DaneZbioru<StawkaVat> Dane { get; }
+
         /// <summary>The basic rate the ERP ships with (23%).</summary>
-        public StawkaVat Podstawowa => Domyslna(v => v.Symbol == "23", () => new StawkaVat { Symbol = "23", Stawka = 0.23m });
+        public StawkaVat Podstawowa
+        {
+            get
+            {
+                StawkaVat stawka = uchwyt.Zbior<StawkaVat>().FirstOrDefault(v => v.Symbol == "23");
+                if (stawka == null)
+                {
+                    stawka = new StawkaVat { Symbol = "23", Stawka = 0.23m };
+                    uchwyt.Zbior<StawkaVat>().Add(stawka);
+                }
+                return stawka;
+            }
+        }
     }
 }

@@ -33,11 +33,18 @@ namespace InsERT.Moria.ModelDanych
     {
         public Wlasciwosc Wlasciwosc { get; set; }
         public string Wartosc { get; set; }
+        public int LP { get; set; }
+        public bool Unikalna { get; set; }
+        public bool Wymagana { get; set; }
+        public ICollection<CechaAsortymentu> CechyAsortymentu { get; } = new List<CechaAsortymentu>();
     }
 
     public partial class WlasciwoscModelu : EncjaBazowa
     {
         public Wlasciwosc Wlasciwosc { get; set; }
+        public int LP { get; set; }
+        public bool Unikalna { get; set; }
+        public bool Wymagana { get; set; }
     }
 
     public partial class KodKreskowy : EncjaBazowa
@@ -88,6 +95,7 @@ namespace InsERT.Moria.ModelDanych
         public JednostkaMiary JednostkaMiary { get; set; }
         public string Symbol => JednostkaMiary?.Symbol;
         public KodKreskowy PodstawowyKodKreskowy { get; set; }
+        public string KodKreskowy => PodstawowyKodKreskowy?.Kod;
         public ICollection<KodKreskowy> KodyKreskowe { get; } = new List<KodKreskowy>();
     }
 
@@ -97,7 +105,7 @@ namespace InsERT.Moria.ModelDanych
         public RodzajAsortymentu Rodzaj { get; set; }
         public Model Model { get; set; }
         public int? GrupaZamiennikow { get; set; }
-        public decimal? CenaEwidencyjna { get; set; }
+        public decimal CenaEwidencyjna { get; set; }
         public Waluta WalutaCenyEwidencyjnej { get; set; }
         public StawkaVat StawkaVatSprzedaz { get; set; }
         public StawkaVat StawkaVatKupno { get; set; }
@@ -232,6 +240,11 @@ namespace InsERT.Moria.ModelDanych
         public decimal SkompletowanaIlosc { get; set; }
     }
 
+    public partial class DokumentZK
+    {
+        public StanRealizacjiZamowienia StanRealizacjiZamowienia { get; } = new StanRealizacjiZamowienia();
+    }
+
     public partial class PozycjaDokumentu
     {
         public Dokument Dokument { get; set; }
@@ -252,6 +265,12 @@ namespace InsERT.Moria.ModelDanych
     {
         public decimal Kurs { get; set; } = 1m;
         public int LiczbaJednostek { get; set; } = 1;
+
+        /// <summary>The rate for one unit of the currency.</summary>
+        public decimal ZnormalizujKurs()
+        {
+            return Kurs / LiczbaJednostek;
+        }
     }
 
     public partial class JednostkaOrganizacyjna : EncjaBazowa
@@ -276,7 +295,25 @@ namespace InsERT.Moria.ModelDanych
         public decimal KwotaPlatnosci { get; set; }
         public decimal KwotaDokumentu { get; set; }
         public KursWaluty KursWalutyDokumentu { get; set; } = new KursWaluty();
-        public Waluta Waluta { get; set; }
+        public Dokument Dokument { get; set; }
+    }
+
+    public static partial class PlatnoscDokumentuExtensions
+    {
+        /// <summary>The currency of the payment's document.</summary>
+        public static Waluta Waluta(this PlatnoscDokumentu platnosc)
+        {
+            return platnosc.Dokument?.Waluta;
+        }
+    }
+
+    public static partial class LiczbyExtensions
+    {
+        /// <summary>A quantity as text, without trailing zeros.</summary>
+        public static string Formatuj(this decimal liczba)
+        {
+            return liczba.ToString("0.####", System.Globalization.CultureInfo.CurrentCulture);
+        }
     }
 
     public partial class Dokument

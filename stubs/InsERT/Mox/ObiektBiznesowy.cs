@@ -135,6 +135,14 @@ namespace InsERT.Mox.ObiektyBiznesowe
     public partial interface IDane<TEncja>
     {
         IQueryable<TEncja> Wszystkie();
+        IQueryable<TEncja> Wszystkie(string[] dolaczane);
+        IQueryable<TEncja> Nieaktywne();
+    }
+
+    /// <summary>An entity that can be switched off.</summary>
+    public partial interface IAktywnosc
+    {
+        bool Aktywny { get; }
     }
 
     /// <summary>A manager of business objects: the entities it lists.</summary>
@@ -158,6 +166,17 @@ namespace InsERT.Mox.ObiektyBiznesowe
         public IQueryable<TDane> Wszystkie()
         {
             return uchwyt.Zbior<TDane>().AsQueryable();
+        }
+
+        /// <summary>All entities, with the named related data loaded (all is loaded in memory).</summary>
+        public IQueryable<TDane> Wszystkie(string[] dolaczane)
+        {
+            return Wszystkie();
+        }
+
+        public IQueryable<TDane> Nieaktywne()
+        {
+            return Wszystkie().Where(e => e is IAktywnosc && !((IAktywnosc)e).Aktywny);
         }
     }
 

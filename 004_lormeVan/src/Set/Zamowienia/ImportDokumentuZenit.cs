@@ -27,7 +27,7 @@ namespace lormeVan.Set.Zamowienia
 			{
 				if (!line.Pomin)
 				{
-					Linia existLine = lResult.Where(a => a.KodEAN == line.KodEAN && a.Pomin == false).FirstOrDefault();
+					Linia existLine = lResult.Where(a => a.EAN == line.EAN && a.Pomin == false).FirstOrDefault();
 					if (existLine == null)
 					{
 						lResult.Add(line);

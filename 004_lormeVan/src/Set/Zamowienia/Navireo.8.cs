@@ -6,7 +6,7 @@ using Newtonsoft.Json;
 using subiekt_api;
 using subiekt_api.dok;
 using subiekt_api.kh;
-using subiekt_api.sys;
+using static subiekt_api.sys;
 using subiekt_api.tw;
 using subiekt_api.zam;
 using System;

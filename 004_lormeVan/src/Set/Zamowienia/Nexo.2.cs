@@ -11,7 +11,6 @@ namespace lormeVan.Set.Zamowienia
     using calbetro.Core;
     using System.Data.SqlClient;
     using System.Data;
-    using subiekt_api.sys;
     using lormeVan.Set.Kontrahent;
     using InsERT.Mox.Packaging;
     using InsERT.Mox.Narzedzia;

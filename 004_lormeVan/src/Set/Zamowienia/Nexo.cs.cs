@@ -191,21 +191,21 @@ namespace lormeVan.Set.Zamowienia
               stawkaVat = asortyment1.StawkaVatSprzedaz;
               if (!Ustawienia.VATzSubiektGT && !(linia.IsDelivery && linia.Symbol.ToLower().Contains("wysyłka")))
               {
-                StawkaVat vat = this.getVAT(linia.VatS.Replace("%", ""), (Uchwyt) this.Conn);
+                StawkaVat vat = getVAT(linia.VatS.Replace("%", ""), (Uchwyt) this.Conn);
                 if (vat.Id != stawkaVat.Id)
                   stawkaVat = vat;
               }
             }
             else if (Ustawienia.RodzajOperacjiVat == 2)
-              stawkaVat = this.getVAT("ZW", (Uchwyt) this.Conn);
+              stawkaVat = getVAT("ZW", (Uchwyt) this.Conn);
             else if (Ustawienia.RodzajOperacjiVat > 0)
-              stawkaVat = this.getVAT(linia.VatS.Replace("%", ""), (Uchwyt) this.Conn);
+              stawkaVat = getVAT(linia.VatS.Replace("%", ""), (Uchwyt) this.Conn);
             else
             {
               if (linia.VatW == 0M)
-                stawkaVat = this.getVAT(linia.VatS.Replace("%", ""), (Uchwyt) this.Conn);
+                stawkaVat = getVAT(linia.VatS.Replace("%", ""), (Uchwyt) this.Conn);
               if (stawkaVat == null)
-                stawkaVat = this.getVAT(Convert.ToDecimal(linia.VatW), (Uchwyt) this.Conn);
+                stawkaVat = getVAT(Convert.ToDecimal(linia.VatW), (Uchwyt) this.Conn);
             }
             // The country VAT map overrides every rate chosen above when the shop's rate text and
             // the country both match.
@@ -213,7 +213,7 @@ namespace lormeVan.Set.Zamowienia
             {
               VatMap vatMap = ((IEnumerable<VatMap>) VatMaps).Where<VatMap>((System.Func<VatMap, bool>) (x => linia.VatS.Replace("%", "").Trim().ToLower() == x.VAT.Replace("%", "").Trim().ToLower() && x.Country == kraj)).FirstOrDefault<VatMap>();
               if (vatMap != null)
-                stawkaVat = this.getVAT(new Guid(vatMap.NewVAT), (Uchwyt) this.Conn);
+                stawkaVat = getVAT(new Guid(vatMap.NewVAT), (Uchwyt) this.Conn);
             }
             // A missing product is created unless a one-off service is allowed or creating
             // products is turned off. If creating is off and new products are blocked, the import
@@ -237,14 +237,14 @@ namespace lormeVan.Set.Zamowienia
               // With PobierzZamiennik on, asortyment1 must be non-null here. The replacement is
               // the product in the same substitute group with the most stock available in the
               // selected warehouse.
-              StanMagazynowy stanMagazynowy = ((IEnumerable<StanMagazynowy>) asortyment1.StanyMagazynowe).Where<StanMagazynowy>((System.Func<StanMagazynowy, bool>) (x => x.Magazyn.Id == Ustawienia.Magazyn.Id)).FirstOrDefault<StanMagazynowy>();
+              StanMagazynowy stanMagazynowy = ((IEnumerable<StanMagazynowy>) asortyment1.StanyMagazynowe).Where<StanMagazynowy>((System.Func<StanMagazynowy, bool>) (x => x.Magazyn.Id == Ustawienia.Magazyn)).FirstOrDefault<StanMagazynowy>();
               if (stanMagazynowy == null || stanMagazynowy != null && stanMagazynowy.IloscDostepna <= 0M)
               {
                 IQueryable<Asortyment> source = (IQueryable<Asortyment>) ((IDane<Asortyment>) ((IObiektyBiznesowe<Asortyment, IAsortymentyDane>) asortymenty).Dane).Wszystkie();
                 List<StanMagazynowy> list = source
                   .Where<Asortyment>(p => p.GrupaZamiennikow == asortyment1.GrupaZamiennikow && p.Id != asortyment1.Id)
                   .SelectMany<Asortyment, StanMagazynowy>(p => p.StanyMagazynowe)
-                  .Where<StanMagazynowy>(s => s.IloscDostepna > 0M && s.Magazyn.Id == Ustawienia.Magazyn.Id)
+                  .Where<StanMagazynowy>(s => s.IloscDostepna > 0M && s.Magazyn.Id == Ustawienia.Magazyn)
                   .OrderByDescending<StanMagazynowy, Decimal>(s => s.IloscDostepna)
                   .ToList<StanMagazynowy>();
                 if (list != null && list.Count > 0)

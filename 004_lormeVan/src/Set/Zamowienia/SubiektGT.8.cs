@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using subiekt_api.dok;
-using subiekt_api.sys;
+using static subiekt_api.sys;
 using magazyn = subiekt_api.mag.magazyn;
 using sys = subiekt_api.sys;
 using subiekt_api.common;
