@@ -8,6 +8,7 @@ using System.Reflection;
 namespace erp_api
 {
     [Database(Name = "WAPRO")]
+    [Provider(typeof(System.Data.Linq.SqlClient.Sql2008Provider))]
     public partial class WaproDataContext : DataContext
     {
         private static readonly MappingSource mappingSource = new AttributeMappingSource();
