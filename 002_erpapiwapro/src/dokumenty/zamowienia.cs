@@ -44,7 +44,7 @@ namespace erp_api.wapro.dokumenty.zamowienia
         public string ErrMsg { get; set; } = string.Empty;
         public int IdZamowienia { get; set; }
         public int IdDokMagazynowego { get; set; }
-        public int IdFormyDostawy { get; set; }
+        public decimal IdFormyDostawy { get; set; }
         public int IdMiejscaDostawy { get; set; }
 
         public dostawa(SqlConnection conn, SqlTransaction trans)
@@ -72,6 +72,45 @@ namespace erp_api.wapro.dokumenty.zamowienia
                     d.ID_FORMY_DOSTAWY = IdFormyDostawy;
                     d.ID_MIEJSCA_DOSTAWY = IdMiejscaDostawy;
                     db.SubmitChanges();
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                ErrMsg = ex.Message;
+                return false;
+            }
+        }
+    }
+
+    /// <summary>Forma dostawy firmy (FORMA_DOSTAWY); WybierzAkcje dodaje ją i oddaje jej id.</summary>
+    public partial class formaDostawy
+    {
+        private SqlConnection conn;
+        private SqlTransaction trans;
+
+        public string ErrMsg { get; set; } = string.Empty;
+        public int IdFirmy { get; set; }
+        public string Nazwa { get; set; } = string.Empty;
+        public decimal IdFormyDostawy { get; set; }
+
+        public formaDostawy(SqlConnection conn, SqlTransaction trans)
+        {
+            this.conn = conn;
+            this.trans = trans;
+        }
+
+        /// <summary>Dodaje formę dostawy Nazwa; jej id trafia do IdFormyDostawy.</summary>
+        public bool WybierzAkcje(decimal _wersja)
+        {
+            try
+            {
+                using (WaproDataContext db = new WaproDataContext(conn) { Transaction = trans })
+                {
+                    var f = new FORMA_DOSTAWY { ID_FIRMY = IdFirmy, NAZWA = Nazwa };
+                    db.FORMA_DOSTAWies.InsertOnSubmit(f);
+                    db.SubmitChanges();
+                    IdFormyDostawy = f.ID_FORMY_DOSTAWY;
                 }
                 return true;
             }

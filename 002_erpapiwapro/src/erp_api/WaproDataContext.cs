@@ -596,7 +596,8 @@ namespace erp_api
     [Table(Name = "dbo.FORMA_DOSTAWY")]
     public partial class FORMA_DOSTAWY
     {
-        [Column(IsPrimaryKey = true, CanBeNull = false)] public decimal ID_FORMY_DOSTAWY { get; set; }
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, CanBeNull = false)] public decimal ID_FORMY_DOSTAWY { get; set; }
+        [Column] public decimal? ID_FIRMY { get; set; }
         [Column] public string NAZWA { get; set; }
     }
 

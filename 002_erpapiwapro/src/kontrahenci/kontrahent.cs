@@ -57,13 +57,13 @@ namespace erp_api.wapro.kontrahenci
         private static byte Znacznik(bool b) => b ? (byte)1 : (byte)0;
 
         /// <summary>Id kontrahenta firmy o tej nazwie skróconej; 0 gdy brak, -1 przy błędzie.</summary>
-        public decimal znajdzKontrahenta2(string _nazwa, int _firmaId)
+        public long znajdzKontrahenta2(string _nazwa, int _firmaId)
         {
             try
             {
                 using (WaproDataContext db = new WaproDataContext(Conn) { Transaction = Trans })
                 {
-                    return db.KONTRAHENTs.Where(k => k.ID_FIRMY == _firmaId && k.NAZWA == _nazwa).Select(k => k.ID_KONTRAHENTA).FirstOrDefault();
+                    return (long)db.KONTRAHENTs.Where(k => k.ID_FIRMY == _firmaId && k.NAZWA == _nazwa).Select(k => k.ID_KONTRAHENTA).FirstOrDefault();
                 }
             }
             catch (Exception ex)
