@@ -44,8 +44,8 @@ namespace subiekt_api.pro
             cmd.Parameters.AddWithValue("@symbol", (object)Tw_symbol ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@nazwa", (object)Tw_nazwa ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@opis", (object)Tw_opis ?? DBNull.Value);
-            cmd.Parameters.AddWithValue("@vatsp", Tw_idvatsp);
-            cmd.Parameters.AddWithValue("@vatzak", Tw_idvatzak);
+            cmd.Parameters.AddWithValue("@vatsp", (object)Tw_idvatsp ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@vatzak", (object)Tw_idvatzak ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@jm", (object)Tw_jednmiary ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@jmsprz", (object)Tw_jednmiarysprz ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@jmzak", (object)Tw_jednmiaryzak ?? DBNull.Value);

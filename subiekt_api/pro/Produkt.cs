@@ -158,23 +158,6 @@ namespace subiekt_api.pro
             }
         }
 
-        /// <summary>Czy towar o tym identyfikatorze jest w kartotece (tw__Towar); błąd daje false.</summary>
-        public static bool IsExists(int id, SqlConnection conn, SqlTransaction trans)
-        {
-            try
-            {
-                using (SqlCommand cmd = new SqlCommand("SELECT COUNT(*) FROM tw__Towar WHERE tw_Id = @id", conn, trans))
-                {
-                    cmd.Parameters.Add("@id", SqlDbType.Int).Value = id;
-                    return Convert.ToInt32(cmd.ExecuteScalar()) > 0;
-                }
-            }
-            catch (Exception)
-            {
-                return false;
-            }
-        }
-
         /// <summary>
         /// True, gdy tabela ma kolumnę o tej nazwie; brak kolumny albo błąd daje false.
         /// </summary>
