@@ -58,7 +58,10 @@ public static partial class DbContextBulkExtensions
 
             DbEntityEntry<T> entry = Tracked(context, entity);
             if (entry.State == EntityState.Detached)
+            {
                 context.Set<T>().Attach(entity);
+                entry = context.Entry(entity);
+            }
             if (!ReferenceEquals(entry.Entity, entity))
             {
                 foreach (string name in (columns.Count > 0 ? columns : scalars).Except(keys))
@@ -88,7 +91,10 @@ public static partial class DbContextBulkExtensions
         {
             DbEntityEntry<T> entry = Tracked(context, entity);
             if (entry.State == EntityState.Detached)
+            {
                 context.Set<T>().Attach(entity);
+                entry = context.Entry(entity);
+            }
             entry.State = EntityState.Deleted;
         }
         context.SaveChanges();
