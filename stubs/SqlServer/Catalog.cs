@@ -10,6 +10,7 @@ DO $$ BEGIN
   IF NOT EXISTS (SELECT 1 FROM pg_namespace WHERE nspname = '__tds') THEN
     CREATE SCHEMA __tds;
     CREATE TABLE __tds.databases(id serial, name text NOT NULL, schema text PRIMARY KEY, created timestamp DEFAULT localtimestamp);
+    CREATE TABLE __tds.sessions(spid int PRIMARY KEY, hostname text, program_name text, loginame text, dbid int, login_time timestamp DEFAULT localtimestamp);
     CREATE TABLE __tds.procs(id serial, db text, name text, body text NOT NULL, created timestamp DEFAULT localtimestamp, PRIMARY KEY(db, name));
     UPDATE pg_cast SET castcontext = 'i' WHERE castsource = 'int4'::regtype AND casttarget = 'bool'::regtype;
   END IF;
@@ -120,6 +121,10 @@ CREATE OR REPLACE VIEW __tds.sys_databases AS
   SELECT name::varchar(128) AS name, id AS database_id, 'ONLINE'::varchar(60) AS state_desc, 0::smallint AS state,
          created::timestamp(3) AS create_date, 'SQL_Latin1_General_CP1_CI_AS'::varchar(128) AS collation_name, 160::smallint AS compatibility_level
   FROM __tds.databases;
+CREATE OR REPLACE VIEW __tds.sys_sysdatabases AS SELECT name::varchar(128) AS name, id::smallint AS dbid, created::timestamp(3) AS crdate FROM __tds.databases;
+CREATE OR REPLACE VIEW __tds.sys_sysprocesses AS
+  SELECT spid::smallint AS spid, hostname::char(128) AS hostname, program_name::char(128) AS program_name, loginame::char(128) AS loginame,
+         dbid::smallint AS dbid, login_time::timestamp(3) AS login_time, login_time::timestamp(3) AS last_batch FROM __tds.sessions;
 CREATE OR REPLACE VIEW __tds.sys_objects AS
   SELECT __tds.orig_table(c.oid, c.relname) AS name, c.oid::int AS object_id, 1 AS schema_id,
          (CASE c.relkind WHEN 'v' THEN 'V ' ELSE 'U ' END)::char(2) AS type,

@@ -63,7 +63,16 @@ public sealed partial class Engine : IDisposable
         Pg("SET search_path TO __tds, public");
     }
 
-    public void Dispose() => pg.Dispose();
+    public void Dispose()
+    {
+        try { ScalarPg("DELETE FROM __tds.sessions WHERE spid = $1", Spid); } catch (Exception) { }
+        pg.Dispose();
+    }
+
+    /// <summary>Lists this session in sys.sysprocesses.</summary>
+    public void Register() =>
+        ScalarPg("INSERT INTO __tds.sessions(spid, hostname, program_name, loginame, dbid) VALUES ($1, $2, $3, $4, __tds.db_id($5)) ON CONFLICT (spid) DO UPDATE SET hostname = $2, program_name = $3, loginame = $4, dbid = __tds.db_id($5), login_time = localtimestamp",
+            Spid, Host ?? "", App ?? "", Login ?? "", Database);
 
     void Pg(string sql)
     {
@@ -89,6 +98,7 @@ public sealed partial class Engine : IDisposable
             c.Parameters.Add(new NpgsqlParameter { Value = real });
             c.ExecuteNonQuery();
         }
+        ScalarPg("UPDATE __tds.sessions SET dbid = __tds.db_id($1) WHERE spid = $2", real, Spid);
         if (announce)
         {
             Out.EnvChange(1, real, old);

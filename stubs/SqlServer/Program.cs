@@ -147,6 +147,7 @@ sealed class Session
             return false;
         }
         engine.LoginDatabase = engine.Database;
+        engine.Register();
         w.EnvChange(1, engine.Database, "master");
         w.Message(false, 5701, 2, 0, $"Changed database context to '{engine.Database}'.", "localhost", "", 1);
         w.EnvChangeBytes(7, TokenWriter.Collation, Array.Empty<byte>());

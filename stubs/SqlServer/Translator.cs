@@ -228,8 +228,8 @@ public sealed class Translator
         if (n.ServerIdentifier != null) throw new NotSupportedTSql("four-part name (linked server)");
         if (schema != null && (schema.Equals("sys", StringComparison.OrdinalIgnoreCase) || schema.Equals("INFORMATION_SCHEMA", StringComparison.OrdinalIgnoreCase)))
             return "__tds." + Id((schema.Equals("sys", StringComparison.OrdinalIgnoreCase) ? "sys_" : "is_") + name);
-        if (schema == null && (name.Equals("sysdatabases", StringComparison.OrdinalIgnoreCase) || name.Equals("sysobjects", StringComparison.OrdinalIgnoreCase)))
-            return "__tds." + Id("sys_" + name.Substring(3));
+        if (schema == null && name.ToLowerInvariant() is "sysdatabases" or "sysprocesses")
+            return "__tds." + Id("sys_" + name);
         return Id(SchemaOf(database, schema)) + "." + Id(name);
     }
 
@@ -325,7 +325,8 @@ public sealed class Translator
         if (SimpleFunctions.TryGetValue(name, out var pg))
         {
             if (pg == null) throw new NotSupportedTSql("function " + fc.FunctionName.Value);
-            return pg + "(" + distinct + string.Join(", ", args) + ")" + over;
+            var within = fc.WithinGroupClause != null ? " ORDER BY " + string.Join(", ", fc.WithinGroupClause.OrderByClause.OrderByElements.Select(Render)) : "";
+            return pg + "(" + distinct + string.Join(", ", args) + within + ")" + over;
         }
         // a user function in the current database
         return Id(SchemaOf(db, null)) + "." + Id(fc.FunctionName.Value) + "(" + string.Join(", ", args) + ")" + over;

@@ -14,7 +14,7 @@ if [ ! -x "$bin/initdb" ]; then
   apt-get update -qq
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq postgresql-15 >/dev/null
 fi
-[ -f "$state/standin.pid" ] && "$here/stop.sh" || true
+"$here/stop.sh"
 rm -rf "$state"; mkdir -p "$state"; chown postgres "$state"
 runuser -u postgres -- "$bin/initdb" -D "$state/data" -A trust -U postgres -E UTF8 --locale=C.UTF-8 >/dev/null
 runuser -u postgres -- "$bin/pg_ctl" -D "$state/data" -l "$state/pg.log" -w \
