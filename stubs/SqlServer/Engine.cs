@@ -58,7 +58,7 @@ public sealed partial class Engine : IDisposable
 
     public Engine(string pgConnectionString)
     {
-        pg = new NpgsqlConnection(pgConnectionString);
+        pg = new NpgsqlConnection(new NpgsqlConnectionStringBuilder(pgConnectionString) { IncludeErrorDetail = true }.ConnectionString);
         pg.Open();
         Pg("SET search_path TO __tds, public");
     }
@@ -417,7 +417,16 @@ public sealed partial class Engine : IDisposable
             case PredicateSetStatement ps:
                 if (ps.Options.HasFlag(SetOptions.NoCount)) NoCount = ps.IsOn;
                 break;
-            case SetIdentityInsertStatement or SetTransactionIsolationLevelStatement or SetCommandStatement or SetRowCountStatement { NumberRows: IntegerLiteral { Value: "0" } }:
+            case SetIdentityInsertStatement si:
+                if (!si.IsOn)
+                {
+                    // explicit keys were written: the identity goes on after the highest one, as SQL Server's does
+                    var table = new Translator(Database, n => IsTableVar(n, f)).TableName(si.Table);
+                    foreach (var r in RunPgQuery("SELECT attname FROM pg_attribute WHERE attrelid = $1::regclass AND attidentity <> ''", new(), f, out _, table))
+                        RunPgQuery($"SELECT setval(pg_get_serial_sequence($1, $2), coalesce(max({Translator.Id((string)r[0])}), 0) + 1, false) FROM {table}", new(), f, out _, table, (string)r[0]);
+                }
+                break;
+            case SetTransactionIsolationLevelStatement or SetCommandStatement or SetRowCountStatement { NumberRows: IntegerLiteral { Value: "0" } }:
                 break; // session options with no effect here
             case RaiseErrorStatement re:
                 {
