@@ -33,6 +33,8 @@ sealed class NotSupported : SqlError
 }
 
 sealed class ReturnSignal : Exception { }
+/// <summary>The client sent ATTENTION (cancel) while the request ran.</summary>
+public sealed class AttentionSignal : Exception { }
 sealed class BreakSignal : Exception { }
 sealed class ContinueSignal : Exception { }
 
@@ -48,6 +50,7 @@ public sealed partial class Engine : IDisposable
     public int Spid;
     public TokenWriter Out;
     public bool NoCount, Echo;
+    public Func<bool> CancelRequested = () => false;
     public int TranCount;
     public long TranId;
     static long tranSeq;
@@ -225,6 +228,7 @@ public sealed partial class Engine : IDisposable
 
     void Exec(TSqlStatement s, Frame f)
     {
+        if (CancelRequested()) throw new AttentionSignal();
         switch (s)
         {
             case BeginEndBlockStatement b:

@@ -135,7 +135,7 @@ sealed class Session
             io.WriteMessage(0x04, w.ToArray());
             return false;
         }
-        engine = new Engine(pgcs) { Login = user, Host = host, App = app, Spid = spid, Out = w };
+        engine = new Engine(pgcs) { Login = user, Host = host, App = app, Spid = spid, Out = w, CancelRequested = () => io.Interrupted };
         if (string.IsNullOrEmpty(database)) database = "master";
         try { engine.Use(database, false); }
         catch (SqlError)
@@ -196,6 +196,11 @@ sealed class Session
         {
             w.Message(true, e.Number, e.State, e.Class, e.Message, "localhost", "", 1);
             w.Done(0xFD, TokenWriter.DoneError, 0, 0);
+        }
+        catch (AttentionSignal)
+        {
+            if (io.ReadMessage() == null) throw new IOException("client gone"); // the ATTENTION packet itself
+            w.Done(0xFD, TokenWriter.DoneAttn, 0, 0);
         }
         catch (Exception e) when (e is not IOException)
         {
