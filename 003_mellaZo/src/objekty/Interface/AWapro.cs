@@ -16,8 +16,9 @@ using Telerik.WinControls.UI;
 using calbetro.Core.Helpers;
 using System.Diagnostics;
 using System.Linq;
-using mellaZo.Helpers;
 using mellaZo.model;
+using produkty = erp_api.wapro.produkt.produkty;
+using Obrazki = emoToolKit.objekty.Raport.Obrazki;
 
 namespace mellaZo.objekty.Interface
 {
