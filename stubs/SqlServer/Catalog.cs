@@ -63,7 +63,7 @@ CREATE OR REPLACE FUNCTION __tds.serverproperty(p text) RETURNS text LANGUAGE sq
   SELECT CASE lower(p) WHEN 'productversion' THEN '16.0.1000.6' WHEN 'productlevel' THEN 'RTM'
     WHEN 'edition' THEN 'Developer Edition (64-bit)' WHEN 'engineedition' THEN '3'
     WHEN 'servername' THEN 'localhost' WHEN 'machinename' THEN 'localhost'
-    WHEN 'collation' THEN 'SQL_Latin1_General_CP1_CI_AS'
+    WHEN 'collation' THEN 'Polish_CI_AS'
     WHEN 'version' THEN 'Microsoft SQL Server 2022 (RTM) - 16.0.1000.6 (X64) stand-in on ' || version()
     ELSE NULL END
 $$;
@@ -119,7 +119,7 @@ CREATE OR REPLACE FUNCTION __tds.orig_table(rel oid, fallback text) RETURNS varc
 
 CREATE OR REPLACE VIEW __tds.sys_databases AS
   SELECT name::varchar(128) AS name, id AS database_id, 'ONLINE'::varchar(60) AS state_desc, 0::smallint AS state,
-         created::timestamp(3) AS create_date, 'SQL_Latin1_General_CP1_CI_AS'::varchar(128) AS collation_name, 160::smallint AS compatibility_level
+         created::timestamp(3) AS create_date, 'Polish_CI_AS'::varchar(128) AS collation_name, 160::smallint AS compatibility_level
   FROM __tds.databases;
 CREATE OR REPLACE VIEW __tds.sys_sysdatabases AS SELECT name::varchar(128) AS name, id::smallint AS dbid, created::timestamp(3) AS crdate FROM __tds.databases;
 CREATE OR REPLACE VIEW __tds.sys_sysprocesses AS

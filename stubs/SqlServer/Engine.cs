@@ -203,13 +203,14 @@ public sealed partial class Engine : IDisposable
         foreach (var a in args)
             if (a.name != null && !a.name.StartsWith('#') && !declared.Any(d => string.Equals(d.VariableName.Value, a.name, StringComparison.OrdinalIgnoreCase)))
                 throw new SqlError(8145, 16, $"{a.name} is not a parameter for procedure {proc}.");
+        bool noCount = NoCount; // SET options made in a procedure end with it
         try
         {
             foreach (var s in stmt.StatementList.Statements)
                 if (!RunTop(s, f)) break;
         }
         catch (ReturnSignal) { }
-        finally { DropTableVars(f); }
+        finally { DropTableVars(f); NoCount = noCount; }
         foreach (var p in declared)
             if (p.Modifier == ParameterModifier.Output) outputs[p.VariableName.Value] = f.Vars[p.VariableName.Value];
         return f.Return ?? 0;
@@ -583,13 +584,14 @@ public sealed partial class Engine : IDisposable
     {
         var f = new Frame { InProc = true, Proc = outer.Proc };
         foreach (var v in vars) f.Vars[v.Key] = v.Value;
+        bool noCount = NoCount;
         try
         {
             foreach (var b in Parse(sql).Batches)
                 foreach (var s in b.Statements) Exec(s, f);
         }
         catch (ReturnSignal) { }
-        finally { DropTableVars(f); }
+        finally { DropTableVars(f); NoCount = noCount; }
     }
 
     public static List<(string name, SqlType type, bool output)> ParseParamDeclarations(string decl)

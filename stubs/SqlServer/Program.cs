@@ -400,7 +400,7 @@ sealed class Session
                     var t = SqlType.Of(unicode ? "nvarchar" : "varchar", max == 0xFFFF ? -1 : unicode ? max / 2 : max);
                     byte[] b = max == 0xFFFF ? Plp(r) : ReadShort(r);
                     if (b == null) return (t, null);
-                    return (t, unicode ? Encoding.Unicode.GetString(b) : TokenWriter.Latin1.GetString(b));
+                    return (t, unicode ? Encoding.Unicode.GetString(b) : TokenWriter.OfCollation(coll).GetString(b));
                 }
             case 0xA5: case 0xAD:
                 {
@@ -410,15 +410,17 @@ sealed class Session
                 }
             case 0x63: case 0x23: case 0x22:
                 {
-                    r.I32(); if (type != 0x22) r.Bytes(5);
-                    int ptr = r.U8();
-                    if (ptr == 0) return (SqlType.Of(type == 0x22 ? "varbinary" : "nvarchar", -1), null);
-                    r.Bytes(ptr); r.Bytes(8); int len = r.I32(); var b = r.Bytes(len);
+                    // text, ntext, image: LONGLEN maximum, collation (not for image), then a LONGLEN value
+                    r.I32(); var coll = type != 0x22 ? r.Bytes(5) : null;
+                    int len = r.I32();
+                    var b = len == -1 ? null : r.Bytes(len);
+                    var t = SqlType.Of(type == 0x63 ? "nvarchar" : type == 0x23 ? "varchar" : "varbinary", -1);
+                    if (b == null) return (t, null);
                     return type switch
                     {
-                        0x63 => (SqlType.Of("nvarchar", -1), Encoding.Unicode.GetString(b)),
-                        0x23 => (SqlType.Of("varchar", -1), TokenWriter.Latin1.GetString(b)),
-                        _ => (SqlType.Of("varbinary", -1), b),
+                        0x63 => (t, Encoding.Unicode.GetString(b)),
+                        0x23 => (t, TokenWriter.OfCollation(coll).GetString(b)),
+                        _ => (t, b),
                     };
                 }
             default: throw new SqlError(40000, 16, $"The SQL Server stand-in does not support parameters of TDS type 0x{type:X2} (table-valued, XML or CLR types).");
