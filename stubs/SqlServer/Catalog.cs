@@ -10,6 +10,7 @@ DO $$ BEGIN
   IF NOT EXISTS (SELECT 1 FROM pg_namespace WHERE nspname = '__tds') THEN
     CREATE SCHEMA __tds;
     CREATE TABLE __tds.databases(id serial, name text NOT NULL, schema text PRIMARY KEY, created timestamp DEFAULT localtimestamp);
+    CREATE TABLE __tds.sessions(spid int PRIMARY KEY, hostname text, program_name text, loginame text, dbid int, login_time timestamp DEFAULT localtimestamp);
     CREATE TABLE __tds.procs(id serial, db text, name text, body text NOT NULL, created timestamp DEFAULT localtimestamp, PRIMARY KEY(db, name));
     UPDATE pg_cast SET castcontext = 'i' WHERE castsource = 'int4'::regtype AND casttarget = 'bool'::regtype;
   END IF;
@@ -62,7 +63,7 @@ CREATE OR REPLACE FUNCTION __tds.serverproperty(p text) RETURNS text LANGUAGE sq
   SELECT CASE lower(p) WHEN 'productversion' THEN '16.0.1000.6' WHEN 'productlevel' THEN 'RTM'
     WHEN 'edition' THEN 'Developer Edition (64-bit)' WHEN 'engineedition' THEN '3'
     WHEN 'servername' THEN 'localhost' WHEN 'machinename' THEN 'localhost'
-    WHEN 'collation' THEN 'SQL_Latin1_General_CP1_CI_AS'
+    WHEN 'collation' THEN 'Polish_CI_AS'
     WHEN 'version' THEN 'Microsoft SQL Server 2022 (RTM) - 16.0.1000.6 (X64) stand-in on ' || version()
     ELSE NULL END
 $$;
@@ -118,8 +119,12 @@ CREATE OR REPLACE FUNCTION __tds.orig_table(rel oid, fallback text) RETURNS varc
 
 CREATE OR REPLACE VIEW __tds.sys_databases AS
   SELECT name::varchar(128) AS name, id AS database_id, 'ONLINE'::varchar(60) AS state_desc, 0::smallint AS state,
-         created::timestamp(3) AS create_date, 'SQL_Latin1_General_CP1_CI_AS'::varchar(128) AS collation_name, 160::smallint AS compatibility_level
+         created::timestamp(3) AS create_date, 'Polish_CI_AS'::varchar(128) AS collation_name, 160::smallint AS compatibility_level
   FROM __tds.databases;
+CREATE OR REPLACE VIEW __tds.sys_sysdatabases AS SELECT name::varchar(128) AS name, id::smallint AS dbid, created::timestamp(3) AS crdate FROM __tds.databases;
+CREATE OR REPLACE VIEW __tds.sys_sysprocesses AS
+  SELECT spid::smallint AS spid, hostname::char(128) AS hostname, program_name::char(128) AS program_name, loginame::char(128) AS loginame,
+         dbid::smallint AS dbid, login_time::timestamp(3) AS login_time, login_time::timestamp(3) AS last_batch FROM __tds.sessions;
 CREATE OR REPLACE VIEW __tds.sys_objects AS
   SELECT __tds.orig_table(c.oid, c.relname) AS name, c.oid::int AS object_id, 1 AS schema_id,
          (CASE c.relkind WHEN 'v' THEN 'V ' ELSE 'U ' END)::char(2) AS type,

@@ -135,7 +135,7 @@ sealed class Session
             io.WriteMessage(0x04, w.ToArray());
             return false;
         }
-        engine = new Engine(pgcs) { Login = user, Host = host, App = app, Spid = spid, Out = w };
+        engine = new Engine(pgcs) { Login = user, Host = host, App = app, Spid = spid, Out = w, CancelRequested = () => io.Interrupted };
         if (string.IsNullOrEmpty(database)) database = "master";
         try { engine.Use(database, false); }
         catch (SqlError)
@@ -147,6 +147,7 @@ sealed class Session
             return false;
         }
         engine.LoginDatabase = engine.Database;
+        engine.Register();
         w.EnvChange(1, engine.Database, "master");
         w.Message(false, 5701, 2, 0, $"Changed database context to '{engine.Database}'.", "localhost", "", 1);
         w.EnvChangeBytes(7, TokenWriter.Collation, Array.Empty<byte>());
@@ -195,6 +196,11 @@ sealed class Session
         {
             w.Message(true, e.Number, e.State, e.Class, e.Message, "localhost", "", 1);
             w.Done(0xFD, TokenWriter.DoneError, 0, 0);
+        }
+        catch (AttentionSignal)
+        {
+            if (io.ReadMessage() == null) throw new IOException("client gone"); // the ATTENTION packet itself
+            w.Done(0xFD, TokenWriter.DoneAttn, 0, 0);
         }
         catch (Exception e) when (e is not IOException)
         {
@@ -394,7 +400,7 @@ sealed class Session
                     var t = SqlType.Of(unicode ? "nvarchar" : "varchar", max == 0xFFFF ? -1 : unicode ? max / 2 : max);
                     byte[] b = max == 0xFFFF ? Plp(r) : ReadShort(r);
                     if (b == null) return (t, null);
-                    return (t, unicode ? Encoding.Unicode.GetString(b) : TokenWriter.Latin1.GetString(b));
+                    return (t, unicode ? Encoding.Unicode.GetString(b) : TokenWriter.OfCollation(coll).GetString(b));
                 }
             case 0xA5: case 0xAD:
                 {
@@ -404,15 +410,17 @@ sealed class Session
                 }
             case 0x63: case 0x23: case 0x22:
                 {
-                    r.I32(); if (type != 0x22) r.Bytes(5);
-                    int ptr = r.U8();
-                    if (ptr == 0) return (SqlType.Of(type == 0x22 ? "varbinary" : "nvarchar", -1), null);
-                    r.Bytes(ptr); r.Bytes(8); int len = r.I32(); var b = r.Bytes(len);
+                    // text, ntext, image: LONGLEN maximum, collation (not for image), then a LONGLEN value
+                    r.I32(); var coll = type != 0x22 ? r.Bytes(5) : null;
+                    int len = r.I32();
+                    var b = len == -1 ? null : r.Bytes(len);
+                    var t = SqlType.Of(type == 0x63 ? "nvarchar" : type == 0x23 ? "varchar" : "varbinary", -1);
+                    if (b == null) return (t, null);
                     return type switch
                     {
-                        0x63 => (SqlType.Of("nvarchar", -1), Encoding.Unicode.GetString(b)),
-                        0x23 => (SqlType.Of("varchar", -1), TokenWriter.Latin1.GetString(b)),
-                        _ => (SqlType.Of("varbinary", -1), b),
+                        0x63 => (t, Encoding.Unicode.GetString(b)),
+                        0x23 => (t, TokenWriter.OfCollation(coll).GetString(b)),
+                        _ => (t, b),
                     };
                 }
             default: throw new SqlError(40000, 16, $"The SQL Server stand-in does not support parameters of TDS type 0x{type:X2} (table-valued, XML or CLR types).");
