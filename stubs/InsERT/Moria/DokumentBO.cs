@@ -111,6 +111,12 @@ namespace InsERT.Moria.Dokumenty.Logistyka
             return platnosc;
         }
 
+        /// <summary>Settles the document with a prepayment already booked in the settlements.</summary>
+        public PlatnoscDokumentu DodajPrzedplate(PozycjaHarmonogramuRozrachunku pozycja)
+        {
+            return Dodaj(null, pozycja.Kwota);
+        }
+
         public ICollection<PlatnoscDokumentu> DodajPlatnoscOdroczona(FormaPlatnosci forma, decimal kwota)
         {
             return new List<PlatnoscDokumentu> { Dodaj(forma, kwota) };

@@ -284,8 +284,10 @@ namespace InsERT.Moria.ModelDanych
         public JednostkaOrganizacyjna JednostkaOrganizacyjna { get; set; }
     }
 
-    public partial class TransakcjaHandlowa : EncjaBazowa
+    /// <summary>A kind of trade transaction (keyed by a Guid).</summary>
+    public partial class TransakcjaHandlowa
     {
+        public Guid Id { get; set; } = Guid.NewGuid();
         public string Nazwa { get; set; }
     }
 

@@ -137,6 +137,7 @@ namespace InsERT.Mox.ObiektyBiznesowe
         IQueryable<TEncja> Wszystkie();
         IQueryable<TEncja> Wszystkie(string[] dolaczane);
         IQueryable<TEncja> Nieaktywne();
+        IQueryable<TEncja> Wszystkie(System.Linq.Expressions.Expression<Func<TEncja, bool>> warunek);
     }
 
     /// <summary>An entity that can be switched off.</summary>
@@ -172,6 +173,11 @@ namespace InsERT.Mox.ObiektyBiznesowe
         public IQueryable<TDane> Wszystkie(string[] dolaczane)
         {
             return Wszystkie();
+        }
+
+        public IQueryable<TDane> Wszystkie(System.Linq.Expressions.Expression<Func<TDane, bool>> warunek)
+        {
+            return Wszystkie().Where(warunek);
         }
 
         public IQueryable<TDane> Nieaktywne()
