@@ -290,9 +290,9 @@ namespace InsERT.Moria.Klienci
         }
     }
 
-    internal partial class PodmiotyBO : MenedzerObiektow<Podmiot, PodmiotyDane>, IPodmioty
+    public partial class Podmioty : MenedzerObiektow<Podmiot, PodmiotyDane>, IPodmioty
     {
-        public PodmiotyBO(Uchwyt uchwyt) : base(uchwyt, new PodmiotyDane(uchwyt))
+        public Podmioty(Uchwyt uchwyt) : base(uchwyt, new PodmiotyDane(uchwyt))
         {
         }
 

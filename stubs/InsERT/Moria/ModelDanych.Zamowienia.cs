@@ -20,7 +20,8 @@ namespace InsERT.Moria.ModelDanych
     public partial class Model : EncjaBazowa
     {
         public string Nazwa { get; set; }
-        public string Symbol { get; set; }
+        public Sygnatura Sygnatura { get; set; } = new Sygnatura();
+        public ICollection<WlasciwoscModelu> WlasciwosciModelu { get; } = new List<WlasciwoscModelu>();
     }
 
     public partial class Wlasciwosc : EncjaBazowa
@@ -259,6 +260,18 @@ namespace InsERT.Moria.ModelDanych
         public DateTime? Termin { get; set; }
         public StanRealizacjiZamowienia StanRealizacjiZamowienia { get; } = new StanRealizacjiZamowienia();
         public decimal IloscZarezerwowana { get; set; }
+
+        /// <summary>The position's value: unit prices times quantity.</summary>
+        public CenaPozycji PodajWartosc()
+        {
+            return new CenaPozycji
+            {
+                NettoPrzedRabatem = Math.Round(Cena.NettoPrzedRabatem * Ilosc, 2),
+                NettoPoRabacie = Math.Round(Cena.NettoPoRabacie * Ilosc, 2),
+                BruttoPrzedRabatem = Math.Round(Cena.BruttoPrzedRabatem * Ilosc, 2),
+                BruttoPoRabacie = Math.Round(Cena.BruttoPoRabacie * Ilosc, 2),
+            };
+        }
     }
 
     public partial class KursWaluty

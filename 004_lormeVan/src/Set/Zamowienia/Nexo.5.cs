@@ -42,11 +42,11 @@ namespace lormeVan.Set.Zamowienia
 
             try
             {
-                stat = (IStatusyDokumentow)Conn.PodajObiektTypu<IStatusyDokumentow>();
+                stat = (IStatusyDokumentow)((Uchwyt)Conn).PodajObiektTypu<IStatusyDokumentow>();
 
-                orig = (IZamowieniaOdKlientow)Conn.PodajObiektTypu<IZamowieniaOdKlientow>();
+                orig = (IZamowieniaOdKlientow)((Uchwyt)Conn).PodajObiektTypu<IZamowieniaOdKlientow>();
 
-                var konfDoc = (IKonfiguracje)Conn.PodajObiektTypu<IKonfiguracje>();
+                var konfDoc = (IKonfiguracje)((Uchwyt)Conn).PodajObiektTypu<IKonfiguracje>();
                 config = konfDoc.DaneDomyslne.ZamowienieOdKlienta;
 
                 //podmiana magazynu
@@ -242,7 +242,7 @@ namespace lormeVan.Set.Zamowienia
                     // later.
                     if (kraj == null)
                     {
-                        var panstwa = (InsERT.Moria.Klienci.IPanstwa)Conn.PodajObiektTypu<InsERT.Moria.Klienci.IPanstwa>();
+                        var panstwa = (InsERT.Moria.Klienci.IPanstwa)((Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.Klienci.IPanstwa>();
                         kraj = panstwa.DaneDomyslne.PL;
                     }
 
@@ -261,7 +261,7 @@ namespace lormeVan.Set.Zamowienia
                     zamow.Dane.Waluta = getWaluta(dane.Waluta);
 
                     //typ adresu
-                    ITypyAdresu typ = (ITypyAdresu)Conn.PodajObiektTypu<ITypyAdresu>();
+                    ITypyAdresu typ = (ITypyAdresu)((Uchwyt)Conn).PodajObiektTypu<ITypyAdresu>();
                     var typyAdresow = typ.DaneDomyslne;
 
                     //pobieranie adresu dostawy 
@@ -364,7 +364,7 @@ namespace lormeVan.Set.Zamowienia
                             miasto = adrDostawy.Ulica;
                         }
 
-                        var panstwa = (InsERT.Moria.Klienci.IPanstwa)Conn.PodajObiektTypu<InsERT.Moria.Klienci.IPanstwa>();
+                        var panstwa = (InsERT.Moria.Klienci.IPanstwa)((Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.Klienci.IPanstwa>();
                         kraj = panstwa.Dane.Wszystkie().Where(x => x.Nazwa.ToLower() == adrDostawy.Kraj.ToLower() || x.KodPanstwaUE.ToLower() == adrDostawy.Kraj.ToLower()).FirstOrDefault();
                         if (kraj == null)
                         {
@@ -485,7 +485,7 @@ namespace lormeVan.Set.Zamowienia
 
                         //generowanie platności
                         FormaPlatnosci forma = null;
-                        IFormyPlatnosci formy = (IFormyPlatnosci)Conn.PodajObiektTypu<IFormyPlatnosci>();
+                        IFormyPlatnosci formy = (IFormyPlatnosci)((Uchwyt)Conn).PodajObiektTypu<IFormyPlatnosci>();
 
                         //chyba bierze płatność z kontrahenta
 
@@ -690,7 +690,7 @@ namespace lormeVan.Set.Zamowienia
                             var colPla = zamow.Platnosci;
                             this.EventID = 3;
 
-                            foreach (var item in Rozszerzenia.PodajBledy(Conn, zamow))
+                            foreach (var item in Rozszerzenia.PodajBledy((Uchwyt)Conn, zamow))
                             {
                                 if (!String.IsNullOrEmpty(item.Symbol))
                                 {

@@ -7,6 +7,7 @@ using InsERT.Moria.Asortymenty;
 using InsERT.Moria.ModelDanych;
 using InsERT.Mox.ObiektyBiznesowe;
 using InsERT.Mox.Validation;
+using InsERT.Moria.Sfera;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

@@ -23,6 +23,12 @@ namespace lormeVan.Set.Zamowienia
             public string Symbol { get; set; }
         }
 
+        /// <summary>The functions of kind <typeparamref name="T"/> the handle has registered.</summary>
+        public static IEnumerable<T> PodajZarejestrowaneFunkcje<T>(Uchwyt uchwyt)
+        {
+            return new List<T> { uchwyt.PodajObiektTypu<T>() };
+        }
+
         /// <summary>Every error of the object's last save, one per member it concerns.</summary>
         public static IEnumerable<BladInfo> PodajBledy(Uchwyt uchwyt, IObiektBiznesowy obiekt)
         {
