@@ -14,17 +14,11 @@ using lormeVan.Set.Connection;
 using lormeVan.Set.Magazyny;
 using lormeVan.Set.Produkty;
 using InsERT;
-using InsERT.Moria.API;
 using InsERT.Moria.Klienci;
 using InsERT.Moria.ModelDanych;
-using InsERT.Moria.BibliotekaDokumentow;
 using InsERT.Moria.Sfera;
-using InsERT.Mox.Core;
 using InsERT.Mox.DatabaseAccess;
-using InsERT.Mox.Devices;
 using lormeVan.Set.Zamowienia;
-using InsERT.Moria.DaneDomyslne;
-using erp = InsERT.Moria.API;
 
 namespace lormeVan.Set.Zamowienia
 {

@@ -13,7 +13,6 @@ namespace lormeVan.Set.Zamowienia
   using InsERT.Moria.ModelDanych;
   using InsERT.Moria.Sfera;
   using InsERT.Moria.Klienci;
-  using InsERT.Moria.Magazyny;
   using System.Data;
 
   public partial class Nexo : IZamowienia, IDisposable

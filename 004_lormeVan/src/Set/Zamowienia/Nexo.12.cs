@@ -1,10 +1,8 @@
 using InsERT.Mox.DatabaseAccess;
-using InsERT.Mox.EntityFrameworkSupport;
 using InsERT.Mox.ObiektyBiznesowe;
 using InsERT.Moria.Dokumenty.Logistyka;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.ModelOrganizacyjny;
-using InsERT.Moria.Narzedzia;
 using InsERT.Moria.Sfera;
 using Newtonsoft.Json;
 using subiekt_api.dok;

@@ -1,15 +1,12 @@
 using calbetro.Core;
 using calbetro.Core.ERP.Dokumenty;
 using lormeVan.Set.Faktury;
-using InsERT.Moria.API;
 using InsERT.Moria.Asortymenty;
-using InsERT.Moria.BibliotekaDokumentow;
 using InsERT.Moria.CennikiICeny;
 using InsERT.Moria.Dokumenty.Logistyka;
 using InsERT.Moria.Klienci;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.ModelOrganizacyjny;
-using InsERT.Moria.Narzedzia;
 using InsERT.Moria.Sfera;
 using InsERT.Mox.DatabaseAccess;
 using InsERT.Mox.ObiektyBiznesowe;

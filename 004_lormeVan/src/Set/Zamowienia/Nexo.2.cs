@@ -12,9 +12,6 @@ namespace lormeVan.Set.Zamowienia
     using System.Data.SqlClient;
     using System.Data;
     using lormeVan.Set.Kontrahent;
-    using InsERT.Mox.Packaging;
-    using InsERT.Mox.Narzedzia;
-    using InsERT.Moria.Dokumenty.Przelicznik;
 
     public partial class Nexo : IZamowienia, IDisposable
     {

@@ -3,20 +3,15 @@ using System.Linq;
 
 using calbetro.Connection;
 using calbetro.Core;
-using calbetro.Context.Connections;
 
 using InsERT.Moria.Dokumenty.Logistyka;
 using InsERT.Moria.Klienci;
 using InsERT.Moria.Sfera;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.ModelOrganizacyjny;
-using static InsERT.Moria.Dokumenty.Logistyka.CommonOperations;
 using InsERT.Mox.ObiektyBiznesowe;
-using InsERT.Moria.Dokumenty.Logistyka.Specjalizacje.Internetowy;
 
-using static InsERT.Moria.Dokumenty.Logistyka.Dane.DanePodstawoweExtensions;
 using InsERT.Moria.Kasa;
-using InsERT.Mox.ProInterface;
 
 namespace lormeVan.Set.Zamowienia
 {

@@ -1,23 +1,17 @@
-using InsERT.Moria.API;
 using InsERT.Moria.Dokumenty.Logistyka;
 using InsERT.Moria.Klienci;
 using InsERT.Moria.Kasa;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.Rozrachunki;
 using InsERT.Moria.Sfera;
-using InsERT.Mox.DaneDomyslne;
 using InsERT.Mox.ObiektyBiznesowe;
 using System;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using InsERT.Moria.DaneDomyslne;
-using InsERT.Mox.ObiektyBiznesowe.Operatory;
 using System.Data;
-using InsERT.Moria.BibliotekaDokumentow.Dokumenty.Narzedzia.LogistykaAPI.TransformacjaDokumentowManager.WspolneDokumenty;
 using InsERT.Moria.Dokumenty;
-using InsERT.Moria.Sprzedaz;
 
 namespace lormeVan.Set.Zamowienia
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using InsERT.Moria.Konfiguracja;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.Dokumenty.Logistyka;
 using InsERT.Moria.Klienci;

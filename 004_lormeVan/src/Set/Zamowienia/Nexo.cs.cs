@@ -13,7 +13,6 @@ using InsERT.Moria.Dokumenty.Logistyka;
 using InsERT.Moria.ModelDanych;
 using InsERT.Mox.ObiektyBiznesowe;
 using InsERT.Moria.Asortymenty;
-using InsERT.Mox.DefinicjeOpcji.Definicje;
 using Newtonsoft.Json;
 
 #pragma warning restore CS0105

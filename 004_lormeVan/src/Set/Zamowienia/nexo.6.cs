@@ -3,7 +3,6 @@ using calbetro.Core.ERP.Dokumenty;
 using calbetro.Core.web;
 using lormeVan.Set.Zamowienia.Zestaw;
 using InsERT.Moria.Asortymenty;
-using InsERT.Moria.BibliotekaDokumentow;
 using InsERT.Moria.CennikiICeny;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.Sfera;
