@@ -98,6 +98,7 @@ namespace InsERT.Moria.Asortymenty
     public partial interface IAsortymenty : IObiektyBiznesowe<Asortyment, IAsortymentyDane>
     {
         IAsortyment Znajdz(Asortyment asortyment);
+        IAsortyment Utworz();
     }
 
     public partial interface ICechaAsortymentu : IObiektBiznesowy<CechaAsortymentu>
@@ -114,6 +115,14 @@ namespace InsERT.Moria.Asortymenty
 
     internal partial class AsortymentBO : ObiektBiznesowy<Asortyment>, IAsortyment
     {
+        protected override void Sprawdz(System.Action<string, string> blad)
+        {
+            if (string.IsNullOrWhiteSpace(Dane.Symbol))
+                blad(nameof(Asortyment.Symbol), "Symbol jest wymagany.");
+            else if (Uchwyt.Zbior<Asortyment>().Any(a => a != Dane && a.Symbol == Dane.Symbol))
+                blad(nameof(Asortyment.Symbol), "Asortyment o tym symbolu już istnieje.");
+        }
+
         public AsortymentBO(Uchwyt uchwyt, Asortyment dane) : base(uchwyt, dane)
         {
             JednostkiMiary = new JednostkiMiaryAsortymentu(dane);
@@ -135,6 +144,11 @@ namespace InsERT.Moria.Asortymenty
         public IAsortyment Znajdz(Asortyment asortyment)
         {
             return asortyment == null ? null : new AsortymentBO(Uchwyt, asortyment);
+        }
+
+        public IAsortyment Utworz()
+        {
+            return new AsortymentBO(Uchwyt, new Asortyment());
         }
     }
 

@@ -128,7 +128,12 @@ namespace InsERT.Moria.PolaWlasne2
         NumerycznyKlasyfikator,
         LiczbaCalkowita,
         LiczbaRzeczywista,
-        Logiczny
+        Logiczny,
+        Text,
+        Memo,
+        Date,
+        Decimal,
+        Integer
     }
 
     /// <summary>A custom field defined for a kind of entity.</summary>

@@ -416,6 +416,12 @@ namespace InsERT.Moria.Klienci
         }
     }
 
+    /// <summary>Symbols of the address kinds.</summary>
+    public static partial class TypyAdresu
+    {
+        public const string Ustawowy = "USTAWOWY";
+    }
+
     public partial class TypyAdresuDomyslne
     {
         public TypAdresu DoWysylki { get; set; }

@@ -38,4 +38,18 @@ namespace lormeVan.Set.Zamowienia
         public decimal BruttoUS { get; set; }
         public decimal SumaIlosci { get; set; }
     }
+
+    /// <summary>A product to order from a supplier: what is required, in stock and already ordered.</summary>
+    public partial class Dostawa
+    {
+        public int Id { get; set; }
+        public int Rodzaj { get; set; }
+        public decimal Ilosc { get; set; }
+        public decimal Stan { get; set; }
+        public decimal Wymagane { get; set; }
+        public decimal WyslaneZamowienia { get; set; }
+        public decimal CenaZakupu { get; set; }
+        public int VAT { get; set; }
+        public decimal VATStawka { get; set; }
+    }
 }

@@ -49,8 +49,24 @@ namespace lormeVan.Set.Zamowienia
         }
     }
 
+    /// <summary>A custom field of the ERP: its id, name, unit and value.</summary>
+    public partial class PolaWlasne
+    {
+        public string Id { get; set; }
+        public string Nazwa { get; set; }
+        public string Jednostka { get; set; }
+        public string Wartosc { get; set; }
+    }
+
     public partial class Nexo
     {
+        /// <summary>The SQL texts of the nexo database the order handler reads directly.</summary>
+        private static class Encoding
+        {
+            /// <summary>The custom fields of documents; {0} is 1 for the active ones.</summary>
+            internal const string nexo = "SELECT CAST(Id AS varchar(20)) AS Id, Nazwa, '' AS Jednostka, '' AS Wartosc FROM ModelDanychContainer.DefinicjePolWlasnych WHERE Aktywne = {0}";
+        }
+
         /// <summary>The stock of a product in a warehouse.</summary>
         public class Stany
         {
