@@ -6,17 +6,6 @@ namespace lormeVan.Set.Zamowienia
     /// </summary>
     public static partial class Fabryka
     {
-        public static IZamowienia GetZamowienia(int Program)
-        {
-            switch (Program)
-            {
-                case 2: return new Nexo();
-                case 3: return new WFMAG();
-                case 6: return new Navireo();
-                default: return new SubiektGT();
-            }
-        }
-
         public static Magazyny.IMagazyn GetMagazyn(int Program)
         {
             switch (Program)
@@ -24,16 +13,6 @@ namespace lormeVan.Set.Zamowienia
                 case 2: return new Magazyny.Nexo();
                 case 3: return new Magazyny.WFMAG();
                 default: return new Magazyny.SubiektGT();
-            }
-        }
-
-        public static Produkty.iProdukty GetProdukt(int Program)
-        {
-            switch (Program)
-            {
-                case 2: return new Produkty.Nexo();
-                case 3: return new Produkty.WFMAG();
-                default: return new Produkty.SubiektGT();
             }
         }
 

@@ -11,7 +11,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
-using towar = subiekt_api.tw.towar;
 
 namespace lormeVan.Set.Zamowienia
 {

@@ -1,5 +1,4 @@
 using calbetro.Context;
-using calbetro.Context.Models;
 using calbetro.Core.ERP.Dokumenty;
 using static lormeVan.Set.Zamowienia.ImportDokumentu;
 using InsERT.Moria.Dokumenty.Logistyka;

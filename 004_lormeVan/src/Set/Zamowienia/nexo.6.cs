@@ -7,7 +7,6 @@ using InsERT.Moria.CennikiICeny;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.Sfera;
 using InsERT.Moria.Waluty;
-using subiekt_api.dok;
 using System;
 using System.Collections.Generic;
 using System.Data;
