@@ -31,12 +31,12 @@ namespace lormeVan.Set.Faktury
             Magazyn mag = null;
             try
             {
-                var status = Conn.PodajObiektTypu<IStatusyDokumentow>();
-                var plMZ = Conn.PodajObiektTypu<IWydaniaZewnetrzne>();
-                var ust = Conn.PodajObiektTypu<IKonfiguracje>().DaneDomyslne.WydanieZewnetrzne;
+                var status = ((Uchwyt)Conn).PodajObiektTypu<IStatusyDokumentow>();
+                var plMZ = ((Uchwyt)Conn).PodajObiektTypu<IWydaniaZewnetrzne>();
+                var ust = ((Uchwyt)Conn).PodajObiektTypu<IKonfiguracje>().DaneDomyslne.WydanieZewnetrzne;
 
-                mag = Conn.PodajObiektTypu<IMagazyny>().Dane.Wszystkie().Where(x => x.Id == doc.Magazyn).FirstOrDefault();
-                var plPod = Conn.PodajObiektTypu<IPodmioty>();
+                mag = ((Uchwyt)Conn).PodajObiektTypu<IMagazyny>().Dane.Wszystkie().Where(x => x.Id == doc.Magazyn).FirstOrDefault();
+                var plPod = ((Uchwyt)Conn).PodajObiektTypu<IPodmioty>();
                 Podmiot paramPodmiot = null;
 
                 // paramPodmiot is set to null just above, so this branch never runs and the code
@@ -59,8 +59,8 @@ namespace lormeVan.Set.Faktury
                                 if ((doc.ErpId != null) && (doc.ErpId > 0))
                                 {
 
-                                        var statusy = (IStatusyDokumentow)Conn.PodajObiektTypu<IStatusyDokumentow>();
-                                        var zkd = Conn.PodajObiektTypu<IZamowieniaOdKlientow>();
+                                        var statusy = (IStatusyDokumentow)((Uchwyt)Conn).PodajObiektTypu<IStatusyDokumentow>();
+                                        var zkd = ((Uchwyt)Conn).PodajObiektTypu<IZamowieniaOdKlientow>();
                                         od = zkd.Dane.Wszystkie().Where(x => x.Id == doc.ErpId).FirstOrDefault();
                                         if (od != null)
                                         {
@@ -182,7 +182,7 @@ namespace lormeVan.Set.Faktury
                                     }
                                     if (doc.PriceId > 0)
                                     {
-                                        var prices = Conn.PodajObiektTypu<IPoziomyCen>().Dane.Wszystkie();
+                                        var prices = ((Uchwyt)Conn).PodajObiektTypu<IPoziomyCen>().Dane.Wszystkie();
                                         if (prices != null)
                                         {
                                             var price = prices.Where(x => x.Id == doc.PriceId).FirstOrDefault();
@@ -195,7 +195,7 @@ namespace lormeVan.Set.Faktury
                                     oWydanieZK.Dane.Uwagi = doc.Message;
                                     if (doc.Oddzial > 0)
                                     {
-                                        oWydanieZK.Dane.MiejsceSprzedazy = Conn.PodajObiektTypu<IMiejscaSprzedazy>().Dane.Wszystkie().Where(x => x.Id == doc.Oddzial).FirstOrDefault();
+                                        oWydanieZK.Dane.MiejsceSprzedazy = ((Uchwyt)Conn).PodajObiektTypu<IMiejscaSprzedazy>().Dane.Wszystkie().Where(x => x.Id == doc.Oddzial).FirstOrDefault();
                                         // This assumes the Oddzial id exists. If no sales place
                                         // matches, MiejsceSprzedazy is null and reading
                                         // JednostkaOrganizacyjna throws. That exception is
@@ -208,7 +208,7 @@ namespace lormeVan.Set.Faktury
                                         oWydanieZK.Dane.OperacjePrzeliczaniaPozycji = OperacjePrzeliczaniaPozycji.Netto_ID;
                                     else
                                         oWydanieZK.Dane.OperacjePrzeliczaniaPozycji = OperacjePrzeliczaniaPozycji.Brutto_ID;
-                                    var asorts = Conn.PodajObiektTypu<IAsortymenty>();
+                                    var asorts = ((Uchwyt)Conn).PodajObiektTypu<IAsortymenty>();
                                     decimal totalItems = 0;
                                     available = true;
                                     // Processing stops at the first bad line, and no document is
@@ -317,7 +317,7 @@ namespace lormeVan.Set.Faktury
                                 {
                                     if (doc.PolaWlasne.Count > 0)
                                     {
-                                        var zpw = Conn.PodajObiektTypu<IZaawansowanePolaWlasne>();
+                                        var zpw = ((Uchwyt)Conn).PodajObiektTypu<IZaawansowanePolaWlasne>();
                                         IEnumerable<InsERT.Moria.PolaWlasne2.IZaawansowanePoleWlasne> pendingToRelease;
                                         // Custom fields are matched by name: the request's Opis is
                                         // compared with the field name. Entries whose name has no
@@ -329,7 +329,7 @@ namespace lormeVan.Set.Faktury
                                                 var temp = pendingToRelease.Where(m => m.Nazwa == f.Opis).FirstOrDefault();
                                                 if (temp != null)
                                                 {
-                                                    var paw = Conn.UtworzPolaWlasneAdv2Accessor(oWydanieZK.Dane, true);
+                                                    var paw = ((Uchwyt)Conn).UtworzPolaWlasneAdv2Accessor(oWydanieZK.Dane, true);
                                                     string val;
                                                     DateTime resultData;
                                                     decimal resultCurr;

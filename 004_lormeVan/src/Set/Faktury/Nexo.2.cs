@@ -26,7 +26,7 @@ namespace lormeVan.Set.Faktury
             Message result = new Message() { Msg = string.Empty, Result = false, StackTrace = string.Empty, Id = 0, Kraj = 0 };
             IPodmioty firma = null;
             try {
-                firma = Conn.PodajObiektTypu<IPodmioty>();
+                firma = ((Uchwyt)Conn).PodajObiektTypu<IPodmioty>();
                 // The default signature is "NEXO" plus the Id padded to 15 digits. For example, Id
                 // 42 gives "NEXO000000000000042". A non-empty tax ID replaces it and is then used
                 // as the signature.
@@ -90,7 +90,7 @@ namespace lormeVan.Set.Faktury
                                 }
                                 return result;
                             }
-                            IRodzajeKontaktu _rk = Conn.PodajObiektTypu<IRodzajeKontaktu>();
+                            IRodzajeKontaktu _rk = ((Uchwyt)Conn).PodajObiektTypu<IRodzajeKontaktu>();
                             var email = new Kontakt();
                             // Both the e-mail and phone contacts are marked primary. The person
                             // lookup at line 121 depends on that flag.
@@ -200,7 +200,7 @@ namespace lormeVan.Set.Faktury
                                 }
                                 return result;
                             }
-                            IRodzajeKontaktu _rk = Conn.PodajObiektTypu<IRodzajeKontaktu>();
+                            IRodzajeKontaktu _rk = ((Uchwyt)Conn).PodajObiektTypu<IRodzajeKontaktu>();
 
                                 // Unlike the company branch, the e-mail contact is added only when
                                 // it is non-empty.
