@@ -133,7 +133,13 @@ namespace InsERT.Moria.PolaWlasne2
         Memo,
         Date,
         Decimal,
-        Integer
+        Integer,
+        Data,
+        TekstWymaganieMax255Znakow,
+        TypTekstowy,
+        TypData,
+        TypLiczbaCalkowita,
+        TypLiczbaRzeczywista
     }
 
     /// <summary>A custom field defined for a kind of entity.</summary>

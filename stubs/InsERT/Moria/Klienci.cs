@@ -10,6 +10,12 @@ using InsERT.Mox.ObiektyBiznesowe;
 
 namespace InsERT.Moria.ModelDanych
 {
+    public enum ETypPodmiotu
+    {
+        Osoba = 1,
+        Firma = 2
+    }
+
     public enum TypPodmiotu
     {
         Osoba = 1,
@@ -34,7 +40,8 @@ namespace InsERT.Moria.ModelDanych
 
     public partial class Podmiot : EncjaBazowa, IAktywnosc
     {
-        public TypPodmiotu Typ { get; set; }
+        /// <summary>The kind of subject (TypPodmiotu: 1 a person, 2 a company).</summary>
+        public int Typ { get; set; }
         public bool Aktywny { get; set; } = true;
         public Sygnatura Sygnatura { get; set; } = new Sygnatura();
         public Osoba Osoba { get; set; }
@@ -137,6 +144,7 @@ namespace InsERT.Moria.ModelDanych
     public partial class WzorzecWydruku : EncjaBazowa
     {
         public string Nazwa { get; set; }
+        public bool Domyslny { get; set; }
     }
 
     public partial class Konfiguracja : EncjaBazowa
@@ -199,6 +207,7 @@ namespace InsERT.Moria.Klienci
         void AutoSymbol();
         void NadajNumer();
         AdresPodmiotu DodajAdres(TypAdresu typ);
+        AdresPodmiotu DodajAdres();
         OperacjePodmiotu OperacjePodmiotuDlaDokumentu { get; }
         Przedstawiciele Przedstawiciele { get; }
     }
@@ -219,7 +228,7 @@ namespace InsERT.Moria.Klienci
 
         public IQueryable<Podmiot> WszystkieFirmy()
         {
-            return Wszystkie().Where(p => p.Typ == TypPodmiotu.Firma);
+            return Wszystkie().Where(p => p.Typ == (int)TypPodmiotu.Firma);
         }
     }
 
@@ -250,6 +259,11 @@ namespace InsERT.Moria.Klienci
         public void NadajNumer()
         {
             AutoSymbol();
+        }
+
+        public AdresPodmiotu DodajAdres()
+        {
+            return DodajAdres(null);
         }
 
         public AdresPodmiotu DodajAdres(TypAdresu typ)
@@ -300,12 +314,12 @@ namespace InsERT.Moria.Klienci
 
         public IPodmiot UtworzFirme()
         {
-            return new PodmiotBO(Uchwyt, new Podmiot { Typ = TypPodmiotu.Firma, Firma = new Firma() });
+            return new PodmiotBO(Uchwyt, new Podmiot { Typ = (int)TypPodmiotu.Firma, Firma = new Firma() });
         }
 
         public IPodmiot UtworzOsobe()
         {
-            return new PodmiotBO(Uchwyt, new Podmiot { Typ = TypPodmiotu.Osoba, Osoba = new Osoba() });
+            return new PodmiotBO(Uchwyt, new Podmiot { Typ = (int)TypPodmiotu.Osoba, Osoba = new Osoba() });
         }
 
         public IPodmiot Znajdz(string symbol)
@@ -529,6 +543,12 @@ namespace InsERT.Moria.Dokumenty.Logistyka
         public Konfiguracja RozchodWewnetrzny { get; set; }
         public Konfiguracja PrzychodWewnetrzny { get; set; }
         public Konfiguracja PrzyjecieMiedzymagazynowe { get; set; }
+        public Konfiguracja WydanieZewnetrzne { get; set; }
+        public Konfiguracja PrzyjecieZewnetrzne { get; set; }
+        public Konfiguracja Paragon { get; set; }
+        public Konfiguracja FakturaDetaliczna { get; set; }
+        public Konfiguracja FakturaVATZaliczkowa { get; set; }
+        public Konfiguracja FakturaZakupuVAT { get; set; }
     }
 
     public partial interface IKonfiguracje
@@ -557,6 +577,12 @@ namespace InsERT.Moria.Dokumenty.Logistyka
                     RozchodWewnetrzny = Domyslna(k => k.Symbol == "RW", () => new Konfiguracja { Nazwa = "Rozchód wewnętrzny", Symbol = "RW" }),
                     PrzychodWewnetrzny = Domyslna(k => k.Symbol == "PW", () => new Konfiguracja { Nazwa = "Przychód wewnętrzny", Symbol = "PW" }),
                     PrzyjecieMiedzymagazynowe = Domyslna(k => k.Symbol == "MM", () => new Konfiguracja { Nazwa = "Przyjęcie międzymagazynowe", Symbol = "MM" }),
+                    WydanieZewnetrzne = Domyslna(k => k.Symbol == "WZ", () => new Konfiguracja { Nazwa = "Wydanie zewnętrzne", Symbol = "WZ" }),
+                    PrzyjecieZewnetrzne = Domyslna(k => k.Symbol == "PZ", () => new Konfiguracja { Nazwa = "Przyjęcie zewnętrzne", Symbol = "PZ" }),
+                    Paragon = Domyslna(k => k.Symbol == "PA", () => new Konfiguracja { Nazwa = "Paragon", Symbol = "PA" }),
+                    FakturaDetaliczna = Domyslna(k => k.Symbol == "FD", () => new Konfiguracja { Nazwa = "Faktura detaliczna", Symbol = "FD" }),
+                    FakturaVATZaliczkowa = Domyslna(k => k.Symbol == "FZAL", () => new Konfiguracja { Nazwa = "Faktura zaliczkowa", Symbol = "FZAL" }),
+                    FakturaZakupuVAT = Domyslna(k => k.Symbol == "FZ", () => new Konfiguracja { Nazwa = "Faktura zakupu", Symbol = "FZ" }),
                 };
             }
         }

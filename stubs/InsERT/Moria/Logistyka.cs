@@ -79,6 +79,14 @@ namespace InsERT.Moria.Dokumenty.Logistyka
         public StatusDokumentu ZamowienieOdKlienta_CzesciowaRezerwacjaDostawy { get; set; }
         public StatusDokumentu Rozchod { get; set; }
         public StatusDokumentu Rozchod_WydanyTowar { get; set; }
+        public StatusDokumentu Rozchod_Odlozony { get; set; }
+        public StatusDokumentu Rozchod_CzesciowaRezerwacjaDostawy { get; set; }
+        public StatusDokumentu Przychod_Odlozony { get; set; }
+        public StatusDokumentu Przychod_PrzyjetyTowar { get; set; }
+        public StatusDokumentu Sprzedaz_BezWydania { get; set; }
+        public StatusDokumentu Sprzedaz_CzesciowaRezerwacjaDostawy { get; set; }
+        public StatusDokumentu Sprzedaz_OdlozoneWykonanie { get; set; }
+        public StatusDokumentu Sprzedaz_WydanoWykonano { get; set; }
     }
 
     public partial interface IStatusyDokumentow
@@ -108,6 +116,14 @@ namespace InsERT.Moria.Dokumenty.Logistyka
             ZamowienieOdKlienta_CzesciowaRezerwacjaDostawy = Status("Zamówienie od klienta - częściowa rezerwacja dostawy"),
             Rozchod = Status("Rozchód"),
             Rozchod_WydanyTowar = Status("Rozchód - wydany towar"),
+            Rozchod_Odlozony = Status("Rozchód - odłożony"),
+            Rozchod_CzesciowaRezerwacjaDostawy = Status("Rozchód - częściowa rezerwacja dostawy"),
+            Przychod_Odlozony = Status("Przychód - odłożony"),
+            Przychod_PrzyjetyTowar = Status("Przychód - przyjęty towar"),
+            Sprzedaz_BezWydania = Status("Sprzedaż - bez wydania"),
+            Sprzedaz_CzesciowaRezerwacjaDostawy = Status("Sprzedaż - częściowa rezerwacja dostawy"),
+            Sprzedaz_OdlozoneWykonanie = Status("Sprzedaż - odłożone wykonanie"),
+            Sprzedaz_WydanoWykonano = Status("Sprzedaż - wydano/wykonano"),
         };
     }
 

@@ -185,7 +185,7 @@ namespace InsERT.Moria.ModelDanych
 
         public bool JestOsoba()
         {
-            return Typ == TypPodmiotu.Osoba;
+            return Typ == (int)TypPodmiotu.Osoba;
         }
 
         public FormaOdroczonaPodmiotu DomyslnaFormaOdroczona()
@@ -243,6 +243,7 @@ namespace InsERT.Moria.ModelDanych
 
     public partial class DokumentZK
     {
+        public bool? PosiadaAspektFinansowy { get; set; }
         public StanRealizacjiZamowienia StanRealizacjiZamowienia { get; } = new StanRealizacjiZamowienia();
     }
 
@@ -260,6 +261,7 @@ namespace InsERT.Moria.ModelDanych
         public DateTime? Termin { get; set; }
         public StanRealizacjiZamowienia StanRealizacjiZamowienia { get; } = new StanRealizacjiZamowienia();
         public decimal IloscZarezerwowana { get; set; }
+        public string TowarSkrot => AsortymentAktualny?.Symbol;
 
         /// <summary>The position's value: unit prices times quantity.</summary>
         public CenaPozycji PodajWartosc()
@@ -306,6 +308,9 @@ namespace InsERT.Moria.ModelDanych
 
     public partial class PlatnoscDokumentu : EncjaBazowa
     {
+        /// <summary>Days to pay; null for an immediate payment.</summary>
+        public int? TerminDni { get; set; }
+        public PozycjaHarmonogramuRozrachunku PozycjaHarmonogramuRozrachunku { get; set; }
         public FormaPlatnosci FormaPlatnosci { get; set; }
         public decimal KwotaPlatnosci { get; set; }
         public decimal KwotaDokumentu { get; set; }
@@ -353,6 +358,13 @@ namespace InsERT.Moria.ModelDanych
         public ICollection<PlatnoscDokumentu> PlatnosciDokumentow { get; } = new List<PlatnoscDokumentu>();
         public ICollection<Dokument> DokumentyRealizujace { get; } = new List<Dokument>();
         public int? MagazynId => Magazyn?.Id;
+        public DateTime? DataWystawieniaDokumentu { get; set; }
+
+        /// <summary>The issue date (the entry date until it is issued).</summary>
+        public DateTime DataWystawienia()
+        {
+            return DataWystawieniaDokumentu ?? DataWprowadzenia;
+        }
         public Podmiot OdbiorcaWybrany => Podmiot;
         public Podmiot NabywcaSprzedawcaWybrany => Podmiot;
     }

@@ -33,6 +33,7 @@ namespace InsERT.Moria.ModelDanych
 
     public partial class PozycjaHarmonogramuRozrachunku : EncjaBazowa
     {
+        public InsERT.Moria.Rozrachunki.TerminPlatnosci TerminPlatnosci { get; set; }
         public decimal Kwota { get; set; }
         public DateTime Termin { get; set; }
     }
@@ -159,6 +160,16 @@ namespace InsERT.Moria.Kasa
 
 namespace InsERT.Moria.Rozrachunki
 {
+    /// <summary>When a settlement position is due.</summary>
+    public abstract partial class TerminPlatnosci
+    {
+    }
+
+    /// <summary>Due as a prepayment.</summary>
+    public partial class TerminPlatnosciPrzedplata : TerminPlatnosci
+    {
+    }
+
     public partial interface IRozrachunki
     {
         DaneZbioru<Rozrachunek> Dane { get; }
@@ -177,29 +188,41 @@ namespace InsERT.Moria.Dokumenty.Logistyka
     public enum MetodaGrupowaniaPozycji
     {
         NieGrupuj,
-        UwzglednijCeny
+        UwzglednijCeny,
+        GrupujTwory,
+        NaPodstawieIloscPartiiIKontrachtu,
+        PowtorzPozycjeRealizowane
     }
 
     public enum MetodaWyliczeniaCen
     {
-        UzyjWartosciDrozejWgIlosci
+        UzyjWartosciDrozejWgIlosci,
+        PoZmianieIlosci,
+        ZachowajCeny,
+        TakNettoJakWDokumencieRealizowanymPrzezNettoIBruttoZPozycjiBruttoAGdyBrakBrutto
     }
 
     public enum MiejsceDostawyTyp
     {
-        MiejsceDostawyKontrahenta = 8
+        KH = 1,
+        Nabywca = 2,
+        Odbiorca = 4,
+        MiejsceDostawyKontrahenta = 8,
+        Zewnetrzne = 64
     }
 
     public enum PrzenoszeniePlatnosciNatychmiastowych
     {
         NiePrzenos,
-        Przenies
+        Przenies,
+        PrzenoscWbrutto
     }
 
     public enum PrzenoszeniePrzedplat
     {
         NiePrzenos,
-        Przenies
+        Przenies,
+        PrzenoscWBrutto
     }
 
     /// <summary>How a document is filled from another one (grouping, prices, addresses, payments).</summary>
@@ -219,6 +242,7 @@ namespace InsERT.Moria.Dokumenty.Logistyka
     public partial interface IRozchodWewnetrzny : IObiektBiznesowy<DokumentRW>
     {
         PozycjeDokumentu Pozycje { get; }
+        void Przelicz();
         void WypelnijNaPodstawieZK(IEnumerable<PozycjaDokumentu> pozycje, DokumentZK zamowienie, ParametryGrupowaniaDS parametry);
     }
 
