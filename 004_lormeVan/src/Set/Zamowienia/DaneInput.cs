@@ -56,6 +56,7 @@ namespace lormeVan.Set.Zamowienia
         public bool BrakiZwrot { get; set; }
         public bool BreakTheKitByPercentage { get; set; }
         public bool BreakTheKitByPrice { get; set; }
+        public bool ChangeEmail { get; set; }
         public bool CompanyShopId { get; set; }
         public bool CzyAtrybutMagazyn { get; set; }
         public bool CzyAtrybutyModel { get; set; }

@@ -1599,7 +1599,7 @@ namespace lormeVan.Set.Zamowienia
                                 messageWarehouseToChange = "Uwaga! Stworzono zmianę magazynu";
                                 wspWyliczenieMM.MagazynOdbiorczy = warehouseToChange;
 
-                                calbetro.Core.ERP.Dokumenty.AktualnyStanMagazyn stanOdbiorczy = wspWyliczenieMM.AktualnyStanMagazynowy.Where(w => w.MagazynId == warehouseToChange).FirstOrDefault();
+                                calbetro.Core.ERP.Dokumenty.AktualnyStanMagazyn stanOdbiorczy = wspWyliczenieMM.AktualnyStanMagazynowy.Where(w => w.Magazyn == warehouseToChange).FirstOrDefault();
 
                                 if (stanOdbiorczy != null)
                                 {
@@ -1655,13 +1655,13 @@ namespace lormeVan.Set.Zamowienia
                 // One order is built per distinct Company/Warehouse pair among lines with a
                 // positive quantity. If no line has a positive quantity, every line is grouped
                 // instead, so at least one order is attempted whenever any line exists.
-                List<n<int, int, string>> portitions = Linie.Where(w => w.Ilosc > 0).GroupBy(g => new n<int, int, string> { Company = g.Company, Warehouse = g.Warehouse }).Select(s => new n<int, int, string> { Company = s.Key.Company, Warehouse = s.Key.Warehouse }).ToList();
+                var portitions = Linie.Where(w => w.Ilosc > 0).GroupBy(g => new { Company = g.Company, Warehouse = g.Warehouse }).Select(s => new { Company = s.Key.Company, Warehouse = s.Key.Warehouse }).ToList();
 
                 // The fallback keeps orders whose lines all have quantity 0 from producing no
                 // document.
                 if (portitions == null || portitions.Count == 0)
                 {
-                    portitions = Linie.GroupBy(g => new n<int, int, string> { Company = g.Company, Warehouse = g.Warehouse }).Select(s => new n<int, int, string> { Company = s.Key.Company, Warehouse = s.Key.Warehouse }).ToList();
+                    portitions = Linie.GroupBy(g => new { Company = g.Company, Warehouse = g.Warehouse }).Select(s => new { Company = s.Key.Company, Warehouse = s.Key.Warehouse }).ToList();
                 }
 
                 // With a single portion, every positive-quantity line is forced onto that
@@ -1684,7 +1684,7 @@ namespace lormeVan.Set.Zamowienia
                 // Every portion reuses the same header and only swaps warehouse, company and the
                 // line subset. A failure stops the loop, and the orders already added stay as they
                 // are.
-                foreach (n<int, int, string> r in portitions)
+                foreach (var r in portitions)
                 {
                     PDaneNowe.Magazyn = r.Warehouse;
                     PDaneNowe.FirmaId = r.Company;

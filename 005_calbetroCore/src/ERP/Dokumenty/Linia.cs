@@ -42,7 +42,7 @@ namespace calbetro.Core.ERP.Dokumenty
         public int Warehouse { get; set; }
         public int Company { get; set; }
         public string DbName { get; set; } = string.Empty;
-        public decimal AktualnyStanMagazynowy { get; set; }
+        public List<AktualnyStanMagazyn> AktualnyStanMagazynowy { get; set; } = new List<AktualnyStanMagazyn>();
         public decimal Waga { get; set; }
         public string Lokalizacja { get; set; } = string.Empty;
         /// <summary>Kind of the line (6: a component of a kit, whose symbol is ParentSymbol).</summary>
@@ -83,10 +83,17 @@ namespace calbetro.Core.ERP.Dokumenty
         public decimal Wspolczynnik { get; set; }
         public decimal Wskaznik { get; set; }
         public decimal Ilosc { get; set; }
-        public decimal AktualnyStanMagazynowy { get; set; }
+        public List<AktualnyStanMagazyn> AktualnyStanMagazynowy { get; set; } = new List<AktualnyStanMagazyn>();
         public decimal StanPrzeliczonyPodMM { get; set; }
         public System.DateTime DataRuchu { get; set; }
         public System.DateTime DataUtworzenia { get; set; } = System.DateTime.Now;
+    }
+
+    /// <summary>The free stock of a product in a warehouse (stock less reservations, not below 0).</summary>
+    public partial class AktualnyStanMagazyn
+    {
+        public int Magazyn { get; set; }
+        public decimal Stan { get; set; }
     }
 
     /// <summary>A line of a warehouse transfer (MM).</summary>
