@@ -37,6 +37,7 @@ namespace calbetro.Context
         [Column(IsPrimaryKey = true)] public long aw_Id { get; set; }
         [Column(IsPrimaryKey = true)] public string aw_Symbol { get; set; }
         [Column] public int? aw_SklepId { get; set; }
+        [Column] public long aw_Produkt { get; set; }
     }
 
     /// <summary>A shop payment (by text, currency and delivery) mapped to the ERP payment form.</summary>

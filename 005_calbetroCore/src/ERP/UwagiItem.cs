@@ -7,7 +7,7 @@ namespace calbetro.Core
     public enum UwagiItem
     {
         poleWlasne_AdresDostawyUlica,
-        poleWlasne_Attribut,
+        poleWlasne_Attribut2,
         poleWlasne_DanableskpOneDataContinued,
         poleWlasne_DanebskpMarketplacePaymentId,
         poleWlasne_DataGodzinaPrzekazaniaPrzesylkiPrzewoznikowi,
@@ -36,9 +36,10 @@ namespace calbetro.Core
         poleWlasne_OpisPrzesylkiKuriera,
         poleWlasne_Paczkomat,
         poleWlasne_PlatnoscZaPobraniem,
-        poleWlasne_PoleDodatkowe,
+        poleWlasne_PoleDodatkowe1,
+        poleWlasne_PoleDodatkowe2,
         poleWlasne_PozostaleNumery,
-        poleWlasne_Przedstawi,
+        poleWlasne_PrzedstawiłSięJako,
         poleWlasne_Sklep,
         poleWlasne_Status,
         poleWlasne_Telefon,

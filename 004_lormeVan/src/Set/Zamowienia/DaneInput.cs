@@ -23,13 +23,11 @@ namespace lormeVan.Set.Zamowienia
         public int PoziomCeny { get; set; }
         public int Pracownik { get; set; }
         public string B2BTaxID { get; set; } = string.Empty;
-        public string CustomerField { get; set; } = string.Empty;
         public string DefaultCurrency { get; set; } = string.Empty;
         public string DefaultReport { get; set; } = string.Empty;
         public string Dieta { get; set; } = string.Empty;
         public string DomyslnaJednostka { get; set; } = string.Empty;
         public string EmoBaza { get; set; } = string.Empty;
-        public string FirstName { get; set; } = string.Empty;
         public string Miejsce { get; set; } = string.Empty;
         public string PoCzymSzykacProduktu { get; set; } = string.Empty;
         public string PoleLokalizacja { get; set; } = string.Empty;
@@ -57,6 +55,8 @@ namespace lormeVan.Set.Zamowienia
         public bool BreakTheKitByPercentage { get; set; }
         public bool BreakTheKitByPrice { get; set; }
         public bool ChangeEmail { get; set; }
+        public bool CustomerField { get; set; }
+        public bool FirstName { get; set; }
         public bool CompanyShopId { get; set; }
         public bool CzyAtrybutMagazyn { get; set; }
         public bool CzyAtrybutyModel { get; set; }

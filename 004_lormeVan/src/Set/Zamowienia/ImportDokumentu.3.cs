@@ -897,7 +897,7 @@ namespace lormeVan.Set.Zamowienia
 
                     if (mshop > 0)
                     {
-                        if (mshop > 1 && KolejnoscMagazynow.Where(w => w.Id == mshop).Count() > 0)
+                        if (mshop > 1 && KolejnoscMagazynow.Where(w => w.Magazyn == mshop).Count() > 0)
                         {
                             magShop = mshop;
                         }
@@ -911,7 +911,7 @@ namespace lormeVan.Set.Zamowienia
                 {
                     int magName = Zam.ZnajdzMagazyn(zDok.Dok_Magazyn);
 
-                    if (magName > 0 && KolejnoscMagazynow.Where(w => w.Id == magName).Count() > 0)
+                    if (magName > 0 && KolejnoscMagazynow.Where(w => w.Magazyn == magName).Count() > 0)
                     {
                         magShop = magName;
                     }
@@ -924,7 +924,7 @@ namespace lormeVan.Set.Zamowienia
 
                 // This is the comma-separated list of warehouse ids used for stock lookup. It
                 // falls back to the chosen warehouse when no order list is configured.
-                string jakieMagazyny = string.Join(",", KolejnoscMagazynow.Select(s => s.Id));
+                string jakieMagazyny = string.Join(",", KolejnoscMagazynow.Select(s => s.Magazyn));
 
                 if (string.IsNullOrEmpty(jakieMagazyny))
                 {

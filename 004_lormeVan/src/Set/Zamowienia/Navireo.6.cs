@@ -92,7 +92,7 @@ namespace lormeVan.Set.Zamowienia
                     // The main warehouse's ordering entry is looked up here because its exclusion
                     // list later decides which warehouses may supply the transfer.
                     WarehouseOrder magazyn = Ustawienia.KolejnoscMagazynow
-                        .Where(w => w.OrderNumber == magGl)
+                        .Where(w => w.Magazyn == magGl)
                         .FirstOrDefault();
 
                     // AlwaysMM items always go through the transfer path. If the main warehouse
@@ -144,7 +144,7 @@ namespace lormeVan.Set.Zamowienia
                             if (wyklucz.Length > 1)
                                 foreach (string z in wyklucz)
                                 {
-                                    var mag = order.Where(w => w.OrderNumber.ToString() == z).FirstOrDefault();
+                                    var mag = order.Where(w => w.Magazyn.ToString() == z).FirstOrDefault();
                                     // A number that matches no warehouse gives null, and removing
                                     // null from the list does nothing.
                                     order.Remove(mag);
@@ -155,12 +155,12 @@ namespace lormeVan.Set.Zamowienia
                         // remaining ordering are used. They are visited in ascending OrderNumber,
                         // and rows with a null reserved quantity are skipped.
                         foreach (var stan in stany.Where(w => w.IdKluczowy == magGl).ToList()
-                           .Join(order, j => j.IdKluczowy, i => i.OrderNumber, (erp, ord) => new
+                           .Join(order, j => j.IdKluczowy, i => i.Magazyn, (erp, ord) => new
                            {
                                erp,
                                ord
                            }).Where(j => j.erp.st_StanRez != null)
-                           .OrderBy(o => o.ord.OrderNumber))
+                           .OrderBy(o => o.ord.Order))
                         {
                             int st_magid = stan.erp.st_MagId;
                             int tw_id = stan.erp.tw_Id;

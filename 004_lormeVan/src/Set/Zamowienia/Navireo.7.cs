@@ -55,7 +55,7 @@ namespace lormeVan.Set.Zamowienia
                     bool flagaUslugi;
                     string Symbol;
                     int towarId = SzukajSymbolu(1, linia, ustawienia, out flagaUslugi, out Symbol);
-                    var _magazyny = ustawieniaDokument.KolejnoscMagazynowMM.Select(x => x.Warehouse).ToList();
+                    var _magazyny = ustawieniaDokument.KolejnoscMagazynowMM.Select(x => x.Magazyn).ToList();
                     using (dcDataContext dc = new dcDataContext(((SqlConnection)Conn).ConnectionString))
                     {
                         // Available quantity is tw_Stan minus tw_StanRez per warehouse row; the

@@ -721,7 +721,7 @@ namespace lormeVan.Set.Zamowienia
         private IEnumerable<int> PrzygotujMagazynyKolejnosc(IEnumerable<int> magazynyId, int domyslnyMagazyn)
         {
             return magazynyId
-                .Join(KolejnoscMagazynow, m => m, wo => wo.WarehouseId, (m, wo) => new { WarehouseId = m, Position = wo.Position })
+                .Join(KolejnoscMagazynow, m => m, wo => wo.Magazyn, (m, wo) => new { WarehouseId = m, Position = wo.Order })
                 .OrderBy(m => m.Position)
                 .Select(m => m.WarehouseId)
                 .Where(m => m != domyslnyMagazyn);

@@ -180,7 +180,7 @@ namespace lormeVan.Set.Zamowienia
                              }
                              )
                              .Where(w => w.erp.st_Stan - w.erp.st_StanRez > 0)
-                             .OrderBy(o => o.konfiguracja.KolejnoscSprawdzania).ToList();
+                             .OrderBy(o => o.konfiguracja.Order).ToList();
 
                         foreach (var magazynyOCenieErp in magazynyOCenie)
                         {

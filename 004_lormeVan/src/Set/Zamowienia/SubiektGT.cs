@@ -633,7 +633,7 @@ namespace lormeVan.Set.Zamowienia
 			// tried, ordered by RankOrder ascending. The default warehouse is left out because it
 			// has already been checked.
 			return magazynyId
-				.Join(this.KolejnoscMagazynow, x => x, h => h.Warehouse, (x, h) => new { Magazyn = x, Kolejnosc = h.RankOrder })
+				.Join(this.KolejnoscMagazynow, x => x, h => h.Magazyn, (x, h) => new { Magazyn = x, Kolejnosc = h.Order })
 				.OrderBy(x => x.Kolejnosc)
 				.Select(x => x.Magazyn)
 				.Where(x => x != domyslnyMagazyn);

@@ -19,7 +19,7 @@ namespace lormeVan.Set.Zamowienia
         private readonly SqlTransaction trans;
         private readonly int idUstawienia;
         private readonly string bazaEmo;
-        private readonly List<KeyValuePair<UwagiItem, string>> elementy = new List<KeyValuePair<UwagiItem, string>>();
+        private readonly List<KeyValuePair<string, string>> elementy = new List<KeyValuePair<string, string>>();
 
         public Uwagi(SqlConnection conn, SqlTransaction trans, int idUstawienia, string bazaEmo)
         {
@@ -37,7 +37,13 @@ namespace lormeVan.Set.Zamowienia
 
         public void DodajElement(UwagiItem element, string wartosc)
         {
-            elementy.Add(new KeyValuePair<UwagiItem, string>(element, wartosc ?? string.Empty));
+            DodajElement(element.ToString(), wartosc);
+        }
+
+        /// <summary>A piece named by the shop's own key.</summary>
+        public void DodajElement(string element, string wartosc)
+        {
+            elementy.Add(new KeyValuePair<string, string>(element, wartosc ?? string.Empty));
         }
 
         private Dictionary<string, string> Ustawienia(int sklep)
@@ -75,13 +81,13 @@ namespace lormeVan.Set.Zamowienia
             Dictionary<string, string> ustawienia = Ustawienia(sklep);
             List<string> tekst = new List<string>();
             UwagiPoleWlasne = new List<UwagiPolaWlasne>();
-            foreach (KeyValuePair<UwagiItem, string> element in elementy)
+            foreach (KeyValuePair<string, string> element in elementy)
             {
                 if (!zPustymi && string.IsNullOrWhiteSpace(element.Value))
                     continue;
                 string gdzie;
-                if (!ustawienia.TryGetValue(element.Key.ToString(), out gdzie) || string.IsNullOrEmpty(gdzie))
-                    tekst.Add(zNazwami ? element.Key.ToString().Replace("poleWlasne_", string.Empty) + ": " + element.Value : element.Value);
+                if (!ustawienia.TryGetValue(element.Key, out gdzie) || string.IsNullOrEmpty(gdzie))
+                    tekst.Add(zNazwami ? element.Key.Replace("poleWlasne_", string.Empty) + ": " + element.Value : element.Value);
                 else if (gdzie != "0")
                     UwagiPoleWlasne.Add(new UwagiPolaWlasne { Pole = gdzie, Wartosc = element.Value });
             }
