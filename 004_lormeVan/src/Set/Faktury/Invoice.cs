@@ -108,6 +108,18 @@ namespace lormeVan.Set.Faktury
         public string NumerWZ { get; set; } = string.Empty;
         public int SUId { get; set; }
         public int WZId { get; set; }
+        public bool Success { get; set; }
+        public string Error { get; set; }
+        public int? FakturaId { get; set; }
+        public int? FormbramaId { get; set; }
+        public Guid? LinkedGuid { get; set; }
+        public string Numer { get; set; }
+        public DateTime? Data { get; set; }
+        public string Adnotacja { get; set; }
+        public decimal CenaSprzedazyNetto { get; set; }
+        public decimal CenaSprzedazyBrutto { get; set; }
+        public decimal CenaZakupuNetto { get; set; }
+        public decimal CenaZakupuBrutto { get; set; }
     }
 
     /// <summary>What to print a receipt with.</summary>

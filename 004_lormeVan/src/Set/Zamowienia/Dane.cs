@@ -32,6 +32,7 @@ namespace lormeVan.Set.Zamowienia
         public int Typ { get; set; }
         public int PodTyp { get; set; }
         public string Tytul { get; set; } = string.Empty;
+        public string TypeName { get; set; } = string.Empty;
         public string Kategoria { get; set; } = string.Empty;
         public int KategoriaId { get; set; }
         public int Status { get; set; }

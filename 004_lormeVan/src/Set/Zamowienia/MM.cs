@@ -37,6 +37,8 @@ namespace lormeVan.Set.Zamowienia
         private readonly List<mmMagazyn> magazyny = new List<mmMagazyn>();
 
         public bool OneToOne { get; set; }
+        /// <summary>The document the transfer was made for.</summary>
+        public int Dok_Id { get; set; }
 
         public void Dodaj(string numerZam, string symbol, decimal ilosc, int magazynGlowny, bool alwaysMM, int? id)
         {

@@ -191,7 +191,7 @@ namespace lormeVan.Set.Zamowienia
 
                 // The first map entry that matches wins, so the order of VatMaps matters. TaxId 0,
                 // a null Country and a null IsCompany act as wildcards.
-                var vatMapCon = dane.VatMaps.Where(vm => (vm.TaxId == 0 || vm.TaxId == (int)getDane.Category) && (vm.Country == null || vm.Country == getDane.Country) && (vm.IsCompany == null || vm.IsCompany == getDane.IsCompany)).FirstOrDefault();
+                var vatMapCon = dane.VatMaps.Where(vm => (vm.Category == 0 || vm.Category == (int)getDane.Category) && (vm.Country == null || vm.Country == getDane.Country) && (vm.IsCompany == null || vm.IsCompany == getDane.IsCompany)).FirstOrDefault();
                 if (vatMapCon != null)
                 {
                     if (vatMapCon.Category != null)

@@ -161,7 +161,7 @@ namespace lormeVan.Set.Zamowienia
                     // the country is used. A NewVAT that does not parse leaves vat at 0.
                     if (VatMaps != null && VatMaps.Count > 0)
                     {
-                        var vatMap = VatMaps.Where(x => x.OldVAT == itm.VatW.ToString().Replace(",", ".")).FirstOrDefault();
+                        var vatMap = VatMaps.Where(x => x.VAT == itm.VatW.ToString().Replace(",", ".")).FirstOrDefault();
                         if (vatMap != null)
                         {
                             int.TryParse(vatMap.NewVAT, out vat);
@@ -169,7 +169,7 @@ namespace lormeVan.Set.Zamowienia
                         }
                         else
                         {
-                            vatMap = VatMaps.Where(x => x.IdKraj == kraj).FirstOrDefault();
+                            vatMap = VatMaps.Where(x => x.Country == kraj).FirstOrDefault();
                             if (vatMap != null)
                             {
                                 int.TryParse(vatMap.NewVAT, out vat);

@@ -119,6 +119,9 @@ namespace lormeVan.Opcje
     /// </summary>
     public partial class MM
     {
+        public string MiejsceWystawienia { get; set; }
+        /// <summary>The line settings the transfer's products are looked up with.</summary>
+        public Linia Ustawienia { get; set; }
         public string poCzymSzykacProduktu { get; set; }
         public bool szukajPoEAN { get; set; }
         public bool SymbolToId { get; set; }

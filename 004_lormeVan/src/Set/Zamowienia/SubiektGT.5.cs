@@ -173,7 +173,7 @@ namespace lormeVan.Set.Zamowienia
 					// is always re-read for the mapped id.
 					if (VatMaps != null && VatMaps.Count > 0)
 					{
-						VatMap mapujacy = VatMaps.Where(x => x.OldVAT == VAT.ToString()).FirstOrDefault();
+						VatMap mapujacy = VatMaps.Where(x => x.VAT == VAT.ToString()).FirstOrDefault();
 						if (mapujacy != null)
 						{
 							int.TryParse(mapujacy.NewVAT, out VAT);
@@ -181,7 +181,7 @@ namespace lormeVan.Set.Zamowienia
                         }
 						else
 						{
-							mapujacy = VatMaps.Where(x => x.Kraj == kraj).FirstOrDefault();
+							mapujacy = VatMaps.Where(x => x.Country == kraj).FirstOrDefault();
 							if (mapujacy != null)
 							{
 								int.TryParse(mapujacy.NewVAT, out VAT);

@@ -49,6 +49,7 @@ namespace lormeVan.Set.Zamowienia
         public decimal Wymagane { get; set; }
         public decimal WyslaneZamowienia { get; set; }
         public decimal CenaZakupu { get; set; }
+        public int JM { get; set; }
         public int VAT { get; set; }
         public decimal VATStawka { get; set; }
     }

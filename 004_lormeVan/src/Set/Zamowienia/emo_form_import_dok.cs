@@ -8,7 +8,9 @@ namespace lormeVan.Set.Zamowienia
 
     public class DistributorSearch
     {
+        public int Id { get; set; }
         public int ItemID { get; set; }
+        public string SKU { get; set; }
         public string Name { get; set; }
         public string TaxID { get; set; }
     }

@@ -48,6 +48,22 @@ namespace calbetro.Core.ERP.Dokumenty
         /// <summary>Kind of the line (6: a component of a kit, whose symbol is ParentSymbol).</summary>
         public int TypeId { get; set; }
         public string ParentSymbol { get; set; }
+        /// <summary>Kind of the line in the ERP (1 goods, 2 a service charged by value).</summary>
+        public int Typ { get; set; }
+        /// <summary>The shop document the line comes from (2, 3: kinds of source document).</summary>
+        public int Dokument { get; set; }
+        public decimal WartoscNetto { get; set; }
+        public decimal CenaDetalicznaBrutto { get; set; }
+        public string PelnaNazwa { get; set; } = string.Empty;
+        public string PelnyKodWydruku { get; set; } = string.Empty;
+        /// <summary>The product the line is delivered as (a replacement symbol).</summary>
+        public string Going { get; set; }
+        public string SKUKomplet { get; set; }
+        public bool TowarUnikalny { get; set; }
+        public string NazwaProduktuZrodlowego { get; set; }
+        public int LPOryginalnegoDokEMO { get; set; }
+        public int KontrahentId { get; set; }
+        public int IloscMyslnikow { get; set; }
         /// <summary>The kit's components the ERP holds, when it broke the kit into them.</summary>
         public List<Linia> ERPZestaw { get; set; } = new List<Linia>();
         public Atrybuty Atrybut { get; set; }
@@ -78,6 +94,7 @@ namespace calbetro.Core.ERP.Dokumenty
     public partial class WspolczynnikRotacji
     {
         public int TowarId { get; set; }
+        public string Symbol { get; set; }
         public int Magazyn { get; set; }
         public int MagazynOdbiorczy { get; set; }
         public decimal Wspolczynnik { get; set; }
