@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using lormeVan.Fiscalization.Interface;
 using Xunit;
 using ElzabDevice = lormeVan.Fiscalization.Tools.Elzab;
+using Polaczenie = lormeVan.Fiscalization.Interface.Connection;
 
 namespace mellaZo.Tests.Lorme
 {
@@ -30,7 +31,7 @@ namespace mellaZo.Tests.Lorme
                 new Line { Name = "Usługa", VAT = "ZW", Price = 5m, Qty = 1m, JM = "szt" },
             };
 
-            var msg = kasa.AddReceipt(new Parametr { TypeConnection = Connection.RS232, Name = "COM3", PaymentName = "Gotówka", Number = "7" }, lines);
+            var msg = kasa.AddReceipt(new Parametr { TypeConnection = Polaczenie.RS232, Name = "COM3", PaymentName = "Gotówka", Number = "7" }, lines);
 
             Assert.False(msg.Error, msg.Msg);
             var p = Assert.Single(ElzabDevice.Paragony);
@@ -44,7 +45,7 @@ namespace mellaZo.Tests.Lorme
         [Fact]
         public void ElzabReportsTheRegistersErrorWhenThereIsNoPort()
         {
-            var msg = Fabryka.MakeReceipt(2).AddReceipt(new Parametr { TypeConnection = Connection.RS232, Name = "USB" }, new List<Line>());
+            var msg = Fabryka.MakeReceipt(2).AddReceipt(new Parametr { TypeConnection = Polaczenie.RS232, Name = "USB" }, new List<Line>());
             Assert.True(msg.Error);
             Assert.Equal("Brak komunikacji z kasą", msg.Msg);
         }
