@@ -8,23 +8,11 @@ using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using calbetro.Core.ERP.Dokumenty;
-using calbetro.Core.ERP.Klienci;
-using calbetro.Core.ERP.Produkty;
 using calbetro.Core.web;
-using calbetro.Core.web.Urzadzenia;
-using calbetro.Core.web.Wydruki;
 using calbetro.Context;
-using calbetro.Core.ERP.Adresy;
 using lormeVan.Set.Connection;
-using lormeVan.Set.Dokumenty;
-using lormeVan.Set.Klienci;
 using lormeVan.Set.Magazyny;
-using lormeVan.Set.Platnosci;
-using lormeVan.Set.Pola;
 using lormeVan.Set.Produkty;
-using lormeVan.Set.Serwer;
-using lormeVan.Set.Szablony;
-using lormeVan.Set.Wydruki;
 using InsERT;
 using InsERT.Moria.API;
 using InsERT.Moria.Klienci;
@@ -34,11 +22,7 @@ using InsERT.Moria.Sfera;
 using InsERT.Mox.Core;
 using InsERT.Mox.DatabaseAccess;
 using InsERT.Mox.Devices;
-using calbetro.Core.ERP.Wydruki;
-using calbetro.Core.Tools;
-using lormeVan.Set.Urzadzenia;
 using lormeVan.Set.Zamowienia;
-using calbetro.Core.ERP.Dostawy;
 using InsERT.Moria.DaneDomyslne;
 using erp = InsERT.Moria.API;
 
@@ -266,7 +250,7 @@ namespace lormeVan.Set.Zamowienia
 
         public ImportDokumentu()
         {
-            bav = new ConnectionInfo();
+            connectionInfo = new ConnectionInfo();
         }
 
         static ImportDokumentu()

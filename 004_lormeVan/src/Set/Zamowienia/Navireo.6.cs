@@ -8,9 +8,8 @@ using System.Threading;
 using System.Threading.Tasks;
 using calbetro.Context;
 using calbetro.Core;
-using calbetro.Core.lormeVan;
 using calbetro.Core.ERP.Dokumenty;
-using ImportDokumentu;
+using static lormeVan.Set.Zamowienia.ImportDokumentu;
 using InsERT;
 using subiekt_api;
 
@@ -79,7 +78,7 @@ namespace lormeVan.Set.Zamowienia
                 #region mm
                 int magGl = 0;
                 int.TryParse(magG, out magGl);
-                foreach (mmItem p in przedmioty.Pobierz().Where(i => i.magGlowny.ToString() == magG).ToList())
+                foreach (mmItem p in przedmioty.Pobierz().Where(i => i.magazynGlowny.ToString() == magG).ToList())
                 {
 
 

@@ -1,23 +1,17 @@
 using System;
 using System.Collections;
 using System.Data;
-using calbetro.Core.SqlDb.Nexo;
-using emo.Set;
 using System.Collections.Generic;
-using emo.Set.NexoBase;
 using InsERT.Mox.DatabaseAccess;
 using InsERT.Moria.Sfera;
 using InsERT.Moria.Dokumenty.Logistyka;
 using InsERT.Moria.ModelDanych;
-using Enova_API;
-using emo.Helpers;
 using System.Reflection.Emit;
 using System.Linq.Expressions;
 using System.Linq;
 using System.Data.SqlClient;
 using calbetro.Core.web;
 using calbetro.Core.ERP;
-using calbetro.Core.web.dok;
 using calbetro.Connection;
 using calbetro.Context.NexoBase.mri;
 using calbetro.Context.InsertBase;
@@ -28,7 +22,7 @@ using ZadMagModels = calbetro.Context.NexoBase.mri.ZadMagModels;
 using PozDokRW = calbetro.Context.InsertBase.PozDokRW;
 using PozDokMM = calbetro.Context.InsertBase.PozDokMM;
 using PozZamowieniaOdKlienta = calbetro.Context.Logistyka.mri.PozZamowieniaOdKlienta;
-using ImportDokumentu;
+using static lormeVan.Set.Zamowienia.ImportDokumentu;
 using subiekt_api.pd;
 using static lormeVan.Set.Zamowienia.Nexo;
 using static InsERT.Moria.Dokumenty.Logistyka.KodyBledow;
@@ -41,7 +35,6 @@ using InsERT.Moria.CennikiICeny;
 using calbetro.Core;
 using Kategoria = InsERT.Moria.Magazyny.Kategoria;
 using subiekt_api;
-using lormeVan.Context;
 using InsERT.Moria.PolaWlasne2;
 using XVATPayer = InsERT.Moria.Klienci.XVATPayer;
 using Newtonsoft.Json;
@@ -56,9 +49,7 @@ using DokumentExtensions = InsERT.Moria.ModelDanych.DokumentExtensions;
 using UpoWyliczaniePolecenia = InsERT.Moria.CennikiICeny.UpoWyliczaniePolecenia;
 using PozycjaDokumentu = InsERT.Moria.ModelDanych.PozycjaDokumentu;
 using StawkaPodatkuExtensions = InsERT.Moria.ModelDanych.StawkaPodatkuExtensions;
-using SliceConvert.Json;
 using System.Windows.Forms;
-using Interfejs_ERP;
 
 namespace lormeVan.Set.Zamowienia
 {
@@ -275,7 +266,7 @@ namespace lormeVan.Set.Zamowienia
 
         public Nexo()
         {
-            ym = new ConnectionInfo();
+            connectionInfo = new ConnectionInfo();
         }
 
         /// <summary>

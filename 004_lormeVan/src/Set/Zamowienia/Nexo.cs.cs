@@ -6,14 +6,12 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using InsERT.Moria.Sfera;
-using emo.CRMContext.Data;
 using calbetro.Core.ERP;
 using System.Collections.Generic;
 using calbetro.Core.ERP.Dokumenty;
 using InsERT.Moria.Dokumenty.Logistyka;
 using InsERT.Moria.ModelDanych;
 using InsERT.Mox.ObiektyBiznesowe;
-using emo.Set.ERP.Log;
 using InsERT.Moria.Asortymenty;
 using InsERT.Mox.DefinicjeOpcji.Definicje;
 using Newtonsoft.Json;
@@ -213,7 +211,7 @@ namespace lormeVan.Set.Zamowienia
             // the country both match.
             if (VatMaps != null && VatMaps.Count > 0)
             {
-              VatMap vatMap = ((IEnumerable<VatMap>) VatMaps).Where<VatMap>((System.Func<VatMap, bool>) (x => linia.VatS.Replace("%", "").Trim().ToLower() == x.OldVAT.Key.Replace("%", "").Trim().ToLower() && x.Kraj.Any<int>((System.Func<int, bool>) (k => kraj == k)))).FirstOrDefault<VatMap>();
+              VatMap vatMap = ((IEnumerable<VatMap>) VatMaps).Where<VatMap>((System.Func<VatMap, bool>) (x => linia.VatS.Replace("%", "").Trim().ToLower() == x.VAT.Replace("%", "").Trim().ToLower() && x.Country == kraj)).FirstOrDefault<VatMap>();
               if (vatMap != null)
                 stawkaVat = this.getVAT(new Guid(vatMap.NewVAT), (Uchwyt) this.Conn);
             }

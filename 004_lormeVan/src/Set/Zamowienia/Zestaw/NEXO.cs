@@ -1,14 +1,10 @@
 #region Using directives
-using lormeVan.Base;
 using calbetro.Core.web;
-using lormeVan._0_aHelpClass;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 
-using InsERT;
-using LibTowar = InsERT.Moria.ModelDanych.Towar;
 using System.Data;
 #endregion
 

@@ -3,10 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Collections.Generic;
-using lormeVan.Set.PZ;
-using calbetro.Connection;
-using emo.EmoSetting;
-using lormeVan.Set.Dokumenty;
 
 namespace lormeVan.Set.Zamowienia.Zestaw
 {
