@@ -14,9 +14,10 @@ namespace mellaZo.Tests.Lorme
         public void FabrykaGivesTheConnectionOfEachProgram()
         {
             Assert.IsType<SubiektGT>(lormeVan.Set.Fabryka.GetConn(1));
-            Assert.IsType<WFMAG>(lormeVan.Set.Fabryka.GetConn(2));
-            Assert.IsType<Nexo>(lormeVan.Set.Fabryka.GetConn(3));
+            Assert.IsType<Nexo>(lormeVan.Set.Fabryka.GetConn(2));
+            Assert.IsType<WFMAG>(lormeVan.Set.Fabryka.GetConn(3));
             Assert.Equal("lormeVan.Set.Connection.A2C", lormeVan.Set.Fabryka.GetConn(4).GetType().FullName);
+            Assert.IsType<Navireo>(lormeVan.Set.Fabryka.GetConn(6));
         }
 
         [Fact]

@@ -1,4 +1,3 @@
-using lormeVan.Set.Cechy;
 using System;
 using System.Collections.Generic;
 

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using calbetro.Core.web;
-using calbetro.Core.Webservices;
 using lormeVan.Get.Query;
 
 namespace lormeVan.Set.Produkty

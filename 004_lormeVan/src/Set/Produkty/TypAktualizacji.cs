@@ -18,6 +18,12 @@ namespace lormeVan.Set.Produkty
         /// them changes which update runs.
         /// </summary>
         TylkoEAN = 8,
-        TylkoCena = 9
+        TylkoCena = 9,
+        /// <summary>
+        /// Full and Produkty are the nexo code's names of the whole update (Wszystko): the product
+        /// sync passes Produkty, and Nexo.Dodaj creates a new product only under Full.
+        /// </summary>
+        Full = Wszystko,
+        Produkty = Wszystko
     }
 }
