@@ -3,13 +3,8 @@ using System.Linq;
 
 namespace lormeVan.Set.Produkty
 {
-    public class Nexo : iProdukty
+    public partial class Nexo : iProdukty
     {
-        public string ErrMsg { get; set; }
-        public object Conn { get; set; }
-        public Ustawienia Konfiguracja { get; set; }
-        public int TowarId { get; set; }
-
         /// <summary>
         /// Sprawdzenie czy pole istnieje i ma wartość
         /// </summary>

@@ -13,7 +13,7 @@ using Ustawienia = calbetro.Context.Ustawienia;
 
 namespace lormeVan.Set.Produkty;
 
-public partial class Nexo : iProdukty
+    public partial class Nexo : iProdukty
 {
     private bool DodajProducenta(IAsortyment jestTowar, string Producent)
     {
