@@ -50,27 +50,30 @@ namespace lormeVan.Set.Produkty
         #region FlexINVOICE
         public partial class UpdProductPrice
         {
+            private bool _TylkoZakupuNarzut;
+            private string _Field;
+
             /// <summary>
             /// When true, only the purchase markup is changed.
             /// </summary>
             public bool TylkoZakupuNarzut
             {
-                get { return cep; }
-                set { cep = value; }
+                get { return _TylkoZakupuNarzut; }
+                set { _TylkoZakupuNarzut = value; }
             }
             public string Field
             {
-                get { return ceq; }
-                set { ceq = value; }
+                get { return _Field; }
+                set { _Field = value; }
             }
             public UpdProductPrice()
             {
                 // The backing strings start empty instead of null.
-                cei = "";
-                cej = "";
-                cek = "";
-                cel = "";
-                cem = "";
+                _PoziomCenyDetal = "";
+                _PoziomCenyHurt = "";
+                _Poziom3 = "";
+                _Poziom4 = "";
+                _Poziom5 = "";
                 // By default the purchase price before discount is the price field that gets set.
                 Field = PolaCen.CenaZakupuBezRabatu;
             }

@@ -323,7 +323,7 @@ namespace lormeVan.Set.Produkty
         /// </summary>
         public Nexo()
         {
-            cdi = new List<AtrybutSKU>();
+            atrybuty = new List<AtrybutSKU>();
         }
         public bool CzyUsluga(String symbol, String poCzymSzkac, int magazyn)
         {
