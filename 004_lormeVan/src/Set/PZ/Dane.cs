@@ -51,6 +51,12 @@ namespace lormeVan.Set.PZ
 
         private List<lormeVan.Set.Faktury.ERPPayment> _sourcePayments;
         public List<lormeVan.Set.Faktury.ERPPayment> SourcePayments { get { return _sourcePayments; } set { _sourcePayments = value; } }
+
+        /// <summary>
+        /// Title of the sales document made on the selling side.
+        /// </summary>
+        private string _typeName;
+        public string TypeName { get { return _typeName; } set { _typeName = value; } }
         #endregion
 
         #region Constructors
@@ -67,6 +73,7 @@ namespace lormeVan.Set.PZ
 
             _destinationTaxID = string.Empty;
             _sourceTaxID = string.Empty;
+            _typeName = string.Empty;
             _destinationPayments = new List<Faktury.ERPPayment>();
             _sourcePayments = new List<Faktury.ERPPayment>();
         }

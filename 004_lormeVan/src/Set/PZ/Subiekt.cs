@@ -49,9 +49,9 @@ namespace lormeVan.Set.PZ
         /// is swallowed and turned into null, so callers cannot tell "not found" apart from a
         /// failed lookup.
         /// </summary>
-        private Kontrahent GetCustomer(string nip, InsERT.Subiekt oSub)
+        private InsERT.Kontrahent GetCustomer(string nip, InsERT.Subiekt oSub)
         {
-            Kontrahent kontrahent = null;
+            InsERT.Kontrahent kontrahent = null;
             try
             {
                 kontrahent = oSub.KontrahenciManager.WczytajKontrahentaWg(nip, KontrahentParamWyszukEnum.gtaKontrahentWgNip);
@@ -296,7 +296,7 @@ namespace lormeVan.Set.PZ
                             // The contractor is found by the distributor's tax number passed in
                             // taxID. If none is found, no lines are added and nothing is saved,
                             // but Zakoncz still runs.
-                            Kontrahent kontr = GetCustomer(taxID, oSub);
+                            InsERT.Kontrahent kontr = GetCustomer(taxID, oSub);
                             if (kontr == null)
                             {
                                 message.Result = false;
@@ -532,7 +532,7 @@ namespace lormeVan.Set.PZ
 
                             // The contractor here is the supplier, found by the distributor's tax
                             // number.
-                            Kontrahent kontr = GetCustomer(taxID, oSub);
+                            InsERT.Kontrahent kontr = GetCustomer(taxID, oSub);
                             if (kontr == null)
                             {
                                 message.Result = false;
@@ -796,7 +796,7 @@ namespace lormeVan.Set.PZ
 
                             // The contractor is looked up by the source company's own tax number
                             // (dane.SourceTaxID), which the caller passes in as the buyer.
-                            Kontrahent kontr = GetCustomer(taxID, oSub);
+                            InsERT.Kontrahent kontr = GetCustomer(taxID, oSub);
                             if (kontr == null)
                             {
                                 message.Result = false;
@@ -1053,7 +1053,7 @@ namespace lormeVan.Set.PZ
                             doc.WalutaKurs = 1;
                             doc.TerminRealizacji = DateTime.Now;
 
-                            Kontrahent kontr = GetCustomer(taxID, oSub);
+                            InsERT.Kontrahent kontr = GetCustomer(taxID, oSub);
                             if (kontr == null)
                             {
                                 message.Result = false;
