@@ -33,6 +33,8 @@ sealed class NotSupported : SqlError
 }
 
 sealed class ReturnSignal : Exception { }
+/// <summary>The client sent ATTENTION (cancel) while the request ran.</summary>
+public sealed class AttentionSignal : Exception { }
 sealed class BreakSignal : Exception { }
 sealed class ContinueSignal : Exception { }
 
@@ -48,6 +50,7 @@ public sealed partial class Engine : IDisposable
     public int Spid;
     public TokenWriter Out;
     public bool NoCount, Echo;
+    public Func<bool> CancelRequested = () => false;
     public int TranCount;
     public long TranId;
     static long tranSeq;
@@ -58,12 +61,21 @@ public sealed partial class Engine : IDisposable
 
     public Engine(string pgConnectionString)
     {
-        pg = new NpgsqlConnection(pgConnectionString);
+        pg = new NpgsqlConnection(new NpgsqlConnectionStringBuilder(pgConnectionString) { IncludeErrorDetail = true }.ConnectionString);
         pg.Open();
         Pg("SET search_path TO __tds, public");
     }
 
-    public void Dispose() => pg.Dispose();
+    public void Dispose()
+    {
+        try { ScalarPg("DELETE FROM __tds.sessions WHERE spid = $1", Spid); } catch (Exception) { }
+        pg.Dispose();
+    }
+
+    /// <summary>Lists this session in sys.sysprocesses.</summary>
+    public void Register() =>
+        ScalarPg("INSERT INTO __tds.sessions(spid, hostname, program_name, loginame, dbid) VALUES ($1, $2, $3, $4, __tds.db_id($5)) ON CONFLICT (spid) DO UPDATE SET hostname = $2, program_name = $3, loginame = $4, dbid = __tds.db_id($5), login_time = localtimestamp",
+            Spid, Host ?? "", App ?? "", Login ?? "", Database);
 
     void Pg(string sql)
     {
@@ -89,6 +101,7 @@ public sealed partial class Engine : IDisposable
             c.Parameters.Add(new NpgsqlParameter { Value = real });
             c.ExecuteNonQuery();
         }
+        ScalarPg("UPDATE __tds.sessions SET dbid = __tds.db_id($1) WHERE spid = $2", real, Spid);
         if (announce)
         {
             Out.EnvChange(1, real, old);
@@ -190,13 +203,14 @@ public sealed partial class Engine : IDisposable
         foreach (var a in args)
             if (a.name != null && !a.name.StartsWith('#') && !declared.Any(d => string.Equals(d.VariableName.Value, a.name, StringComparison.OrdinalIgnoreCase)))
                 throw new SqlError(8145, 16, $"{a.name} is not a parameter for procedure {proc}.");
+        bool noCount = NoCount; // SET options made in a procedure end with it
         try
         {
             foreach (var s in stmt.StatementList.Statements)
                 if (!RunTop(s, f)) break;
         }
         catch (ReturnSignal) { }
-        finally { DropTableVars(f); }
+        finally { DropTableVars(f); NoCount = noCount; }
         foreach (var p in declared)
             if (p.Modifier == ParameterModifier.Output) outputs[p.VariableName.Value] = f.Vars[p.VariableName.Value];
         return f.Return ?? 0;
@@ -215,6 +229,7 @@ public sealed partial class Engine : IDisposable
 
     void Exec(TSqlStatement s, Frame f)
     {
+        if (CancelRequested()) throw new AttentionSignal();
         switch (s)
         {
             case BeginEndBlockStatement b:
@@ -407,7 +422,16 @@ public sealed partial class Engine : IDisposable
             case PredicateSetStatement ps:
                 if (ps.Options.HasFlag(SetOptions.NoCount)) NoCount = ps.IsOn;
                 break;
-            case SetIdentityInsertStatement or SetTransactionIsolationLevelStatement or SetCommandStatement or SetRowCountStatement { NumberRows: IntegerLiteral { Value: "0" } }:
+            case SetIdentityInsertStatement si:
+                if (!si.IsOn)
+                {
+                    // explicit keys were written: the identity goes on after the highest one, as SQL Server's does
+                    var table = new Translator(Database, n => IsTableVar(n, f)).TableName(si.Table);
+                    foreach (var r in RunPgQuery("SELECT attname FROM pg_attribute WHERE attrelid = $1::regclass AND attidentity <> ''", new(), f, out _, table))
+                        RunPgQuery($"SELECT setval(pg_get_serial_sequence($1, $2), coalesce(max({Translator.Id((string)r[0])}), 0) + 1, false) FROM {table}", new(), f, out _, table, (string)r[0]);
+                }
+                break;
+            case SetTransactionIsolationLevelStatement or SetCommandStatement or SetRowCountStatement { NumberRows: IntegerLiteral { Value: "0" } }:
                 break; // session options with no effect here
             case RaiseErrorStatement re:
                 {
@@ -560,13 +584,14 @@ public sealed partial class Engine : IDisposable
     {
         var f = new Frame { InProc = true, Proc = outer.Proc };
         foreach (var v in vars) f.Vars[v.Key] = v.Value;
+        bool noCount = NoCount;
         try
         {
             foreach (var b in Parse(sql).Batches)
                 foreach (var s in b.Statements) Exec(s, f);
         }
         catch (ReturnSignal) { }
-        finally { DropTableVars(f); }
+        finally { DropTableVars(f); NoCount = noCount; }
     }
 
     public static List<(string name, SqlType type, bool output)> ParseParamDeclarations(string decl)

@@ -43,6 +43,13 @@ namespace calbetro.Core.ERP.Dokumenty
         public int Company { get; set; }
         public string DbName { get; set; } = string.Empty;
         public decimal AktualnyStanMagazynowy { get; set; }
+        public decimal Waga { get; set; }
+        public string Lokalizacja { get; set; } = string.Empty;
+        /// <summary>Kind of the line (6: a component of a kit, whose symbol is ParentSymbol).</summary>
+        public int TypeId { get; set; }
+        public string ParentSymbol { get; set; }
+        /// <summary>The kit's components the ERP holds, when it broke the kit into them.</summary>
+        public List<Linia> ERPZestaw { get; set; } = new List<Linia>();
         public Atrybuty Atrybut { get; set; }
         public List<calbetro.Core.web.Zestaw> Zestaw { get; set; } = new List<calbetro.Core.web.Zestaw>();
         public List<WspolczynnikRotacji> WspolczynnikRotacji { get; set; } = new List<WspolczynnikRotacji>();
@@ -86,6 +93,7 @@ namespace calbetro.Core.ERP.Dokumenty
     public partial class LiniaMM
     {
         public string Numer { get; set; } = string.Empty;
+        public string NumerMM { get; set; } = string.Empty;
         public int Towar { get; set; }
         public string SKU { get; set; } = string.Empty;
         public decimal Ilosc { get; set; }
@@ -104,8 +112,16 @@ namespace calbetro.Core.ERP.Dokumenty
         public string Symbol { get; set; } = string.Empty;
         public int Lp { get; set; }
         public bool Pomin { get; set; }
-        public object Naglowek { get; set; }
+        public Naglowek Naglowek { get; set; } = new Naglowek();
         public List<Linia> Linie { get; set; } = new List<Linia>();
+    }
+
+    /// <summary>The header of an order a transfer is made for.</summary>
+    public partial class Naglowek
+    {
+        public string Numer { get; set; } = string.Empty;
+        public int Magazyn { get; set; }
+        public bool AllwaysMM { get; set; }
     }
 
     /// <summary>The parcel number to set on an order.</summary>
@@ -115,21 +131,5 @@ namespace calbetro.Core.ERP.Dokumenty
         public int DokId { get; set; }
         public string NumerPaczki { get; set; } = string.Empty;
         public string Dostawca { get; set; } = string.Empty;
-    }
-
-    public enum TypeDocument
-    {
-        KP = 1,
-        RemoveKP = 2
-    }
-
-    /// <summary>A document the ERP made or removed, or the error it gave.</summary>
-    public partial class ResultDocument
-    {
-        public int ID { get; set; }
-        public string Numer { get; set; } = string.Empty;
-        public TypeDocument TypeID { get; set; }
-        public bool Error { get; set; }
-        public string ErrorMsg { get; set; } = string.Empty;
     }
 }
