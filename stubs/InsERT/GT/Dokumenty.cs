@@ -14,16 +14,57 @@ namespace InsERT
 {
     public enum KontrolaRezerwacjiTowaruEnum
     {
-        gtaKontrolaRezerwacjiWgUstawienParametrow = 0,
-        gtaKontrolaRezerwacjiTak = 1,
-        gtaKontrolaRezerwacjiNie = 2
+        gtaKontrolaRezerwacjiPomin = 0,
+        gtaKontrolaRezerwacjiBlokuj = 2,
+        gtaKontrolaRezerwacjiWgUstawienParametrow = 3
     }
 
     public enum SubiektDokumentStatusEnum
     {
         gtaSubiektDokumentStatusOdlozony = 1,
         gtaSubiektDokumentStatusWykonany = 6,
+        gtaSubiektDokumentStatusWycofany = 7,
         gtaSubiektDokumentStatusWywolany = 8
+    }
+
+    public enum SuDokumentIdNabywcyTypEnum
+    {
+        gtaSuDokumentIdNabywcyTypBrak = 0,
+        gtaSuDokumentIdNabywcyTypNIP = 1
+    }
+
+    /// <summary>An empty dictionary entry (country, province ...).</summary>
+    public enum SlownikEnum
+    {
+        gtaBrak = 0
+    }
+
+    public enum TypPlikuEnum
+    {
+        gtaTypPlikuPDF = 0
+    }
+
+    /// <summary>
+    /// A numeric automation value (VARIANT) such as a document status: set from a number or an
+    /// enumeration, read and compared as a number.
+    /// </summary>
+    public partial struct Wariant
+    {
+        private readonly int wartosc;
+
+        public Wariant(int wartosc)
+        {
+            this.wartosc = wartosc;
+        }
+
+        public static implicit operator Wariant(int wartosc) { return new Wariant(wartosc); }
+        public static implicit operator Wariant(SubiektDokumentStatusEnum wartosc) { return new Wariant((int)wartosc); }
+        public static implicit operator int(Wariant wariant) { return wariant.wartosc; }
+        public static bool operator ==(Wariant a, Wariant b) { return a.wartosc == b.wartosc; }
+        public static bool operator !=(Wariant a, Wariant b) { return a.wartosc != b.wartosc; }
+        public override bool Equals(object obj) { return obj is Wariant w && w.wartosc == wartosc; }
+        public override int GetHashCode() { return wartosc; }
+        public override string ToString() { return wartosc.ToString(); }
     }
 
     public enum KontrahentParamWyszukEnum
@@ -64,17 +105,18 @@ namespace InsERT
         }
     }
 
-    public partial class Subiekt
+    /// <summary>What a running program (Subiekt GT, Navireo) offers: its managers over the database it works on.</summary>
+    public abstract partial class ProgramGT
     {
         private SuDokumentyManager suDokumentyManager;
         private TowaryManager towaryManager;
         private KontrahenciManager kontrahenciManager;
 
+        internal abstract BazaDanych BazaProgramu { get; }
+
         /// <summary>The warehouse new documents are written on.</summary>
         public int MagazynId { get; set; }
         public bool Zakonczony { get; private set; }
-
-        internal MagazynDanychGT Dane => MagazynDanychGT.Baza(Baza?.Serwer, Baza?.Nazwa);
 
         public SuDokumentyManager SuDokumentyManager => suDokumentyManager ?? (suDokumentyManager = new SuDokumentyManager(this));
         public TowaryManager TowaryManager => towaryManager ?? (towaryManager = new TowaryManager(this));
@@ -91,98 +133,230 @@ namespace InsERT
         {
             if (Zakonczony)
                 throw new COMException("Program został zakończony.");
-            return Dane;
+            return MagazynDanychGT.Baza(BazaProgramu?.Serwer, BazaProgramu?.Nazwa);
         }
     }
 
+    public partial class Subiekt : ProgramGT
+    {
+        internal override BazaDanych BazaProgramu => Baza;
+    }
+
+    public partial class Navireo : ProgramGT
+    {
+        internal override BazaDanych BazaProgramu => Baza;
+    }
+
+    /// <summary>Goods or a service; Zapisz keeps a new one in the database with the next id.</summary>
     public partial class Towar
     {
+        internal MagazynDanychGT Dane { get; set; }
+
         public int Identyfikator { get; set; }
+        /// <summary>1 goods, 2 service.</summary>
+        public int Rodzaj { get; set; } = 1;
         public string Symbol { get; set; }
         public string Nazwa { get; set; }
+        public string Opis { get; set; }
         public string KodKreskowy { get; set; }
         public int SprzedazVatId { get; set; }
         public string SprzedazJm { get; set; }
+        public string ZakupJm { get; set; }
         public decimal CenaKartotekowa { get; set; }
+        public bool Aktywny { get; set; } = true;
+        public bool DoSklepuInternetowego { get; set; }
+
+        public void Zapisz()
+        {
+            if (string.IsNullOrEmpty(Symbol))
+                throw new COMException("Towar nie ma symbolu.");
+            if (Dane.Towary.Any(t => t != this && t.Symbol == Symbol))
+                throw new COMException("Towar o symbolu " + Symbol + " już istnieje.");
+            if (Identyfikator == 0)
+            {
+                Identyfikator = Dane.Towary.Select(t => t.Identyfikator).DefaultIfEmpty(0).Max() + 1;
+                Dane.Towary.Add(this);
+            }
+        }
     }
 
+    /// <summary>A contractor; Zapisz keeps a new one in the database with the next id.</summary>
     public partial class Kontrahent
     {
+        internal MagazynDanychGT Dane { get; set; }
+
         public int Identyfikator { get; set; }
         public string Symbol { get; set; }
         public string Nazwa { get; set; }
+        public string NazwaPelna { get; set; }
         public string NIP { get; set; }
+        public string Email { get; set; }
+        public bool Osoba { get; set; }
+        public string OsobaImie { get; set; }
+        public string OsobaNazwisko { get; set; }
+        /// <summary>Country id, or SlownikEnum.gtaBrak; DBNull when never set.</summary>
+        public object Panstwo { get; set; } = DBNull.Value;
+        public object Wojewodztwo { get; set; } = DBNull.Value;
+        public string Ulica { get; set; }
+        public string NrDomu { get; set; }
+        public string NrLokalu { get; set; }
+        public string Miejscowosc { get; set; }
+        public string KodPocztowy { get; set; }
+        public string CrmNazwa { get; set; }
+        public string CrmUlica { get; set; }
+        public string CrmNrDomu { get; set; }
+        public string CrmNrLokalu { get; set; }
+        public string CrmMiejscowosc { get; set; }
+        public string CrmKodPocztowy { get; set; }
+        public bool KhSklepuInternetowego { get; set; }
+
+        public void Zapisz()
+        {
+            if (string.IsNullOrEmpty(Symbol))
+                throw new COMException("Kontrahent nie ma symbolu.");
+            if (Dane.Kontrahenci.Any(k => k != this && k.Symbol == Symbol))
+                throw new COMException("Kontrahent o symbolu " + Symbol + " już istnieje.");
+            if (Identyfikator == 0)
+            {
+                Identyfikator = Dane.Kontrahenci.Select(k => k.Identyfikator).DefaultIfEmpty(0).Max() + 1;
+                Dane.Kontrahenci.Add(this);
+            }
+        }
     }
 
-    /// <summary>Goods chosen by a filter; enumerates its Towar objects.</summary>
-    public partial class TowaryKolekcja : IEnumerable
+    /// <summary>Records chosen by a filter; enumerates them.</summary>
+    public partial class KolekcjaGT<T> : IEnumerable
     {
-        private readonly List<Towar> towary;
+        private readonly List<T> elementy;
 
-        internal TowaryKolekcja(List<Towar> towary)
+        internal KolekcjaGT(List<T> elementy)
         {
-            this.towary = towary;
+            this.elementy = elementy;
         }
 
-        public int Liczba => towary.Count;
+        public int Liczba => elementy.Count;
 
         public IEnumerator GetEnumerator()
         {
-            return towary.GetEnumerator();
+            return elementy.GetEnumerator();
+        }
+    }
+
+    public partial class TowaryKolekcja : KolekcjaGT<Towar>
+    {
+        internal TowaryKolekcja(List<Towar> towary) : base(towary)
+        {
+        }
+    }
+
+    public partial class KontrahenciKolekcja : KolekcjaGT<Kontrahent>
+    {
+        internal KontrahenciKolekcja(List<Kontrahent> kontrahenci) : base(kontrahenci)
+        {
+        }
+    }
+
+    /// <summary>
+    /// A filter of conditions column='value' joined by OR, as the programs take it; an empty
+    /// filter takes everything.
+    /// </summary>
+    internal static partial class FiltrGT
+    {
+        private static readonly Regex warunek = new Regex(@"(\w+)\s*=\s*'((?:[^']|'')*)'", RegexOptions.IgnoreCase);
+
+        internal static List<T> Wybierz<T>(IEnumerable<T> zbior, string filtr, Func<T, string, string> wartosc)
+        {
+            var warunki = warunek.Matches(filtr ?? string.Empty).Cast<Match>()
+                .Select(m => new { Kolumna = m.Groups[1].Value.ToLowerInvariant(), Wartosc = m.Groups[2].Value.Replace("''", "'") }).ToList();
+            if (warunki.Count == 0 && !string.IsNullOrWhiteSpace(filtr))
+                throw new COMException("Nieprawidłowy filtr: " + filtr);
+            return zbior.Where(e => warunki.Count == 0 || warunki.Any(w => string.Equals(wartosc(e, w.Kolumna), w.Wartosc, StringComparison.OrdinalIgnoreCase))).ToList();
         }
     }
 
     public partial class TowaryManager
     {
-        private static readonly Regex warunek = new Regex(@"(twr_\w+)\s*=\s*'((?:[^']|'')*)'", RegexOptions.IgnoreCase);
-        private readonly Subiekt subiekt;
+        private readonly ProgramGT program;
 
-        internal TowaryManager(Subiekt subiekt)
+        internal TowaryManager(ProgramGT program)
         {
-            this.subiekt = subiekt;
+            this.program = program;
         }
 
-        /// <summary>
-        /// Opens the goods matching a filter of conditions column='value' joined by OR (twr_kod is
-        /// the symbol, twr_ean the bar code, twr_nazwa the name, twr_id the id); an empty filter
-        /// gives them all.
-        /// </summary>
+        /// <summary>Goods by symbol (twr_kod, tw_Symbol), bar code (twr_ean, tw_Ean), name or id.</summary>
         public TowaryKolekcja OtworzKolekcje(string filtr, string sortowanie)
         {
-            var dane = subiekt.Sprawdz();
-            var warunki = warunek.Matches(filtr ?? string.Empty).Cast<Match>()
-                .Select(m => new { Kolumna = m.Groups[1].Value.ToLowerInvariant(), Wartosc = m.Groups[2].Value.Replace("''", "'") }).ToList();
-            if (warunki.Count == 0 && !string.IsNullOrWhiteSpace(filtr))
-                throw new COMException("Nieprawidłowy filtr: " + filtr);
-            return new TowaryKolekcja(dane.Towary.Where(t => warunki.Count == 0 || warunki.Any(w => Wartosc(t, w.Kolumna) == w.Wartosc)).ToList());
+            return new TowaryKolekcja(FiltrGT.Wybierz(program.Sprawdz().Towary, filtr, Wartosc));
         }
 
         private static string Wartosc(Towar towar, string kolumna)
         {
             switch (kolumna)
             {
-                case "twr_kod": return towar.Symbol;
-                case "twr_ean": return towar.KodKreskowy;
-                case "twr_nazwa": return towar.Nazwa;
-                case "twr_id": return towar.Identyfikator.ToString();
+                case "twr_kod": case "tw_symbol": return towar.Symbol;
+                case "twr_ean": case "tw_ean": return towar.KodKreskowy;
+                case "twr_nazwa": case "tw_nazwa": return towar.Nazwa;
+                case "twr_id": case "tw_id": return towar.Identyfikator.ToString();
                 default: throw new COMException("Nieznana kolumna: " + kolumna);
             }
+        }
+
+        /// <summary>New goods, kept once saved.</summary>
+        public Towar DodajTowar()
+        {
+            return new Towar { Dane = program.Sprawdz(), Rodzaj = 1 };
+        }
+
+        /// <summary>A new service, kept once saved.</summary>
+        public Towar DodajUsluge()
+        {
+            return new Towar { Dane = program.Sprawdz(), Rodzaj = 2 };
         }
     }
 
     public partial class KontrahenciManager
     {
-        private readonly Subiekt subiekt;
+        private readonly ProgramGT program;
 
-        internal KontrahenciManager(Subiekt subiekt)
+        internal KontrahenciManager(ProgramGT program)
         {
-            this.subiekt = subiekt;
+            this.program = program;
+        }
+
+        /// <summary>Contractors by e-mail (kho_Email), symbol (kh_Symbol), NIP (adr_NIP) or id.</summary>
+        public KontrahenciKolekcja OtworzKolekcje(string filtr, string sortowanie)
+        {
+            return new KontrahenciKolekcja(FiltrGT.Wybierz(program.Sprawdz().Kontrahenci, filtr, Wartosc));
+        }
+
+        private static string Wartosc(Kontrahent kontrahent, string kolumna)
+        {
+            switch (kolumna)
+            {
+                case "kho_email": case "kh_email": return kontrahent.Email;
+                case "kh_symbol": return kontrahent.Symbol;
+                case "adr_nip": return kontrahent.NIP;
+                case "kh_id": return kontrahent.Identyfikator.ToString();
+                default: throw new COMException("Nieznana kolumna: " + kolumna);
+            }
+        }
+
+        /// <summary>A new contractor, kept once saved.</summary>
+        public Kontrahent DodajKontrahenta()
+        {
+            return new Kontrahent { Dane = program.Sprawdz() };
+        }
+
+        /// <summary>Loads the contractor of the given id; none found is an error.</summary>
+        public Kontrahent Wczytaj(object identyfikator)
+        {
+            return WczytajKontrahentaWg(identyfikator, KontrahentParamWyszukEnum.gtaKontrahentWgIdentyfikatora);
         }
 
         /// <summary>Loads the contractor found by the given field; none found is an error, as in the program.</summary>
         public Kontrahent WczytajKontrahentaWg(object wartosc, KontrahentParamWyszukEnum wg)
         {
-            var dane = subiekt.Sprawdz();
+            var dane = program.Sprawdz();
             string szukane = Convert.ToString(wartosc) ?? string.Empty;
             Kontrahent kontrahent = null;
             switch (wg)
@@ -211,61 +385,74 @@ namespace InsERT
 
     public partial class SuDokumentyManager
     {
-        private readonly Subiekt subiekt;
+        private readonly ProgramGT program;
 
-        internal SuDokumentyManager(Subiekt subiekt)
+        internal SuDokumentyManager(ProgramGT program)
         {
-            this.subiekt = subiekt;
+            this.program = program;
         }
 
         public SuDokument DodajPZ() { return Dodaj("PZ"); }
         public SuDokument DodajFZ() { return Dodaj("FZ"); }
         public SuDokument DodajFS() { return Dodaj("FS"); }
+        public SuDokument DodajFSd() { return Dodaj("FSd"); }
+        public SuDokument DodajFSzal() { return Dodaj("FSzal"); }
+        public SuDokument DodajFSzalkonc() { return Dodaj("FSzalkonc"); }
+        public SuDokument DodajPA() { return Dodaj("PA"); }
+        public SuDokument DodajPAi() { return Dodaj("PAi"); }
         public SuDokument DodajWZ() { return Dodaj("WZ"); }
+        public SuDokument DodajRW() { return Dodaj("RW"); }
 
         private SuDokument Dodaj(string typ)
         {
-            subiekt.Sprawdz();
-            return new SuDokument(subiekt, typ) { MagazynId = subiekt.MagazynId };
+            return new SuDokument(program.Sprawdz(), typ) { MagazynId = program.MagazynId };
         }
 
         /// <summary>Loads a saved document by its full number or its id; none found is an error.</summary>
         public SuDokument Wczytaj(object dokument)
         {
-            var dane = subiekt.Sprawdz();
+            var dane = program.Sprawdz();
             string klucz = Convert.ToString(dokument);
             var dok = dane.Dokumenty.FirstOrDefault(d => d.NumerPelny == klucz || d.Identyfikator.ToString() == klucz);
             if (dok == null)
                 throw new COMException("Nie znaleziono dokumentu: " + klucz);
             return dok;
         }
+
+        public SuDokument WczytajDokument(object dokument)
+        {
+            return Wczytaj(dokument);
+        }
     }
 
     public partial class SuDokument
     {
-        private readonly Subiekt subiekt;
+        private readonly MagazynDanychGT dane;
 
-        internal SuDokument(Subiekt subiekt, string typ)
+        internal SuDokument(MagazynDanychGT dane, string typ)
         {
-            this.subiekt = subiekt;
+            this.dane = dane;
             Typ = typ;
             Pozycje = new SuPozycje(this);
         }
 
-        /// <summary>The kind of document: PZ, FZ, FS, WZ.</summary>
+        /// <summary>The kind of document: PZ, FZ, FS, PA, WZ, RW ...</summary>
         public string Typ { get; }
         public int MagazynId { get; set; }
+        public int MagazynNadawczyId { get; set; }
         public int Identyfikator { get; private set; }
         public string NumerPelny { get; private set; }
         public bool Zamkniety { get; private set; }
         public SuPozycje Pozycje { get; }
 
         public KontrolaRezerwacjiTowaruEnum KontrolaRezerwacjiTowaru { get; set; }
-        public SubiektDokumentStatusEnum StatusDokumentu { get; set; }
+        public Wariant StatusDokumentu { get; set; }
         public string NumerOryginalny { get; set; }
         public string Tytul { get; set; }
         public string Uwagi { get; set; }
         public int PoziomCenyId { get; set; }
+        public int? KategoriaId { get; set; }
+        public int? DokumentZrodlowyId { get; set; }
         public bool LiczonyOdCenNetto { get; set; }
         public bool LiczonyOdCenBrutto { get; set; }
         public DateTime DataWystawienia { get; set; }
@@ -276,6 +463,12 @@ namespace InsERT
         public decimal WalutaKurs { get; set; }
         public int? KontrahentId { get; set; }
         public int? OdbiorcaId { get; set; }
+        public SuDokumentIdNabywcyTypEnum IdentyfikatorNabywcyTyp { get; set; }
+        public string IdentyfikatorNabywcy { get; set; }
+        public int? DrukarkaFiskalnaId { get; set; }
+        public bool RejestrujNaUF { get; set; }
+        /// <summary>How many times the document went to the (fiscal) printer.</summary>
+        public int Wydrukowano { get; private set; }
 
         public decimal PlatnoscGotowkaKwota { get; set; }
         public decimal PlatnoscPrzelewKwota { get; set; }
@@ -289,6 +482,8 @@ namespace InsERT
         public decimal WartoscNetto { get; private set; }
         public decimal WartoscBrutto { get; private set; }
 
+        internal MagazynDanychGT Dane => dane;
+
         /// <summary>Recounts the lines and the document's net and gross values.</summary>
         public void Przelicz()
         {
@@ -299,15 +494,15 @@ namespace InsERT
         }
 
         /// <summary>
-        /// Saves the document: it needs a contractor and at least one line; it gets the next id
-        /// and the next number of its kind ("PZ 1/2026").
+        /// Saves the document: it needs a contractor (a receipt may go without) and at least one
+        /// line; a new one gets the next id and the next number of its kind ("PZ 1/2026").
         /// </summary>
         public void Zapisz()
         {
-            var dane = subiekt.Sprawdz();
             if (Zamkniety)
                 throw new COMException("Dokument został zamknięty.");
-            if (KontrahentId == null || dane.Kontrahenci.All(k => k.Identyfikator != KontrahentId))
+            bool bezKontrahenta = Typ == "PA" || Typ == "PAi";
+            if (!bezKontrahenta && (KontrahentId == null || dane.Kontrahenci.All(k => k.Identyfikator != KontrahentId)))
                 throw new COMException("Dokument nie ma kontrahenta.");
             if (Pozycje.Liczba == 0)
                 throw new COMException("Dokument nie ma pozycji.");
@@ -327,7 +522,59 @@ namespace InsERT
             Zamkniety = true;
         }
 
-        internal MagazynDanychGT Dane => subiekt.Dane;
+        /// <summary>Sends a saved document to the printer chosen on it.</summary>
+        public void Drukuj(bool zPodgladem)
+        {
+            if (Identyfikator == 0)
+                throw new COMException("Dokument nie został zapisany.");
+            Wydrukowano++;
+        }
+
+        public void DrukujDoPliku(string plik, TypPlikuEnum typ)
+        {
+            DrukujDoPlikuWgWzorca(0, plik, typ);
+        }
+
+        /// <summary>Writes the document as a one-page PDF (number, lines, total) to the file.</summary>
+        public void DrukujDoPlikuWgWzorca(int wzorzec, string plik, TypPlikuEnum typ)
+        {
+            if (Identyfikator == 0)
+                throw new COMException("Dokument nie został zapisany.");
+            var wiersze = new List<string> { NumerPelny };
+            foreach (SuPozycja p in Pozycje)
+                wiersze.Add($"{p.TowarId} {p.IloscJm} {p.Jm} {p.WartoscBruttoPoRabacie:0.00}");
+            wiersze.Add($"{WartoscBrutto:0.00} {WalutaSymbol}");
+            System.IO.File.WriteAllBytes(plik, Pdf(wiersze));
+        }
+
+        private static byte[] Pdf(List<string> wiersze)
+        {
+            var tekst = new System.Text.StringBuilder("BT /F1 10 Tf 50 800 Td 14 TL");
+            foreach (string w in wiersze)
+                tekst.Append(" (").Append(new string(w.Select(c => c < 128 ? c : '?').ToArray()).Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)")).Append(") '");
+            tekst.Append(" ET");
+            string[] obiekty =
+            {
+                "<< /Type /Catalog /Pages 2 0 R >>",
+                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Contents 4 0 R /Resources << /Font << /F1 5 0 R >> >> >>",
+                $"<< /Length {tekst.Length} >>\nstream\n{tekst}\nendstream",
+                "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>"
+            };
+            var pdf = new System.Text.StringBuilder("%PDF-1.4\n");
+            var przesuniecia = new List<int>();
+            for (int i = 0; i < obiekty.Length; i++)
+            {
+                przesuniecia.Add(pdf.Length);
+                pdf.Append($"{i + 1} 0 obj\n{obiekty[i]}\nendobj\n");
+            }
+            int xref = pdf.Length;
+            pdf.Append($"xref\n0 {obiekty.Length + 1}\n0000000000 65535 f \n");
+            foreach (int p in przesuniecia)
+                pdf.Append($"{p:D10} 00000 n \n");
+            pdf.Append($"trailer\n<< /Size {obiekty.Length + 1} /Root 1 0 R >>\nstartxref\n{xref}\n%%EOF\n");
+            return System.Text.Encoding.ASCII.GetBytes(pdf.ToString());
+        }
     }
 
     /// <summary>The lines of a document.</summary>
@@ -354,6 +601,11 @@ namespace InsERT
             var pozycja = new SuPozycja(dokument.Dane) { TowarId = id, VatId = towar.SprzedazVatId, Jm = towar.SprzedazJm, IloscJm = 1 };
             Lista.Add(pozycja);
             return pozycja;
+        }
+
+        public SuPozycja DodajTowar(object towarId)
+        {
+            return DodajPozycjeRzeczowa(towarId);
         }
 
         public IEnumerator GetEnumerator()

@@ -885,7 +885,7 @@ namespace lormeVan.Set.Faktury
                                 {
                                     // Without a source document, the check runs against
                                     // doc.Magazyn with the lines gathered above.
-                                    _inout = lormeVan.Set.Zamowienia.SubiektGT.KompletacjaZamowienia(0, false, false, doc.Magazyn, string.Empty, doc.Magazyn, _lt, Dane.sqlConn).Complete;
+                                    _inout = lormeVan.Set.Zamowienia.SubiektGT.KompletacjaZamowienia(0, false, false, doc.Magazyn, string.Empty, doc.Magazyn, _lt, Dane.sqlConn, null).Complete;
                                 }
 
                                 switch (doc.SkutekMagazynowy)
@@ -1406,7 +1406,7 @@ namespace lormeVan.Set.Faktury
 
                                 if (doc.SkutekMagazynowy == 4)
                                 {
-                                    _inout = lormeVan.Set.Zamowienia.SubiektGT.KompletacjaZamowienia(0, false, false, doc.Magazyn, string.Empty, doc.Magazyn, _lt, Dane.sqlConn).Complete;
+                                    _inout = lormeVan.Set.Zamowienia.SubiektGT.KompletacjaZamowienia(0, false, false, doc.Magazyn, string.Empty, doc.Magazyn, _lt, Dane.sqlConn, null).Complete;
                                 }
 
                                 switch (doc.SkutekMagazynowy)
