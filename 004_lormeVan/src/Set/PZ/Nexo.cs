@@ -141,11 +141,11 @@ namespace lormeVan.Set.PZ
                     // (net or gross) receive PurchasePrice in the loop below. The two must agree.
                     if (isNetto)
                     {
-                        pz.Dane.OperacjePrzeliczaniaPozycji = InsERT.Moria.Dokumenty.Logistyka.OperacjePrzeliczaniaPozycji.Netto_ID;
+                        pz.Dane.OperacjePrzeliczaniaPozycji = InsERT.Moria.ModelDanych.OperacjePrzeliczaniaPozycji.Netto_ID;
                     }
                     else
                     {
-                        pz.Dane.OperacjePrzeliczaniaPozycji = InsERT.Moria.Dokumenty.Logistyka.OperacjePrzeliczaniaPozycji.Brutto_ID;
+                        pz.Dane.OperacjePrzeliczaniaPozycji = InsERT.Moria.ModelDanych.OperacjePrzeliczaniaPozycji.Brutto_ID;
                     }
 
                     // 2 gives a deferred stock effect. Any other value, including 0, gives goods
@@ -170,7 +170,7 @@ namespace lormeVan.Set.PZ
                         InsERT.Moria.ModelDanych.PozycjaDokumentu linia = null;
                         // line.SKU is matched against the product Id, not against a product
                         // symbol.
-                        InsERT.Moria.ModelDanych.Asortyment asort = asorty.Dane.Wszystkie().Where(p => p.Id == line.SKU).FirstOrDefault();
+                        InsERT.Moria.ModelDanych.Asortyment asort = asorty.Dane.Wszystkie().Where(p => p.Id.ToString() == line.SKU).FirstOrDefault();
                         if (asort != null)
                         {
                             linia = pz.Pozycje.Dodaj(asort, line.Qty, asort.JednostkaSprzedazy);
@@ -423,7 +423,7 @@ namespace lormeVan.Set.PZ
                             // Unlike the receipt code, a missing product is not checked here. A
                             // null asort throws on the next line and fails the whole transfer
                             // through the catch.
-                            asort = asorty.Dane.Wszystkie().Where(p => p.Id == lmm.SKU).FirstOrDefault();
+                            asort = asorty.Dane.Wszystkie().Where(p => p.Id.ToString() == lmm.SKU).FirstOrDefault();
 
                             var line = przyjecie.Pozycje.Dodaj(asort, lmm.Qty, asort.JednostkaSprzedazy);
                             // A price of 0 or less means none was supplied. The position's record
@@ -549,11 +549,11 @@ namespace lormeVan.Set.PZ
 
                     if (isNetto)
                     {
-                        faktura.Dane.OperacjePrzeliczaniaPozycji = InsERT.Moria.Dokumenty.Logistyka.OperacjePrzeliczaniaPozycji.Netto_ID;
+                        faktura.Dane.OperacjePrzeliczaniaPozycji = InsERT.Moria.ModelDanych.OperacjePrzeliczaniaPozycji.Netto_ID;
                     }
                     else
                     {
-                        faktura.Dane.OperacjePrzeliczaniaPozycji = InsERT.Moria.Dokumenty.Logistyka.OperacjePrzeliczaniaPozycji.Brutto_ID;
+                        faktura.Dane.OperacjePrzeliczaniaPozycji = InsERT.Moria.ModelDanych.OperacjePrzeliczaniaPozycji.Brutto_ID;
                     }
                     switch (skutekMagazynowy)
                     {
@@ -573,7 +573,7 @@ namespace lormeVan.Set.PZ
                     foreach (var line in lines)
                     {
                         InsERT.Moria.ModelDanych.PozycjaDokumentu linia = null;
-                        InsERT.Moria.ModelDanych.Asortyment asort = asorty.Dane.Wszystkie().Where(p => p.Id == line.SKU).FirstOrDefault();
+                        InsERT.Moria.ModelDanych.Asortyment asort = asorty.Dane.Wszystkie().Where(p => p.Id.ToString() == line.SKU).FirstOrDefault();
                         if (asort != null)
                         {
                             linia = faktura.Pozycje.Dodaj(asort, line.Qty, asort.JednostkaSprzedazy);
@@ -733,11 +733,11 @@ namespace lormeVan.Set.PZ
 
                         if (isNetto)
                         {
-                            faktura.Dane.OperacjePrzeliczaniaPozycji = InsERT.Moria.Dokumenty.Logistyka.OperacjePrzeliczaniaPozycji.Netto_ID;
+                            faktura.Dane.OperacjePrzeliczaniaPozycji = InsERT.Moria.ModelDanych.OperacjePrzeliczaniaPozycji.Netto_ID;
                         }
                         else
                         {
-                            faktura.Dane.OperacjePrzeliczaniaPozycji = InsERT.Moria.Dokumenty.Logistyka.OperacjePrzeliczaniaPozycji.Brutto_ID;
+                            faktura.Dane.OperacjePrzeliczaniaPozycji = InsERT.Moria.ModelDanych.OperacjePrzeliczaniaPozycji.Brutto_ID;
                         }
 
                         switch (skutekMagazynowy)
@@ -758,7 +758,7 @@ namespace lormeVan.Set.PZ
                         foreach (var line in lines)
                         {
                             InsERT.Moria.ModelDanych.PozycjaDokumentu linia = null;
-                            InsERT.Moria.ModelDanych.Asortyment asort = asorty.Dane.Wszystkie().Where(p => p.Id == line.SKU).FirstOrDefault();
+                            InsERT.Moria.ModelDanych.Asortyment asort = asorty.Dane.Wszystkie().Where(p => p.Id.ToString() == line.SKU).FirstOrDefault();
                             if (asort != null)
                             {
                                 linia = faktura.Pozycje.Dodaj(asort, line.Qty, asort.JednostkaSprzedazy);
