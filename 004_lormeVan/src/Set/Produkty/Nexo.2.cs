@@ -1,18 +1,11 @@
 using InsERT.Mox;
-using InsERT.Mox.DataAccess;
-using InsERT.Mox.DataAccess.EntityFramework;
 using InsERT.Mox.ObiektyBiznesowe;
 using InsERT.Moria.Asortymenty;
-using InsERT.Moria.Atrybuty;
 using InsERT.Moria.Flagi;
 using InsERT.Moria.ModelDanych;
-using InsERT.Moria.Narzedzia.PolaWlasne2;
 using InsERT.Moria.PolaWlasne2;
-using InsERT.Moria.Rozmiary;
-using InsERT.Moria.Rozmiary.Atrybuty;
 using InsERT.Moria.Sfera;
 using InsERT.Moria.Slowniki;
-using InsERT.Moria.Zamowienia;
 using InsERT.Mox.Validation;
 using System;
 using System.Collections.Generic;
@@ -123,8 +116,8 @@ namespace lormeVan.Set.Produkty
                                     return false;
                                 }
                                 // The Atrybut properties are scanned by reflection. Every property
-                                // whose name contains "AttrNEXO" carries a property name, and a
-                                // sibling property with "AttrNEXO" replaced by AtrybutEAN carries
+                                // whose name contains "Cecha" carries a property name, and the
+                                // sibling property with "Cecha" replaced by "Wartosc" carries
                                 // the feature value.
                                 System.Reflection.PropertyInfo[] properties = typeof(Atrybut).GetProperties();
                                 if (properties != null)
@@ -134,7 +127,7 @@ namespace lormeVan.Set.Produkty
                                         string value = string.Empty;
                                         // Null and empty values are skipped, so an attribute lacks
                                         // that property rather than getting a blank one.
-                                        if (pi.Name.Contains("AttrNEXO") && pi.GetValue(item) != null)
+                                        if (pi.Name.Contains("Cecha") && pi.GetValue(item) != null)
                                         {
                                             value = pi.GetValue(item).ToString();
                                             if (string.IsNullOrEmpty(value))
@@ -146,12 +139,12 @@ namespace lormeVan.Set.Produkty
                                             // is non-null. Otherwise FirstOrDefault() or
                                             // GetValue() returns null and the call throws into the
                                             // outer catch below.
-                                            string cechaWartosc = properties.Where(o => o.Name == pi.Name.Replace("AttrNEXO", AtrybutEAN)).FirstOrDefault().GetValue(item).ToString();
+                                            string cechaWartosc = properties.Where(o => o.Name == pi.Name.Replace("Cecha", "Wartosc")).FirstOrDefault().GetValue(item).ToString();
                                             // The property symbol is built per product, for
                                             // example "NX_" + sibling name + "_" + product symbol.
                                             // Identically named properties of different products
                                             // therefore remain separate ERP properties.
-                                            string symbol = "NX_" + pi.Name.Replace("AttrNEXO", AtrybutEAN) + "_" + produkt.Symbol;
+                                            string symbol = "NX_" + pi.Name.Replace("Cecha", "Wartosc") + "_" + produkt.Symbol;
                                             // The feature is matched by name, ignoring case, so
                                             // "Red" and "red" reuse one feature.
                                             CechaAsortymentu cechaNEXO = caa.Dane.Wszystkie().Where(o => o.Nazwa.ToLower() == cechaWartosc.ToLower()).FirstOrDefault();
@@ -768,7 +761,7 @@ namespace lormeVan.Set.Produkty
                             // When adding the supplier fails, the item is not saved here and flag
                             // turns false. That in turn skips the category step and the prices
                             // below.
-                            if ((this.Konfiguracja.CzyAktualizowacProdukty || itemNew) && produkt.Dostawca != string.Empty && !this.DodajDostawce((Uchwyt)Conn, asortymenti, produkt.Dostawca, produkt.SymbolDostawcy, produkt.SymbolDostawcywERP, produkt.Ceny.Zakupu, waluta))
+                            if ((this.Konfiguracja.CzyAktualizowacProdukty || itemNew) && produkt.Dostawca != string.Empty && !DodajDostawce((Uchwyt)Conn, asortymenti, produkt.Dostawca, produkt.SymbolDostawcy, produkt.SymbolDostawcywERP, produkt.Ceny.Zakupu, waluta))
                             {
                                 flag = false;
                             }
@@ -827,7 +820,7 @@ namespace lormeVan.Set.Produkty
                             // whether CheckPole accepted the named field.
                             if (produkt.PriceListField != "PriceListField")
                             {
-                                if (this.CheckPole(produkt.PriceListField, asortymenti, (Uchwyt)Conn))
+                                if (CheckPole(produkt.PriceListField, asortymenti, (Uchwyt)Conn))
                                 {
                                     customfield = true;
                                 }
@@ -880,7 +873,7 @@ namespace lormeVan.Set.Produkty
                             bool? customfield = null;
                             if (produkt.PriceListField != "PriceListField")
                             {
-                                if (this.CheckPole(produkt.PriceListField, asortymenti, (Uchwyt)Conn))
+                                if (CheckPole(produkt.PriceListField, asortymenti, (Uchwyt)Conn))
                                 {
                                     customfield = true;
                                 }
@@ -1469,7 +1462,7 @@ namespace lormeVan.Set.Produkty
                                             // The supplier symbol is passed empty for variants.
                                             // Only the ERP supplier symbol and purchase price
                                             // carry over.
-                                            if (!this.DodajDostawce((Uchwyt)Conn, asortymenti, produkt.Dostawca, string.Empty, produkt.SymbolDostawcywERP, produkt.Ceny.Zakupu, waluta))
+                                            if (!DodajDostawce((Uchwyt)Conn, asortymenti, produkt.Dostawca, string.Empty, produkt.SymbolDostawcywERP, produkt.Ceny.Zakupu, waluta))
                                             {
                                                 flag = false;
                                             }
@@ -1497,7 +1490,7 @@ namespace lormeVan.Set.Produkty
                                     // its message replaces ErrMsg on failure.
                                     if (flag && asortymenti != null && !flag2)
                                     {
-                                        if (!this.DodajRozmiar(asortymenti, atr, Konfiguracja.IdUstawienia, (Uchwyt)Conn, Konfiguracja.ConnString, ref errttmsg))
+                                        if (!DodajRozmiar(asortymenti, atr, Konfiguracja.IdUstawienia, (Uchwyt)Conn, Konfiguracja.ConnString, ref errttmsg))
                                         {
                                             flag = false;
                                             this.ErrMsg = errttmsg;
@@ -1588,7 +1581,7 @@ namespace lormeVan.Set.Produkty
                                     bool? customfield = null;
                                     if (produkt.PriceListField != "PriceListField")
                                     {
-                                        if (this.CheckPole(produkt.PriceListField, asortymenti, (Uchwyt)Conn))
+                                        if (CheckPole(produkt.PriceListField, asortymenti, (Uchwyt)Conn))
                                         {
                                             customfield = true;
                                         }

@@ -1,8 +1,6 @@
-using InsERT.Moria.API;
 using InsERT.Moria.Asortymenty;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.Sfera;
-using InsERT.Mox.Hurtownia;
 using InsERT.Mox.ObiektyBiznesowe;
 using System;
 using System.Data.SqlClient;
@@ -156,7 +154,7 @@ namespace lormeVan.Set.Produkty
                     // never used at the same time.
                     polaczenieBSK.Close();
                 }
-                _iAsortyment = Conn.PodajObiektTypu<IAsortymenty>();
+                _iAsortyment = ((Uchwyt)Conn).PodajObiektTypu<IAsortymenty>();
 
                 // An explicit symbol on the attribute takes precedence over the generated one. The
                 // generated symbol is tried only when atr.Symbol is empty.
@@ -190,7 +188,7 @@ namespace lormeVan.Set.Produkty
                         // contains that base.
                         likeSymbol = likeSymbol + Konfiguracja.SeperatorAtrybutu;
 
-                        _iCechyAsortymentu = Conn.PodajObiektTypu<ICechyAsortymentu>();
+                        _iCechyAsortymentu = ((Uchwyt)Conn).PodajObiektTypu<ICechyAsortymentu>();
 
                         // Attributes are looked up by their "name='value'" text, built above from
                         // Cecha and Wartosc.
@@ -224,7 +222,7 @@ namespace lormeVan.Set.Produkty
                     {
                         likeSymbol = likeSymbol + Konfiguracja.SeperatorAtrybutu;
 
-                        _iCechyAsortymentu = Conn.PodajObiektTypu<ICechyAsortymentu>();
+                        _iCechyAsortymentu = ((Uchwyt)Conn).PodajObiektTypu<ICechyAsortymentu>();
 
                         ICechaAsortymentu iCechaA = _iCechyAsortymentu.Znajdz(atrCecha1);
                         if (iCechaA != null)

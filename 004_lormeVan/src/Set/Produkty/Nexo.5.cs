@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 
-using InsERT.Mox.Core;
 using InsERT.Mox.ObiektyBiznesowe;
 using InsERT.Mox.Validation;
 using InsERT.Moria.Asortymenty;

@@ -3,13 +3,11 @@ using System.Data.SqlClient;
 using System.Linq;
 using lormeVan.Get.Query;
 using lormeVan.Set.Produkty;
-using InsERT.Moria.API;
 using InsERT.Moria.Asortymenty;
 using InsERT.Moria.Klienci;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.Sfera;
 using InsERT.Mox.Validation;
-using Ustawienia = calbetro.Context.Ustawienia;
 
 namespace lormeVan.Set.Produkty;
 

@@ -90,7 +90,7 @@ namespace lormeVan.Set.Produkty
                                     // starts from the product symbol each time.
                                     var symbolWariantu = ce.Symbol;
                                     var Cecha = string.Empty;
-                                    asortyment = Nexo.GetTowarId(atrybut, ref symbolWariantu, Konfiguracja, ref Cecha);
+                                    asortyment = GetTowarId(atrybut, ref symbolWariantu, Konfiguracja, ref Cecha);
 
                                     // Rows with zero or negative quantity, or with no matching
                                     // item, are skipped silently.

@@ -1,35 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using InsERT.Mox.DataAccess.EntityFramework;
 using InsERT.Moria.Asortymenty;
-using InsERT.Moria.BibliotekaDokumentow;
 using InsERT.Moria.CennikiICeny;
-using InsERT.Moria.Delegacje;
-using InsERT.Moria.DodatkiDoDokumentowHandlowych;
-using InsERT.Moria.Dokumenty.Parametry;
 using InsERT.Moria.Klienci;
 using InsERT.Moria.ModelDanych;
-using InsERT.Moria.Narzedzia;
-using InsERT.Moria.Narzedzia.PolaWlasne2;
 using InsERT.Moria.PolaWlasne2;
 using InsERT.Moria.Sfera;
-using InsERT.Moria.TowaryUslugi;
-using InsERT.Mox.Core;
-using InsERT.Mox.ObiektyBiznesowe.Narzedzia.Tekst;
-using InsERT.Mox.TypyWyliczeniowe;
 using Newtonsoft.Json;
-using lormeVan.Context;
 using Waluta = InsERT.Moria.ModelDanych.Waluta;
-using InsERT.Moria.ModelDanychSymfonia;
-using InsERT.Moria.Analizy;
-using InsERT.Moria.Model;
-using Kontrahent = InsERT.Moria.ModelDanych.Kontrahent;
-using InsERT.Moria.DaneDomyslne;
 using InsERT.Mox.DatabaseAccess;
 using calbetro.Connection;
-using InsERT.Mox.Devices;
-using InsERT.Moria.Magazyny.InformacjeODostepnosci;
 
 namespace lormeVan.Set.Produkty
 {

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using InsERT.Moria.API;
 using InsERT.Moria.Asortymenty;
 using InsERT.Moria.CennikiICeny;
 using InsERT.Moria.Dokumenty;
@@ -14,9 +13,7 @@ using InsERT.Moria.ModelDanych;
 using InsERT.Moria.PolaWlasne2;
 using InsERT.Moria.Slowniki;
 using InsERT.Moria.Sfera;
-using InsERT.Mox.BibliotekaDokumentow.ObiektyBiznesowe;
 using InsERT.Mox.DatabaseAccess;
-using InsERT.Mox.EntityFrameworkSupport;
 using InsERT.Mox.ObiektyBiznesowe;
 using InsERT.Mox.Validation;
 

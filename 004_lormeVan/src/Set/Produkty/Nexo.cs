@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using InsERT.Moria.Asortymenty;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.Sfera;
-using InsERT.Moria.Sprzedaz;
 using InsERT.Mox.ObiektyBiznesowe;
 using Newtonsoft.Json;
 
