@@ -92,7 +92,7 @@ namespace mellaZo.Formatki.Cennik
                         // This join runs in memory. It keeps only category links that belong to
                         // products reached through this supplier's prices.
                         List<produkty_Kategoria> xProductKat = (from px in xProduct
-                                                                join cx in xKat on px.p_Id equals cx.pk_IdProduktu
+                                                                join cx in xKat on (long?)px.p_Id equals cx.pk_Produkt
                                                                 select cx).ToList();
 
                         var dKatg = db.kategories;
@@ -108,7 +108,7 @@ namespace mellaZo.Formatki.Cennik
                         // This narrows the parameters to products of this supplier and shop, since
                         // a supplier code alone can match other products.
                         var xPar2 = ((from p in xPar
-                                      join x in xProduct on p.pp_IdProduktu equals x.p_Id
+                                      join x in xProduct on p.pp_Produkt equals (long?)x.p_Id
                                       select p)
                                                );
                         var dParW = db.parametry_Wartosci;
@@ -125,7 +125,7 @@ namespace mellaZo.Formatki.Cennik
                         IQueryable<produkty_Zdjecia> xZdj = dZdj.Where(zx => zx.pz_Dystrybutor == dystrybutor && zx.produkty.p_Sklep == sklep);
 
                         var xProdWlas = (from p in xProduct
-                                         join pw in db.produkty_wlasne on p.p_Id equals pw.idProducent
+                                         join pw in db.produkty_wlasne on p.p_Id equals pw.pw_Produkt
                                          select pw);
 
                         // Dependent rows (category links, sizes, parameters, photos, own products,

@@ -34,7 +34,7 @@ namespace mellaZo.Formatki.Cennik
                     // Keep only category links whose product has a price from this distributor and
                     // whose category belongs to this distributor. Both lists are loaded into
                     // memory before the join.
-                    var source = first.Join(mellazo.produkty_Kategoria.Where((produkty_Kategoria c) => c.produkty.p_Sklep == sklep && c.kategorie.kat_Dystrybutor == dystrybutor).ToList(), (produkty sc) => sc.p_Id, (produkty_Kategoria c) => c.kat_Produkt, (produkty sc, produkty_Kategoria c) => c).ToList();
+                    var source = first.Join(mellazo.produkty_Kategoria.Where((produkty_Kategoria c) => c.produkty.p_Sklep == sklep && c.kategorie.kat_Dystrybutor == dystrybutor).ToList(), (produkty sc) => (long?)sc.p_Id, (produkty_Kategoria c) => c.pk_Produkt, (produkty sc, produkty_Kategoria c) => c).ToList();
                     mellazo.BulkDelete(source);
                 }
             }

@@ -18,20 +18,19 @@ namespace mellaZo.Formatki.Cennik
       this.errMsg = string.Empty;
       try
       {
-        a2c_dystrybutorzy.cd cd = new a2c_dystrybutorzy.cd();
-        cd.dc = new model.mellazo(Main.GetConnemoDB().ConnectionString);
+        model.mellazo dc = new model.mellazo(Main.GetConnemoDB().ConnectionString);
         try
         {
           // Zero turns off the command timeout, so a long bulk delete over a large catalogue is
           // never cut short.
-          cd.dc.Database.CommandTimeout = new int?(0);
+          dc.Database.CommandTimeout = new int?(0);
           // A product with several prices from this distributor shows up once per price row, so
           // the same product can appear more than once in this list.
-          List<model.produkty> produktyDystrybutora = cd.dc.produkty_Ceny.Where(w => w.pc_Dystrybutor == this.dystrybutor && w.produkty.p_Sklep == this.sklep).Select(w => w.produkty).ToList();
+          List<model.produkty> produktyDystrybutora = dc.produkty_Ceny.Where(w => w.pc_Dystrybutor == this.dystrybutor && w.produkty.p_Sklep == this.sklep).Select(w => w.produkty).ToList();
           // This list is taken before any deletion, so products that lose their last price in the
           // first pass are not in it. It also covers products of every distributor in the shop,
           // not only the selected one.
-          List<model.produkty> produktyBezCen = cd.dc.produkties.Where(w => w.p_Sklep == this.sklep).GroupJoin(cd.dc.produkty_Ceny, i => (long?) i.p_Id, o => o.pc_Produkt, (p, c) => new { pro = p, ceny = c.FirstOrDefault() }).Where(w => w.ceny == null).Select(w => w.pro).ToList();
+          List<model.produkty> produktyBezCen = dc.produkties.Where(w => w.p_Sklep == this.sklep).GroupJoin(dc.produkty_Ceny, i => (long?) i.p_Id, o => o.pc_Produkt, (p, c) => new { pro = p, ceny = c.FirstOrDefault() }).Where(w => w.ceny == null).Select(w => w.pro).ToList();
           // Batches of 1000 keep each transaction and each bulk statement bounded. For example,
           // 2500 products give batches of 1000, 1000 and 500.
           List<List<model.produkty>> source1 = produktyDystrybutora.ChunkBy<model.produkty>(1000);
@@ -40,50 +39,47 @@ namespace mellaZo.Formatki.Cennik
           TimeSpan timeSpan1 = DateTime.Now - dateTime1;
           foreach (List<model.produkty> paczka1 in source1)
           {
-            a2c_dystrybutorzy.ce ce = new a2c_dystrybutorzy.ce();
-            ce.bxb = cd;
-            ce.paczka = paczka1;
+            List<model.produkty> paczka = paczka1;
             // Each batch commits or rolls back on its own. A failed batch leaves the batches
             // already committed in place, and the loop carries on.
-            DbContextTransaction contextTransaction1 = ce.bxb.dc.Database.BeginTransaction();
+            DbContextTransaction contextTransaction1 = dc.Database.BeginTransaction();
             try
             {
-              a2c_dystrybutorzy.cf cf = new a2c_dystrybutorzy.cf();
-              cf.bxe = ce;
               // Only this distributor's prices are deleted. Prices from other distributors stay,
               // and the next query joins against all prices.
-              List<model.produkty_Ceny> list = ce.paczka.Join(cd.dc.produkty_Ceny.Where(w => w.pc_Dystrybutor == this.dystrybutor && w.produkty.p_Sklep == this.sklep), i => (long?) i.p_Id, o => o.pc_Produkt, (p, o) => new { pro = p, ceny = o }).Select(w => w.ceny).ToList();
-              cd.dc.BulkDelete<model.produkty_Ceny>(list);
-              // Products in the batch that still have any price after the delete go to bxc.
-              List<model.produkty> list2 = ce.paczka.Join(cd.dc.produkty_Ceny, i => (long?) i.p_Id, o => o.pc_Produkt, (p, o) => new { pro = p, ceny = o }).Select(w => w.pro).ToList();
+              List<model.produkty_Ceny> list = paczka.Join(dc.produkty_Ceny.Where(w => w.pc_Dystrybutor == this.dystrybutor && w.produkty.p_Sklep == this.sklep), i => (long?) i.p_Id, o => o.pc_Produkt, (p, o) => new { pro = p, ceny = o }).Select(w => w.ceny).ToList();
+              dc.BulkDelete<model.produkty_Ceny>(list);
+              // Products in the batch that still have any price after the delete are taken out of the batch, so they are kept.
+              List<model.produkty> list2 = paczka.Join(dc.produkty_Ceny, i => (long?) i.p_Id, o => o.pc_Produkt, (p, o) => new { pro = p, ceny = o }).Select(w => w.pro).ToList();
               if (list2.Count > 0)
-                list2.ForEach(new Action<model.produkty>(ce.bxc));
+                list2.ForEach(p => paczka.Remove(p));
               // Category links are removed only where the category belongs to this distributor.
               // The next query finds products that still have links of any kind.
-              List<model.produkty_Kategoria> list3 = ce.paczka.Join(cd.dc.produkty_Kategoria.Where(w => w.produkty.p_Sklep == this.sklep && w.kategorie.kat_Dystrybutor == this.dystrybutor), i => (long?) i.p_Id, o => (long?) o.produkty.p_Id, (p, o) => new { pro = p, pro_kat = o }).Select(w => w.pro_kat).ToList();
-              cd.dc.BulkDelete<model.produkty_Kategoria>(list3);
-              List<model.produkty> list4 = ce.paczka.Join(cd.dc.produkty_Kategoria.Where(w => w.produkty.p_Sklep == this.sklep), i => (long?) i.p_Id, o => (long?) o.produkty.p_Id, (p, o) => new { pro = p, pro_kat = o }).Select(w => w.pro).ToList();
+              List<model.produkty_Kategoria> list3 = paczka.Join(dc.produkty_Kategoria.Where(w => w.produkty.p_Sklep == this.sklep && w.kategorie.kat_Dystrybutor == this.dystrybutor), i => (long?) i.p_Id, o => (long?) o.produkty.p_Id, (p, o) => new { pro = p, pro_kat = o }).Select(w => w.pro_kat).ToList();
+              dc.BulkDelete<model.produkty_Kategoria>(list3);
+              List<model.produkty> list4 = paczka.Join(dc.produkty_Kategoria.Where(w => w.produkty.p_Sklep == this.sklep), i => (long?) i.p_Id, o => (long?) o.produkty.p_Id, (p, o) => new { pro = p, pro_kat = o }).Select(w => w.pro).ToList();
               if (list4.Count > 0)
-                list4.ForEach(new Action<model.produkty>(ce.bxd));
-              List<model.produkty_Rozmiary> list5 = ce.paczka.Join(cd.dc.produkty_Rozmiary.Where(w => w.pr_Dystrybutor == this.dystrybutor && w.produkty.p_Sklep == this.sklep), i => (long?) i.p_Id, o => (long?) o.produkty.p_Id, (p, o) => new { pro = p, pro_roz = o }).Select(w => w.pro_roz).ToList();
-              cf.xProductsParameters = new List<model.produkty_Parametr>();
-              cf.xParametersValues = new List<model.parametry_Wartosci>();
-              cf.xParameters = new List<model.parametry>();
-              ce.paczka.ForEach(new Action<model.produkty>(cf.bxf));
-              List<model.produkty_sklep> list7 = ce.paczka.Join(cd.dc.produkty_sklep.Where(w => w.psk_Dystrybutor == this.dystrybutor && w.psk_Sklep == this.sklep), i => (long?) i.p_Id, o => o.psk_Produkt, (p, o) => new { pro = p, pro_psk = o }).Select(w => w.pro_psk).ToList();
-              List<model.produkty_Zdjecia> list9 = ce.paczka.Join(cd.dc.produkty_Zdjecia.Where(w => w.pz_Dystrybutor == this.dystrybutor && w.produkty.p_Sklep == this.sklep), i => (long?) i.p_Id, o => (long?) o.produkty.p_Id, (p, o) => new { pro = p, pro_zdj = o }).Select(w => w.pro_zdj).ToList();
+                list4.ForEach(p => paczka.Remove(p));
+              List<model.produkty_Rozmiary> list5 = paczka.Join(dc.produkty_Rozmiary.Where(w => w.pr_Dystrybutor == this.dystrybutor && w.produkty.p_Sklep == this.sklep), i => (long?) i.p_Id, o => (long?) o.produkty.p_Id, (p, o) => new { pro = p, pro_roz = o }).Select(w => w.pro_roz).ToList();
+              List<model.produkty_Parametr> xProductsParameters = new List<model.produkty_Parametr>();
+              List<model.parametry_Wartosci> xParametersValues = new List<model.parametry_Wartosci>();
+              List<model.parametry> xParameters = new List<model.parametry>();
+              // Each product's attribute values are gathered for deletion with the product.
+              paczka.ForEach(p => xProductsParameters.AddRange(dc.produkty_Parametr.Where(w => w.pp_Produkt == p.p_Id)));
+              List<model.produkty_sklep> list7 = paczka.Join(dc.produkty_sklep.Where(w => w.psk_Dystrybutor == this.dystrybutor && w.psk_Sklep == this.sklep), i => (long?) i.p_Id, o => o.psk_Produkt, (p, o) => new { pro = p, pro_psk = o }).Select(w => w.pro_psk).ToList();
+              List<model.produkty_Zdjecia> list9 = paczka.Join(dc.produkty_Zdjecia.Where(w => w.pz_Dystrybutor == this.dystrybutor && w.produkty.p_Sklep == this.sklep), i => (long?) i.p_Id, o => (long?) o.produkty.p_Id, (p, o) => new { pro = p, pro_zdj = o }).Select(w => w.pro_zdj).ToList();
               // This query is lazy, so it runs only when the bulk delete on line 65 enumerates it.
-              IEnumerable<model.produkty_wlasne> produktyWlasnes = ce.paczka.Join(cd.dc.produkty_wlasne, o => o.p_IdPowiazania, w => w.prw_ProduktId, (p, o) => new { prw = o, pro = p }).Select(w => w.prw);
+              IEnumerable<model.produkty_wlasne> produktyWlasnes = paczka.Join(dc.produkty_wlasne, o => o.p_Id, w => w.pw_Produkt, (p, o) => new { prw = o, pro = p }).Select(w => w.prw);
               // Child rows go first and the product rows last, so that rows referring to a product
               // are gone before the product itself is deleted.
-              cd.dc.BulkDelete<model.produkty_Rozmiary>(list5);
-              cd.dc.BulkDelete<model.produkty_Parametr>(cf.xProductsParameters);
-              cd.dc.BulkDelete<model.parametry_Wartosci>(cf.xParametersValues);
-              cd.dc.BulkDelete<model.parametry>(cf.xParameters);
-              cd.dc.BulkDelete<model.produkty_Zdjecia>(list9);
-              cd.dc.BulkDelete<model.produkty_wlasne>(produktyWlasnes);
-              cd.dc.BulkDelete<model.produkty_sklep>(list7);
-              cd.dc.BulkDelete<model.produkty>(ce.paczka);
+              dc.BulkDelete<model.produkty_Rozmiary>(list5);
+              dc.BulkDelete<model.produkty_Parametr>(xProductsParameters);
+              dc.BulkDelete<model.parametry_Wartosci>(xParametersValues);
+              dc.BulkDelete<model.parametry>(xParameters);
+              dc.BulkDelete<model.produkty_Zdjecia>(list9);
+              dc.BulkDelete<model.produkty_wlasne>(produktyWlasnes);
+              dc.BulkDelete<model.produkty_sklep>(list7);
+              dc.BulkDelete<model.produkty>(paczka);
               contextTransaction1.Commit();
             }
             catch (Exception ex)
@@ -105,31 +101,29 @@ namespace mellaZo.Formatki.Cennik
           int num2 = 1;
           foreach (List<model.produkty> paczka2 in source3)
           {
-            DbContextTransaction contextTransaction2 = cd.dc.Database.BeginTransaction();
+            DbContextTransaction contextTransaction2 = dc.Database.BeginTransaction();
             try
             {
-              a2c_dystrybutorzy.ch ch = new a2c_dystrybutorzy.ch();
-              ch.bxg = cd;
               // In this pass category links are deleted whatever distributor the category belongs
               // to.
-              List<model.produkty_Kategoria> list11 = paczka2.Join(ch.bxg.dc.produkty_Kategoria.Where(w => w.produkty.p_Sklep == this.sklep), i => (long?) i.p_Id, o => (long?) o.produkty.p_Id, (p, o) => new { pro = p, pro_kat = o }).Select(w => w.pro_kat).ToList();
-              ch.bxg.dc.BulkDelete<model.produkty_Kategoria>(list11);
-              List<model.produkty_Rozmiary> list13 = paczka2.Join(ch.bxg.dc.produkty_Rozmiary.Where(w => w.pr_Dystrybutor == this.dystrybutor && w.produkty.p_Sklep == this.sklep), i => (long?) i.p_Id, o => (long?) o.produkty.p_Id, (p, o) => new { pro = p, pro_roz = o }).Select(w => w.pro_roz).ToList();
-              ch.xProductsParameters = new List<model.produkty_Parametr>();
-              ch.xParametersValues = new List<model.parametry_Wartosci>();
-              ch.xParameters = new List<model.parametry>();
-              paczka2.ForEach(new Action<model.produkty>(ch.bxh));
-              List<model.produkty_sklep> list15 = paczka2.Join(ch.bxg.dc.produkty_sklep.Where(w => w.psk_Dystrybutor == this.dystrybutor && w.psk_Sklep == this.sklep), i => (long?) i.p_Id, o => o.psk_Produkt, (p, o) => new { pro = p, pro_psk = o }).Select(w => w.pro_psk).ToList();
-              List<model.produkty_Zdjecia> list17 = paczka2.Join(ch.bxg.dc.produkty_Zdjecia.Where(w => w.pz_Dystrybutor == this.dystrybutor && w.produkty.p_Sklep == this.sklep), i => (long?) i.p_Id, o => (long?) o.produkty.p_Id, (p, o) => new { pro = p, pro_zdj = o }).Select(w => w.pro_zdj).ToList();
-              IEnumerable<model.produkty_wlasne> produktyWlasnes = paczka2.Join(ch.bxg.dc.produkty_wlasne, o => o.p_IdPowiazania, w => w.prw_ProduktId, (p, o) => new { prw = o, pro = p }).Select(w => w.prw);
-              ch.bxg.dc.BulkDelete<model.produkty_Rozmiary>(list13);
-              ch.bxg.dc.BulkDelete<model.produkty_Parametr>(ch.xProductsParameters);
-              ch.bxg.dc.BulkDelete<model.parametry_Wartosci>(ch.xParametersValues);
-              ch.bxg.dc.BulkDelete<model.parametry>(ch.xParameters);
-              ch.bxg.dc.BulkDelete<model.produkty_Zdjecia>(list17);
-              ch.bxg.dc.BulkDelete<model.produkty_wlasne>(produktyWlasnes);
-              ch.bxg.dc.BulkDelete<model.produkty_sklep>(list15);
-              ch.bxg.dc.BulkDelete<model.produkty>(paczka2);
+              List<model.produkty_Kategoria> list11 = paczka2.Join(dc.produkty_Kategoria.Where(w => w.produkty.p_Sklep == this.sklep), i => (long?) i.p_Id, o => (long?) o.produkty.p_Id, (p, o) => new { pro = p, pro_kat = o }).Select(w => w.pro_kat).ToList();
+              dc.BulkDelete<model.produkty_Kategoria>(list11);
+              List<model.produkty_Rozmiary> list13 = paczka2.Join(dc.produkty_Rozmiary.Where(w => w.pr_Dystrybutor == this.dystrybutor && w.produkty.p_Sklep == this.sklep), i => (long?) i.p_Id, o => (long?) o.produkty.p_Id, (p, o) => new { pro = p, pro_roz = o }).Select(w => w.pro_roz).ToList();
+              List<model.produkty_Parametr> xProductsParameters = new List<model.produkty_Parametr>();
+              List<model.parametry_Wartosci> xParametersValues = new List<model.parametry_Wartosci>();
+              List<model.parametry> xParameters = new List<model.parametry>();
+              paczka2.ForEach(p => xProductsParameters.AddRange(dc.produkty_Parametr.Where(w => w.pp_Produkt == p.p_Id)));
+              List<model.produkty_sklep> list15 = paczka2.Join(dc.produkty_sklep.Where(w => w.psk_Dystrybutor == this.dystrybutor && w.psk_Sklep == this.sklep), i => (long?) i.p_Id, o => o.psk_Produkt, (p, o) => new { pro = p, pro_psk = o }).Select(w => w.pro_psk).ToList();
+              List<model.produkty_Zdjecia> list17 = paczka2.Join(dc.produkty_Zdjecia.Where(w => w.pz_Dystrybutor == this.dystrybutor && w.produkty.p_Sklep == this.sklep), i => (long?) i.p_Id, o => (long?) o.produkty.p_Id, (p, o) => new { pro = p, pro_zdj = o }).Select(w => w.pro_zdj).ToList();
+              IEnumerable<model.produkty_wlasne> produktyWlasnes = paczka2.Join(dc.produkty_wlasne, o => o.p_Id, w => w.pw_Produkt, (p, o) => new { prw = o, pro = p }).Select(w => w.prw);
+              dc.BulkDelete<model.produkty_Rozmiary>(list13);
+              dc.BulkDelete<model.produkty_Parametr>(xProductsParameters);
+              dc.BulkDelete<model.parametry_Wartosci>(xParametersValues);
+              dc.BulkDelete<model.parametry>(xParameters);
+              dc.BulkDelete<model.produkty_Zdjecia>(list17);
+              dc.BulkDelete<model.produkty_wlasne>(produktyWlasnes);
+              dc.BulkDelete<model.produkty_sklep>(list15);
+              dc.BulkDelete<model.produkty>(paczka2);
               contextTransaction2.Commit();
             }
             catch (Exception ex)
@@ -147,8 +141,8 @@ namespace mellaZo.Formatki.Cennik
         {
           // The context is shared by both passes and by the helper objects, so it is disposed only
           // once, after both loops have finished.
-          if (cd.dc != null)
-            cd.dc.Dispose();
+          if (dc != null)
+            dc.Dispose();
         }
       }
       catch (Exception ex)

@@ -56,7 +56,7 @@ namespace mellaZo.Formatki.Cennik
                     List<produkty_Parametr> parametryProd = context.produkty_Parametr.Where(x => x.Product.p_Sklep == sklep && xProductsKodDostawcy.Contains(x.pp_KodDostawcy)).ToList();
                     // This in-memory join keeps only parameters whose product is one of this
                     // supplier's products. A matching supplier code alone is not enough.
-                    var pm = dostawcaProd.Join(parametryProd, y => y.ID, x => x.produkty_prod_Id, (y, x) => new { produkty_Parametr = x, produkty = y }).Select(z => z.produkty_Parametr);
+                    var pm = dostawcaProd.Join(parametryProd, y => (long?)y.p_Id, x => x.pp_Produkt, (y, x) => new { produkty_Parametr = x, produkty = y }).Select(z => z.produkty_Parametr);
                     var param = context.parametry_Wartosci.Where(x => x.parw_Dystrybutor == dystrybutor && x.parametry.par_Sklep == sklep);
                     var par = context.parametry_Wartosci.Where(x => x.parw_Dystrybutor == dystrybutor && x.parametry.par_Sklep == sklep).Select(x => x.parametry);
                     

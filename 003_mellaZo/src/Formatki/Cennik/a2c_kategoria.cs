@@ -22,9 +22,9 @@ namespace mellaZo.Formatki.Cennik
     public class a2c_kategoria : System.Windows.Forms.Form
     {
         #region Parametry Const
-        private Ustawienia bxm;
+        private calbetro.Core.Rejestry.Helpers.Ustawienia bxm;
 
-        public Ustawienia uUstawienia
+        public calbetro.Core.Rejestry.Helpers.Ustawienia uUstawienia
         {
             get { return bxm; }
             set { bxm = value; }

@@ -19,7 +19,6 @@ using System.ComponentModel.DataAnnotations;
 using Point = System.Drawing.Point;
 using Newtonsoft.Json;
 using System.Data.Linq;
-using Table = calbetro.Core.Rejestry.Ogolne.Table;
 using System.Web.Services.Description;
 using mellaZo.model;
 

@@ -12,7 +12,6 @@ using System.Windows.Forms;
 using mellaZo.model;
 using mellaZo.objekty;
 using static mellaZo.objekty.ExtensionMethods;
-using static mellaZo.Formatki.Cennik.mellaZo_cmdAddEditorScripts;
 using mellaZo.Formatki.Cennik;
 using System.Diagnostics;
 

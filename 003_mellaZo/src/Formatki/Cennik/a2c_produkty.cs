@@ -35,7 +35,6 @@ namespace mellaZo.Formatki.Cennik
 
         string[] _marze;
         public List<mellaZo.model.ProductModelView> xProdukty = new List<ProductModelView>();
-        public List<ProduktInput> xProductEksportFile = new List<ProduktInput>();
         public List<ToFileProductModelView> xEksportFile = new List<ToFileProductModelView>();
 
         private bool poSymbolu = false;
