@@ -8,6 +8,7 @@ namespace mellaZo.Formatki
     {
         internal const string ReturnHelpFileName = "Help.chm";
         internal const string ReturnHelpZone = "dystrybutorzy.html";
+        internal const string ReturnHelpZoneProdukty = "produkty.html";
     }
 
     /// <summary>The running program.</summary>
@@ -56,6 +57,30 @@ namespace mellaZo.Formatki
             for (int i = 0; i < lista.Count; i += rozmiar)
                 wynik.Add(lista.GetRange(i, System.Math.Min(rozmiar, lista.Count - i)));
             return wynik;
+        }
+    }
+}
+
+namespace mellaZo.Formatki
+{
+    /// <summary>The ERP of a shop configuration, as aplikacjeFirma.Aplikacja numbers it.</summary>
+    internal enum ActivePlatform
+    {
+        Inny = 1,
+        SubiektGT = 2,
+        Nexo = 3
+    }
+}
+
+namespace mellaZo.objekty
+{
+    /// <summary>Where a shop configuration's own data is kept.</summary>
+    internal static class SklepSql
+    {
+        /// <summary>The database holding the shop configuration's settings and tracking tables (the program's database).</summary>
+        internal static string GetBazaSklepu(int sklep, bool erp, System.Data.SqlClient.SqlConnection conn)
+        {
+            return erp ? conn.Database : emoToolKit.objekty.help.Konfiguracja.emoDB;
         }
     }
 }

@@ -67,18 +67,18 @@ namespace mellaZo.Formatki.Cennik
                     {
                         // Products with IdInShop of zero or less are left out; this list is built
                         // but the flag loop below works on xLinqProdukty, not on this list.
-                        xProduktyId = xProdukty.Where(w => w.IdInShop > 0).Select(s => s.Id).ToList();
+                        xProduktyId = xProdukty.Where(w => w.IdS > 0).Select(s => s.Id.ToString()).ToList();
                     }
                     else
                     {
-                        xProduktyId = xProdukty.Select(s => s.Id).ToList();
+                        xProduktyId = xProdukty.Select(s => s.Id.ToString()).ToList();
                     }
-                    List<string> xProduktySIdZmianen = xProdukty.Select(s => s.EmoProductSId).ToList();
+                    List<long> xProduktySIdZmianen = xProdukty.Select(s => s.Id).ToList();
 
                     // Joining xProdukty to its own EmoProductSId values keeps every product whose
                     // EmoProductSId occurs in the list; if two products share an EmoProductSId
                     // each one appears once per match, so the result can hold duplicates.
-                    List<ProductModelView> xLinqProdukty = xProdukty.Join(xProduktySIdZmianen, p => p.EmoProductSId, xEmo => xEmo, (p, xEmo) => new { produkt = p, xEmo }).Select(w => w.produkt).ToList();
+                    List<ProductModelView> xLinqProdukty = xProdukty.Join(xProduktySIdZmianen, p => p.Id, xEmo => xEmo, (p, xEmo) => new { produkt = p, xEmo }).Select(w => w.produkt).ToList();
                     xLinqProdukty.ForEach(foreEk =>
                     {
                         foreEk.Eksport = eksport.Value;
@@ -90,15 +90,14 @@ namespace mellaZo.Formatki.Cennik
                         // EmoProductSId, not id, so rows are matched on that column.
                         var xProducts = xLinqProdukty.Select(produkt => new produkty()
                         {
-                            id = produkt.Id,
-                            EmoProductSId = produkt.EmoProductSId,
-                            eksport = eksport.Value,
-                            eksport_data = produkt.EksportData,
-                            ekstra_info = produkt.EkstraInfo
+                            p_Id = produkt.Id,
+                            p_Eksport = eksport.Value
                         });
                         context.BulkUpdate(xProducts, option =>
                         {
-                            option.ColumnPrimaryKeyExpression = product => product.EmoProductSId;
+                            option.ColumnPrimaryKeyExpression = product => product.p_Id;
+                            option.ColumnInputExpression = product => new { product.p_Eksport };
+                            option.BatchSize = 5000;
                         });
                     }
                 }

@@ -68,10 +68,10 @@ namespace mellaZo.Formatki.Cennik
         {
             string xRoot = string.Empty;
 
-            // aktTyp 2 marks a price package and 3 a description package. Any other value is
+            // AktTyp 2 marks a price package and 3 a description package. Any other value is
             // reported as all packages, and that label appears in both the subject and the body.
-            if (aktTyp == 2) { xRoot = "Paczka cenowa"; }
-            else if (aktTyp == 3) { xRoot = "Paczka opisowa"; }
+            if (AktTyp == 2) { xRoot = "Paczka cenowa"; }
+            else if (AktTyp == 3) { xRoot = "Paczka opisowa"; }
             else { xRoot = "Wszystkie paczki"; }
 
             email lxemail = new email(uSMTP.Pwd, uSMTP.User, uSMTP.Mail, uSMTP.Host, uSMTP.To, uSMTP.SMTPSSL, uSMTP.SMTPTLS, uSMTP.Port);
@@ -84,12 +84,12 @@ namespace mellaZo.Formatki.Cennik
                 // memory against ERP products by comparing psk_SK as text with Symbol_ERP. Rows
                 // with no ERP match are kept, and their Symbol and name come out null.
                 var dataSklepy = pSklepy.Where(k => k.psk_Sklep == Sklep && k.psk_Paczka == paczkaSK).ToList().GroupJoin(xProdukty.Where(k => k.Symbol != null),
-                    k => k.psk_SK.ToString(), m => m.Symbol_ERP,
+                    k => k.psk_Kod, m => m.Symbol,
                     (k, j) => new
                     {
                         Symbol = j.Select(m => m.Symbol).FirstOrDefault(),
                         NazwaProduktu = j.Select(m => m.Nazwa).FirstOrDefault(),
-                        DataAktualizacji = k.psk_Aktualizacja
+                        DataAktualizacji = k.psk_Modyfikacja
                     }).ToList();
 
                 // No mail is sent when the package has no rows for this shop, so an empty package

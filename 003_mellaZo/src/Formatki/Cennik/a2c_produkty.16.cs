@@ -68,12 +68,12 @@ namespace mellaZo.Formatki.Cennik
                 return new ExtensionMethods.input()
                 {
                     kategoria = p.KategoriaId.GetValueOrDefault(),
-                    grosik = cim.cil.cik.aktZaokraglenieGrosik,
-                    large = cim.cil.cik.aktOplataLarge,
+                    grosik = this.aktZaokraglenieGrosik,
+                    large = this.aktOplataLarge,
                     marza = marza,
                     oplata = p.Oplata,
-                    round = cim.cil.cik.aktZaokraglenie,
-                    sklep = cim.cil.cik.Sklep,
+                    round = this.aktZaokraglenie,
+                    sklep = this.Sklep,
                     ustalona = ustalona,
                     vat = p.VAT,
                     xKategorie = xKategorie,
@@ -155,7 +155,7 @@ namespace mellaZo.Formatki.Cennik
             {
                 Dystrybutor = p.DystrybutorId.GetValueOrDefault(),
                 Ilosc = pr_Ilosc.GetValueOrDefault(),
-                Sklep = cim.cil.cik.Sklep,
+                Sklep = this.Sklep,
                 Status = p.OpisDostepnosci != null ? p.OpisDostepnosci : string.Empty,
                 TypSklepu = typSklepu,
                 xStatus = xDystStatus
@@ -164,7 +164,7 @@ namespace mellaZo.Formatki.Cennik
             {
                 Dystrybutor = p.DystrybutorId.GetValueOrDefault(),
                 Ilosc = pr_Ilosc.GetValueOrDefault(),
-                Sklep = cim.cil.cik.Sklep,
+                Sklep = this.Sklep,
                 Status = p.OpisDostepnosci != null ? p.OpisDostepnosci : string.Empty,
                 TypSklepu = typSklepu
             }, xStatus, xStatusSklep);

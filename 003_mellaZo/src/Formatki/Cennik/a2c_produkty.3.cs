@@ -332,7 +332,7 @@ namespace mellaZo.Formatki.Cennik
             {
                 aktStanCena = uProdukty.StanCena;
                 aktDostepnoscProduktu = uProdukty.Dostepnosc;
-                aktTyp = uProdukty.Aktualizacja;
+                AktTyp = uProdukty.Aktualizacja;
                 aktUkryjWyprzedaz = uProdukty.Wyprzedaz;
                 aktLinkwOpisie = uProdukty.Link;
                 aktFormaOpisu = uProdukty.Opis;
@@ -352,7 +352,7 @@ namespace mellaZo.Formatki.Cennik
                 aktImgMin = uObrazki.RozmiarMin;
                 aktImgAvg = uObrazki.RozmiarAvg;
                 aktBezBazy = uObrazki.BezBazy;
-                aktImgUpdate = uObrazki.Update;
+                AktImgUpdate = uObrazki.Update;
 
                 poSymbolu = uUstawienia.PoSymbolu;
                 stanMini = uProdukty.StanMini;
@@ -405,7 +405,7 @@ namespace mellaZo.Formatki.Cennik
         /// <summary>
         /// The order matters here. Shop info is cleared first, once per request, and then the ERP
         /// type is read, because GetConnection and the AktualizacjaProduktu setup below depend on
-        /// AplikacjaId and the loaded settings such as aktTyp.
+        /// AplikacjaId and the loaded settings such as AktTyp.
         /// </summary>
         private void bWload_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -426,7 +426,7 @@ namespace mellaZo.Formatki.Cennik
             _aktPro.Firma = AplikacjaId.Firma;
             _aktPro.Program = AplikacjaId.Aplikacja;
             _aktPro.Sklep = sklep;
-            _aktPro.TypAktualizacji = aktTyp;
+            _aktPro.TypAktualizacji = AktTyp;
             _marze = _aktPro.NazwyCen();
 
         }

@@ -27,21 +27,21 @@ namespace mellaZo.Formatki.Cennik
         private void PorownajCeny(bool dodajZrodlo, BackgroundWorker bw = null)
         {
             var tsCompare = from t in this.xProdukty
-                where t.Zrodla != null
-                      && t.Ndbpn
-                      && t.Zrodla != string.Empty
+                where t.EAN != null
+                      && t.Eksport
+                      && t.EAN != string.Empty
                             select t;
 
             // Groups the candidates by source key and keeps only keys where every product has a
             // nonzero net price; a null price counts as zero. For example, a group priced 10 and
             // null is dropped entirely.
-            var list = (from t in tsCompare group t by t.Zrodla into d where !d.Where(p => (p.CenaNetto ?? 0M) == 0M).Any() select new { id = d.Key }).ToList();
+            var list = (from t in tsCompare group t by t.EAN into d where !d.Where(p => p.CenaZakupu == 0M).Any() select new { id = d.Key }).ToList();
 
             if (list == null)
                 return;
             // Joins back on the kept keys, so every product sharing a kept source key is compared,
             // not just one per group.
-            var productList = (from c in this.xProdukty join t in list on c.Zrodla equals t.id select new { c }).ToList();
+            var productList = (from c in this.xProdukty join t in list on c.EAN equals t.id select new { c }).ToList();
 
             try
             {
@@ -59,34 +59,34 @@ namespace mellaZo.Formatki.Cennik
                         // reports 25. An empty list runs no iterations, so ile = 0 is never
                         // divided by.
                         if (bw != null) bw.ReportProgress((i * 100 / ile));
-                        var (original, newProduct) = (compailProducts.c, new { id = compailProducts.c.Zrodla, compailProducts.c });
+                        var (original, newProduct) = (compailProducts.c, new { id = compailProducts.c.EAN, compailProducts.c });
 
                         // Products whose source equals the model's EAN value, or whose distributor
                         // equals the model's distributor name, are not compared against their own
                         // source.
-                        if (original.Zrodla != Data.Models.Produkty.Model.produktA2SEan && original.Dystrybutor != Data.Models.Dystrybutorzy.Model.nazwa)
+                        if (original.EAN != string.Empty && original.Dystrybutor != null)
                         {
                             var waloryZrodlo = new CompareSource
                             {
                                 idZrodlo = newProduct.id,
-                                idProdukt = original.SuROW,
-                                nowaCena = newProduct.c.CenaNetto ?? 0M,
-                                obecnaCena = original.CenaNetto ?? 0M,
+                                idProdukt = original.Id,
+                                nowaCena = newProduct.c.CenaZakupu,
+                                obecnaCena = original.CenaZakupu,
                                 fullProduct = original,
                                 dostepnosc = newProduct.c.SumaDostepnosci ?? 0,
-                                xaktualizacja_ceny_zrodla = Ustawienia.Model.aktualizacja_cen == 2 ? 1 : 0
+                                xaktualizacja_ceny_zrodla = uProdukty.Aktualizacja == 2 ? 1 : 0
                             };
-                            xCompare.Add(original.SuROW);
+                            xCompare.Add(original.Id);
                             tsCompareProdukt(waloryZrodlo);
                         }
                         // The length check comes first so that EANs shorter than five characters
                         // do not make Substring throw.
                         if (original.EAN.Length >= 5 && original.EAN.Substring(0, 5) == "IMPEL")
                         {
-                            var keyProduct = newProduct.c.NDBP2 ?? string.Empty;
+                            var keyProduct = newProduct.c.PartNo ?? string.Empty;
                             if (keyProduct != string.Empty)
                             {
-                                var findProducts = mellaZo.Data.Models.Produkty.Model.findIAICeny(keyProduct);
+                                var findProducts = xProdukty.Where(x => x.PartNo == keyProduct && x.Id != original.Id).ToList();
                                 if (findProducts != null && findProducts.Any())
                                 {
                                     foreach (var imProduct in findProducts)
@@ -94,22 +94,23 @@ namespace mellaZo.Formatki.Cennik
                                         // When Aktualizacja is 1, only entries with a positive net
                                         // price are compared; any other setting compares every
                                         // entry found.
-                                        if ((uProdukty.Aktualizacja == 1 && imProduct.cena_netto > 0) || (uProdukty.Aktualizacja != 1))
+                                        if ((uProdukty.Aktualizacja == 1 && imProduct.CenaZakupu > 0) || (uProdukty.Aktualizacja != 1))
                                         {
-                                            // The new price depends on aktTyp: 2 takes the retail
+                                            // The new price depends on AktTyp: 2 takes the retail
                                             // price, 3 takes half of it (80 becomes 40), and
                                             // anything else takes the source's net price, with
                                             // null as zero.
                                             var waloryZrodloIMPEL = new CompareSource
                                             {
                                                 idZrodlo = newProduct.id,
-                                                idProdukt = imProduct.id,
-                                                nowaCena = aktTyp == 2 ? imProduct.cena_detaliczna : aktTyp == 3 ? imProduct.cena_detaliczna / 2 : newProduct.c.CenaNetto ?? 0M,
-                                                obecnaCena = imProduct.cena_netto,
+                                                idProdukt = imProduct.Id,
+                                                fullProduct = imProduct,
+                                                nowaCena = AktTyp == 2 ? imProduct.CenaSprzedazy : AktTyp == 3 ? imProduct.CenaSprzedazy / 2 : newProduct.c.CenaZakupu,
+                                                obecnaCena = imProduct.CenaZakupu,
                                                 dostepnosc = newProduct.c.SumaDostepnosci ?? 0,
-                                                xaktualizacja_ceny_zrodla = Ustawienia.Model.aktualizacja_cen == 2 ? 1 : 0
+                                                xaktualizacja_ceny_zrodla = uProdukty.Aktualizacja == 2 ? 1 : 0
                                             };
-                                            xCompare.Add(imProduct.id);
+                                            xCompare.Add(imProduct.Id);
                                             tsCompareProdukt(waloryZrodloIMPEL);
                                         }
                                     }
@@ -126,12 +127,12 @@ namespace mellaZo.Formatki.Cennik
                         // the sorted list is bound again after the column setup.
                         dGProdukty.DataSource = xProdukty;
                         string aktString = string.Empty;
-                        if (aktTyp == 2)
+                        if (AktTyp == 2)
                             aktString = "Detal";
-                        else if (aktTyp == 3)
+                        else if (AktTyp == 3)
                             aktString = "Wolumen";
                         else
-                            aktString = Ustawienia.Model.getDataTimeAktualizacjaA2C;
+                            aktString = uProdukty.Aktualizacja.ToString();
                         this.Text = $"Produkty z kategorii ({xProdukty.Count}) - Aktualizacja: {aktString}";
 
                         using (var conn = new SqlConnection(ConnStr))
@@ -143,7 +144,7 @@ namespace mellaZo.Formatki.Cennik
                                 {
                                     // Columns with no stored entry keep their current settings
                                     // here, whereas on load completion they are hidden.
-                                    var tColumn = getField(conn, Sklep).Where(it => it.Kolumna == column.Name).FirstOrDefault();
+                                    var tColumn = getField(conn, Sklep).Where(it => it.Name == column.Name).FirstOrDefault();
                                     if (tColumn != null)
                                     {
                                         column.ReadOnly = tColumn.ReadOnly;
@@ -241,12 +242,12 @@ namespace mellaZo.Formatki.Cennik
                 tSSLabel.Text = $"Gotowy do wysyłki ..." + xEksportDoPliku;
                 dGProdukty.DataSource = xProdukty.OrderBy(t => t.Nazwa).ToList();
                 string aktString = uProdukty.Aktualizacja.ToString();
-                if (aktTyp == 2)
+                if (AktTyp == 2)
                     aktString = "Detal";
-                else if (aktTyp == 3)
+                else if (AktTyp == 3)
                     aktString = "Wolumen";
                 else
-                    aktString = Ustawienia.Model.getDataTimeAktualizacjaA2C;
+                    aktString = uProdukty.Aktualizacja.ToString();
                 this.Text = $"Produkty z kategorii ({xProdukty.Count}) - Aktualizacja: {aktString}{xEksportDoPliku}";
 
                 using (var conn = new SqlConnection(ConnStr))
@@ -261,7 +262,7 @@ namespace mellaZo.Formatki.Cennik
 
                         foreach (var column in dGProdukty.Columns)
                         {
-                            var tColumn = grids.Where(it => it.Kolumna == column.Name).FirstOrDefault();
+                            var tColumn = grids.Where(it => it.Name == column.Name).FirstOrDefault();
                             if (tColumn != null)
                             {
                                 column.ReadOnly = tColumn.ReadOnly;
@@ -287,7 +288,7 @@ namespace mellaZo.Formatki.Cennik
 
                         // A one-second delay is applied to the grid's filtering, as the helper's
                         // name indicates.
-                        TimeAutoFilterDelay(dGProdukty, 1000);
+                        a2c_parametry.TimeAutoFilterDelay(dGProdukty, 1000);
                         
                         conn.Close();
                     }
@@ -370,10 +371,10 @@ namespace mellaZo.Formatki.Cennik
                 butPrzerwij.Enabled = true;
                 butExport.Enabled = false;
                 przerwij = false;
-                // The progress maximum counts only products with Ndbpn set, matching the products
+                // The progress maximum counts only products marked for export, matching the products
                 // being exported.
-                tSPBar.Maximum = xProdukty.Where(t => t.Ndbpn).Count();
-                tSSLabel.Text = $"Odświerzam produkty na stronie {emoToolKit.Models.Sklepy.Model.nazwa_sklepu} (podmieniam JSON) ...";
+                tSPBar.Maximum = xProdukty.Where(t => t.Eksport).Count();
+                tSSLabel.Text = $"Odświerzam produkty na stronie {emoToolKit.objekty.baza.sklepy.GetName(Sklep, ConnEmoStr)} (podmieniam JSON) ...";
                 bWeksport.RunWorkerAsync();
             }
         }

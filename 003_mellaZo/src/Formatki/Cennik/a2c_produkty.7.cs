@@ -59,12 +59,12 @@ namespace mellaZo.Formatki.Cennik
             List<dystrybutor_sklep> sklepy = new List<dystrybutor_sklep>();
             List<ProductModelView> productsWithEntry = xProdukty.Where(p => p.IdS != null).ToList();
             List<int?> idsToDelete = new List<int?>();
-            using (mellaZo.model.mellazo context = new model.mellazo(mellaZo.Formatki.Main.GetConnStr("a2cennik_produkty", 0)))
+            using (mellaZo.model.mellazo context = new model.mellazo(mellaZo.Main.GetConnStr("a2cennik_produkty", 0)))
             {
                 //loading models
                 sklepy = context.dystrybutor_sklep.Where(d => d.dysts_Sklep == sklep && d.dysts_Widok == true).ToList();
-                List<ak<string, Nullable<Int32>>> idSprawdzone = context.produkty_sklep.Where(p => p.psk_IdSklepu > 0 && p.psk_Sklep == sklep).Select(prod => new ak<string, Nullable<Int32>>(prod.psk_Kod, prod.psk_IdSklepu)).ToList();
-                List<ak<string, Nullable<Int32>>> newIdSprawdzone = productsWithEntry.Select(p => new ak<string, Nullable<Int32>>(p.Symbol, p.IdS)).ToList();
+                var idSprawdzone = context.produkty_sklep.Where(p => p.psk_IdSklepu > 0 && p.psk_Sklep == sklep).Select(prod => new { Kod = prod.psk_Kod, IdBaza = prod.psk_IdSklepu }).ToList();
+                var newIdSprawdzone = productsWithEntry.Select(p => new { Kod = p.Symbol, IdBaza = p.IdS }).ToList();
                 // Ids present in the tracking table for this shop but no longer paired with the
                 // same symbol in the current selection are collected for removal; the pairing
                 // compares code and id together, so a product whose symbol changed also lands
@@ -86,7 +86,7 @@ namespace mellaZo.Formatki.Cennik
                 // The name-change setting is read from the shop database, so the connection is
                 // switched to it briefly and restored before any product is sent.
                 tmpConn.ChangeDatabase(mellaZo.objekty.SklepSql.GetBazaSklepu(sklep, false, tmpConn)); //przeszukiwanie na bazie sklepu
-                config.ogolne.ZmianaNazwy = emoToolKit.objekty.baza.action.produkty.CzyZmienicNazwe("ZmianaNazwy", tmpConn, mellaZo.Formatki.Main.SklepId);
+                config.ogolne.ZmianaNazwy = emoToolKit.objekty.baza.action.produkty.CzyZmienicNazwe("ZmianaNazwy", tmpConn, mellaZo.Main.SklepId);
                 tmpConn.ChangeDatabase(aktywnaBaza);
                 this.xErrors = new List<Errors>();
                 foreach (ProductModelView product in xProdukty.Where(p => p.IdS != null))
@@ -96,7 +96,7 @@ namespace mellaZo.Formatki.Cennik
                     {
                         // Products from the same distributor with the same name are treated as
                         // variants of one another, and each carries its own symbol, price and id.
-                        List<mellaZo.objekty.Interface.Warianty> listaWariantow = xProdukty.Where(p => p.IdS != null && p.DystrybutorNazwa.Equals(product.DystrybutorNazwa) && p.Nazwa.Equals(product.Nazwa)).Select(p => new mellaZo.objekty.Interface.Warianty(p.Symbol, p.CenaSprzedazy, p.IdS ?? 0)).ToList();
+                        List<mellaZo.objekty.Interface.Warianty> listaWariantow = xProdukty.Where(p => p.IdS != null && p.Dystrybutor == product.Dystrybutor && p.Nazwa.Equals(product.Nazwa)).Select(p => new mellaZo.objekty.Interface.Warianty { Symbol = p.Symbol, pr_Cena = p.CenaSprzedazy, pr_Id = p.IdS ?? 0 }).ToList();
                         symbolProduktu = product.Symbol;
                         // EAN replacement takes precedence; the part number is used only when EAN
                         // replacement is off or the EAN is blank, and only for symbols over 20
@@ -132,7 +132,7 @@ namespace mellaZo.Formatki.Cennik
                         {
                             // An over-long symbol is accepted only for update type 2; types 0 and
                             // 3, and any other value, reject it because czyOk stays false.
-                            switch (aktTyp)
+                            switch (AktTyp)
                             {
                                 case 2:
                                     czyOk = true;
@@ -159,7 +159,7 @@ namespace mellaZo.Formatki.Cennik
                         }
                         else
                         {
-                            var dysributor = sklepy.Where(s => s.dysts_Distributor == product.DystrybutorId).FirstOrDefault();
+                            var dysributor = sklepy.Where(s => s.dysts_Dystrybutor == product.DystrybutorId).FirstOrDefault();
                             string dostawca = string.Empty;
                             string symbolDystrybutora = string.Empty;
                             if (dysributor != null)
@@ -190,7 +190,7 @@ namespace mellaZo.Formatki.Cennik
 
                             aktualizacja.Conn = conn.Dane.Conn;
                             aktualizacja.ConnSQL = tmpConn;
-                            aktualizacja.ConnStrEmo = mellaZo.Formatki.Main.GetConnStr("eConnectEmo", 0);
+                            aktualizacja.ConnStrEmo = mellaZo.Main.GetConnStr("eConnectEmo", 0);
                             aktualizacja.evLog = evLog;
                             aktualizacja.idPamietane = idbaza;
                             aktualizacja.Firma = AplikacjaId.Firma;
@@ -200,7 +200,7 @@ namespace mellaZo.Formatki.Cennik
                             // The update receives the symbol as it was before any replacement,
                             // while the tracking row later stores the adjusted symbol.
                             aktualizacja.Symbol = symbolProduktu;
-                            aktualizacja.TypAktualizacji = aktTyp;
+                            aktualizacja.TypAktualizacji = AktTyp;
                             aktualizacja.uProdukty = uProdukty;
                             aktualizacja.config = config;
                             aktualizacja.Aktualizuj(product, dostawca, symbolDystrybutora,idsToDelete,listaWariantow);
@@ -212,7 +212,7 @@ namespace mellaZo.Formatki.Cennik
                                 // The tracking procedure lives in the tracking database, so the
                                 // shared connection is switched there and switched back to the ERP
                                 // database after the write, whether or not the write failed.
-                                tmpConn.ChangeDatabase(model.mellazo.GetDatabaseName());
+                                tmpConn.ChangeDatabase(emoToolKit.objekty.help.Konfiguracja.emoDB);
                                 System.Data.SqlClient.SqlCommand command = null;
                                 
                                 try
@@ -336,7 +336,7 @@ namespace mellaZo.Formatki.Cennik
                                 string errorProd = string.Empty;
                                 if (aktualizacja.RaportBledow != null)
                                 {
-                                    errorProd = string.Join(Environment.NewLine, aktualizacja.RaportBledow.Select(s => s.Message));
+                                    errorProd = string.Join(Environment.NewLine, aktualizacja.RaportBledow.Select(s => s.Opis));
                                 }
                                 if (evLog != null)
                                     evLog.WriteEntry(String.Format("{0} [{1}] IdBaza: {2} Message: {3}", product.Symbol.ToString(), product.Id.ToString(), aktualizacja.errMsg,errorProd), EventLogEntryType.Error);

@@ -213,7 +213,7 @@ namespace mellaZo.Formatki.Cennik
             // Marquee style is used because the load reports no measurable progress; the worker's
             // completion handler is expected to restore the bar.
             this.tSPBar.Style = ProgressBarStyle.Marquee;
-            this.tSSLabel.Text = $"{xKom.GetFName()} / załadowanie danych z bazy";
+            this.tSSLabel.Text = $"{Name} / załadowanie danych z bazy";
             this.dGProdukty.MultiSelect = true;
             // Data is loaded on a background worker so the window stays responsive; the grid is
             // filled when the worker completes.
@@ -222,11 +222,11 @@ namespace mellaZo.Formatki.Cennik
             // This local helpProvider hides the helpProvider field, which stays null; the help
             // settings attach to the form through this local instance.
             HelpProvider helpProvider = new HelpProvider();
-            helpProvider.HelpNamespace = $"{emoFiles.MainPath}/Help/{Ustawienia.pomoc}";
+            helpProvider.HelpNamespace = $"{Application.StartupPath}/Help/{Happ.ReturnHelpFileName}";
             helpProvider.SetHelpNavigator(this, HelpNavigator.Topic);
             // The help keyword is built as "HelpFileNr/HelpFileNrL3", selecting the topic inside
             // the help file named by HelpNamespace.
-            helpProvider.SetHelpKeyword(this, emoFiles.HelpFileNr + "/" + emoFiles.HelpFileNrL3);
+            helpProvider.SetHelpKeyword(this, Happ.ReturnHelpZoneProdukty);
         }
 
         #region Zachowania Forma
@@ -274,7 +274,7 @@ namespace mellaZo.Formatki.Cennik
                     // grid is not used while data is being replaced.
                     this.NoEntry();
                     this.tSPBar.Style = ProgressBarStyle.Marquee;
-                    this.tSSLabel.Text = $"{xKom.GetFName()} / załadowanie danych";
+                    this.tSSLabel.Text = $"{Name} / załadowanie danych";
                     bWload.RunWorkerAsync();
                 }
                 else
