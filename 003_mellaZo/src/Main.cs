@@ -1336,6 +1336,7 @@ namespace mellaZo
                 using (System.Diagnostics.EventLog myEventLog = new System.Diagnostics.EventLog())
                 {
                     myEventLog.Log = "Application";
+                    myEventLog.Source = Konfiguracja.A2C_Soft;
                     myEventLog.WriteEntry(String.Format("Wyst¹pi³ b³¹d podczas pobierania ustawieñ pocz¹tkowych : {0}", ex.Message), EventLogEntryType.Error);
                 }
             }
