@@ -507,7 +507,7 @@ namespace mellaZo.Formatki.Automat
                     IDbConnectionConfigurationParameters dbConfigParams = new DbConfigParameters();
                     var cS = string.Empty;
                     bool vPro = false;
-                    var nVal = Get.Fabryka.GetProgram(ConnStr);
+                    var nVal = lormeVan.Get.Fabryka.GetProgram(ConnStr);
                     // Program type 2 is the only value that adds the app-account arguments.
                     if (nVal == 2)
                     {
