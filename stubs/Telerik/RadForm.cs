@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace Telerik.WinControls.UI
 {
-    public class RadForm : Form
+    public partial class RadForm : Form
     {
         private readonly RootRadElement rootElement = new RootRadElement();
 
