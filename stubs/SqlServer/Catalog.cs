@@ -11,7 +11,7 @@ DO $$ BEGIN
     CREATE SCHEMA __tds;
     CREATE TABLE __tds.databases(id serial, name text NOT NULL, schema text PRIMARY KEY, created timestamp DEFAULT localtimestamp);
     CREATE TABLE __tds.sessions(spid int PRIMARY KEY, hostname text, program_name text, loginame text, dbid int, login_time timestamp DEFAULT localtimestamp);
-    CREATE TABLE __tds.procs(id serial, db text, name text, body text NOT NULL, created timestamp DEFAULT localtimestamp, PRIMARY KEY(db, name));
+    CREATE TABLE __tds.procs(id serial, db text, name text, orig text, body text NOT NULL, created timestamp DEFAULT localtimestamp, PRIMARY KEY(db, name));
     UPDATE pg_cast SET castcontext = 'i' WHERE castsource = 'int4'::regtype AND casttarget = 'bool'::regtype;
   END IF;
 END $$;
@@ -131,7 +131,7 @@ CREATE OR REPLACE VIEW __tds.sys_objects AS
          (CASE c.relkind WHEN 'v' THEN 'VIEW' ELSE 'USER_TABLE' END)::varchar(60) AS type_desc, localtimestamp::timestamp(3) AS create_date
   FROM pg_class c JOIN pg_namespace n ON n.oid = c.relnamespace WHERE c.relkind IN ('r', 'v', 'p') AND __tds.in_curdb(n.nspname)
   UNION ALL
-  SELECT name::varchar(128), 1500000000 + id, 1, 'P '::char(2), 'SQL_STORED_PROCEDURE'::varchar(60), created::timestamp(3) FROM __tds.procs WHERE __tds.in_curdb(db);
+  SELECT coalesce(orig, name)::varchar(128), 1500000000 + id, 1, 'P '::char(2), 'SQL_STORED_PROCEDURE'::varchar(60), created::timestamp(3) FROM __tds.procs WHERE __tds.in_curdb(db);
 CREATE OR REPLACE VIEW __tds.sys_tables AS SELECT * FROM __tds.sys_objects WHERE type = 'U ';
 CREATE OR REPLACE VIEW __tds.sys_views AS SELECT * FROM __tds.sys_objects WHERE type = 'V ';
 CREATE OR REPLACE VIEW __tds.sys_procedures AS SELECT * FROM __tds.sys_objects WHERE type = 'P ';
@@ -153,6 +153,6 @@ CREATE OR REPLACE VIEW __tds.is_columns AS
   WHERE a.attnum > 0 AND NOT a.attisdropped AND c.relkind IN ('r', 'v', 'p') AND __tds.in_curdb(n.nspname);
 CREATE OR REPLACE VIEW __tds.is_routines AS
   SELECT current_setting('tds.db', true)::varchar(128) AS routine_catalog, __tds.schema_name(db) AS routine_schema,
-         name::varchar(128) AS routine_name, 'PROCEDURE'::varchar(20) AS routine_type FROM __tds.procs WHERE __tds.in_curdb(db);
+         coalesce(orig, name)::varchar(128) AS routine_name, 'PROCEDURE'::varchar(20) AS routine_type FROM __tds.procs WHERE __tds.in_curdb(db);
 """;
 }

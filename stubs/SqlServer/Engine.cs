@@ -353,7 +353,7 @@ public sealed partial class Engine : IDisposable
                         throw new SqlError(2714, 16, $"There is already an object named '{pb.ProcedureReference.Name.BaseIdentifier.Value}' in the database.");
                     if (pb is AlterProcedureStatement && !exists)
                         throw new SqlError(208, 16, $"Invalid object name '{pb.ProcedureReference.Name.BaseIdentifier.Value}'.");
-                    ScalarPg("INSERT INTO __tds.procs(db, name, body) VALUES ($1, $2, $3) ON CONFLICT (db, name) DO UPDATE SET body = EXCLUDED.body", schema, name, text);
+                    ScalarPg("INSERT INTO __tds.procs(db, name, orig, body) VALUES ($1, $2, $4, $3) ON CONFLICT (db, name) DO UPDATE SET body = EXCLUDED.body, orig = EXCLUDED.orig", schema, name, text, pb.ProcedureReference.Name.BaseIdentifier.Value);
                     break;
                 }
             case DropProcedureStatement dp:
@@ -656,7 +656,14 @@ public sealed partial class Engine : IDisposable
     void RunQuery(TSqlStatement s, Frame f, bool dml)
     {
         var (sql, ps) = Translate(s, f);
+        var t = lastTranslator;
         var rows = RunPgQuery(sql, ps, f, out var cols);
+        for (int i = 0; i < cols.Count; i++)
+        {
+            var lower = cols[i].name.ToLowerInvariant();
+            if (t.ExplicitNames.TryGetValue(lower, out var alias) || (cols[i].name == lower && t.ImplicitNames.TryGetValue(lower, out alias)))
+                cols[i] = (alias, cols[i].type);
+        }
         Out.ColMetadata(cols);
         foreach (var r in rows) Out.Row(cols, r);
         globals["@@ROWCOUNT"] = rows.Count;
@@ -697,9 +704,11 @@ public sealed partial class Engine : IDisposable
         throw new SqlError(137, 15, $"Must declare the scalar variable \"{name}\".", true);
     }
 
+    Translator lastTranslator;
+
     (string, List<string>) Translate(TSqlFragment s, Frame f)
     {
-        var t = new Translator(Database, n => IsTableVar(n, f));
+        var t = lastTranslator = new Translator(Database, n => IsTableVar(n, f));
         try { return (t.Translate(s), t.Parameters); }
         catch (NotSupportedTSql e) { throw new NotSupported(e.Message); }
     }

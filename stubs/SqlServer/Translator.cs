@@ -21,7 +21,8 @@ public sealed class Translator
     readonly HashSet<TSqlFragment> stack = new();
     readonly Dictionary<TSqlFragment, string> forced = new();
     IList<TSqlParserToken> tokens;
-    readonly Dictionary<string, string> aliases = new();
+    /// <summary>Result column names as the statement writes them, by their lower-case form: explicit aliases, and plain column references.</summary>
+    public readonly Dictionary<string, string> ExplicitNames = new(), ImplicitNames = new();
     /// <summary>Variables (by lower-case name, with @) in the order of their $n parameters.</summary>
     public readonly List<string> Parameters = new();
 
@@ -44,7 +45,6 @@ public sealed class Translator
         {
             if (x.FirstTokenIndex < 0) continue;
             if (x is Identifier) { identifierTokens.Add(x.FirstTokenIndex); continue; }
-            if (x is SelectScalarExpression { ColumnName: not null } sse) aliases[(sse.ColumnName.Value ?? sse.ColumnName.Identifier?.Value).ToLowerInvariant()] = sse.ColumnName.Value ?? sse.ColumnName.Identifier?.Value;
             if (!starts.TryGetValue(x.FirstTokenIndex, out var l)) starts[x.FirstTokenIndex] = l = new();
             l.Add(x);
         }
@@ -116,7 +116,7 @@ public sealed class Translator
         or IIfCall or DataTypeReference or QuerySpecification or SelectScalarExpression or NamedTableReference or VariableTableReference
         or VariableReference or GlobalVariableExpression or ColumnReferenceExpression or InsertSpecification or DeleteSpecification
         or UpdateSpecification or AssignmentSetClause or SelectSetVariable or LikePredicate or BinaryLiteral or TableHint or OutputClause
-        or ExpressionWithSortOrder or LeftFunctionCall or RightFunctionCall or ParseCall or NextValueForExpression or OdbcFunctionCall or TopRowFilter;
+        or LeftFunctionCall or RightFunctionCall or ParseCall or NextValueForExpression or OdbcFunctionCall or TopRowFilter;
 
     string Handle(TSqlFragment f)
     {
@@ -142,19 +142,23 @@ public sealed class Translator
                 {
                     var expr = Render(s.Expression);
                     if (s.ColumnName != null)
-                        return expr + " AS \"" + (s.ColumnName.Value ?? s.ColumnName.Identifier?.Value).Replace("\"", "\"\"") + "\"";
+                    {
+                        var alias = s.ColumnName.Value ?? s.ColumnName.Identifier?.Value;
+                        ExplicitNames.TryAdd(alias.ToLowerInvariant(), alias);
+                        return expr + " AS " + Id(alias);
+                    }
                     if (s.Expression is ColumnReferenceExpression cr && cr.MultiPartIdentifier != null && cr.ColumnType == ColumnType.Regular)
-                        return expr + " AS \"" + cr.MultiPartIdentifier.Identifiers.Last().Value.Replace("\"", "\"\"") + "\"";
+                    {
+                        var name = cr.MultiPartIdentifier.Identifiers.Last().Value;
+                        ImplicitNames.TryAdd(name.ToLowerInvariant(), name);
+                        return expr;
+                    }
                     return s.Expression is ColumnReferenceExpression ? expr : expr + " AS \"?column?\"";
                 }
             case SelectSetVariable sv: return Render(sv.Expression);
             case NamedTableReference t:
                 return TableName(t.SchemaObject) + (t.Alias != null ? " AS " + Id(t.Alias.Value) : "");
             case TableHint: return "";
-            case ExpressionWithSortOrder es when es.Expression is ColumnReferenceExpression { MultiPartIdentifier.Count: 1 } oc
-                && aliases.TryGetValue(oc.MultiPartIdentifier.Identifiers[0].Value.ToLowerInvariant(), out var alias):
-                return "\"" + alias.Replace("\"", "\"\"") + "\"" + (es.SortOrder == SortOrder.Descending ? " DESC" : "");
-            case ExpressionWithSortOrder: return null;
             case VariableTableReference vt: return Id(vt.Variable.Name) + (vt.Alias != null ? " AS " + Id(vt.Alias.Value) : "");
             case VariableReference v: return isTableVariable(v.Name) ? Id(v.Name) : Param(v.Name);
             case GlobalVariableExpression g:
@@ -213,7 +217,9 @@ public sealed class Translator
         if (c is SelectScalarExpression s && s.Expression is ColumnReferenceExpression cr && cr.MultiPartIdentifier != null)
         {
             var name = cr.MultiPartIdentifier.Identifiers.Last().Value;
-            return Id(name) + " AS \"" + (s.ColumnName?.Value ?? name) + "\"";
+            var alias = s.ColumnName?.Value ?? name;
+            ExplicitNames.TryAdd(alias.ToLowerInvariant(), alias);
+            return Id(name) + " AS " + Id(alias);
         }
         if (c is SelectStarExpression) return "*";
         throw new NotSupportedTSql("OUTPUT expression");
