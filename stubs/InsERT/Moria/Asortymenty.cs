@@ -8,10 +8,11 @@ using InsERT.Mox.ObiektyBiznesowe;
 
 namespace InsERT.Moria.ModelDanych
 {
-    public partial class Asortyment : EncjaBazowa
+    public partial class Asortyment : EncjaBazowa, IAktywnosc
     {
         public string Symbol { get; set; }
         public string Nazwa { get; set; }
+        public bool Aktywny { get; set; } = true;
         public ICollection<CechaAsortymentu> Cechy { get; } = new List<CechaAsortymentu>();
     }
 
@@ -23,14 +24,81 @@ namespace InsERT.Moria.ModelDanych
 
 namespace InsERT.Moria.Asortymenty
 {
+    /// <summary>The units of measure of a product.</summary>
+    public partial class JednostkiMiaryAsortymentu
+    {
+        private readonly Asortyment asortyment;
+
+        public JednostkiMiaryAsortymentu(Asortyment asortyment)
+        {
+            this.asortyment = asortyment;
+        }
+
+        public JednostkaMiaryAsortymentu DodajPodstawowaJednostkeMiary(JednostkaMiary jednostka)
+        {
+            JednostkaMiaryAsortymentu jm = new JednostkaMiaryAsortymentu { JednostkaMiary = jednostka };
+            asortyment.JednostkiMiar.Add(jm);
+            asortyment.PodstawowaJednostkaMiaryAsortymentu = jm;
+            if (asortyment.JednostkaSprzedazy == null)
+                asortyment.JednostkaSprzedazy = jm;
+            return jm;
+        }
+
+        public JednostkaMiaryAsortymentu PobierzPodstawowaJednostkaMiary()
+        {
+            return asortyment.PodstawowaJednostkaMiaryAsortymentu;
+        }
+    }
+
+    public partial class DostawcaAsortymentu
+    {
+        public Podmiot Dostawca { get; set; }
+    }
+
+    /// <summary>The suppliers of a product.</summary>
+    public partial class DostawcyAsortymentu
+    {
+        public List<DostawcaAsortymentu> Dane { get; } = new List<DostawcaAsortymentu>();
+
+        public void Dodaj(Podmiot dostawca)
+        {
+            Dane.Add(new DostawcaAsortymentu { Dostawca = dostawca });
+        }
+    }
+
+    /// <summary>The producer of a product.</summary>
+    public partial class ProducentAsortymentu
+    {
+        public Podmiot Producent { get; private set; }
+
+        public void Ustaw(Podmiot producent)
+        {
+            Producent = producent;
+        }
+    }
+
     public partial interface IAsortyment : IObiektBiznesowy<Asortyment>
+    {
+        JednostkiMiaryAsortymentu JednostkiMiary { get; }
+        DostawcyAsortymentu Dostawcy { get; }
+        ProducentAsortymentu Producent { get; }
+    }
+
+    public partial interface IAsortymentyDane : IDane<Asortyment>
     {
     }
 
-    public partial interface IAsortymenty
+    public partial class AsortymentyDane : DaneZbioru<Asortyment>, IAsortymentyDane
     {
-        DaneZbioru<Asortyment> Dane { get; }
+        public AsortymentyDane(Uchwyt uchwyt) : base(uchwyt)
+        {
+        }
+    }
+
+    public partial interface IAsortymenty : IObiektyBiznesowe<Asortyment, IAsortymentyDane>
+    {
         IAsortyment Znajdz(Asortyment asortyment);
+        IAsortyment Utworz();
     }
 
     public partial interface ICechaAsortymentu : IObiektBiznesowy<CechaAsortymentu>
@@ -41,25 +109,46 @@ namespace InsERT.Moria.Asortymenty
     {
         DaneZbioru<CechaAsortymentu> Dane { get; }
         ICechaAsortymentu Znajdz(string nazwa);
+        ICechaAsortymentu Znajdz(CechaAsortymentu cecha);
         ICechaAsortymentu Utworz();
     }
 
     internal partial class AsortymentBO : ObiektBiznesowy<Asortyment>, IAsortyment
     {
+        protected override void Sprawdz(System.Action<string, string> blad)
+        {
+            if (string.IsNullOrWhiteSpace(Dane.Symbol))
+                blad(nameof(Asortyment.Symbol), "Symbol jest wymagany.");
+            else if (Uchwyt.Zbior<Asortyment>().Any(a => a != Dane && a.Symbol == Dane.Symbol))
+                blad(nameof(Asortyment.Symbol), "Asortyment o tym symbolu już istnieje.");
+        }
+
         public AsortymentBO(Uchwyt uchwyt, Asortyment dane) : base(uchwyt, dane)
         {
+            JednostkiMiary = new JednostkiMiaryAsortymentu(dane);
         }
+
+        public JednostkiMiaryAsortymentu JednostkiMiary { get; }
+        public DostawcyAsortymentu Dostawcy { get; } = new DostawcyAsortymentu();
+        public ProducentAsortymentu Producent { get; } = new ProducentAsortymentu();
     }
 
-    internal partial class AsortymentyBO : MenedzerObiektow<Asortyment>, IAsortymenty
+    internal partial class AsortymentyBO : MenedzerObiektow<Asortyment, AsortymentyDane>, IAsortymenty
     {
-        public AsortymentyBO(Uchwyt uchwyt) : base(uchwyt)
+        public AsortymentyBO(Uchwyt uchwyt) : base(uchwyt, new AsortymentyDane(uchwyt))
         {
         }
+
+        IAsortymentyDane IObiektyBiznesowe<Asortyment, IAsortymentyDane>.Dane => Dane;
 
         public IAsortyment Znajdz(Asortyment asortyment)
         {
             return asortyment == null ? null : new AsortymentBO(Uchwyt, asortyment);
+        }
+
+        public IAsortyment Utworz()
+        {
+            return new AsortymentBO(Uchwyt, new Asortyment());
         }
     }
 
@@ -82,6 +171,11 @@ namespace InsERT.Moria.Asortymenty
     {
         public CechyAsortymentuBO(Uchwyt uchwyt) : base(uchwyt)
         {
+        }
+
+        public ICechaAsortymentu Znajdz(CechaAsortymentu cecha)
+        {
+            return cecha == null ? null : new CechaAsortymentuBO(Uchwyt, cecha);
         }
 
         public ICechaAsortymentu Znajdz(string nazwa)

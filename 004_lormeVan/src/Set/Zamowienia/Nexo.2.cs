@@ -11,11 +11,7 @@ namespace lormeVan.Set.Zamowienia
     using calbetro.Core;
     using System.Data.SqlClient;
     using System.Data;
-    using subiekt_api.sys;
     using lormeVan.Set.Kontrahent;
-    using InsERT.Mox.Packaging;
-    using InsERT.Mox.Narzedzia;
-    using InsERT.Moria.Dokumenty.Przelicznik;
 
     public partial class Nexo : IZamowienia, IDisposable
     {
