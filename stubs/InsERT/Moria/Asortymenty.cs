@@ -109,7 +109,6 @@ namespace InsERT.Moria.Asortymenty
     {
         DaneZbioru<CechaAsortymentu> Dane { get; }
         ICechaAsortymentu Znajdz(string nazwa);
-        ICechaAsortymentu Znajdz(CechaAsortymentu cecha);
         ICechaAsortymentu Utworz();
     }
 
@@ -171,11 +170,6 @@ namespace InsERT.Moria.Asortymenty
     {
         public CechyAsortymentuBO(Uchwyt uchwyt) : base(uchwyt)
         {
-        }
-
-        public ICechaAsortymentu Znajdz(CechaAsortymentu cecha)
-        {
-            return cecha == null ? null : new CechaAsortymentuBO(Uchwyt, cecha);
         }
 
         public ICechaAsortymentu Znajdz(string nazwa)
