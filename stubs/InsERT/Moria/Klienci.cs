@@ -32,7 +32,7 @@ namespace InsERT.Moria.ModelDanych
         public string Nazwa { get; set; } = string.Empty;
     }
 
-    public partial class Podmiot : EncjaBazowa
+    public partial class Podmiot : EncjaBazowa, IAktywnosc
     {
         public TypPodmiotu Typ { get; set; }
         public bool Aktywny { get; set; } = true;
@@ -142,6 +142,7 @@ namespace InsERT.Moria.ModelDanych
     public partial class Konfiguracja : EncjaBazowa
     {
         public string Nazwa { get; set; }
+        public string Symbol { get; set; }
     }
 
     public partial class OperacjePodmiotuDlaDokumentu
@@ -196,6 +197,7 @@ namespace InsERT.Moria.Klienci
     public partial interface IPodmiot : IObiektBiznesowy<Podmiot>
     {
         void AutoSymbol();
+        void NadajNumer();
         AdresPodmiotu DodajAdres(TypAdresu typ);
         OperacjePodmiotu OperacjePodmiotuDlaDokumentu { get; }
         Przedstawiciele Przedstawiciele { get; }
@@ -244,6 +246,12 @@ namespace InsERT.Moria.Klienci
             Dane.Sygnatura.PelnaSygnatura = (numer + 1).ToString();
         }
 
+        /// <summary>Gives the subject the next free numeric symbol, as AutoSymbol does.</summary>
+        public void NadajNumer()
+        {
+            AutoSymbol();
+        }
+
         public AdresPodmiotu DodajAdres(TypAdresu typ)
         {
             AdresPodmiotu adres = new AdresPodmiotu { TypAdresu = typ };
@@ -282,9 +290,9 @@ namespace InsERT.Moria.Klienci
         }
     }
 
-    internal partial class PodmiotyBO : MenedzerObiektow<Podmiot, PodmiotyDane>, IPodmioty
+    public partial class Podmioty : MenedzerObiektow<Podmiot, PodmiotyDane>, IPodmioty
     {
-        public PodmiotyBO(Uchwyt uchwyt) : base(uchwyt, new PodmiotyDane(uchwyt))
+        public Podmioty(Uchwyt uchwyt) : base(uchwyt, new PodmiotyDane(uchwyt))
         {
         }
 
@@ -408,6 +416,12 @@ namespace InsERT.Moria.Klienci
         }
     }
 
+    /// <summary>Symbols of the address kinds.</summary>
+    public static partial class TypyAdresu
+    {
+        public const string Ustawowy = "USTAWOWY";
+    }
+
     public partial class TypyAdresuDomyslne
     {
         public TypAdresu DoWysylki { get; set; }
@@ -507,15 +521,44 @@ namespace InsERT.Moria.Dokumenty.Logistyka
         public const int ZamowienieOdKlienta_ID = 15;
     }
 
+    public partial class KonfiguracjeDomyslne
+    {
+        public Konfiguracja ZamowienieOdKlienta { get; set; }
+        public Konfiguracja FakturaVAT { get; set; }
+        public Konfiguracja ParagonImienny { get; set; }
+        public Konfiguracja RozchodWewnetrzny { get; set; }
+        public Konfiguracja PrzychodWewnetrzny { get; set; }
+        public Konfiguracja PrzyjecieMiedzymagazynowe { get; set; }
+    }
+
     public partial interface IKonfiguracje
     {
         DaneZbioru<Konfiguracja> Dane { get; }
+        KonfiguracjeDomyslne DaneDomyslne { get; }
     }
 
     internal partial class KonfiguracjeBO : MenedzerObiektow<Konfiguracja>, IKonfiguracje
     {
         public KonfiguracjeBO(Uchwyt uchwyt) : base(uchwyt)
         {
+        }
+
+        /// <summary>The document configurations the ERP ships with (the order one has ZamowienieOdKlienta_ID).</summary>
+        public KonfiguracjeDomyslne DaneDomyslne
+        {
+            get
+            {
+                Konfiguracja zk = Domyslna(k => k.Symbol == "ZK", () => new Konfiguracja { Id = KonfiguracjeDokumentow.ZamowienieOdKlienta_ID, Nazwa = "Zamówienie od klienta", Symbol = "ZK" });
+                return new KonfiguracjeDomyslne
+                {
+                    ZamowienieOdKlienta = zk,
+                    FakturaVAT = Domyslna(k => k.Symbol == "FS", () => new Konfiguracja { Nazwa = "Faktura VAT", Symbol = "FS" }),
+                    ParagonImienny = Domyslna(k => k.Symbol == "PAi", () => new Konfiguracja { Nazwa = "Paragon imienny", Symbol = "PAi" }),
+                    RozchodWewnetrzny = Domyslna(k => k.Symbol == "RW", () => new Konfiguracja { Nazwa = "Rozchód wewnętrzny", Symbol = "RW" }),
+                    PrzychodWewnetrzny = Domyslna(k => k.Symbol == "PW", () => new Konfiguracja { Nazwa = "Przychód wewnętrzny", Symbol = "PW" }),
+                    PrzyjecieMiedzymagazynowe = Domyslna(k => k.Symbol == "MM", () => new Konfiguracja { Nazwa = "Przyjęcie międzymagazynowe", Symbol = "MM" }),
+                };
+            }
         }
     }
 }

@@ -135,6 +135,15 @@ namespace InsERT.Mox.ObiektyBiznesowe
     public partial interface IDane<TEncja>
     {
         IQueryable<TEncja> Wszystkie();
+        IQueryable<TEncja> Wszystkie(string[] dolaczane);
+        IQueryable<TEncja> Nieaktywne();
+        IQueryable<TEncja> Wszystkie(System.Linq.Expressions.Expression<Func<TEncja, bool>> warunek);
+    }
+
+    /// <summary>An entity that can be switched off.</summary>
+    public partial interface IAktywnosc
+    {
+        bool Aktywny { get; }
     }
 
     /// <summary>A manager of business objects: the entities it lists.</summary>
@@ -159,6 +168,22 @@ namespace InsERT.Mox.ObiektyBiznesowe
         {
             return uchwyt.Zbior<TDane>().AsQueryable();
         }
+
+        /// <summary>All entities, with the named related data loaded (all is loaded in memory).</summary>
+        public IQueryable<TDane> Wszystkie(string[] dolaczane)
+        {
+            return Wszystkie();
+        }
+
+        public IQueryable<TDane> Wszystkie(System.Linq.Expressions.Expression<Func<TDane, bool>> warunek)
+        {
+            return Wszystkie().Where(warunek);
+        }
+
+        public IQueryable<TDane> Nieaktywne()
+        {
+            return Wszystkie().Where(e => e is IAktywnosc && !((IAktywnosc)e).Aktywny);
+        }
     }
 
     public abstract partial class MenedzerObiektow<TEncja, TDane> where TEncja : EncjaBazowa where TDane : DaneZbioru<TEncja>
@@ -181,7 +206,8 @@ namespace InsERT.Mox.ObiektyBiznesowe
             if (encja == null)
             {
                 encja = domyslna();
-                encja.Id = zbior.Count == 0 ? 1 : zbior.Max(e => e.Id) + 1;
+                if (encja.Id == 0)
+                    encja.Id = zbior.Count == 0 ? 1 : zbior.Max(e => e.Id) + 1;
                 zbior.Add(encja);
             }
             return encja;
