@@ -13,7 +13,7 @@ namespace lormeVan.Get.Produkty
         public CennikiProduktu Cenniki = new CennikiProduktu();
         public ParametrySQL SQLParam = new ParametrySQL();
         public UstawieniaW2S W2S = new UstawieniaW2S();
-        public List<magazyny_kolejnosc> Magazyny = new List<magazyny_kolejnosc>();
+        public List<calbetro.Context.magazyny_kolejnosc> Magazyny = new List<calbetro.Context.magazyny_kolejnosc>();
 
         public string EmoStan = string.Empty;
         public string PaczkaAktualizowanych = string.Empty;
@@ -97,14 +97,6 @@ namespace lormeVan.Get.Produkty
             public string OpisW2S = string.Empty;
             public bool PrzeliczajOdBrutto;
         }
-    }
-
-    /// <summary>A warehouse with its place in the stock count.</summary>
-    public partial class magazyny_kolejnosc
-    {
-        public int mag_MagazynId { get; set; }
-        public string mag_NazwaMagazynu { get; set; }
-        public bool mag_Substract { get; set; }
     }
 
     /// <summary>Helpers the product readers share.</summary>
