@@ -544,36 +544,7 @@ namespace InsERT
             foreach (SuPozycja p in Pozycje)
                 wiersze.Add($"{p.TowarId} {p.IloscJm} {p.Jm} {p.WartoscBruttoPoRabacie:0.00}");
             wiersze.Add($"{WartoscBrutto:0.00} {WalutaSymbol}");
-            System.IO.File.WriteAllBytes(plik, Pdf(wiersze));
-        }
-
-        private static byte[] Pdf(List<string> wiersze)
-        {
-            var tekst = new System.Text.StringBuilder("BT /F1 10 Tf 50 800 Td 14 TL");
-            foreach (string w in wiersze)
-                tekst.Append(" (").Append(new string(w.Select(c => c < 128 ? c : '?').ToArray()).Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)")).Append(") '");
-            tekst.Append(" ET");
-            string[] obiekty =
-            {
-                "<< /Type /Catalog /Pages 2 0 R >>",
-                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
-                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Contents 4 0 R /Resources << /Font << /F1 5 0 R >> >> >>",
-                $"<< /Length {tekst.Length} >>\nstream\n{tekst}\nendstream",
-                "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>"
-            };
-            var pdf = new System.Text.StringBuilder("%PDF-1.4\n");
-            var przesuniecia = new List<int>();
-            for (int i = 0; i < obiekty.Length; i++)
-            {
-                przesuniecia.Add(pdf.Length);
-                pdf.Append($"{i + 1} 0 obj\n{obiekty[i]}\nendobj\n");
-            }
-            int xref = pdf.Length;
-            pdf.Append($"xref\n0 {obiekty.Length + 1}\n0000000000 65535 f \n");
-            foreach (int p in przesuniecia)
-                pdf.Append($"{p:D10} 00000 n \n");
-            pdf.Append($"trailer\n<< /Size {obiekty.Length + 1} /Root 1 0 R >>\nstartxref\n{xref}\n%%EOF\n");
-            return System.Text.Encoding.ASCII.GetBytes(pdf.ToString());
+            System.IO.File.WriteAllBytes(plik, WydrukPdf.Strona(wiersze));
         }
     }
 
@@ -660,6 +631,39 @@ namespace InsERT
                 cenaBrutto = Math.Round(cenaNetto * mnoznik, 2);
             else
                 cenaNetto = Math.Round(cenaBrutto / mnoznik, 2);
+        }
+    }
+
+    /// <summary>A one-page PDF of text lines (what the stand-ins print to a file).</summary>
+    internal static partial class WydrukPdf
+    {
+        internal static byte[] Strona(IEnumerable<string> wiersze)
+        {
+            var tekst = new System.Text.StringBuilder("BT /F1 10 Tf 50 800 Td 14 TL");
+            foreach (string w in wiersze)
+                tekst.Append(" (").Append(new string(w.Select(c => c < 128 ? c : '?').ToArray()).Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)")).Append(") '");
+            tekst.Append(" ET");
+            string[] obiekty =
+            {
+                "<< /Type /Catalog /Pages 2 0 R >>",
+                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Contents 4 0 R /Resources << /Font << /F1 5 0 R >> >> >>",
+                $"<< /Length {tekst.Length} >>\nstream\n{tekst}\nendstream",
+                "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>"
+            };
+            var pdf = new System.Text.StringBuilder("%PDF-1.4\n");
+            var przesuniecia = new List<int>();
+            for (int i = 0; i < obiekty.Length; i++)
+            {
+                przesuniecia.Add(pdf.Length);
+                pdf.Append($"{i + 1} 0 obj\n{obiekty[i]}\nendobj\n");
+            }
+            int xref = pdf.Length;
+            pdf.Append($"xref\n0 {obiekty.Length + 1}\n0000000000 65535 f \n");
+            foreach (int p in przesuniecia)
+                pdf.Append($"{p:D10} 00000 n \n");
+            pdf.Append($"trailer\n<< /Size {obiekty.Length + 1} /Root 1 0 R >>\nstartxref\n{xref}\n%%EOF\n");
+            return System.Text.Encoding.ASCII.GetBytes(pdf.ToString());
         }
     }
 }

@@ -67,7 +67,7 @@ namespace lormeVan.Set.Faktury
         public decimal Qty { get; set; }
         public decimal Net { get; set; }
         public decimal Gross { get; set; }
-        public string VAT { get; set; } = string.Empty;
+        public decimal VAT { get; set; }
         public bool IsService { get; set; }
     }
 
