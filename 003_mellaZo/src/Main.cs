@@ -17,12 +17,10 @@ using calbetro.Connection.Connection.Configuration;
 using calbetro.Connection.Formatka;
 using calbetro.Core.Helpers;
 using calbetro.Core.Rejestry.Helpers;
-using lormeVan.Formatka;
 using lormeVan.Get;
 using lormeVan.Set.Connection;
 using lormeVan.Set.Narzedzia;
 using emoToolKit.formatki;
-using emoToolKit.formatki.DaneDystrybutorow;
 using emoToolKit.formatki.ListaPlikow;
 using emoToolKit.objekty;
 using emoToolKit.objekty.baza;
@@ -1338,6 +1336,7 @@ namespace mellaZo
                 using (System.Diagnostics.EventLog myEventLog = new System.Diagnostics.EventLog())
                 {
                     myEventLog.Log = "Application";
+                    myEventLog.Source = Konfiguracja.A2C_Soft;
                     myEventLog.WriteEntry(String.Format("Wyst¹pi³ b³¹d podczas pobierania ustawieñ pocz¹tkowych : {0}", ex.Message), EventLogEntryType.Error);
                 }
             }

@@ -7,16 +7,6 @@ namespace subiekt_api
     public static partial class sys
     {
         /// <summary>
-        /// The current history entry (adr__Historia) of the address <paramref name="idAdresu"/>,
-        /// 0 when it has none.
-        /// </summary>
-        public static int znajdzAdresHistoria(int idAdresu, SqlConnection conn, SqlTransaction trans)
-        {
-            object o = KhSkalar("SELECT TOP 1 adrh_Id FROM adr_Historia WHERE adrh_IdAdresu = @p0 ORDER BY adrh_Id DESC", conn, trans, idAdresu);
-            return o == null ? 0 : Convert.ToInt32(o);
-        }
-
-        /// <summary>
         /// The product column (tw_Pole1 .. tw_Pole8) whose custom field is named
         /// <paramref name="nazwa"/>, empty when none is.
         /// </summary>

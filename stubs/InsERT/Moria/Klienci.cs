@@ -544,11 +544,9 @@ namespace InsERT.Moria.Dokumenty.Logistyka
         public Konfiguracja PrzychodWewnetrzny { get; set; }
         public Konfiguracja PrzyjecieMiedzymagazynowe { get; set; }
         public Konfiguracja WydanieZewnetrzne { get; set; }
-        public Konfiguracja PrzyjecieZewnetrzne { get; set; }
         public Konfiguracja Paragon { get; set; }
         public Konfiguracja FakturaDetaliczna { get; set; }
         public Konfiguracja FakturaVATZaliczkowa { get; set; }
-        public Konfiguracja FakturaZakupuVAT { get; set; }
     }
 
     public partial interface IKonfiguracje
@@ -578,11 +576,9 @@ namespace InsERT.Moria.Dokumenty.Logistyka
                     PrzychodWewnetrzny = Domyslna(k => k.Symbol == "PW", () => new Konfiguracja { Nazwa = "Przychód wewnętrzny", Symbol = "PW" }),
                     PrzyjecieMiedzymagazynowe = Domyslna(k => k.Symbol == "MM", () => new Konfiguracja { Nazwa = "Przyjęcie międzymagazynowe", Symbol = "MM" }),
                     WydanieZewnetrzne = Domyslna(k => k.Symbol == "WZ", () => new Konfiguracja { Nazwa = "Wydanie zewnętrzne", Symbol = "WZ" }),
-                    PrzyjecieZewnetrzne = Domyslna(k => k.Symbol == "PZ", () => new Konfiguracja { Nazwa = "Przyjęcie zewnętrzne", Symbol = "PZ" }),
                     Paragon = Domyslna(k => k.Symbol == "PA", () => new Konfiguracja { Nazwa = "Paragon", Symbol = "PA" }),
                     FakturaDetaliczna = Domyslna(k => k.Symbol == "FD", () => new Konfiguracja { Nazwa = "Faktura detaliczna", Symbol = "FD" }),
                     FakturaVATZaliczkowa = Domyslna(k => k.Symbol == "FZAL", () => new Konfiguracja { Nazwa = "Faktura zaliczkowa", Symbol = "FZAL" }),
-                    FakturaZakupuVAT = Domyslna(k => k.Symbol == "FZ", () => new Konfiguracja { Nazwa = "Faktura zakupu", Symbol = "FZ" }),
                 };
             }
         }

@@ -1,23 +1,8 @@
 using calbetro.Core.web.ProduktyPomoc;
-using calbetro.Core.web.WartoscPomoc;
-using lormeVan.Set.Produkty.Images;
-using InsERT.Mox.Controlling.Events;
-using InsERT.Mox.Controlling.Events.Command;
-using InsERT.Mox.Controlling.Events.Command.Argument;
-using InsERT.Mox.Data;
-using InsERT.Mox.DataAccess;
-using InsERT.Mox.Devices;
-using InsERT.Moria.API;
 using InsERT.Moria.Asortymenty;
-using InsERT.Moria.Asortymenty.Operations;
-using InsERT.Moria.Asortymenty.Polecenia;
-using InsERT.Moria.BibliotekaDokumentow;
-using InsERT.Moria.BibliotekaDokumentow.Polecenia;
 using InsERT.Moria.Klienci;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.PolaWlasne2;
-using InsERT.Moria.UnitsDomain;
-using InsERT.Mox.Utilities.Validation;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -25,21 +10,9 @@ using System.Data.Entity.Validation;
 using System.Linq;
 using calbetro.Core.web;
 using ProduktyModel = calbetro.Core.web.ProduktyPomoc.Produkty;
-using static calbetro.Core.web.GlobalStatic;
-using ProduktyDalkoModel = calbetro.Core.web.DalkoModel.Produkty;
 using static lormeVan.Set.Produkty.Nexo.UpdProductPrice;
-using emo.Common;
-using emo.Argumenty.Auth;
 using lormeVan.Get;
-using emoGenHelpers;
-using emo.Konfiguracje;
-using calbetro.Core.SATUS.Model;
-using static lormeVan.Set.Dokumenty.Clase.Korekta;
-using static lormeVan.Set.Produkty.Images.MyClass;
-using InsERT.Mox.BusinessObjects;
-using InsERT.Moria.API.Actions;
 using System.Windows.Interop;
-using Winista.Text.HtmlParser.Lex;
 using System.Data.Entity;
 using static Newtonsoft.Json.JsonConvert;
 
@@ -50,27 +23,30 @@ namespace lormeVan.Set.Produkty
         #region FlexINVOICE
         public partial class UpdProductPrice
         {
+            private bool _TylkoZakupuNarzut;
+            private string _Field;
+
             /// <summary>
             /// When true, only the purchase markup is changed.
             /// </summary>
             public bool TylkoZakupuNarzut
             {
-                get { return cep; }
-                set { cep = value; }
+                get { return _TylkoZakupuNarzut; }
+                set { _TylkoZakupuNarzut = value; }
             }
             public string Field
             {
-                get { return ceq; }
-                set { ceq = value; }
+                get { return _Field; }
+                set { _Field = value; }
             }
             public UpdProductPrice()
             {
                 // The backing strings start empty instead of null.
-                cei = "";
-                cej = "";
-                cek = "";
-                cel = "";
-                cem = "";
+                _PoziomCenyDetal = "";
+                _PoziomCenyHurt = "";
+                _Poziom3 = "";
+                _Poziom4 = "";
+                _Poziom5 = "";
                 // By default the purchase price before discount is the price field that gets set.
                 Field = PolaCen.CenaZakupuBezRabatu;
             }
