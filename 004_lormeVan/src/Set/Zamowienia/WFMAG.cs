@@ -1,7 +1,6 @@
 using calbetro.Core.ERP.Dokumenty;
 using erp_api;
 using erp_api.wapro.produkt;
-using erp_api.wapro.sklep;
 using System;
 using System.Collections.Generic;
 using System.Data.Linq;
