@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
-using System.Windows.Forms;
 using calbetro.Core.ERP.Dokumenty;
 using calbetro.Core.web;
 using calbetro.Context;

@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 using InsERT;
 using System.Collections.Generic;
 using System.Linq;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
-using System.Windows.Forms;
 using subiekt_api;
 using subiekt_api.dok;
 using calbetro.Core.ERP.Dokumenty;

@@ -10,7 +10,6 @@ using static subiekt_api.sys;
 using subiekt_api.tw;
 using subiekt_api.zam;
 using System;
-using System.Windows.Forms;
 using calbetro.Context;
 using calbetro.Context.Messages;
 using calbetro.Context.Models;

@@ -10,7 +10,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
-using System.Windows.Forms;
 
 namespace lormeVan.Set.Zamowienia
 {

@@ -22,7 +22,6 @@ using InsERT.Moria.PolaWlasne2;
 using Newtonsoft.Json;
 using System.Data.Linq;
 using calbetro.Context;
-using System.Windows.Forms;
 
 namespace lormeVan.Set.Zamowienia
 {

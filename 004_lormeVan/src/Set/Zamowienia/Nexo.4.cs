@@ -9,7 +9,6 @@ using System;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Windows.Forms;
 using System.Data;
 using InsERT.Moria.Dokumenty;
 

@@ -4,7 +4,6 @@ using calbetro.Core;
 
 using System;
 using System.Linq;
-using System.Windows.Forms;
 using InsERT.Moria.Sfera;
 using calbetro.Core.ERP;
 using System.Collections.Generic;

@@ -8,7 +8,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
-using System.Windows.Forms;
 using calbetro.Context;
 
 namespace lormeVan.Set.Zamowienia

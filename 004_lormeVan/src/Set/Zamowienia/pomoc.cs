@@ -32,6 +32,14 @@ namespace lormeVan.Set.Zamowienia
         }
     }
 
+    /// <summary>The texts of the kit-assembly messages.</summary>
+    public static partial class MessageC
+    {
+        public const string MontazInformacja = "Montaż kompletów:";
+        public const string OptDod = "wykonano dla zamówień, które go wymagały.";
+        public const string ErrorConnection = "Nie udało się połączyć z programem ERP.";
+    }
+
     /// <summary>The messages the order handlers report, by key.</summary>
     public static partial class lormeVanStrona
     {
