@@ -32,7 +32,7 @@ namespace subiekt_api.dok
         public DateTime? dok_WalutaDataKursu { get; set; }
         public int? dok_WalutaIdBanku { get; set; }
         /// <summary>Units of the currency the rate is given for.</summary>
-        public decimal dok_WalutaLiczbaJednostek { get; set; } = 1m;
+        public int dok_WalutaLiczbaJednostek { get; set; } = 1;
         /// <summary>The document's custom fields (pw_Dane).</summary>
         public List<PolaWlasne> PolaDodatkowe { get; set; } = new List<PolaWlasne>();
     }

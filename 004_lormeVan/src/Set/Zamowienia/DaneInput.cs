@@ -25,7 +25,6 @@ namespace lormeVan.Set.Zamowienia
         public string B2BTaxID { get; set; } = string.Empty;
         public string DefaultCurrency { get; set; } = string.Empty;
         public string DefaultReport { get; set; } = string.Empty;
-        public string Dieta { get; set; } = string.Empty;
         public string DomyslnaJednostka { get; set; } = string.Empty;
         public string EmoBaza { get; set; } = string.Empty;
         public string Miejsce { get; set; } = string.Empty;
@@ -55,6 +54,7 @@ namespace lormeVan.Set.Zamowienia
         public bool BreakTheKitByPercentage { get; set; }
         public bool BreakTheKitByPrice { get; set; }
         public bool ChangeEmail { get; set; }
+        public bool? Dieta { get; set; }
         public bool CustomerField { get; set; }
         public bool FirstName { get; set; }
         public bool CompanyShopId { get; set; }

@@ -417,7 +417,7 @@ namespace lormeVan.Set.Zamowienia
             // Custom fields are attached only when at least one is present.
             if (dane.PolaWlasne != null && dane.PolaWlasne.Count > 0)
             {
-                dok.PolaDodatkowe = dane.PolaWlasne.Select(po => new PolaWlasne {Id = po.Pole, Jednostka = po.Jednostka, Wartosc = po.Wartosc}).ToList();
+                dok.PolaDodatkowe = dane.PolaWlasne.Select(po => new subiekt_api.dok.PolaWlasne {Id = po.Pole, Jednostka = po.Jednostka, Wartosc = po.Wartosc}).ToList();
             }
 
             if (dane.CzyAktualizowac && dok.Dok_Id > 0)

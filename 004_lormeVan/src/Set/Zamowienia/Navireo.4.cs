@@ -261,7 +261,7 @@ namespace lormeVan.Set.Zamowienia
         /// <param name="Ustawienia"></param>
         /// <returns></returns>
         private bool InsertRozmiary(int LP, bool czyCecha, int towar, calbetro.Core.ERP.Dokumenty.Atrybuty atr,
-            Set.Zamowienia.Opcje.Linia Ustawienia, calbetro.Core.ERP.Dokumenty.Linia itm)
+            Opcje.Linia Ustawienia, calbetro.Core.ERP.Dokumenty.Linia itm)
         {
             // This returns true without doing anything when czyCecha is false.
             ErrMsg = string.Empty;
@@ -275,7 +275,7 @@ namespace lormeVan.Set.Zamowienia
                 var atrybut2 = string.Empty;
                 int atrid = 0;
                 int atrid2 = 0;
-                SubiektGT atrybuty = new SubiektGT();
+                Atrybut.SubiektGT atrybuty = new Atrybut.SubiektGT();
                 atrybuty.Conn = (System.Data.SqlClient.SqlConnection)Conn;
                 atrybuty.Trans = (System.Data.SqlClient.SqlTransaction)Trans;
                 atrybuty.Dodaj(atrybut, out atrid);

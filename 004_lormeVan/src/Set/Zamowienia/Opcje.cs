@@ -105,7 +105,8 @@ namespace lormeVan.Opcje
         public bool PodmienMagazyn { get; set; }
         public bool bezPlatnosci { get; set; }
         public DaneW2S DaneW2S { get; set; }
-        public string Dieta { get; set; }
+        /// <summary>Order subtitles from the diet code (its first four characters when set).</summary>
+        public bool? Dieta { get; set; }
         public bool NumeracjaNaMagazyn { get; set; }
         public bool? FakturaCzyParagon { get; set; }
         public string NumerPrzesylki { get; set; }
