@@ -51,17 +51,17 @@ namespace subiekt_api.pro
             cmd.Parameters.AddWithValue("@jmzak", (object)Tw_jednmiaryzak ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@pkwiu", (object)Tw_pkwiu ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@sww", (object)Tw_sww ?? DBNull.Value);
-            cmd.Parameters.AddWithValue("@dostawca", Tw_idpodstdostawca > 0 ? (object)Tw_idpodstdostawca : DBNull.Value);
+            cmd.Parameters.Add("@dostawca", SqlDbType.Int).Value = Tw_idpodstdostawca > 0 ? (object)Tw_idpodstdostawca : DBNull.Value;
             cmd.Parameters.AddWithValue("@dostsymbol", (object)Tw_dostsymbol ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@urznazwa", (object)Tw_urznazwa ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@kodkresk", (object)Tw_podstkodkresk ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@cenaotwarta", Tw_cenaotwarta);
-            cmd.Parameters.AddWithValue("@grupa", Tw_idgrupa > 0 ? (object)Tw_idgrupa : DBNull.Value);
+            cmd.Parameters.Add("@grupa", SqlDbType.Int).Value = Tw_idgrupa > 0 ? (object)Tw_idgrupa : DBNull.Value;
             cmd.Parameters.AddWithValue("@sklep", Tw_sklepinternet);
             cmd.Parameters.AddWithValue("@masa", Tw_masa);
             cmd.Parameters.AddWithValue("@charakter", (object)Tw_charakter ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@kodtowaru", (object)Tw_kodtowaru ?? DBNull.Value);
-            cmd.Parameters.AddWithValue("@producent", Tw_idproducenta > 0 ? (object)Tw_idproducenta : DBNull.Value);
+            cmd.Parameters.Add("@producent", SqlDbType.Int).Value = Tw_idproducenta > 0 ? (object)Tw_idproducenta : DBNull.Value;
             return Zapisz(cmd);
         }
 
