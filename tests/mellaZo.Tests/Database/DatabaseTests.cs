@@ -56,7 +56,8 @@ namespace mellaZo.Tests.Database
         }
     }
 
-    [CollectionDefinition("Database")]
+    // Not run beside other tests: Mono's drawing library is not safe when forms are made on two threads at once.
+    [CollectionDefinition("Database", DisableParallelization = true)]
     public class DatabaseCollection : ICollectionFixture<DatabaseFixture> { }
 
     /// <summary>The program's jobs on SQL Server, through the stand-in.</summary>
