@@ -228,7 +228,7 @@ public sealed class Translator
     public string TableName(SchemaObjectName n)
     {
         var name = n.BaseIdentifier.Value;
-        if (name.StartsWith('#')) return Id(name);
+        if (name.StartsWith('#')) return "pg_temp." + Id(name);
         var schema = n.SchemaIdentifier?.Value;
         var database = n.DatabaseIdentifier?.Value ?? db;
         if (n.ServerIdentifier != null) throw new NotSupportedTSql("four-part name (linked server)");
