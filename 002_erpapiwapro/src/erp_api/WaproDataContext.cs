@@ -8,6 +8,7 @@ using System.Reflection;
 namespace erp_api
 {
     [Database(Name = "WAPRO")]
+    [Provider(typeof(System.Data.Linq.SqlClient.Sql2008Provider))]
     public partial class WaproDataContext : DataContext
     {
         private static readonly MappingSource mappingSource = new AttributeMappingSource();
@@ -595,7 +596,8 @@ namespace erp_api
     [Table(Name = "dbo.FORMA_DOSTAWY")]
     public partial class FORMA_DOSTAWY
     {
-        [Column(IsPrimaryKey = true, CanBeNull = false)] public decimal ID_FORMY_DOSTAWY { get; set; }
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, CanBeNull = false)] public decimal ID_FORMY_DOSTAWY { get; set; }
+        [Column] public decimal? ID_FIRMY { get; set; }
         [Column] public string NAZWA { get; set; }
     }
 

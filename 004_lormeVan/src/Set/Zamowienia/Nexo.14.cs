@@ -13,42 +13,15 @@ using System.Data.SqlClient;
 using calbetro.Core.web;
 using calbetro.Core.ERP;
 using calbetro.Connection;
-using calbetro.Context.NexoBase.mri;
-using calbetro.Context.InsertBase;
-using calbetro.Context.SubiektGT;
-using calbetro.Context.B2B;
-using calbetro.Context.Logistyka.mri;
-using ZadMagModels = calbetro.Context.NexoBase.mri.ZadMagModels;
-using PozDokRW = calbetro.Context.InsertBase.PozDokRW;
-using PozDokMM = calbetro.Context.InsertBase.PozDokMM;
-using PozZamowieniaOdKlienta = calbetro.Context.Logistyka.mri.PozZamowieniaOdKlienta;
 using static lormeVan.Set.Zamowienia.ImportDokumentu;
-using subiekt_api.pd;
 using static lormeVan.Set.Zamowienia.Nexo;
-using static InsERT.Moria.Dokumenty.Logistyka.KodyBledow;
-using InsERT.Moria.Narzedzia;
-using InsERT.Moria.Narzedzia.PolaWlasne2;
-using Platnosci = InsERT.Moria.Dokumenty.Logistyka.Platnosci;
-using calbetro.Context.Logistyka;
-using calbetro.Context.Crm;
 using InsERT.Moria.CennikiICeny;
 using calbetro.Core;
-using Kategoria = InsERT.Moria.Magazyny.Kategoria;
 using subiekt_api;
 using InsERT.Moria.PolaWlasne2;
-using XVATPayer = InsERT.Moria.Klienci.XVATPayer;
 using Newtonsoft.Json;
-using InsERT.Moria.API;
 using System.Data.Linq;
 using calbetro.Context;
-using static calbetro.Core.B2B;
-using calbetro.Context.Unaccessible;
-using InsERT.Moria.BibliotekaDokumentow;
-using TypDokumentu = InsERT.Moria.Dokumenty.Logistyka.TypDokumentu;
-using DokumentExtensions = InsERT.Moria.ModelDanych.DokumentExtensions;
-using UpoWyliczaniePolecenia = InsERT.Moria.CennikiICeny.UpoWyliczaniePolecenia;
-using PozycjaDokumentu = InsERT.Moria.ModelDanych.PozycjaDokumentu;
-using StawkaPodatkuExtensions = InsERT.Moria.ModelDanych.StawkaPodatkuExtensions;
 using System.Windows.Forms;
 
 namespace lormeVan.Set.Zamowienia
@@ -266,7 +239,7 @@ namespace lormeVan.Set.Zamowienia
 
         public Nexo()
         {
-            ym = new ConnectionInfo();
+            connectionInfo = new ConnectionInfo();
         }
 
         /// <summary>
