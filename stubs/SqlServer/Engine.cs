@@ -169,8 +169,6 @@ public sealed partial class Engine : IDisposable
     void Done(Frame f, ushort status, byte curCmd, long rows) =>
         Out.Done(f.InProc ? (byte)0xFF : (byte)0xFD, (ushort)(status | TokenWriter.DoneMore), curCmd, rows);
 
-    public sealed class ProcResult { public int Status; public Dictionary<string, Var> Args; }
-
     /// <summary>Runs a stored procedure; args by name (with @) or by position ("#0", "#1" ...).</summary>
     public int RunProcedure(string name, List<(string name, Var value)> args, out Dictionary<string, Var> outputs)
     {
@@ -204,13 +202,16 @@ public sealed partial class Engine : IDisposable
             if (a.name != null && !a.name.StartsWith('#') && !declared.Any(d => string.Equals(d.VariableName.Value, a.name, StringComparison.OrdinalIgnoreCase)))
                 throw new SqlError(8145, 16, $"{a.name} is not a parameter for procedure {proc}.");
         bool noCount = NoCount; // SET options made in a procedure end with it
+        string caller = Database, home = schema.Split('.')[0];
+        bool away = !string.Equals(home, caller, StringComparison.OrdinalIgnoreCase);
+        if (away) Use(home, false); // a procedure runs in its own database
         try
         {
             foreach (var s in stmt.StatementList.Statements)
                 if (!RunTop(s, f)) break;
         }
         catch (ReturnSignal) { }
-        finally { DropTableVars(f); NoCount = noCount; }
+        finally { DropTableVars(f); NoCount = noCount; if (away) Use(caller, false); }
         foreach (var p in declared)
             if (p.Modifier == ParameterModifier.Output) outputs[p.VariableName.Value] = f.Vars[p.VariableName.Value];
         return f.Return ?? 0;

@@ -301,7 +301,7 @@ public sealed class Translator
         }
         switch (name)
         {
-            case "GETDATE": case "SYSDATETIME": case "CURRENT_TIMESTAMP": return "LOCALTIMESTAMP";
+            case "GETDATE": case "SYSDATETIME": case "CURRENT_TIMESTAMP": return "CAST(clock_timestamp() AS timestamp(3))";
             case "GETUTCDATE": case "SYSUTCDATETIME": return "(now() AT TIME ZONE 'UTC')";
             case "COUNT": return "CAST(count(" + distinct + (args.Count == 0 ? "*" : string.Join(", ", args)) + ")" + over + " AS integer)";
             case "OBJECT_ID": return "__tds.object_id(" + args[0] + ", " + (args.Count > 1 ? args[1] : "NULL") + ", " + Quote(db) + ")";
