@@ -25,6 +25,15 @@ DO $$ BEGIN
   END IF;
 END $$;
 
+DO $$ BEGIN
+  IF NOT EXISTS (SELECT 1 FROM pg_proc p JOIN pg_namespace n ON n.oid = p.pronamespace WHERE n.nspname = '__tds' AND p.proname = 'sum') THEN
+    -- SUM of int is int, of bigint bigint, of smallint int, as in SQL Server
+    CREATE AGGREGATE __tds.sum(integer) (SFUNC = int4pl, STYPE = integer);
+    CREATE AGGREGATE __tds.sum(bigint) (SFUNC = int8pl, STYPE = bigint);
+    CREATE FUNCTION __tds.sum_int2(s integer, v smallint) RETURNS integer LANGUAGE sql IMMUTABLE AS 'SELECT CASE WHEN v IS NULL THEN s ELSE coalesce(s, 0) + v END';
+    CREATE AGGREGATE __tds.sum(smallint) (SFUNC = __tds.sum_int2, STYPE = integer);
+  END IF;
+END $$;
 CREATE OR REPLACE FUNCTION __tds.name_parts(n text) RETURNS text[] LANGUAGE sql IMMUTABLE AS $$
   SELECT array_agg(coalesce(m[1], m[2], m[3])) FROM regexp_matches(n, '\[((?:[^\]]|\]\])*)\]|"([^"]*)"|([^.\[\]"]+)', 'g') AS m
 $$;

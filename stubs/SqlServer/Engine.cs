@@ -63,7 +63,7 @@ public sealed partial class Engine : IDisposable
     {
         pg = new NpgsqlConnection(new NpgsqlConnectionStringBuilder(pgConnectionString) { IncludeErrorDetail = true }.ConnectionString);
         pg.Open();
-        Pg("SET search_path TO __tds, public");
+        Pg("SET search_path TO __tds, pg_catalog, public");
     }
 
     public void Dispose()
