@@ -126,6 +126,109 @@ CREATE TABLE dbo.tw_Stan (
     st_StanRez money NOT NULL DEFAULT 0,
     PRIMARY KEY (st_TowId, st_MagId)
 )
+CREATE TABLE dbo.tw_Parametr (
+    twp_Id int NOT NULL PRIMARY KEY,
+    twp_Nazwa1 varchar(50) NULL,
+    twp_Nazwa2 varchar(50) NULL,
+    twp_Nazwa3 varchar(50) NULL,
+    twp_Nazwa4 varchar(50) NULL,
+    twp_Nazwa5 varchar(50) NULL,
+    twp_Nazwa6 varchar(50) NULL,
+    twp_Nazwa7 varchar(50) NULL,
+    twp_Nazwa8 varchar(50) NULL
+)
+CREATE TABLE dbo.tw_CechaTw (
+    cht_Id int NOT NULL PRIMARY KEY,
+    cht_IdTowar int NOT NULL,
+    cht_IdCecha int NOT NULL
+)
+CREATE TABLE dbo.sl_CechaTw (
+    ctw_Id int NOT NULL PRIMARY KEY,
+    ctw_Nazwa varchar(50) NOT NULL
+)
+CREATE TABLE dbo.sl_GrupaTw (
+    grt_Id int NOT NULL PRIMARY KEY,
+    grt_Nazwa varchar(50) NOT NULL
+)
+CREATE TABLE dbo.tw_ZdjecieTw (
+    zd_Id int NOT NULL PRIMARY KEY,
+    zd_IdTowar int NOT NULL,
+    zd_Zdjecie varbinary(max) NULL,
+    zd_Glowne bit NOT NULL DEFAULT 0,
+    zd_CRC int NULL
+)
+CREATE TABLE dbo.sl_StawkaVAT (
+    vat_Id int NOT NULL PRIMARY KEY,
+    vat_Nazwa varchar(20) NULL,
+    vat_Stawka money NOT NULL
+)
+CREATE TABLE dbo.sl_Magazyn (
+    mag_Id int NOT NULL PRIMARY KEY,
+    mag_Symbol varchar(3) NOT NULL,
+    mag_Nazwa varchar(50) NOT NULL,
+    mag_Opis varchar(255) NULL,
+    mag_Status int NOT NULL DEFAULT 1,
+    mag_Glowny bit NOT NULL DEFAULT 0
+)
+CREATE TABLE dbo.kh__Kontrahent (
+    kh_Id int NOT NULL PRIMARY KEY,
+    kh_Symbol varchar(20) NOT NULL,
+    kh_Rodzaj int NOT NULL DEFAULT 0,
+    kh_EMail varchar(255) NULL,
+    kh_PESEL varchar(11) NULL,
+    kh_REGON varchar(20) NULL,
+    kh_Jednorazowy bit NOT NULL DEFAULT 0,
+    kh_OdbDet bit NOT NULL DEFAULT 0,
+    kh_Kontakt varchar(50) NULL,
+    kh_Osoba bit NOT NULL DEFAULT 0,
+    kh_Imie varchar(20) NULL,
+    kh_Nazwisko varchar(51) NULL,
+    kh_IdGrupa int NULL
+)
+CREATE TABLE dbo.kh_Pracownik (
+    pk_Id int NOT NULL PRIMARY KEY,
+    pk_IdKh int NOT NULL,
+    pk_Email varchar(255) NULL
+)
+CREATE TABLE dbo.sl_GrupaKh (
+    grk_Id int NOT NULL PRIMARY KEY,
+    grk_Nazwa varchar(50) NOT NULL
+)
+CREATE TABLE dbo.adr__Ewid (
+    adr_Id int NOT NULL PRIMARY KEY,
+    adr_IdObiektu int NOT NULL,
+    adr_TypAdresu int NOT NULL,
+    adr_Nazwa varchar(50) NULL,
+    adr_NazwaPelna varchar(255) NULL,
+    adr_NIP varchar(20) NULL,
+    adr_Ulica varchar(60) NULL,
+    adr_NrDomu varchar(10) NULL,
+    adr_NrLokalu varchar(10) NULL,
+    adr_Kod varchar(8) NULL,
+    adr_Miejscowosc varchar(40) NULL,
+    adr_Telefon varchar(35) NULL,
+    adr_IdPanstwo int NULL,
+    adr_IdWojewodztwo int NULL
+)
+CREATE TABLE dbo.tel__Ewid (
+    tel_Id int NOT NULL PRIMARY KEY,
+    tel_IdAdresu int NOT NULL,
+    tel_Numer varchar(35) NOT NULL,
+    tel_Podstawowy bit NOT NULL DEFAULT 0
+)
+CREATE TABLE dbo.sl_Panstwo (
+    pa_Id int NOT NULL PRIMARY KEY,
+    pa_Nazwa varchar(50) NOT NULL,
+    pa_KodPanstwaUE varchar(2) NULL
+)
+CREATE TABLE dbo.sl_Wojewodztwo (
+    woj_Id int NOT NULL PRIMARY KEY,
+    woj_Nazwa varchar(50) NOT NULL
+)
+CREATE TABLE dbo.ins_ident (
+    ido_nazwa varchar(50) NOT NULL PRIMARY KEY,
+    ido_wartosc int NOT NULL
+)
 GO
 CREATE DATABASE WAPRO_Demo
 GO
