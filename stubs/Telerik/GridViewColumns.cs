@@ -76,7 +76,9 @@ namespace Telerik.WinControls.UI
             c.DataPropertyName = fieldName;
             c.HeaderText = headerText;
             c.MinimumWidth = Math.Max(2, minWidth);
-            c.Width = maxWidth > 0 ? Math.Min(width, maxWidth) : width;
+            // Telerik keeps the width between MinWidth and MaxWidth (0: no maximum).
+            int w = Math.Max(width, c.MinimumWidth);
+            c.Width = maxWidth > 0 ? Math.Max(Math.Min(w, maxWidth), c.MinimumWidth) : w;
             c.ReadOnly = readOnly;
             c.Visible = isVisible;
             c.Resizable = allowResize ? DataGridViewTriState.True : DataGridViewTriState.False;
