@@ -112,7 +112,8 @@ namespace Telerik.WinControls.UI
         }
     }
 
-    public class GridViewComboBoxColumn : GridViewDataColumn
+    // Callers treat a combo-box column as a text-box column too (a2c_dystrybutorzy hides SKUField through both).
+    public class GridViewComboBoxColumn : GridViewTextBoxColumn
     {
         private object dataSource;
         private string displayMember, valueMember;
