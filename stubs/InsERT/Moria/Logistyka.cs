@@ -79,6 +79,10 @@ namespace InsERT.Moria.Dokumenty.Logistyka
         public StatusDokumentu ZamowienieOdKlienta_CzesciowaRezerwacjaDostawy { get; set; }
         public StatusDokumentu Rozchod { get; set; }
         public StatusDokumentu Rozchod_WydanyTowar { get; set; }
+        public StatusDokumentu Rozchod_Odlozony { get; set; }
+        public StatusDokumentu Rozchod_CzesciowaRezerwacjaDostawy { get; set; }
+        public StatusDokumentu Sprzedaz_BezWydania { get; set; }
+        public StatusDokumentu Sprzedaz_CzesciowaRezerwacjaDostawy { get; set; }
     }
 
     public partial interface IStatusyDokumentow
@@ -108,6 +112,10 @@ namespace InsERT.Moria.Dokumenty.Logistyka
             ZamowienieOdKlienta_CzesciowaRezerwacjaDostawy = Status("Zamówienie od klienta - częściowa rezerwacja dostawy"),
             Rozchod = Status("Rozchód"),
             Rozchod_WydanyTowar = Status("Rozchód - wydany towar"),
+            Rozchod_Odlozony = Status("Rozchód - odłożony"),
+            Rozchod_CzesciowaRezerwacjaDostawy = Status("Rozchód - częściowa rezerwacja dostawy"),
+            Sprzedaz_BezWydania = Status("Sprzedaż - bez wydania"),
+            Sprzedaz_CzesciowaRezerwacjaDostawy = Status("Sprzedaż - częściowa rezerwacja dostawy"),
         };
     }
 
