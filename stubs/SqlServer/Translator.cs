@@ -228,7 +228,7 @@ public sealed class Translator
     public string TableName(SchemaObjectName n)
     {
         var name = n.BaseIdentifier.Value;
-        if (name.StartsWith('#')) return Id(name);
+        if (name.StartsWith('#')) return "pg_temp." + Id(name);
         var schema = n.SchemaIdentifier?.Value;
         var database = n.DatabaseIdentifier?.Value ?? db;
         if (n.ServerIdentifier != null) throw new NotSupportedTSql("four-part name (linked server)");
@@ -301,7 +301,7 @@ public sealed class Translator
         }
         switch (name)
         {
-            case "GETDATE": case "SYSDATETIME": case "CURRENT_TIMESTAMP": return "LOCALTIMESTAMP";
+            case "GETDATE": case "SYSDATETIME": case "CURRENT_TIMESTAMP": return "CAST(clock_timestamp() AS timestamp(3))";
             case "GETUTCDATE": case "SYSUTCDATETIME": return "(now() AT TIME ZONE 'UTC')";
             case "COUNT": return "CAST(count(" + distinct + (args.Count == 0 ? "*" : string.Join(", ", args)) + ")" + over + " AS integer)";
             case "OBJECT_ID": return "__tds.object_id(" + args[0] + ", " + (args.Count > 1 ? args[1] : "NULL") + ", " + Quote(db) + ")";
