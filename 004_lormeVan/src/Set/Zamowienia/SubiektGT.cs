@@ -606,10 +606,10 @@ namespace lormeVan.Set.Zamowienia
 
 		private bool CzyProduktySaDostepneNaMagazynie(IEnumerable<subiekt_api.sys.Stany> stany, int magazynId, IEnumerable<int> idTowarow)
 		{
-			IEnumerable<subiekt_api.sys.Stany> stanies = stany.Where<subiekt_api.sys.Stany>(s => s.magazynId == magazynId);
+			IEnumerable<subiekt_api.sys.Stany> stanies = stany.Where<subiekt_api.sys.Stany>(s => s.Magazyn == magazynId);
 			// A warehouse passes when its count of stock rows with a positive item id equals the
 			// number of requested items. Duplicate rows for one item would inflate that count.
-			return stanies.Where<subiekt_api.sys.Stany>(s => s.towId > 0).Count<subiekt_api.sys.Stany>() == idTowarow.Count<int>();
+			return stanies.Where<subiekt_api.sys.Stany>(s => s.Towar > 0).Count<subiekt_api.sys.Stany>() == idTowarow.Count<int>();
 		}
 
 		private int WyszukajMagazynZDostepnymiProduktami(IEnumerable<int> magazynyId, IEnumerable<int> towaryId, int domyslnyMagazyn, IEnumerable<subiekt_api.sys.Stany> stanyMagazynowe)
