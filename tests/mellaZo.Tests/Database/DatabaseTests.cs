@@ -56,8 +56,7 @@ namespace mellaZo.Tests.Database
         }
     }
 
-    // Not run beside other tests: Mono's drawing library is not safe when forms are made on two threads at once.
-    [CollectionDefinition("Database", DisableParallelization = true)]
+    [CollectionDefinition("Database")]
     public class DatabaseCollection : ICollectionFixture<DatabaseFixture> { }
 
     /// <summary>The program's jobs on SQL Server, through the stand-in.</summary>
