@@ -65,6 +65,13 @@ END $$;
 CREATE OR REPLACE FUNCTION __tds.db_id(n text) RETURNS integer LANGUAGE sql STABLE AS $$ SELECT id FROM __tds.databases WHERE schema = lower(n) $$;
 CREATE OR REPLACE FUNCTION __tds.isnull(a anycompatible, b anycompatible) RETURNS anycompatible LANGUAGE sql IMMUTABLE AS $$ SELECT coalesce(a, b) $$;
 CREATE OR REPLACE FUNCTION __tds.isnull(a boolean, b integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS $$ SELECT coalesce(a, b <> 0) $$;
+CREATE OR REPLACE FUNCTION __tds.isnull(a integer, b integer) RETURNS integer LANGUAGE sql IMMUTABLE AS $$ SELECT coalesce(a, b) $$;
+CREATE OR REPLACE FUNCTION __tds.isnull(a bigint, b bigint) RETURNS bigint LANGUAGE sql IMMUTABLE AS $$ SELECT coalesce(a, b) $$;
+CREATE OR REPLACE FUNCTION __tds.isnull(a smallint, b smallint) RETURNS smallint LANGUAGE sql IMMUTABLE AS $$ SELECT coalesce(a, b) $$;
+CREATE OR REPLACE FUNCTION __tds.isnull(a numeric, b numeric) RETURNS numeric LANGUAGE sql IMMUTABLE AS $$ SELECT coalesce(a, b) $$;
+CREATE OR REPLACE FUNCTION __tds.isnull(a double precision, b double precision) RETURNS double precision LANGUAGE sql IMMUTABLE AS $$ SELECT coalesce(a, b) $$;
+CREATE OR REPLACE FUNCTION __tds.isnull(a text, b text) RETURNS text LANGUAGE sql IMMUTABLE AS $$ SELECT coalesce(a, b) $$;
+CREATE OR REPLACE FUNCTION __tds.isnull(a timestamp, b timestamp) RETURNS timestamp LANGUAGE sql IMMUTABLE AS $$ SELECT coalesce(a, b) $$;
 CREATE OR REPLACE FUNCTION __tds.quotename(s text) RETURNS text LANGUAGE sql IMMUTABLE AS $$ SELECT '[' || replace(s, ']', ']]') || ']' $$;
 CREATE OR REPLACE FUNCTION __tds.scope_identity() RETURNS numeric(38,0) LANGUAGE plpgsql VOLATILE AS $$
 BEGIN RETURN lastval(); EXCEPTION WHEN others THEN RETURN NULL; END $$;

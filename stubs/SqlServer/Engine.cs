@@ -231,6 +231,12 @@ public sealed partial class Engine : IDisposable
     void Exec(TSqlStatement s, Frame f)
     {
         if (CancelRequested()) throw new AttentionSignal();
+        Run(s, f);
+        if (s is not (BeginEndBlockStatement or IfStatement or WhileStatement or TryCatchStatement)) globals["@@ERROR"] = 0;
+    }
+
+    void Run(TSqlStatement s, Frame f)
+    {
         switch (s)
         {
             case BeginEndBlockStatement b:
@@ -239,6 +245,8 @@ public sealed partial class Engine : IDisposable
             case DeclareVariableStatement d:
                 foreach (var e in d.Declarations)
                 {
+                    // a DECLARE met again (in a loop) keeps the variable's value unless it sets one
+                    if (e.Value == null && f.Vars.ContainsKey(e.VariableName.Value)) continue;
                     var v = new Var { Type = Translator.TypeOf(e.DataType) };
                     if (e.Value != null) v.Value = Coerce(Eval(e.Value, f), v.Type);
                     f.Vars[e.VariableName.Value] = v;
