@@ -4,6 +4,7 @@ using System.Configuration;
 using System.Data.SqlClient;
 using System.IO;
 using System.Reflection;
+using calbetro.Connection.Connection.Configuration;
 using calbetro.Connection.Connection.Helpers;
 using calbetro.Connection.Formatka;
 using calbetro.Core.Rejestry.Helpers;
@@ -79,14 +80,48 @@ namespace mellaZo.Tests.Database
             }
         }
 
-        [DatabaseFact]
-        public void ConnectionCheckAcceptsTheLoginAndRefusesAWrongPassword()
+        /// <summary>Stored connection settings held in memory.</summary>
+        private class Parametry : IDbConnectionConfigurationParameters
         {
-            Assert.True(ConnectionHelper.CheckConnection(DatabaseFixture.Baza("master"), out string blad));
-            Assert.Equal(string.Empty, blad);
+            public string Server { get; set; } = string.Empty;
+            public string DatabaseName { get; set; } = string.Empty;
+            public string SecondDatabaseName { get; set; } = string.Empty;
+            public string UserName { get; set; } = string.Empty;
+            public string Password { get; set; } = string.Empty;
+            public string AppUserName { get; set; } = string.Empty;
+            public string AppPassword { get; set; } = string.Empty;
+            public bool IsWindowsAuthentication { get; set; }
+            public bool IsNavireo { get; set; }
+            public void Save() { }
+        }
 
+        /// <summary>The start-up connection check (checkPolaczenie) on settings as the user enters them.</summary>
+        private static bool Polaczono(string haslo, string baza)
+        {
+            SqlConnectionStringBuilder sb = new SqlConnectionStringBuilder(DatabaseFixture.Server);
+            ApplicationParameters app = new ApplicationParameters { AppName = "mellaZo", DB = "master", BazaEmo = "emo", DBName = "emo", dbMultiple = "emo", IdUstawienia = 1 };
+            DbConnectionConfiguration c = new DbConnectionConfiguration(new Parametry(), new Parametry(), app)
+            {
+                Server = sb.DataSource, UserName = sb.UserID, Password = haslo, DatabaseName = baza, IsWindowsAuthentication = false
+            };
+            using (checkPolaczenie f = new checkPolaczenie(string.Empty, c, app))
+            {
+                typeof(checkPolaczenie).GetMethod("bWCheck_DoWork", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, new DoWorkEventArgs(null) });
+                return !f.Error;
+            }
+        }
+
+        [DatabaseFact]
+        public void ConnectionCheckAcceptsTheLoginAndRefusesAWrongPasswordOrDatabase()
+        {
+            string haslo = new SqlConnectionStringBuilder(DatabaseFixture.Server).Password;
+            Assert.True(Polaczono(haslo, "Subiekt_Demo"));
+            Assert.False(Polaczono("zle-haslo", "Subiekt_Demo"));
+            Assert.False(Polaczono(haslo, "Nie_Ma_Takiej"));
+
+            // The message of a refused login is SQL Server's.
             string zle = new SqlConnectionStringBuilder(DatabaseFixture.Baza("master")) { Password = "zle-haslo" }.ConnectionString;
-            Assert.False(ConnectionHelper.CheckConnection(zle, out blad));
+            Assert.False(ConnectionHelper.CheckConnection(zle, out string blad));
             Assert.Contains("Login failed", blad);
         }
 
