@@ -273,35 +273,59 @@ sealed class Session
         }
     }
 
+    readonly Dictionary<int, (string stmt, string decl)> prepared = new();
+    int lastHandle;
+
+    /// <summary>Runs a statement with its declared parameters (sp_executesql, sp_prepexec, sp_execute): values from ps[first..].</summary>
+    void Execute(string stmt, string decl, List<(string name, Var v, bool output)> ps, int first, Dictionary<int, object> outputs)
+    {
+        var vars = new Dictionary<string, Var>(StringComparer.OrdinalIgnoreCase);
+        var declared = Engine.ParseParamDeclarations(decl);
+        for (int i = first; i < ps.Count; i++)
+        {
+            ps[i].v.IsOutput = ps[i].output;
+            var name = string.IsNullOrEmpty(ps[i].name) && i - first < declared.Count ? declared[i - first].name : ps[i].name;
+            vars[name] = ps[i].v;
+        }
+        foreach (var (n, t, _) in declared)
+            if (vars.TryGetValue(n, out var v)) { v.Type = t; v.Value = Engine.Coerce(v.Value, t); }
+            else vars[n] = new Var { Type = t };
+        engine.RunBatch(stmt, vars, true);
+        for (int i = first; i < ps.Count; i++)
+            if (ps[i].output) outputs[i] = ps[i].v.Value;
+    }
+
     void RunRpc(string proc, int procId, List<(string name, Var v, bool output)> ps, TokenWriter w)
     {
         int status = 0;
         bool failed = false;
-        var outputs = new Dictionary<string, Var>(StringComparer.OrdinalIgnoreCase);
+        var outputs = new Dictionary<int, object>();
+        string Text(int i) => i < ps.Count ? TokenWriter.Text(ps[i].v.Value ?? "") : "";
         try
         {
-            if (procId == 10 || (proc != null && proc.Split('.').Last().Trim('[', ']').Equals("sp_executesql", StringComparison.OrdinalIgnoreCase)))
+            var name = procId != 0 ? null : proc.Split('.').Last().Trim('[', ']').ToLowerInvariant();
+            if (procId == 10 || name == "sp_executesql") Execute(Text(0), Text(1), ps, 2, outputs);
+            else if (procId == 13 || procId == 11 || name is "sp_prepexec" or "sp_prepare")
             {
-                var stmt = TokenWriter.Text(ps[0].v.Value ?? "");
-                var vars = new Dictionary<string, Var>(StringComparer.OrdinalIgnoreCase);
-                for (int i = 2; i < ps.Count; i++)
-                {
-                    ps[i].v.IsOutput = ps[i].output;
-                    vars[ps[i].name] = ps[i].v;
-                }
-                if (ps.Count > 1)
-                    foreach (var (n, t, _) in Engine.ParseParamDeclarations(TokenWriter.Text(ps[1].v.Value ?? "")))
-                        if (vars.TryGetValue(n, out var v)) { v.Type = t; v.Value = Engine.Coerce(v.Value, t); }
-                        else vars[n] = new Var { Type = t };
-                int before = (int)w.Length;
-                engine.RunBatch(stmt, vars, true);
-                foreach (var p in ps.Skip(2)) if (p.output) outputs[p.name] = vars[p.name];
+                // @handle OUTPUT, @params, @stmt, then the values (sp_prepexec runs it at once)
+                int handle = Interlocked.Increment(ref lastHandle);
+                prepared[handle] = (Text(2), Text(1));
+                outputs[0] = handle;
+                if (procId == 13 || name == "sp_prepexec") Execute(Text(2), Text(1), ps, 3, outputs);
             }
+            else if (procId == 12 || name == "sp_execute")
+            {
+                if (!prepared.TryGetValue(Convert.ToInt32(ps[0].v.Value), out var pr))
+                    throw new SqlError(8179, 16, $"Could not find prepared statement with handle {ps[0].v.Value}.");
+                Execute(pr.stmt, pr.decl, ps, 1, outputs);
+            }
+            else if (procId == 15 || name == "sp_unprepare") prepared.Remove(Convert.ToInt32(ps[0].v.Value));
             else if (proc != null)
             {
                 var args = ps.Select((p, i) => (string.IsNullOrEmpty(p.name) ? "#" + i : p.name, p.v)).ToList();
                 status = engine.RunProcedure(proc, args, out var outs);
-                foreach (var o in outs) outputs[o.Key] = o.Value;
+                for (int i = 0; i < ps.Count; i++)
+                    if (ps[i].output && outs.TryGetValue(string.IsNullOrEmpty(ps[i].name) ? "" : ps[i].name, out var o)) outputs[i] = o.Value;
             }
             else throw new SqlError(40000, 16, $"The SQL Server stand-in does not support system procedure id {procId}.");
         }
@@ -315,8 +339,7 @@ sealed class Session
         {
             var p = ps[i];
             if (!p.output) continue;
-            outputs.TryGetValue(p.name, out var v);
-            w.ReturnValue((ushort)i, p.name, p.v.Type, v == null ? p.v.Value : Engine.Coerce(v.Value, p.v.Type));
+            w.ReturnValue((ushort)i, p.name, p.v.Type, outputs.TryGetValue(i, out var v) ? Engine.Coerce(v, p.v.Type) : p.v.Value);
         }
         w.Done(0xFE, failed ? TokenWriter.DoneError : (ushort)0, 0, 0);
     }
