@@ -561,18 +561,12 @@ public sealed partial class Engine : IDisposable
                 }
             return;
         }
-        var saved = Out;
         int status = RunProcedure(name, args, out var outputs);
         for (int i = 0; i < pr.Parameters.Count; i++)
         {
             var p = pr.Parameters[i];
             if (!p.IsOutput || p.ParameterValue is not VariableReference vr) continue;
-            var key = p.Variable?.Name ?? outputs.Keys.ElementAtOrDefault(i);
-            if (p.Variable == null)
-            {
-                // positional: the i-th declared parameter
-                key = DeclaredName(name, i);
-            }
+            var key = p.Variable?.Name ?? DeclaredName(name, i); // positional: the i-th declared parameter
             if (key != null && outputs.TryGetValue(key, out var ov))
             {
                 var target = Lookup(vr.Name, f); target.Value = Coerce(ov.Value, target.Type);
