@@ -19,9 +19,14 @@ INSERT INTO __tds.databases(name, schema) SELECT 'master', 'master' WHERE NOT EX
 CREATE SCHEMA IF NOT EXISTS master;
 
 CREATE OR REPLACE FUNCTION __tds.textplus(a text, b text) RETURNS text LANGUAGE sql IMMUTABLE AS $$ SELECT a || b $$;
+-- Text compares as under SQL Server's CI collation: case and trailing spaces do not count.
+CREATE OR REPLACE FUNCTION __tds.ci_eq(a text, b text) RETURNS boolean LANGUAGE sql IMMUTABLE STRICT AS $$ SELECT lower(rtrim(a)) OPERATOR(pg_catalog.=) lower(rtrim(b)) $$;
+CREATE OR REPLACE FUNCTION __tds.ci_ne(a text, b text) RETURNS boolean LANGUAGE sql IMMUTABLE STRICT AS $$ SELECT lower(rtrim(a)) OPERATOR(pg_catalog.<>) lower(rtrim(b)) $$;
 DO $$ BEGIN
   IF NOT EXISTS (SELECT 1 FROM pg_operator o JOIN pg_namespace n ON n.oid = o.oprnamespace WHERE n.nspname = '__tds' AND o.oprname = '+') THEN
     CREATE OPERATOR __tds.+ (LEFTARG = text, RIGHTARG = text, FUNCTION = __tds.textplus);
+    CREATE OPERATOR __tds.= (LEFTARG = text, RIGHTARG = text, FUNCTION = __tds.ci_eq, COMMUTATOR = OPERATOR(__tds.=), NEGATOR = OPERATOR(__tds.<>), RESTRICT = eqsel, JOIN = eqjoinsel);
+    CREATE OPERATOR __tds.<> (LEFTARG = text, RIGHTARG = text, FUNCTION = __tds.ci_ne, COMMUTATOR = OPERATOR(__tds.<>), NEGATOR = OPERATOR(__tds.=), RESTRICT = neqsel, JOIN = neqjoinsel);
   END IF;
 END $$;
 

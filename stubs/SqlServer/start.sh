@@ -16,7 +16,7 @@ if [ ! -x "$bin/initdb" ]; then
 fi
 "$here/stop.sh"
 rm -rf "$state"; mkdir -p "$state"; chown postgres "$state"
-runuser -u postgres -- "$bin/initdb" -D "$state/data" -A trust -U postgres -E UTF8 --locale=C.UTF-8 >/dev/null
+runuser -u postgres -- "$bin/initdb" -D "$state/data" -A trust -U postgres -E UTF8 --locale=C.UTF-8 --locale-provider=icu --icu-locale=pl-PL >/dev/null
 runuser -u postgres -- "$bin/pg_ctl" -D "$state/data" -l "$state/pg.log" -w \
   -o "-p $pgport -k $state -c listen_addresses=127.0.0.1 -c fsync=off" start >/dev/null
 dotnet build "$here/SqlServer.csproj" -c Release -o "$state/bin" -v q -nologo >/dev/null
