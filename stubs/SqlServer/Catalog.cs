@@ -172,6 +172,10 @@ CREATE OR REPLACE VIEW __tds.is_columns AS
          coalesce(split_part(col_description(c.oid, a.attnum), '|', 2), format_type(a.atttypid, NULL))::varchar(128) AS data_type
   FROM pg_attribute a JOIN pg_class c ON c.oid = a.attrelid JOIN pg_namespace n ON n.oid = c.relnamespace
   WHERE a.attnum > 0 AND NOT a.attisdropped AND c.relkind IN ('r', 'v', 'p') AND __tds.in_curdb(n.nspname);
+CREATE OR REPLACE VIEW __tds.is_schemata AS
+  SELECT current_setting('tds.db', true)::varchar(128) AS catalog_name, __tds.schema_name(nspname) AS schema_name, 'dbo'::varchar(128) AS schema_owner,
+         'cp1250'::varchar(128) AS default_character_set_name
+  FROM pg_namespace WHERE __tds.in_curdb(nspname);
 CREATE OR REPLACE VIEW __tds.is_routines AS
   SELECT current_setting('tds.db', true)::varchar(128) AS routine_catalog, __tds.schema_name(db) AS routine_schema,
          coalesce(orig, name)::varchar(128) AS routine_name, 'PROCEDURE'::varchar(20) AS routine_type FROM __tds.procs WHERE __tds.in_curdb(db);
