@@ -42,12 +42,28 @@ namespace calbetro.Core.ERP.Dokumenty
         public int Warehouse { get; set; }
         public int Company { get; set; }
         public string DbName { get; set; } = string.Empty;
-        public decimal AktualnyStanMagazynowy { get; set; }
+        public List<AktualnyStanMagazyn> AktualnyStanMagazynowy { get; set; } = new List<AktualnyStanMagazyn>();
         public decimal Waga { get; set; }
         public string Lokalizacja { get; set; } = string.Empty;
         /// <summary>Kind of the line (6: a component of a kit, whose symbol is ParentSymbol).</summary>
         public int TypeId { get; set; }
         public string ParentSymbol { get; set; }
+        /// <summary>Kind of the line in the ERP (1 goods, 2 a service charged by value).</summary>
+        public int Typ { get; set; }
+        /// <summary>The shop document the line comes from (2, 3: kinds of source document).</summary>
+        public int Dokument { get; set; }
+        public decimal WartoscNetto { get; set; }
+        public decimal CenaDetalicznaBrutto { get; set; }
+        public string PelnaNazwa { get; set; } = string.Empty;
+        public string PelnyKodWydruku { get; set; } = string.Empty;
+        /// <summary>The product the line is delivered as (a replacement symbol).</summary>
+        public string Going { get; set; }
+        public string SKUKomplet { get; set; }
+        public bool TowarUnikalny { get; set; }
+        public string NazwaProduktuZrodlowego { get; set; }
+        public int LPOryginalnegoDokEMO { get; set; }
+        public int KontrahentId { get; set; }
+        public int IloscMyslnikow { get; set; }
         /// <summary>The kit's components the ERP holds, when it broke the kit into them.</summary>
         public List<Linia> ERPZestaw { get; set; } = new List<Linia>();
         public Atrybuty Atrybut { get; set; }
@@ -78,15 +94,23 @@ namespace calbetro.Core.ERP.Dokumenty
     public partial class WspolczynnikRotacji
     {
         public int TowarId { get; set; }
+        public string Symbol { get; set; }
         public int Magazyn { get; set; }
         public int MagazynOdbiorczy { get; set; }
         public decimal Wspolczynnik { get; set; }
         public decimal Wskaznik { get; set; }
         public decimal Ilosc { get; set; }
-        public decimal AktualnyStanMagazynowy { get; set; }
+        public List<AktualnyStanMagazyn> AktualnyStanMagazynowy { get; set; } = new List<AktualnyStanMagazyn>();
         public decimal StanPrzeliczonyPodMM { get; set; }
         public System.DateTime DataRuchu { get; set; }
         public System.DateTime DataUtworzenia { get; set; } = System.DateTime.Now;
+    }
+
+    /// <summary>The free stock of a product in a warehouse (stock less reservations, not below 0).</summary>
+    public partial class AktualnyStanMagazyn
+    {
+        public int Magazyn { get; set; }
+        public decimal Stan { get; set; }
     }
 
     /// <summary>A line of a warehouse transfer (MM).</summary>
