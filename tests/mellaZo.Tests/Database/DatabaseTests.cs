@@ -139,6 +139,27 @@ namespace mellaZo.Tests.Database
             Assert.False(baza_lista.CheckDB(master, "Symfonia", "Subiekt_Demo"));
         }
 
+        /// <summary>
+        /// The later starts (Main.bWwersja_DoWork, ZaladujUstawieniaDomyslne): the install finds the
+        /// database in place and runs nothing; the default shop is the script's default row.
+        /// </summary>
+        [DatabaseFact]
+        public void StartUpFindsTheInstalledDatabaseAndItsDefaultShop()
+        {
+            Assert.Equal(string.Empty, fx.FirstRunError);
+            emoToolKit.objekty.data dana = new emoToolKit.objekty.data(DatabaseFixture.Baza("emo")) { App = "mellaZo" };
+            dana.Install("RAISERROR('the script must not run again', 16, 1)", "emo");
+            Assert.Equal(string.Empty, dana.ErrMsg);
+            Assert.False(dana.FirstInstall);
+
+            using (SqlConnection c = new SqlConnection(DatabaseFixture.Baza("emo")))
+            {
+                c.Open();
+                Assert.Equal(1, emoToolKit.objekty.baza.sklepy.GetDefault(c, null));
+                Assert.Equal("Sklep", emoToolKit.objekty.baza.sklepy.GetDefaultName(c));
+            }
+        }
+
         [DatabaseFact]
         public void SettingsAreSavedAndLoadedThroughHelperBase()
         {
