@@ -76,6 +76,7 @@ namespace mellaZo.Tests.Database
             {
                 c.Open();
                 SqlCommand cmd = new SqlCommand("declare @Count varchar(50) exec @Count = A2WCB_Error @Count OUTPUT select @Count as 'IsServer'", c);
+                cmd.Parameters.Add("@Count", System.Data.SqlDbType.NVarChar, 50).Value = "SERVER";
                 Assert.True(int.Parse(cmd.ExecuteScalar().ToString()) > 0);
             }
         }
@@ -181,9 +182,16 @@ namespace mellaZo.Tests.Database
             {
                 c.Open();
                 // One row per key, the coded ones not stored as plain text.
-                Assert.Equal(1, (int)new SqlCommand("SELECT COUNT(*) FROM sklepy_ustawienia WHERE su_Sklep = 1 AND su_Name = 'port'", c).ExecuteScalar());
-                Assert.NotEqual("ftp.example.test", new SqlCommand("SELECT su_Value FROM sklepy_ustawienia WHERE su_Sklep = 1 AND su_Name = 'host'", c).ExecuteScalar());
-                Assert.Equal("/ceny", new SqlCommand("SELECT su_Value FROM sklepy_ustawienia WHERE su_Sklep = 1 AND su_Name = 'path'", c).ExecuteScalar());
+                object Wartosc(string sql, string klucz)
+                {
+                    SqlCommand cmd = new SqlCommand(sql, c);
+                    cmd.Parameters.AddWithValue("@sklep", 1);
+                    cmd.Parameters.AddWithValue("@klucz", klucz);
+                    return cmd.ExecuteScalar();
+                }
+                Assert.Equal(1, (int)Wartosc("SELECT COUNT(*) FROM sklepy_ustawienia WHERE su_Sklep = @sklep AND su_Name = @klucz", "port"));
+                Assert.NotEqual("ftp.example.test", Wartosc("SELECT su_Value FROM sklepy_ustawienia WHERE su_Sklep = @sklep AND su_Name = @klucz", "host"));
+                Assert.Equal("/ceny", Wartosc("SELECT su_Value FROM sklepy_ustawienia WHERE su_Sklep = @sklep AND su_Name = @klucz", "path"));
             }
         }
     }
