@@ -133,7 +133,13 @@ namespace InsERT.Moria.PolaWlasne2
         Memo,
         Date,
         Decimal,
-        Integer
+        Integer,
+        TypTekstowy = Tekst,
+        TekstWymaganieMax255Znakow = Tekst,
+        TypData = DataCzasowy,
+        Data = DataCzasowy,
+        TypLiczbaRzeczywista = LiczbaRzeczywista,
+        TypLiczbaCalkowita = LiczbaCalkowita
     }
 
     /// <summary>A custom field defined for a kind of entity.</summary>

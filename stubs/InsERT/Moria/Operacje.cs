@@ -177,29 +177,41 @@ namespace InsERT.Moria.Dokumenty.Logistyka
     public enum MetodaGrupowaniaPozycji
     {
         NieGrupuj,
-        UwzglednijCeny
+        UwzglednijCeny,
+        NaPodstawieIloscPartiiIKontrachtu,
+        PowtorzPozycjeRealizowane,
+        GrupujTwory
     }
 
     public enum MetodaWyliczeniaCen
     {
-        UzyjWartosciDrozejWgIlosci
+        UzyjWartosciDrozejWgIlosci,
+        PoZmianieIlosci,
+        ZachowajCeny,
+        TakNettoJakWDokumencieRealizowanymPrzezNettoIBruttoZPozycjiBruttoAGdyBrakBrutto
     }
 
     public enum MiejsceDostawyTyp
     {
-        MiejsceDostawyKontrahenta = 8
+        Nabywca = 1,
+        Odbiorca = 2,
+        Zewnetrzne = 4,
+        MiejsceDostawyKontrahenta = 8,
+        KH = MiejsceDostawyKontrahenta
     }
 
     public enum PrzenoszeniePlatnosciNatychmiastowych
     {
         NiePrzenos,
-        Przenies
+        Przenies,
+        PrzenoscWbrutto
     }
 
     public enum PrzenoszeniePrzedplat
     {
         NiePrzenos,
-        Przenies
+        Przenies,
+        PrzenoscWBrutto
     }
 
     /// <summary>How a document is filled from another one (grouping, prices, addresses, payments).</summary>

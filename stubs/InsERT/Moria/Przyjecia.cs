@@ -31,7 +31,7 @@ namespace InsERT.Moria.Dokumenty.Logistyka
 
     internal partial class KonfiguracjeBO
     {
-        /// <summary>The shipped configurations, with the receipt and purchase ones.</summary>
+        /// <summary>The shipped configurations, with those of receipts, purchases, issues and sales.</summary>
         KonfiguracjeDomyslne IKonfiguracje.DaneDomyslne
         {
             get
@@ -39,6 +39,10 @@ namespace InsERT.Moria.Dokumenty.Logistyka
                 KonfiguracjeDomyslne domyslne = DaneDomyslne;
                 domyslne.PrzyjecieZewnetrzne = Domyslna(k => k.Symbol == "PZ", () => new Konfiguracja { Nazwa = "Przyjęcie zewnętrzne", Symbol = "PZ" });
                 domyslne.FakturaZakupuVAT = Domyslna(k => k.Symbol == "FZ", () => new Konfiguracja { Nazwa = "Faktura zakupu", Symbol = "FZ" });
+                domyslne.WydanieZewnetrzne = (DomyslneWydanieZewnetrzne)Domyslna(k => k is DomyslneWydanieZewnetrzne, () => new DomyslneWydanieZewnetrzne { Nazwa = "Wydanie zewnętrzne", Symbol = "WZ" });
+                domyslne.Paragon = Domyslna(k => k.Symbol == "PA", () => new Konfiguracja { Nazwa = "Paragon", Symbol = "PA" });
+                domyslne.FakturaDetaliczna = Domyslna(k => k.Symbol == "FD", () => new Konfiguracja { Nazwa = "Faktura detaliczna", Symbol = "FD" });
+                domyslne.FakturaVATZaliczkowa = Domyslna(k => k.Symbol == "FZAL", () => new Konfiguracja { Nazwa = "Faktura zaliczkowa", Symbol = "FZAL" });
                 return domyslne;
             }
         }
@@ -54,7 +58,7 @@ namespace InsERT.Moria.Dokumenty.Logistyka
 
     internal partial class StatusyDokumentowBO
     {
-        /// <summary>The shipped statuses, with those of receipts and sales.</summary>
+        /// <summary>The shipped statuses, with those of receipts, issues and sales.</summary>
         StatusyDokumentowDomyslne IStatusyDokumentow.DaneDomyslne
         {
             get
@@ -64,6 +68,10 @@ namespace InsERT.Moria.Dokumenty.Logistyka
                 domyslne.Przychod_Odlozony = Status("Przychód - odłożony");
                 domyslne.Sprzedaz_WydanoWykonano = Status("Sprzedaż - wydano, wykonano");
                 domyslne.Sprzedaz_OdlozoneWykonanie = Status("Sprzedaż - odłożone wykonanie");
+                domyslne.Sprzedaz_BezWydania = Status("Sprzedaż - bez wydania");
+                domyslne.Sprzedaz_CzesciowaRezerwacjaDostawy = Status("Sprzedaż - częściowa rezerwacja dostawy");
+                domyslne.Rozchod_Odlozony = Status("Rozchód - odłożony");
+                domyslne.Rozchod_CzesciowaRezerwacjaDostawy = Status("Rozchód - częściowa rezerwacja dostawy");
                 return domyslne;
             }
         }

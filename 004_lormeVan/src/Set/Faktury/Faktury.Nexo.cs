@@ -10,7 +10,6 @@ using InsERT.Moria.ModelOrganizacyjny;
 using InsERT.Moria.PolaWlasne2;
 using InsERT.Moria.Sfera;
 using InsERT.Moria.Waluty;
-using InsERT.Moria.ZasobyLudzkie;
 using InsERT.Mox.ObiektyBiznesowe;
 using System;
 using System.Collections.Generic;
@@ -31,12 +30,12 @@ namespace lormeVan.Set.Faktury
             Magazyn mag = null;
             try
             {
-                var status = Conn.PodajObiektTypu<IStatusyDokumentow>();
-                var plMZ = Conn.PodajObiektTypu<IWydaniaZewnetrzne>();
-                var ust = Conn.PodajObiektTypu<IKonfiguracje>().DaneDomyslne.WydanieZewnetrzne;
+                var status = ((Uchwyt)Conn).PodajObiektTypu<IStatusyDokumentow>();
+                var plMZ = ((Uchwyt)Conn).PodajObiektTypu<IWydaniaZewnetrzne>();
+                var ust = ((Uchwyt)Conn).PodajObiektTypu<IKonfiguracje>().DaneDomyslne.WydanieZewnetrzne;
 
-                mag = Conn.PodajObiektTypu<IMagazyny>().Dane.Wszystkie().Where(x => x.Id == doc.Magazyn).FirstOrDefault();
-                var plPod = Conn.PodajObiektTypu<IPodmioty>();
+                mag = ((Uchwyt)Conn).PodajObiektTypu<IMagazyny>().Dane.Wszystkie().Where(x => x.Id == doc.Magazyn).FirstOrDefault();
+                var plPod = ((Uchwyt)Conn).PodajObiektTypu<IPodmioty>();
                 Podmiot paramPodmiot = null;
 
                 // paramPodmiot is set to null just above, so this branch never runs and the code
@@ -59,8 +58,8 @@ namespace lormeVan.Set.Faktury
                                 if ((doc.ErpId != null) && (doc.ErpId > 0))
                                 {
 
-                                        var statusy = (IStatusyDokumentow)Conn.PodajObiektTypu<IStatusyDokumentow>();
-                                        var zkd = Conn.PodajObiektTypu<IZamowieniaOdKlientow>();
+                                        var statusy = (IStatusyDokumentow)((Uchwyt)Conn).PodajObiektTypu<IStatusyDokumentow>();
+                                        var zkd = ((Uchwyt)Conn).PodajObiektTypu<IZamowieniaOdKlientow>();
                                         od = zkd.Dane.Wszystkie().Where(x => x.Id == doc.ErpId).FirstOrDefault();
                                         if (od != null)
                                         {
@@ -182,7 +181,7 @@ namespace lormeVan.Set.Faktury
                                     }
                                     if (doc.PriceId > 0)
                                     {
-                                        var prices = Conn.PodajObiektTypu<IPoziomyCen>().Dane.Wszystkie();
+                                        var prices = ((Uchwyt)Conn).PodajObiektTypu<IPoziomyCen>().Dane.Wszystkie();
                                         if (prices != null)
                                         {
                                             var price = prices.Where(x => x.Id == doc.PriceId).FirstOrDefault();
@@ -195,7 +194,7 @@ namespace lormeVan.Set.Faktury
                                     oWydanieZK.Dane.Uwagi = doc.Message;
                                     if (doc.Oddzial > 0)
                                     {
-                                        oWydanieZK.Dane.MiejsceSprzedazy = Conn.PodajObiektTypu<IMiejscaSprzedazy>().Dane.Wszystkie().Where(x => x.Id == doc.Oddzial).FirstOrDefault();
+                                        oWydanieZK.Dane.MiejsceSprzedazy = ((Uchwyt)Conn).PodajObiektTypu<IMiejscaSprzedazy>().Dane.Wszystkie().Where(x => x.Id == doc.Oddzial).FirstOrDefault();
                                         // This assumes the Oddzial id exists. If no sales place
                                         // matches, MiejsceSprzedazy is null and reading
                                         // JednostkaOrganizacyjna throws. That exception is
@@ -208,7 +207,7 @@ namespace lormeVan.Set.Faktury
                                         oWydanieZK.Dane.OperacjePrzeliczaniaPozycji = OperacjePrzeliczaniaPozycji.Netto_ID;
                                     else
                                         oWydanieZK.Dane.OperacjePrzeliczaniaPozycji = OperacjePrzeliczaniaPozycji.Brutto_ID;
-                                    var asorts = Conn.PodajObiektTypu<IAsortymenty>();
+                                    var asorts = ((Uchwyt)Conn).PodajObiektTypu<IAsortymenty>();
                                     decimal totalItems = 0;
                                     available = true;
                                     // Processing stops at the first bad line, and no document is
@@ -317,7 +316,7 @@ namespace lormeVan.Set.Faktury
                                 {
                                     if (doc.PolaWlasne.Count > 0)
                                     {
-                                        var zpw = Conn.PodajObiektTypu<IZaawansowanePolaWlasne>();
+                                        var zpw = ((Uchwyt)Conn).PodajObiektTypu<IZaawansowanePolaWlasne>();
                                         IEnumerable<InsERT.Moria.PolaWlasne2.IZaawansowanePoleWlasne> pendingToRelease;
                                         // Custom fields are matched by name: the request's Opis is
                                         // compared with the field name. Entries whose name has no
@@ -329,7 +328,7 @@ namespace lormeVan.Set.Faktury
                                                 var temp = pendingToRelease.Where(m => m.Nazwa == f.Opis).FirstOrDefault();
                                                 if (temp != null)
                                                 {
-                                                    var paw = Conn.UtworzPolaWlasneAdv2Accessor(oWydanieZK.Dane, true);
+                                                    var paw = ((Uchwyt)Conn).UtworzPolaWlasneAdv2Accessor(oWydanieZK.Dane, true);
                                                     string val;
                                                     DateTime resultData;
                                                     decimal resultCurr;
@@ -382,7 +381,7 @@ namespace lormeVan.Set.Faktury
                                 {
                                     ErrMsg = string.Empty;
                                     mResult.Result = false;
-                                    var blad = Rozszerzenia.PodajBledy(Conn, oWydanieZK);
+                                    var blad = Rozszerzenia.PodajBledy((Uchwyt)Conn, oWydanieZK);
                                     foreach (var x in blad)
                                     {
                                         if (!String.IsNullOrEmpty(x.Symbol))

@@ -1,20 +1,14 @@
 using InsERT.Moria.Dokumenty;
-using InsERT.Moria.Dostawcy;
 using InsERT.Moria.Klienci;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.Rozrachunki;
 using InsERT.Moria.Sfera;
-using InsERT.Moria.Sprzedaz;
 using InsERT.Moria.Waluty;
-using InsERT.Mox.Abstractions;
-using InsERT.Mox.Core.Exceptions;
 using InsERT.Mox.ObiektyBiznesowe;
 using InsERT.Mox.Validation;
 using System;
 using System.Linq;
-using InsERT.Mox.Abstractions.Db;
 using Newtonsoft.Json;
-using InsERT.Moria.GIDDostawaDzialnosci;
 using erp_api;
 
 namespace lormeVan.Set.Faktury
@@ -26,7 +20,7 @@ namespace lormeVan.Set.Faktury
             Message result = new Message() { Msg = string.Empty, Result = false, StackTrace = string.Empty, Id = 0, Kraj = 0 };
             IPodmioty firma = null;
             try {
-                firma = Conn.PodajObiektTypu<IPodmioty>();
+                firma = ((Uchwyt)Conn).PodajObiektTypu<IPodmioty>();
                 // The default signature is "NEXO" plus the Id padded to 15 digits. For example, Id
                 // 42 gives "NEXO000000000000042". A non-empty tax ID replaces it and is then used
                 // as the signature.
@@ -38,7 +32,7 @@ namespace lormeVan.Set.Faktury
                     // Matching ignores a "PL" prefix and spaces. NIPUE is compared with the
                     // cleaned tax ID as it is stored, while NIP is cleaned on both sides. Only
                     // records with Typ 2 take part.
-                    Podmiot _firma = firma.Dane.Wszystkie().Where(p => p.Typ == 2 && (p.NIPUE == d.TAXID.Replace("PL", string.Empty).Replace(" ", string.Empty) || p.NIP.Replace("PL", string.Empty).Replace(" ", string.Empty) == d.TAXID.Replace("PL", string.Empty).Replace(" ", string.Empty))).FirstOrDefault();
+                    Podmiot _firma = firma.Dane.Wszystkie().Where(p => p.Typ == TypPodmiotu.Firma && (p.NIPUE == d.TAXID.Replace("PL", string.Empty).Replace(" ", string.Empty) || p.NIP.Replace("PL", string.Empty).Replace(" ", string.Empty) == d.TAXID.Replace("PL", string.Empty).Replace(" ", string.Empty))).FirstOrDefault();
                     if (_firma != null) {
                         result.Result = true;
                         result.Msg = "OK";
@@ -48,7 +42,7 @@ namespace lormeVan.Set.Faktury
                         // case the country is looked up from the invoice instead, so Kraj is 0
                         // only if that lookup also fails.
                         if (result.Kraj == 0) {
-                            Panstwo kraj = lormeVan.Set.Zamowienia.Nexo.getKraj(d.Country, Conn);
+                            Panstwo kraj = lormeVan.Set.Zamowienia.Nexo.getKraj(d.Country, (Uchwyt)Conn);
                             result.Kraj = kraj.Id;
                         }
                     } else {
@@ -59,8 +53,8 @@ namespace lormeVan.Set.Faktury
                             _firma_.Dane.Firma.Nazwa = d.CompanyName;
                             _firma_.Dane.NazwaSkrocona = d.CompanyName;
                             _firma_.Dane.NIP = d.TAXID.Replace("PL", string.Empty);
-                            var isUe = lormeVan.Set.Zamowienia.Nexo.IsEUCountry(d.Country, Conn);
-                            var v = lormeVan.Set.Zamowienia.Nexo.getKraj(d.Country, Conn);
+                            var isUe = lormeVan.Set.Zamowienia.Nexo.IsEUCountry(d.Country, (Uchwyt)Conn);
+                            var v = lormeVan.Set.Zamowienia.Nexo.getKraj(d.Country, (Uchwyt)Conn);
                             // For EU countries, the country's EU code is put in front of the NIPUE
                             // unless the tax ID already contains it. For example, country code DE
                             // with TAXID "123 456" gives "DE123 456", because inner spaces are
@@ -72,7 +66,7 @@ namespace lormeVan.Set.Faktury
                                 _firma_.Dane.NIPUE = d.TAXID.Replace("PL", string.Empty).Replace("N/A", string.Empty).Trim();
                             }
                             _firma_.Dane.PodatnikUE = isUe;
-                            _firma_.Dane.PanstwoRejestracji = lormeVan.Set.Zamowienia.Nexo.getKraj(d.Country, Conn);
+                            _firma_.Dane.PanstwoRejestracji = lormeVan.Set.Zamowienia.Nexo.getKraj(d.Country, (Uchwyt)Conn);
                             // This overwrites the NIP set at line 55 and also removes "N/A" and
                             // surrounding whitespace.
                             _firma_.Dane.NIP = d.TAXID.Replace("PL", string.Empty).Replace("N/A", string.Empty).Trim();
@@ -90,7 +84,7 @@ namespace lormeVan.Set.Faktury
                                 }
                                 return result;
                             }
-                            IRodzajeKontaktu _rk = Conn.PodajObiektTypu<IRodzajeKontaktu>();
+                            IRodzajeKontaktu _rk = ((Uchwyt)Conn).PodajObiektTypu<IRodzajeKontaktu>();
                             var email = new Kontakt();
                             // Both the e-mail and phone contacts are marked primary. The person
                             // lookup at line 121 depends on that flag.
@@ -107,7 +101,7 @@ namespace lormeVan.Set.Faktury
                             }
                             AdresPodmiotu adres = _firma_.DodajAdres();
                             adres.Nazwa = d.CompanyName;
-                            adres.Panstwo = lormeVan.Set.Zamowienia.Nexo.getKraj(d.Country, Conn);
+                            adres.Panstwo = lormeVan.Set.Zamowienia.Nexo.getKraj(d.Country, (Uchwyt)Conn);
                             adres.Szczegoly.Miejscowosc = d.City;
                             adres.Szczegoly.KodPocztowy = d.PostalCode;
                             adres.Szczegoly.Ulica = d.Address;
@@ -146,14 +140,14 @@ namespace lormeVan.Set.Faktury
                     // Without a tax ID the buyer is looked for among private persons, by a primary
                     // contact equal to the e-mail.
                     Podmiot _firma = firma.Dane.Wszystkie().Where(p =>
-                    p.Typ == (int)ETypPodmiotu.Osoba
+                    p.Typ == TypPodmiotu.Osoba
                     && p.Kontakty.Contains((from m1 in p.Kontakty where m1.Wartosc == d.Email && m1.Podstawowy == true select m1).FirstOrDefault())
                     ).FirstOrDefault();
                     // The phone fallback runs only when the e-mail contains "amazon" and both the
                     // e-mail and the phone are present.
                     if (_firma == null && (!string.IsNullOrEmpty(d.Email) && !string.IsNullOrEmpty(d.Phone) && d.Email.Contains("amazon"))) {
                         _firma = firma.Dane.Wszystkie().Where(p =>
-                        p.Typ == (int)ETypPodmiotu.Osoba
+                        p.Typ == TypPodmiotu.Osoba
                         && p.Kontakty.Contains((from m1 in p.Kontakty where m1.Wartosc == d.Phone && m1.Podstawowy == true select m1).FirstOrDefault())
                         ).FirstOrDefault();
                     }
@@ -161,7 +155,7 @@ namespace lormeVan.Set.Faktury
                     // form built at line 33.
                     if (_firma == null) {
                         _firma = firma.Dane.Wszystkie().Where(p =>
-                        p.Typ == (int)ETypPodmiotu.Osoba
+                        p.Typ == TypPodmiotu.Osoba
                         && p.Sygnatura.PelnaSygnatura == SKU
                         ).FirstOrDefault();
                     }
@@ -200,7 +194,7 @@ namespace lormeVan.Set.Faktury
                                 }
                                 return result;
                             }
-                            IRodzajeKontaktu _rk = Conn.PodajObiektTypu<IRodzajeKontaktu>();
+                            IRodzajeKontaktu _rk = ((Uchwyt)Conn).PodajObiektTypu<IRodzajeKontaktu>();
 
                                 // Unlike the company branch, the e-mail contact is added only when
                                 // it is non-empty.
@@ -222,7 +216,7 @@ namespace lormeVan.Set.Faktury
 
                             AdresPodmiotu adres = _firma_.DodajAdres();
                             adres.Nazwa = d.FullName;
-                            adres.Panstwo = lormeVan.Set.Zamowienia.Nexo.getKraj(d.Country, Conn);
+                            adres.Panstwo = lormeVan.Set.Zamowienia.Nexo.getKraj(d.Country, (Uchwyt)Conn);
                             adres.Szczegoly.Miejscowosc = d.City;
                             adres.Szczegoly.KodPocztowy = d.PostalCode;
                             adres.Szczegoly.Ulica = d.Address;

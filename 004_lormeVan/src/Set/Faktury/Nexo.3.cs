@@ -11,19 +11,10 @@ using calbetro.Connection;
 using InsERT.Moria.Dokumenty;
 using InsERT.Mox.ObiektyBiznesowe;
 using InsERT.Mox.DatabaseAccess;
-using InsERT.Moria.Kontrahenci;
-using InsERT.Moria.Kontrahenci.Klienci;
-using InsERT.Moria.Kontrahenci.Dostawcy;
-using InsERT.Moria.Adresy;
-using InsERT.Moria.Towary;
-using InsERT.Moria.BibliotekaDokumentow;
 using InsERT.Moria.Waluty;
 using System.Data.SqlClient;
 using InsERT.Moria.Sfera;
-using InsERT.Mox.DatabaseAccess.Storage;
 using InsERT.Moria.Rozrachunki;
-using InsERT.Moria.Magazyny;
-using InsERT.Moria.Narzedzia;
 
 namespace lormeVan.Set.Faktury
 {

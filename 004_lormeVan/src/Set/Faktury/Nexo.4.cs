@@ -12,7 +12,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using lormeVan.Set.Zamowienia;
-using InsERT.Moria.Narzedzia.PolaWlasne2;
 
 namespace lormeVan.Set.Faktury
 {
@@ -42,13 +41,13 @@ namespace lormeVan.Set.Faktury
 
             try
             {
-                statuses = Conn.PodajObiektTypu<IStatusyDokumentow>();
-                defaultConfig = Conn.PodajObiektTypu<IKonfiguracje>().DaneDomyslne.RozchodWewnetrzny;
-                rw = Conn.PodajObiektTypu<IRozchodyWewnetrzne>();
+                statuses = ((Uchwyt)Conn).PodajObiektTypu<IStatusyDokumentow>();
+                defaultConfig = ((Uchwyt)Conn).PodajObiektTypu<IKonfiguracje>().DaneDomyslne.RozchodWewnetrzny;
+                rw = ((Uchwyt)Conn).PodajObiektTypu<IRozchodyWewnetrzne>();
                 // The warehouse must exist among all warehouses. If it is not found, nothing is
                 // created and a "warehouse not found" message is returned.
-                mag = Conn.PodajObiektTypu<IMagazyny>().Dane.Wszystkie(new string[0]).Where(x => x.Id == doc.Magazyn).FirstOrDefault();
-                customers = Conn.PodajObiektTypu<IPodmioty>();
+                mag = ((Uchwyt)Conn).PodajObiektTypu<IMagazyny>().Dane.Wszystkie(new string[0]).Where(x => x.Id == doc.Magazyn).FirstOrDefault();
+                customers = ((Uchwyt)Conn).PodajObiektTypu<IPodmioty>();
 
                 bool had = false;
                 if (mag != null)
@@ -66,8 +65,8 @@ namespace lormeVan.Set.Faktury
                             // built from the order lines instead.
                             if (doc.ErpId != null && doc.ErpId > 0)
                             {
-                                var rwStatus = Conn.PodajObiektTypu<IStatusyDokumentow>();
-                                baseDocument = Conn.PodajObiektTypu<IZamowieniaOdKlientow>().Dane.Wszystkie()
+                                var rwStatus = ((Uchwyt)Conn).PodajObiektTypu<IStatusyDokumentow>();
+                                baseDocument = ((Uchwyt)Conn).PodajObiektTypu<IZamowieniaOdKlientow>().Dane.Wszystkie()
                                 .Where(a => a.Id == doc.ErpId)
                                 .FirstOrDefault();
                                 if (baseDocument != null)
@@ -162,7 +161,7 @@ namespace lormeVan.Set.Faktury
                                 }
                                 if (doc.PriceId > 0)
                                 {
-                                    var priceList = Conn.PodajObiektTypu<IPoziomyCen>().Dane.Wszystkie();
+                                    var priceList = ((Uchwyt)Conn).PodajObiektTypu<IPoziomyCen>().Dane.Wszystkie();
                                     if (priceList != null)
                                     {
                                         var prce = priceList.Where(a => a.Id == doc.PriceId).FirstOrDefault();
@@ -181,7 +180,7 @@ namespace lormeVan.Set.Faktury
                                 // the catch block reports the exception message.
                                 if (doc.Oddzial > 0)
                                 {
-                                    x.Dane.MiejsceSprzedazy = Conn.PodajObiektTypu<IMiejscaSprzedazy>().Dane.Wszystkie(new string[0]).Where(a => a.Id == doc.Oddzial).FirstOrDefault();
+                                    x.Dane.MiejsceSprzedazy = ((Uchwyt)Conn).PodajObiektTypu<IMiejscaSprzedazy>().Dane.Wszystkie(new string[0]).Where(a => a.Id == doc.Oddzial).FirstOrDefault();
                                     x.Dane.MiejsceWprowadzenia = x.Dane.MiejsceSprzedazy.JednostkaOrganizacyjna;
                                 }
                                 customer = customers.Dane.Wszystkie(new string[0]).Where(a => a.Id == xCustomer.Id).FirstOrDefault();
@@ -197,7 +196,7 @@ namespace lormeVan.Set.Faktury
                                     x.Dane.OperacjePrzeliczaniaPozycji = OperacjePrzeliczaniaPozycji.Brutto_ID;
                                 }
 
-                                IAsortymenty productsAccess = Conn.PodajObiektTypu<IAsortymenty>();
+                                IAsortymenty productsAccess = ((Uchwyt)Conn).PodajObiektTypu<IAsortymenty>();
                                 decimal totalSum = 0;
                                 // The stock check starts as true and any short line clears it. An
                                 // order with no lines, or with only services, therefore counts as
@@ -285,14 +284,14 @@ namespace lormeVan.Set.Faktury
                             // Custom fields are set only when some are supplied and the RW type
                             // defines advanced fields. Names with no matching definition are
                             // skipped silently.
-                            if (doc.PolaWlasne != null && doc.PolaWlasne.Count > 0 && Conn.PodajObiektTypu<IZaawansowanePolaWlasne>().SprobujPobracZaawansowanePolaWlasne<DokumentRW>(out advancedUserFieldsList))
+                            if (doc.PolaWlasne != null && doc.PolaWlasne.Count > 0 && ((Uchwyt)Conn).PodajObiektTypu<IZaawansowanePolaWlasne>().SprobujPobracZaawansowanePolaWlasne<DokumentRW>(out advancedUserFieldsList))
                             {
                                 foreach (var item in doc.PolaWlasne)
                                 {
                                     var fieldsList = advancedUserFieldsList.Where(z => z.Nazwa == item.Nazwa).FirstOrDefault();
                                     if (fieldsList != null)
                                     {
-                                        IPolaWlasneAdv2Accessor wlasnePolaReport2 = Conn.UtworzPolaWlasneAdv2Accessor(x.Dane, true);
+                                        IPolaWlasneAdv2Accessor wlasnePolaReport2 = ((Uchwyt)Conn).UtworzPolaWlasneAdv2Accessor(x.Dane, true);
                                         switch (fieldsList.Typ)
                                         {
                                             case TypSkalarnyZaawansowanegoPolaWlasnego.Tekst:
@@ -342,7 +341,7 @@ namespace lormeVan.Set.Faktury
                                 ErrMsg = string.Empty;
                                 toReturn.Result = false;
 
-                                foreach (var el in Rozszerzenia.PodajBledy(Conn, x))
+                                foreach (var el in Rozszerzenia.PodajBledy((Uchwyt)Conn, x))
                                 {
                                     if (!string.IsNullOrEmpty(el.Symbol))
                                         ErrMsg += $"- [{el.Waznosc.ToString()}] {el.Tresc} '{el.Symbol}'\r\n";

@@ -3,7 +3,6 @@ using InsERT.Moria.Dokumenty.Logistyka;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.ModelOrganizacyjny;
 using InsERT.Moria.Sfera;
-using InsERT.Mox.Devices;
 using InsERT.Mox.ObiektyBiznesowe;
 using System;
 using System.Collections.Generic;

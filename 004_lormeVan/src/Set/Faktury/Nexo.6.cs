@@ -9,11 +9,7 @@ using InsERT.Moria.ModelDanych;
 using InsERT.Moria.ModelOrganizacyjny;
 using InsERT.Moria.PolaWlasne2;
 using InsERT.Mox.ObiektyBiznesowe;
-using InsERT.Moria.BibliotekaDokumentow;
-using InsERT.Moria.Narzedzia;
-using InsERT.Moria.Narzedzia.PolaWlasne2;
 using InsERT.Moria.Sfera;
-using InsERT.Mox.DataAccess.EntityFramework;
 using Microsoft.SqlServer.Server;
 using Newtonsoft.Json;
 using System;
@@ -47,8 +43,8 @@ namespace lormeVan.Set.Faktury
             InsERT.Moria.Dokumenty.Logistyka.IStatusyDokumentow inSd = null;
             try
             {
-                inSd = Conn.PodajObiektTypu<InsERT.Moria.Dokumenty.Logistyka.IStatusyDokumentow>();
-                inDs = Conn.PodajObiektTypu<InsERT.Moria.Dokumenty.Logistyka.IDokumentySprzedazy>();
+                inSd = ((Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.Dokumenty.Logistyka.IStatusyDokumentow>();
+                inDs = ((Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.Dokumenty.Logistyka.IDokumentySprzedazy>();
                 InsERT.Moria.ModelDanych.Konfiguracja dp;
                 // IsAdditionalType picks the document template: 1 named receipt, 2 receipt, 3 VAT
                 // invoice, 4 and 7 advance invoice, and any other positive value a VAT invoice.
@@ -59,16 +55,16 @@ namespace lormeVan.Set.Faktury
                     switch (doc.IsAdditionalType)
                     {
                         case 1:
-                            dp = Conn.PodajObiektTypu<InsERT.Moria.Dokumenty.Logistyka.IKonfiguracje>().DaneDomyslne.ParagonImienny;
+                            dp = ((Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.Dokumenty.Logistyka.IKonfiguracje>().DaneDomyslne.ParagonImienny;
                             break;
                         case 2:
-                            dp = Conn.PodajObiektTypu<InsERT.Moria.Dokumenty.Logistyka.IKonfiguracje>().DaneDomyslne.Paragon;
+                            dp = ((Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.Dokumenty.Logistyka.IKonfiguracje>().DaneDomyslne.Paragon;
                             break;
                         case 3:
-                            dp = Conn.PodajObiektTypu<InsERT.Moria.Dokumenty.Logistyka.IKonfiguracje>().DaneDomyslne.FakturaVAT;
+                            dp = ((Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.Dokumenty.Logistyka.IKonfiguracje>().DaneDomyslne.FakturaVAT;
                             break;
                         case 4:
-                            dp = Conn.PodajObiektTypu<InsERT.Moria.Dokumenty.Logistyka.IKonfiguracje>().DaneDomyslne.FakturaVATZaliczkowa;
+                            dp = ((Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.Dokumenty.Logistyka.IKonfiguracje>().DaneDomyslne.FakturaVATZaliczkowa;
                             break;
                         case 5:
                             return AddWZ(doc);
@@ -76,12 +72,12 @@ namespace lormeVan.Set.Faktury
                         case 8:
                             return AddRW(doc);
                         case 7:
-                            dp = Conn.PodajObiektTypu<InsERT.Moria.Dokumenty.Logistyka.IKonfiguracje>().DaneDomyslne.FakturaVATZaliczkowa;
+                            dp = ((Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.Dokumenty.Logistyka.IKonfiguracje>().DaneDomyslne.FakturaVATZaliczkowa;
                             break;
                         case 9:
                             return RemoveWZ(doc);
                         default:
-                            dp = Conn.PodajObiektTypu<InsERT.Moria.Dokumenty.Logistyka.IKonfiguracje>().DaneDomyslne.FakturaVAT;
+                            dp = ((Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.Dokumenty.Logistyka.IKonfiguracje>().DaneDomyslne.FakturaVAT;
                             break;
                     }
                 }
@@ -91,19 +87,19 @@ namespace lormeVan.Set.Faktury
                     // invoice and a regular VAT invoice.
                     if (doc.IsRetailInvoice)
                     {
-                        dp = Conn.PodajObiektTypu<InsERT.Moria.Dokumenty.Logistyka.IKonfiguracje>().DaneDomyslne.FakturaDetaliczna;
+                        dp = ((Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.Dokumenty.Logistyka.IKonfiguracje>().DaneDomyslne.FakturaDetaliczna;
                     }
                     else
                     { 
-                        dp = Conn.PodajObiektTypu<InsERT.Moria.Dokumenty.Logistyka.IKonfiguracje>().DaneDomyslne.FakturaVAT;
+                        dp = ((Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.Dokumenty.Logistyka.IKonfiguracje>().DaneDomyslne.FakturaVAT;
                     }
                 }
                 
                 // The warehouse is resolved first, because the document cannot be recorded without
                 // it; when no warehouse matches the id, nothing is created and only the message is
                 // returned.
-                mag = Conn.PodajObiektTypu<InsERT.Moria.ModelOrganizacyjny.IMagazyny>().Dane.Wszystkie().Where(x => x.Id == doc.Magazyn).FirstOrDefault();
-                inCon = Conn.PodajObiektTypu<InsERT.Moria.Klienci.IPodmioty>();
+                mag = ((Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.ModelOrganizacyjny.IMagazyny>().Dane.Wszystkie().Where(x => x.Id == doc.Magazyn).FirstOrDefault();
+                inCon = ((Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.Klienci.IPodmioty>();
                 
                 if (mag == null)
                 {
@@ -147,9 +143,9 @@ namespace lormeVan.Set.Faktury
                             // line by line from the shop data in the block further below.
                             if (doc.ErpId.HasValue && doc.ErpId>0)
                             {
-                                Conn.PodajObiektTypu<InsERT.Moria.Dokumenty.Logistyka.IStatusyDokumentow>();
-                                InsERT.Moria.Dokumenty.Logistyka.IZamowieniaOdKlientow izl = Conn.PodajObiektTypu<InsERT.Moria.Dokumenty.Logistyka.IZamowieniaOdKlientow>();
-                                InsERT.Moria.Dokumenty.Logistyka.IDokumentySprzedazy ids = Conn.PodajObiektTypu<InsERT.Moria.Dokumenty.Logistyka.IDokumentySprzedazy>();
+                                ((Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.Dokumenty.Logistyka.IStatusyDokumentow>();
+                                InsERT.Moria.Dokumenty.Logistyka.IZamowieniaOdKlientow izl = ((Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.Dokumenty.Logistyka.IZamowieniaOdKlientow>();
+                                InsERT.Moria.Dokumenty.Logistyka.IDokumentySprzedazy ids = ((Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.Dokumenty.Logistyka.IDokumentySprzedazy>();
                                 if (doc.IsRetailInvoice)
                                 {
                                     // For a retail invoice OrderID names the customer order and
@@ -388,7 +384,7 @@ namespace lormeVan.Set.Faktury
                                 }
                                 if ( doc.PriceId > 0 )
                                 {
-                                    var pds = Conn.PodajObiektTypu<IPoziomyCen>().Dane.Wszystkie();
+                                    var pds = ((Uchwyt)Conn).PodajObiektTypu<IPoziomyCen>().Dane.Wszystkie();
                                     if (pds != null)
                                     {
                                         var pd = pds.Where(x => x.Id == doc.PriceId ).FirstOrDefault();
@@ -407,7 +403,7 @@ namespace lormeVan.Set.Faktury
                                 {
                                     // When Oddzial is set it is expected to match a sale place,
                                     // because that place's organisational unit is read right away.
-                                    idoc.Dane.MiejsceSprzedazy = Conn.PodajObiektTypu<InsERT.Moria.ModelOrganizacyjny.IMiejscaSprzedazy>().Dane.Wszystkie().Where(x => x.Id == doc.Oddzial).FirstOrDefault();
+                                    idoc.Dane.MiejsceSprzedazy = ((Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.ModelOrganizacyjny.IMiejscaSprzedazy>().Dane.Wszystkie().Where(x => x.Id == doc.Oddzial).FirstOrDefault();
                                     idoc.Dane.MiejsceWprowadzenia = idoc.Dane.MiejsceSprzedazy.JednostkaOrganizacyjna;
                                 }
 
@@ -425,7 +421,7 @@ namespace lormeVan.Set.Faktury
                                     idoc.Dane.OperacjePrzeliczaniaPozycji = OperacjePrzeliczaniaPozycji.Brutto_ID;
                                 }
 
-                                var ias = Conn.PodajObiektTypu<InsERT.Moria.Asortymenty.IAsortymenty>();
+                                var ias = ((Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.Asortymenty.IAsortymenty>();
                                 decimal ic = 0;
 
                                 // esm starts true and any non-service line lacking stock clears
@@ -534,7 +530,7 @@ namespace lormeVan.Set.Faktury
                                 idoc.Przelicz();
                             }
 
-                            InsERT.Moria.Kasa.IFormyPlatnosci kasa = Conn.PodajObiektTypu<InsERT.Moria.Kasa.IFormyPlatnosci>();
+                            InsERT.Moria.Kasa.IFormyPlatnosci kasa = ((Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.Kasa.IFormyPlatnosci>();
 
                             // Payment method lookup order: the explicit id, then a name equal to
                             // the shop's payment text, then the configured default.
@@ -568,7 +564,7 @@ namespace lormeVan.Set.Faktury
                                 // Custom fields are written only when the shop sent some and the
                                 // ERP defines advanced custom fields for sales documents; a field
                                 // is matched by exact name, and unknown names are skipped.
-                                if (doc.PolaWlasne != null && doc.PolaWlasne.Count > 0 && Conn.PodajObiektTypu<IZaawansowanePolaWlasne>().SprobujPobracZaawansowanePolaWlasne<InsERT.Moria.ModelDanych.DokumentDS>(out IEnumerable<IZaawansowanePoleWlasne> polawlasnec))
+                                if (doc.PolaWlasne != null && doc.PolaWlasne.Count > 0 && ((Uchwyt)Conn).PodajObiektTypu<IZaawansowanePolaWlasne>().SprobujPobracZaawansowanePolaWlasne<InsERT.Moria.ModelDanych.DokumentDS>(out IEnumerable<IZaawansowanePoleWlasne> polawlasnec))
                                 {
                                     foreach (lormeVan.Set.Zamowienia.UwagiPolaWlasne p in doc.PolaWlasne)
                                     {
@@ -577,7 +573,7 @@ namespace lormeVan.Set.Faktury
                                         if (pww != null)
                                         {
                                             IPolaWlasneAdv2Accessor polawlasneadvaccessor = null;
-                                            polawlasneadvaccessor = Conn.UtworzPolaWlasneAdv2Accessor((EntityDataObjectBase)idoc.Dane, isNew: true);
+                                            polawlasneadvaccessor = ((Uchwyt)Conn).UtworzPolaWlasneAdv2Accessor((EntityDataObjectBase)idoc.Dane, isNew: true);
                                             string tmpstr = "";
                                             DateTime data;
                                             int tmpint = 0;
@@ -635,7 +631,7 @@ namespace lormeVan.Set.Faktury
                                 {
                                     ErrMsg = string.Empty;
                                     res.Result = false;
-                                    foreach (var item in lormeVan.Set.Zamowienia.Rozszerzenia.PodajBledy(Conn, idoc))
+                                    foreach (var item in lormeVan.Set.Zamowienia.Rozszerzenia.PodajBledy((Uchwyt)Conn, idoc))
                                     {
                                         if (!string.IsNullOrEmpty(item.Symbol))
                                         {

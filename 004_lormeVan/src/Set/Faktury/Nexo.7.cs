@@ -8,6 +8,7 @@ using InsERT.Moria.Sfera;
 using InsERT.Moria.Dokumenty.Logistyka;
 using InsERT.Moria.Asortymenty;
 using InsERT.Moria.Kasa;
+using InsERT.Moria.Klienci;
 using System.Data.Linq;
 
 namespace lormeVan.Set.Faktury
@@ -63,8 +64,8 @@ namespace lormeVan.Set.Faktury
 
             try
             {
-                statusy = Conn.PodajObiektTypu<IStatusyDokumentow>();
-                docSpr = Conn.PodajObiektTypu<IDokumentySprzedazy>();
+                statusy = ((Uchwyt)Conn).PodajObiektTypu<IStatusyDokumentow>();
+                docSpr = ((Uchwyt)Conn).PodajObiektTypu<IDokumentySprzedazy>();
 
                 // Any positive IsAdditionalType leaves before a receipt is created: 5 goes to
                 // AddWZ, and 6 or any other positive value goes to AddRW.
@@ -93,18 +94,18 @@ namespace lormeVan.Set.Faktury
                 // carry a tax ID.
                 if (doc.ReceiptType == 1)
                 {
-                    konfigurracja = Conn.PodajObiektTypu<IKonfiguracje>().DaneDomyslne.ParagonImienny;
+                    konfigurracja = ((Uchwyt)Conn).PodajObiektTypu<IKonfiguracje>().DaneDomyslne.ParagonImienny;
                 }
                 else
                 {
-                    konfigurracja = Conn.PodajObiektTypu<IKonfiguracje>().DaneDomyslne.Paragon;
+                    konfigurracja = ((Uchwyt)Conn).PodajObiektTypu<IKonfiguracje>().DaneDomyslne.Paragon;
                 }
 
                 // The warehouse must exist by id, or nothing is created and a warehouse error is
                 // returned.
-                mag = Conn.PodajObiektTypu<InsERT.Moria.ModelOrganizacyjny.IMagazyny>().Dane.Wszystkie().FirstOrDefault(x => x.Id == doc.Magazyn);
+                mag = ((Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.ModelOrganizacyjny.IMagazyny>().Dane.Wszystkie().FirstOrDefault(x => x.Id == doc.Magazyn);
 
-                _podmioty = Conn.PodajObiektTypu<InsERT.Moria.Klienci.IPodmioty>();
+                _podmioty = ((Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.Klienci.IPodmioty>();
 
                 // Only the part of Numer before the first '/' is parsed. For "123/2024", docId
                 // becomes 123. A non-numeric prefix leaves docId at 0, and then no number is
@@ -140,9 +141,9 @@ namespace lormeVan.Set.Faktury
                             // again there.
                             if (doc.ErpId != null && doc.ErpId > 0)
                             {
-                                var _statusyy = Conn.PodajObiektTypu<IStatusyDokumentow>();
+                                var _statusyy = ((Uchwyt)Conn).PodajObiektTypu<IStatusyDokumentow>();
 
-                                currentOrder = Conn.PodajObiektTypu<InsERT.Moria.Dokumenty.Logistyka.IZamowieniaOdKlientow>().Dane.Wszystkie().FirstOrDefault(x => (Int32?)x.Id == doc.ErpId);
+                                currentOrder = ((Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.Dokumenty.Logistyka.IZamowieniaOdKlientow>().Dane.Wszystkie().FirstOrDefault(x => (Int32?)x.Id == doc.ErpId);
                                 if (currentOrder != null)
                                 {
                                     // An order already marked "ZAREALIZOWANE" is not invoiced
@@ -184,7 +185,7 @@ namespace lormeVan.Set.Faktury
 
                                 if (doc.Oddzial > 0)
                                 {
-                                    paragon.Dane.MiejsceSprzedazy = Conn.PodajObiektTypu<InsERT.Moria.ModelOrganizacyjny.IMiejscaSprzedazy>().Dane.Wszystkie().FirstOrDefault(x => (Int32?)x.Id == doc.Oddzial);
+                                    paragon.Dane.MiejsceSprzedazy = ((Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.ModelOrganizacyjny.IMiejscaSprzedazy>().Dane.Wszystkie().FirstOrDefault(x => (Int32?)x.Id == doc.Oddzial);
                                     // The entry place is taken from the sale place's unit. This
                                     // relies on the Oddzial id matching an existing sale place.
                                     paragon.Dane.MiejsceWprowadzenia = paragon.Dane.MiejsceSprzedazy.JednostkaOrganizacyjna;
@@ -286,7 +287,7 @@ namespace lormeVan.Set.Faktury
 
                                 if (doc.PriceId > 0)
                                 {
-                                    var cenaPozycji = Conn.PodajObiektTypu<InsERT.Moria.CennikiICeny.IPoziomyCen>().Dane.Wszystkie();
+                                    var cenaPozycji = ((Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.CennikiICeny.IPoziomyCen>().Dane.Wszystkie();
                                     if (cenaPozycji != null)
                                     {
                                         PoziomCen poziomCenyDok = cenaPozycji.Where(x => x.Id == doc.PriceId).FirstOrDefault();
@@ -311,7 +312,7 @@ namespace lormeVan.Set.Faktury
 
                                 if (doc.Oddzial > 0)
                                 {
-                                    paragon.Dane.MiejsceSprzedazy = Conn.PodajObiektTypu<InsERT.Moria.ModelOrganizacyjny.IMiejscaSprzedazy>().Dane.Wszystkie().FirstOrDefault(x => (Int32?)x.Id == doc.Oddzial);
+                                    paragon.Dane.MiejsceSprzedazy = ((Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.ModelOrganizacyjny.IMiejscaSprzedazy>().Dane.Wszystkie().FirstOrDefault(x => (Int32?)x.Id == doc.Oddzial);
                                     paragon.Dane.MiejsceWprowadzenia = paragon.Dane.MiejsceSprzedazy.JednostkaOrganizacyjna;
                                 }
 
@@ -333,7 +334,7 @@ namespace lormeVan.Set.Faktury
                                 // line drive the totals.
                                 paragon.Dane.OperacjePrzeliczaniaPozycji = OperacjePrzeliczaniaPozycji.Brutto_ID;
 
-                                IAsortymenty produkty = Conn.PodajObiektTypu<InsERT.Moria.Asortymenty.IAsortymenty>();
+                                IAsortymenty produkty = ((Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.Asortymenty.IAsortymenty>();
 
 
                                 decimal totalnetto = 0;
@@ -459,7 +460,7 @@ namespace lormeVan.Set.Faktury
 
                                 // Payment is resolved in order of preference: by PaymentId, then
                                 // by the shop's payment name, then by DefaultPayment.
-                                IFormyPlatnosci _paymentDane = Conn.PodajObiektTypu<IFormyPlatnosci>();
+                                IFormyPlatnosci _paymentDane = ((Uchwyt)Conn).PodajObiektTypu<IFormyPlatnosci>();
                                 if (doc.PaymentId > 0)
                                 {
                                     payment = _paymentDane.Dane.Wszystkie().FirstOrDefault(x => x.Id == doc.PaymentId);
@@ -499,7 +500,7 @@ namespace lormeVan.Set.Faktury
                                     ErrMsg = string.Empty;
 
                                     lormeVan.Set.Zamowienia.Rozszerzenia.BladInfo[] bladInfo =
-                                      lormeVan.Set.Zamowienia.Rozszerzenia.PodajBledy(Conn, paragon);
+                                      lormeVan.Set.Zamowienia.Rozszerzenia.PodajBledy((Uchwyt)Conn, paragon).ToArray();
                                     for (int i = 0; i < bladInfo.Length; i++)
                                     {
                                         var add = bladInfo[i];

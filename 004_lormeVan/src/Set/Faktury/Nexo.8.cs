@@ -1,39 +1,22 @@
 using InsERT.Moria.Dokumenty.Logistyka;
 using InsERT.Moria.ModelDanych;
-using InsERT.Moria.Narzedzia;
 using InsERT.Moria.Sfera;
-using InsERT.Mox.Ksiega;
 using InsERT.Mox.ObiektyBiznesowe;
-using InsERT.Mox.ObiektyBiznesowe.Narzedzia;
-using InsERT.Moria.Narzedzia.JezykiRozszerzenTekstow;
-using InsERT.Moria.ModelDanych.DaneTablicowe;
-using InsERT.Moria.ModelDanych.Enumy;
 using InsERT.Mox;
-using InsERT.Mox.DatabaseAccess.Providers;
-using InsERT.Mox.Ksiega.QueryExpression;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using InsERT.Moria.Urzadzenia;
-using InsERT.Moria.Wydruki.Parametry;
 using InsERT.Moria.Wydruki;
-using InsERT.Moria.Wydruki.Eksport;
-using InsERT.Moria.Wydruki.Enums;
-using InsERT.Mox.ObiektyBiznesowe.EventArgs;
-using InsERT.Mox.Devices;
+using InsERT.Moria.Urzadzenia;
 using InsERT.Moria.Urzadzenia.Core;
 using lormeVan.Set.Zamowienia;
 using System.Data;
-using InsERT.Mox.ObiektyBiznesowe.Ograniczenia;
-using static lormeVan.Set.Zamowienia.Zamowienia;
 using System.Diagnostics;
 using Newtonsoft.Json;
 using lormeVan.Set.Connection;
-using InsERT.Moria.ModelDanych.Kontrakty.Parametry;
-using static lormeVan.Set.Zamowienia.PozycjeMag;
 
 namespace lormeVan.Set.Faktury
 {
