@@ -134,12 +134,12 @@ namespace InsERT.Moria.PolaWlasne2
         Date,
         Decimal,
         Integer,
-        TypTekstowy = Tekst,
-        TekstWymaganieMax255Znakow = Tekst,
-        TypData = DataCzasowy,
-        Data = DataCzasowy,
-        TypLiczbaRzeczywista = LiczbaRzeczywista,
-        TypLiczbaCalkowita = LiczbaCalkowita
+        Data,
+        TekstWymaganieMax255Znakow,
+        TypTekstowy,
+        TypData,
+        TypLiczbaCalkowita,
+        TypLiczbaRzeczywista
     }
 
     /// <summary>A custom field defined for a kind of entity.</summary>

@@ -33,6 +33,7 @@ namespace InsERT.Moria.ModelDanych
 
     public partial class PozycjaHarmonogramuRozrachunku : EncjaBazowa
     {
+        public InsERT.Moria.Rozrachunki.TerminPlatnosci TerminPlatnosci { get; set; }
         public decimal Kwota { get; set; }
         public DateTime Termin { get; set; }
     }
@@ -159,6 +160,16 @@ namespace InsERT.Moria.Kasa
 
 namespace InsERT.Moria.Rozrachunki
 {
+    /// <summary>When a settlement position is due.</summary>
+    public abstract partial class TerminPlatnosci
+    {
+    }
+
+    /// <summary>Due as a prepayment.</summary>
+    public partial class TerminPlatnosciPrzedplata : TerminPlatnosci
+    {
+    }
+
     public partial interface IRozrachunki
     {
         DaneZbioru<Rozrachunek> Dane { get; }
@@ -178,9 +189,9 @@ namespace InsERT.Moria.Dokumenty.Logistyka
     {
         NieGrupuj,
         UwzglednijCeny,
+        GrupujTwory,
         NaPodstawieIloscPartiiIKontrachtu,
-        PowtorzPozycjeRealizowane,
-        GrupujTwory
+        PowtorzPozycjeRealizowane
     }
 
     public enum MetodaWyliczeniaCen
@@ -193,11 +204,11 @@ namespace InsERT.Moria.Dokumenty.Logistyka
 
     public enum MiejsceDostawyTyp
     {
-        Nabywca = 1,
-        Odbiorca = 2,
-        Zewnetrzne = 4,
+        KH = 1,
+        Nabywca = 2,
+        Odbiorca = 4,
         MiejsceDostawyKontrahenta = 8,
-        KH = MiejsceDostawyKontrahenta
+        Zewnetrzne = 64
     }
 
     public enum PrzenoszeniePlatnosciNatychmiastowych
@@ -231,6 +242,7 @@ namespace InsERT.Moria.Dokumenty.Logistyka
     public partial interface IRozchodWewnetrzny : IObiektBiznesowy<DokumentRW>
     {
         PozycjeDokumentu Pozycje { get; }
+        void Przelicz();
         void WypelnijNaPodstawieZK(IEnumerable<PozycjaDokumentu> pozycje, DokumentZK zamowienie, ParametryGrupowaniaDS parametry);
     }
 

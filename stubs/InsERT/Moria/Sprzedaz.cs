@@ -1,5 +1,4 @@
-// Stand-in for the nexo Sfera sales side (InsERT.Moria.Dokumenty.Logistyka, InsERT.Moria.Rozrachunki,
-// InsERT.Moria.Waluty): external issues (WZ), sales documents filled from an order or another
+// Stand-in for the nexo Sfera sales side (InsERT.Moria.Dokumenty.Logistyka, InsERT.Moria.Waluty): external issues (WZ), sales documents filled from an order or another
 // sales document, advance invoices, deferred payments and prepayments, the system currency.
 // Documents keep what the code sets; filling copies the source's positions and prices and links
 // the source to what realises it.
@@ -18,19 +17,6 @@ namespace InsERT.Mox.ObiektyBiznesowe
     }
 
     public abstract partial class EncjaBazowa : EntityDataObjectBase
-    {
-    }
-}
-
-namespace InsERT.Moria.Rozrachunki
-{
-    /// <summary>The due-date rule of a settlement entry.</summary>
-    public abstract partial class TerminPlatnosci
-    {
-    }
-
-    /// <summary>A prepayment: paid before the document.</summary>
-    public partial class TerminPlatnosciPrzedplata : TerminPlatnosci
     {
     }
 }
@@ -102,11 +88,6 @@ namespace InsERT.Moria.ModelDanych
         }
     }
 
-    public partial class DokumentZK
-    {
-        public bool? PosiadaAspektFinansowy { get; set; }
-    }
-
     public partial class PozycjaDokumentu
     {
         public AspektZaliczkiPozycji AspektZaliczkiPozycji { get; set; }
@@ -119,22 +100,15 @@ namespace InsERT.Moria.ModelDanych
             BruttoPrzedRabatem = Math.Round(Cena.BruttoPrzedRabatem * Ilosc, 2),
             BruttoPoRabacie = Math.Round(Cena.BruttoPoRabacie * Ilosc, 2)
         };
-
-        /// <summary>The symbol of the product on the position.</summary>
-        public string TowarSkrot => AsortymentAktualny?.Symbol;
     }
 
     public partial class PlatnoscDokumentu
     {
-        /// <summary>Days to pay; none for an immediate payment.</summary>
-        public int? TerminDni { get; set; }
         public DateTime Data { get; set; } = DateTime.Today;
-        public PozycjaHarmonogramuRozrachunku PozycjaHarmonogramuRozrachunku { get; set; }
     }
 
     public partial class PozycjaHarmonogramuRozrachunku
     {
-        public InsERT.Moria.Rozrachunki.TerminPlatnosci TerminPlatnosci { get; set; }
         public Rozrachunek Rozrachunek { get; set; }
     }
 
@@ -146,23 +120,6 @@ namespace InsERT.Moria.ModelDanych
     public partial class FormaPlatnosci
     {
         public Waluta Waluta { get; set; }
-    }
-}
-
-namespace InsERT.Moria.Klienci
-{
-    public partial interface IPodmiot
-    {
-        AdresPodmiotu DodajAdres();
-    }
-
-    internal partial class PodmiotBO
-    {
-        /// <summary>A new address of the subject, of no particular type.</summary>
-        public AdresPodmiotu DodajAdres()
-        {
-            return DodajAdres(null);
-        }
     }
 }
 
@@ -201,27 +158,6 @@ namespace InsERT.Moria.Waluty
 
 namespace InsERT.Moria.Dokumenty.Logistyka
 {
-    /// <summary>The shipped configuration of external issues.</summary>
-    public partial class DomyslneWydanieZewnetrzne : Konfiguracja
-    {
-    }
-
-    public partial class KonfiguracjeDomyslne
-    {
-        public DomyslneWydanieZewnetrzne WydanieZewnetrzne { get; set; }
-        public Konfiguracja Paragon { get; set; }
-        public Konfiguracja FakturaDetaliczna { get; set; }
-        public Konfiguracja FakturaVATZaliczkowa { get; set; }
-    }
-
-    public partial class StatusyDokumentowDomyslne
-    {
-        public StatusDokumentu Rozchod_Odlozony { get; set; }
-        public StatusDokumentu Rozchod_CzesciowaRezerwacjaDostawy { get; set; }
-        public StatusDokumentu Sprzedaz_BezWydania { get; set; }
-        public StatusDokumentu Sprzedaz_CzesciowaRezerwacjaDostawy { get; set; }
-    }
-
     public partial class PlatnosciDokumentu
     {
         /// <summary>A payment due in the given number of days.</summary>
@@ -240,11 +176,6 @@ namespace InsERT.Moria.Dokumenty.Logistyka
             platnosc.PozycjaHarmonogramuRozrachunku = pozycja;
             return platnosc;
         }
-    }
-
-    public partial interface IRozchodWewnetrzny
-    {
-        void Przelicz();
     }
 
     public partial interface IKategorieDokumentowDane : IDane<KategoriaDokumentu>

@@ -23,7 +23,6 @@ namespace InsERT.Moria.ModelDanych
     {
         /// <summary>The kind of print the template is for; none means any.</summary>
         public InsERT.Moria.Wydruki.TypWzorcaWydruku? Typ { get; set; }
-        public bool Domyslny { get; set; }
     }
 
     public partial class DokumentDS

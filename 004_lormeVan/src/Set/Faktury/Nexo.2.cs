@@ -32,7 +32,7 @@ namespace lormeVan.Set.Faktury
                     // Matching ignores a "PL" prefix and spaces. NIPUE is compared with the
                     // cleaned tax ID as it is stored, while NIP is cleaned on both sides. Only
                     // records with Typ 2 take part.
-                    Podmiot _firma = firma.Dane.Wszystkie().Where(p => p.Typ == TypPodmiotu.Firma && (p.NIPUE == d.TAXID.Replace("PL", string.Empty).Replace(" ", string.Empty) || p.NIP.Replace("PL", string.Empty).Replace(" ", string.Empty) == d.TAXID.Replace("PL", string.Empty).Replace(" ", string.Empty))).FirstOrDefault();
+                    Podmiot _firma = firma.Dane.Wszystkie().Where(p => p.Typ == 2 && (p.NIPUE == d.TAXID.Replace("PL", string.Empty).Replace(" ", string.Empty) || p.NIP.Replace("PL", string.Empty).Replace(" ", string.Empty) == d.TAXID.Replace("PL", string.Empty).Replace(" ", string.Empty))).FirstOrDefault();
                     if (_firma != null) {
                         result.Result = true;
                         result.Msg = "OK";
@@ -140,14 +140,14 @@ namespace lormeVan.Set.Faktury
                     // Without a tax ID the buyer is looked for among private persons, by a primary
                     // contact equal to the e-mail.
                     Podmiot _firma = firma.Dane.Wszystkie().Where(p =>
-                    p.Typ == TypPodmiotu.Osoba
+                    p.Typ == (int)ETypPodmiotu.Osoba
                     && p.Kontakty.Contains((from m1 in p.Kontakty where m1.Wartosc == d.Email && m1.Podstawowy == true select m1).FirstOrDefault())
                     ).FirstOrDefault();
                     // The phone fallback runs only when the e-mail contains "amazon" and both the
                     // e-mail and the phone are present.
                     if (_firma == null && (!string.IsNullOrEmpty(d.Email) && !string.IsNullOrEmpty(d.Phone) && d.Email.Contains("amazon"))) {
                         _firma = firma.Dane.Wszystkie().Where(p =>
-                        p.Typ == TypPodmiotu.Osoba
+                        p.Typ == (int)ETypPodmiotu.Osoba
                         && p.Kontakty.Contains((from m1 in p.Kontakty where m1.Wartosc == d.Phone && m1.Podstawowy == true select m1).FirstOrDefault())
                         ).FirstOrDefault();
                     }
@@ -155,7 +155,7 @@ namespace lormeVan.Set.Faktury
                     // form built at line 33.
                     if (_firma == null) {
                         _firma = firma.Dane.Wszystkie().Where(p =>
-                        p.Typ == TypPodmiotu.Osoba
+                        p.Typ == (int)ETypPodmiotu.Osoba
                         && p.Sygnatura.PelnaSygnatura == SKU
                         ).FirstOrDefault();
                     }

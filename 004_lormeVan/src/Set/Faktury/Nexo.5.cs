@@ -39,7 +39,7 @@ namespace lormeVan.Set.Faktury
 
                 iKonfiguracje = ((Uchwyt)Conn).PodajObiektTypu<IKonfiguracje>();
 
-                DomyslneWydanieZewnetrzne wydDom = iKonfiguracje.DaneDomyslne.WydanieZewnetrzne;
+                Konfiguracja wydDom = iKonfiguracje.DaneDomyslne.WydanieZewnetrzne;
 
                 IMagazyny magazy = ((Uchwyt)Conn).PodajObiektTypu<IMagazyny>();
 
