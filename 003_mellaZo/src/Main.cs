@@ -1321,7 +1321,7 @@ namespace mellaZo
                     conn.Open();
                     if (conn.State == System.Data.ConnectionState.Open)
                     {
-                        using (SqlCommand cmd = new SqlCommand("declare @Count varchar(50) exec @Count = A2WCB_Error @Count OUTPUT select @Count as 'IsServer'", conn))
+                        using (SqlCommand cmd = new SqlCommand("exec @Count = A2WCB_Error @Count OUTPUT select @Count as 'IsServer'", conn))
                         {
                             cmd.CommandType = System.Data.CommandType.Text;
                             cmd.Parameters.Add("@Count", SqlDbType.NVarChar, 50).Value = "SERVER";

@@ -138,12 +138,33 @@ public sealed partial class Engine : IDisposable
         {
             var script = Parse(sql);
             foreach (var b in script.Batches)
+            {
+                CheckDeclarations(b, parameters);
                 foreach (var s in b.Statements)
                     if (!RunTop(s, f)) return;
+            }
         }
         catch (SqlError e) { SendError(e, null); }
         catch (ReturnSignal) { }
         finally { DropTableVars(f); }
+    }
+
+    /// <summary>As SQL Server compiles a batch: a variable is declared once, and not as one of its parameters too.</summary>
+    static void CheckDeclarations(TSqlBatch batch, Dictionary<string, Var> parameters)
+    {
+        var seen = new HashSet<string>(parameters?.Keys ?? Enumerable.Empty<string>(), StringComparer.OrdinalIgnoreCase);
+        var declared = new DeclarationFinder();
+        batch.Accept(declared);
+        foreach (var name in declared.Names)
+            if (!seen.Add(name))
+                throw new SqlError(134, 15, $"The variable name '{name}' has already been declared. Variable names must be unique within a query batch or stored procedure.", true);
+    }
+
+    sealed class DeclarationFinder : TSqlFragmentVisitor
+    {
+        public readonly List<string> Names = new();
+        public override void Visit(DeclareVariableElement node) => Names.Add(node.VariableName.Value);
+        public override void Visit(DeclareTableVariableBody node) => Names.Add(node.VariableName.Value);
     }
 
     /// <summary>Runs a statement outside TRY: its error is sent and the batch goes on unless it aborts the batch.</summary>

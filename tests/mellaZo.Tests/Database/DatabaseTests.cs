@@ -75,7 +75,7 @@ namespace mellaZo.Tests.Database
             using (SqlConnection c = new SqlConnection(DatabaseFixture.Baza("master")))
             {
                 c.Open();
-                SqlCommand cmd = new SqlCommand("declare @Count varchar(50) exec @Count = A2WCB_Error @Count OUTPUT select @Count as 'IsServer'", c);
+                SqlCommand cmd = new SqlCommand("exec @Count = A2WCB_Error @Count OUTPUT select @Count as 'IsServer'", c);
                 cmd.Parameters.Add("@Count", System.Data.SqlDbType.NVarChar, 50).Value = "SERVER";
                 Assert.True(int.Parse(cmd.ExecuteScalar().ToString()) > 0);
             }
