@@ -267,3 +267,93 @@ CREATE TABLE ModelDanychContainer.Asortymenty (
     Symbol nvarchar(40) NOT NULL,
     Nazwa nvarchar(50) NOT NULL
 )
+GO
+-- ==== lormeD (issue 5): what 004's Set.Produkty.SubiektGT and subiekt_api's product, price, stock and
+-- ==== goods-received (PW) members use in the Subiekt GT database
+USE Subiekt_Demo
+ALTER TABLE dbo.sl_StawkaVAT ADD vat_Symbol varchar(5) NULL
+ALTER TABLE dbo.tw_Stan ADD st_Wartosc money NULL
+CREATE TABLE dbo.dok__Dokument (
+    dok_Id int NOT NULL PRIMARY KEY,
+    dok_Typ int NOT NULL,
+    dok_Podtyp int NULL,
+    dok_MagId int NULL,
+    dok_NrRoz varchar(20) NULL,
+    dok_NrPelny varchar(30) NULL,
+    dok_NrPelnyOryg varchar(30) NULL,
+    dok_DataWyst datetime NULL,
+    dok_DataMag datetime NULL,
+    dok_DataOtrzym datetime NULL,
+    dok_TerminRealizacji datetime NULL,
+    dok_PlatnikId int NULL,
+    dok_PlatnikAdreshId int NULL,
+    dok_OdbiorcaId int NULL,
+    dok_OdbiorcaAdreshId int NULL,
+    dok_PlatId int NULL,
+    dok_Wystawil varchar(40) NULL,
+    dok_Odebral varchar(40) NULL,
+    dok_PersonelId int NULL,
+    dok_CenyPoziom int NULL,
+    dok_CenyTyp int NULL,
+    dok_CenyKurs money NULL,
+    dok_CenyNarzut money NULL,
+    dok_RabatProc money NULL,
+    dok_WartUsNetto money NULL,
+    dok_WartUsBrutto money NULL,
+    dok_WartTwNetto money NULL,
+    dok_WartTwBrutto money NULL,
+    dok_WartNetto money NULL,
+    dok_WartVat money NULL,
+    dok_WartBrutto money NULL,
+    dok_WartMag money NULL,
+    dok_WartMagP money NULL,
+    dok_KwWartosc money NULL,
+    dok_Uwagi varchar(500) NULL,
+    dok_Status int NULL,
+    dok_JestRuchMag bit NULL,
+    dok_JestVatAuto bit NULL,
+    dok_Tytul varchar(50) NULL
+)
+CREATE TABLE dbo.dok_Pozycja (
+    ob_Id int NOT NULL PRIMARY KEY,
+    ob_DokMagId int NULL,
+    ob_DokHanId int NULL,
+    ob_DokHanLp int NULL,
+    ob_DokMagLp int NULL,
+    ob_Znak int NULL,
+    ob_TowId int NULL,
+    ob_TowRodzaj int NULL,
+    ob_Ilosc money NULL,
+    ob_IloscMag money NULL,
+    ob_Jm varchar(10) NULL,
+    ob_NumerSeryjny varchar(40) NULL,
+    ob_CenaNetto money NULL,
+    ob_CenaBrutto money NULL,
+    ob_CenaWaluta money NULL,
+    ob_CenaMag money NULL,
+    ob_Rabat money NULL,
+    ob_WartNetto money NULL,
+    ob_WartBrutto money NULL,
+    ob_WartVat money NULL,
+    ob_WartMag money NULL,
+    ob_VatId int NULL,
+    ob_VatProc money NULL,
+    ob_MagId int NULL
+)
+CREATE TABLE dbo.dok_MagRuch (
+    mr_Id int NOT NULL PRIMARY KEY,
+    mr_PozId int NOT NULL,
+    mr_TowId int NOT NULL,
+    mr_MagId int NOT NULL,
+    mr_SeriaId int NULL,
+    mr_Ilosc money NOT NULL,
+    mr_Pozostalo money NOT NULL,
+    mr_Cena money NOT NULL,
+    mr_Termin datetime NULL
+)
+CREATE TABLE dbo.WlasciwoscPowiazaniaTa (
+    id int NOT NULL PRIMARY KEY,
+    model_id int NOT NULL,
+    towar_id int NOT NULL
+)
+-- ==== end lormeD

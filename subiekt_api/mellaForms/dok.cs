@@ -100,7 +100,8 @@ namespace subiekt_api.dok
                 Wstaw.K("dok_WartTwNetto", Dok_WartTwNetto), Wstaw.K("dok_WartTwBrutto", Dok_WartTwBrutto),
                 Wstaw.K("dok_WartNetto", Dok_WartNetto), Wstaw.K("dok_WartVat", Dok_WartVat), Wstaw.K("dok_WartBrutto", Dok_WartBrutto),
                 Wstaw.K("dok_KwWartosc", Dok_KwWartosc), Wstaw.K("dok_Uwagi", Dok_Uwagi), Wstaw.K("dok_Status", Dok_Status),
-                Wstaw.K("dok_JestRuchMag", Dok_JestRuchMag), Wstaw.K("dok_JestVatAuto", Dok_JestVatAuto), Wstaw.K("dok_Tytul", Dok_Tytul)
+                Wstaw.K("dok_JestRuchMag", Dok_JestRuchMag), Wstaw.K("dok_JestVatAuto", Dok_JestVatAuto), Wstaw.K("dok_Tytul", Dok_Tytul),
+                Wstaw.K("dok_DataOtrzym", Dok_DataOtrzym), Wstaw.K("dok_WartMag", Dok_WartMag), Wstaw.K("dok_WartMagP", Dok_WartMagP)
             }, Conn, Trans, out blad);
             ErrMsg = blad;
             return ok;
@@ -148,7 +149,8 @@ namespace subiekt_api.dok
                 Wstaw.K("ob_Jm", Ob_Jm), Wstaw.K("ob_NumerSeryjny", Ob_NumerSeryjny), Wstaw.K("ob_CenaNetto", Ob_CenaNetto),
                 Wstaw.K("ob_CenaBrutto", Ob_CenaBrutto), Wstaw.K("ob_CenaWaluta", Ob_CenaWaluta), Wstaw.K("ob_Rabat", Ob_Rabat),
                 Wstaw.K("ob_WartNetto", Ob_WartNetto), Wstaw.K("ob_WartBrutto", Ob_WartBrutto), Wstaw.K("ob_WartVat", Ob_WartVat),
-                Wstaw.K("ob_VatId", Ob_VatId), Wstaw.K("ob_VatProc", Ob_VatProc), Wstaw.K("ob_MagId", Ob_MagId)
+                Wstaw.K("ob_VatId", Ob_VatId), Wstaw.K("ob_VatProc", Ob_VatProc), Wstaw.K("ob_MagId", Ob_MagId),
+                Wstaw.K("ob_WartMag", Ob_WartMag), Wstaw.K("ob_CenaMag", Ob_CenaMag)
             }, Conn, Trans, out blad);
             ErrMsg = blad;
             return ok;

@@ -297,7 +297,7 @@ namespace lormeVan.Set.Produkty
                 CenaPro.Tc_cenabrutto7 = CenaPro.Tc_cenanetto7 * Vat;
                 CenaPro.Tc_cenabrutto8 = CenaPro.Tc_cenanetto8 * Vat;
                 CenaPro.Tc_cenabrutto9 = CenaPro.Tc_cenanetto9 * Vat;
-                CenaPro.Tc_walutaid = "1";
+                CenaPro.Tc_walutaid = 1;
                 CenaPro.Tc_idtowar = towar;
             }
 
@@ -1515,13 +1515,13 @@ namespace lormeVan.Set.Produkty
                         }
                     }
                 }
+                prod = null;
             }
             else
             {
                 Wynik = false;
                 ErrMsg = "Nie ustawiono karty Ustawienia śRodowisko.";
             }
-            prod = null;
             return Wynik;
         }
 
