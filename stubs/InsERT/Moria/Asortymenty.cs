@@ -59,10 +59,13 @@ namespace InsERT.Moria.Asortymenty
     public partial class DostawcyAsortymentu
     {
         public List<DostawcaAsortymentu> Dane { get; } = new List<DostawcaAsortymentu>();
+        /// <summary>The product the suppliers are of.</summary>
+        public Asortyment Asortyment { get; set; }
 
         public void Dodaj(Podmiot dostawca)
         {
             Dane.Add(new DostawcaAsortymentu { Dostawca = dostawca });
+            Asortyment?.DaneDlaPodmiotow.Add(new DaneAsortymentuDlaPodmiotu { Podmiot = dostawca });
         }
     }
 
@@ -125,6 +128,7 @@ namespace InsERT.Moria.Asortymenty
         public AsortymentBO(Uchwyt uchwyt, Asortyment dane) : base(uchwyt, dane)
         {
             JednostkiMiary = new JednostkiMiaryAsortymentu(dane);
+            Dostawcy.Asortyment = dane;
         }
 
         public JednostkiMiaryAsortymentu JednostkiMiary { get; }

@@ -129,6 +129,11 @@ namespace InsERT.Moria.PolaWlasne2
         LiczbaCalkowita,
         LiczbaRzeczywista,
         Logiczny,
+        Tekstowy,
+        TekstJednowierszowy,
+        Calkowitoliczbowy,
+        Rzeczywistoliczbowy,
+        LiczbaRzeczywistaZmiennoprzecinkowa,
         Text,
         Memo,
         Date,
@@ -160,12 +165,14 @@ namespace InsERT.Moria.PolaWlasne2
     {
         public ZaawansowanePoleWlasneInfo(ZaawansowanePoleWlasne pole)
         {
+            Pole = pole;
             Nazwa = pole.Nazwa;
             Typ = pole.Typ;
         }
 
         public string Nazwa { get; }
         public TypSkalarnyZaawansowanegoPolaWlasnego Typ { get; }
+        private ZaawansowanePoleWlasne Pole { get; }
     }
 
     public partial interface IZaawansowanePolaWlasne
