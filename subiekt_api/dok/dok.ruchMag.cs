@@ -28,12 +28,15 @@ namespace subiekt_api.dok
         public bool Dodaj()
         {
             string blad;
-            bool ok = Wstaw.Wiersz("dok_MagRuch", new List<KeyValuePair<string, object>>
+            var kolumny = new List<KeyValuePair<string, object>>
             {
                 Wstaw.K("mr_Id", Mr_Id), Wstaw.K("mr_PozId", Mr_PozId), Wstaw.K("mr_TowId", Mr_TowId), Wstaw.K("mr_MagId", Mr_MagId),
-                Wstaw.K("mr_SeriaId", Mr_SeriaId), Wstaw.K("mr_Ilosc", Mr_Ilosc), Wstaw.K("mr_Pozostalo", Mr_Pozostalo), Wstaw.K("mr_Cena", Mr_Cena),
-                Wstaw.K("mr_Termin", Mr_Termin == DateTime.MinValue ? null : (object)Mr_Termin)
-            }, Conn, Trans, out blad);
+                Wstaw.K("mr_SeriaId", Mr_SeriaId), Wstaw.K("mr_Ilosc", Mr_Ilosc), Wstaw.K("mr_Pozostalo", Mr_Pozostalo), Wstaw.K("mr_Cena", Mr_Cena)
+            };
+            // No expiry date leaves the column empty.
+            if (Mr_Termin != DateTime.MinValue)
+                kolumny.Add(Wstaw.K("mr_Termin", Mr_Termin));
+            bool ok = Wstaw.Wiersz("dok_MagRuch", kolumny, Conn, Trans, out blad);
             ErrMsg = blad;
             return ok;
         }

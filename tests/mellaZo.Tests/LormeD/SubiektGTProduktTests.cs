@@ -1,12 +1,13 @@
 using System;
 using System.Data.SqlClient;
+using calbetro.Core.web.ProduktyPomoc;
 using lormeVan.Set.Produkty;
 using mellaZo.Tests.Database;
 using Xunit;
 
 namespace mellaZo.Tests.LormeD
 {
-    /// <summary>A shop product written into the Subiekt GT demo database through Set.Produkty.SubiektGT.</summary>
+    /// <summary>Shop products written into the Subiekt GT demo database through Set.Produkty.SubiektGT.</summary>
     public class SubiektGTProduktTests
     {
         private static object Jedno(SqlConnection c, SqlTransaction t, string sql, string symbol)
@@ -49,6 +50,29 @@ namespace mellaZo.Tests.LormeD
                 Assert.Equal("Kubek duży", Jedno(c, t, "SELECT tw_Nazwa FROM tw__Towar WHERE tw_Symbol = @s", symbol));
                 Assert.Equal(246m, Convert.ToDecimal(Jedno(c, t, "SELECT tc_CenaBrutto1 FROM tw_Cena JOIN tw__Towar ON tw_Id = tc_IdTowar WHERE tw_Symbol = @s", symbol)));
                 t.Rollback();
+            }
+        }
+
+        [DatabaseFact]
+        public void Goods_received_document_books_lines_and_raises_stock()
+        {
+            string symbol = "P" + DateTime.Now.Ticks.ToString().Substring(8);
+            using (SqlConnection c = new SqlConnection(DatabaseFixture.Baza("Subiekt_Demo")))
+            {
+                c.Open();
+                new SqlCommand("IF NOT EXISTS (SELECT 1 FROM sl_Magazyn) INSERT INTO sl_Magazyn (mag_Id, mag_Symbol, mag_Nazwa) VALUES (1, 'MAG', 'Główny')", c).ExecuteNonQuery();
+                SqlCommand nowy = new SqlCommand("INSERT INTO tw__Towar (tw_Id, tw_Symbol, tw_Nazwa) VALUES (@id, @s, 'Kubek')", c);
+                nowy.Parameters.AddWithValue("@id", subiekt_api.sys.Identity("sl_TowarPodstawowy", c, null));
+                nowy.Parameters.AddWithValue("@s", symbol);
+                nowy.ExecuteNonQuery();
+                SubiektGT gt = new SubiektGT { Conn = c, Konfiguracja = new Ustawienia { poCzymSzukacProduktu = "Tw_Symbol", magazynPW = 1, miejsceWystawienia = "Kraków" } };
+                Contener pw = new Contener();
+                pw.Products.Add(new Produkty { Id = 1, Eksport = true, Symbol = symbol, Ilosc = 3, CenaZakup = 10, StawkaVAT = 23 });
+
+                Assert.True(gt.DodajPW(pw, null), gt.ErrMsg);
+                SqlCommand stan = new SqlCommand("SELECT st_Stan FROM tw_Stan JOIN tw__Towar ON tw_Id = st_TowId WHERE tw_Symbol = @s AND st_MagId = 1", c);
+                stan.Parameters.AddWithValue("@s", symbol);
+                Assert.Equal(3m, Convert.ToDecimal(stan.ExecuteScalar()));
             }
         }
     }
