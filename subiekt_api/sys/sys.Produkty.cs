@@ -10,8 +10,10 @@ namespace subiekt_api
     public static partial class sys
     {
         /// <summary>
-        /// The tw__Towar column a search setting names (Tw_Symbol, Tw_Pole1-8, Tw_Sww,
-        /// Tw_SymbolDost, Tw_PodstKodKresk); any other name searches the symbol.
+        /// The tw__Towar column a search setting names, in any letter case (Tw_Symbol, Tw_Pole1-8,
+        /// Tw_Sww, Tw_SymbolDost or tw_DostSymbol, Tw_PodstKodKresk, tw_PKWiU), or the order
+        /// settings' code of it (2 bar code, 5 SWW, 6 PKWiU, 8 supplier's symbol); any other
+        /// setting searches the symbol.
         /// </summary>
         internal static string KolumnaSzukania(string poCzymSzukac)
         {
@@ -25,9 +27,10 @@ namespace subiekt_api
                 case "tw_pole6": return "tw_Pole6";
                 case "tw_pole7": return "tw_Pole7";
                 case "tw_pole8": return "tw_Pole8";
-                case "tw_sww": return "tw_SWW";
-                case "tw_symboldost": return "tw_DostSymbol";
-                case "tw_podstkodkresk": return "tw_PodstKodKresk";
+                case "tw_sww": case "5": return "tw_SWW";
+                case "tw_symboldost": case "tw_dostsymbol": case "8": return "tw_DostSymbol";
+                case "tw_podstkodkresk": case "2": return "tw_PodstKodKresk";
+                case "tw_pkwiu": case "6": return "tw_PKWiU";
                 default: return "tw_Symbol";
             }
         }
