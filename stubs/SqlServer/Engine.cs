@@ -231,6 +231,12 @@ public sealed partial class Engine : IDisposable
     void Exec(TSqlStatement s, Frame f)
     {
         if (CancelRequested()) throw new AttentionSignal();
+        Run(s, f);
+        if (s is not (BeginEndBlockStatement or IfStatement or WhileStatement or TryCatchStatement)) globals["@@ERROR"] = 0;
+    }
+
+    void Run(TSqlStatement s, Frame f)
+    {
         switch (s)
         {
             case BeginEndBlockStatement b:
@@ -239,6 +245,8 @@ public sealed partial class Engine : IDisposable
             case DeclareVariableStatement d:
                 foreach (var e in d.Declarations)
                 {
+                    // a DECLARE met again (in a loop) keeps the variable's value unless it sets one
+                    if (e.Value == null && f.Vars.ContainsKey(e.VariableName.Value)) continue;
                     var v = new Var { Type = Translator.TypeOf(e.DataType) };
                     if (e.Value != null) v.Value = Coerce(Eval(e.Value, f), v.Type);
                     f.Vars[e.VariableName.Value] = v;
@@ -553,18 +561,12 @@ public sealed partial class Engine : IDisposable
                 }
             return;
         }
-        var saved = Out;
         int status = RunProcedure(name, args, out var outputs);
         for (int i = 0; i < pr.Parameters.Count; i++)
         {
             var p = pr.Parameters[i];
             if (!p.IsOutput || p.ParameterValue is not VariableReference vr) continue;
-            var key = p.Variable?.Name ?? outputs.Keys.ElementAtOrDefault(i);
-            if (p.Variable == null)
-            {
-                // positional: the i-th declared parameter
-                key = DeclaredName(name, i);
-            }
+            var key = p.Variable?.Name ?? DeclaredName(name, i); // positional: the i-th declared parameter
             if (key != null && outputs.TryGetValue(key, out var ov))
             {
                 var target = Lookup(vr.Name, f); target.Value = Coerce(ov.Value, target.Type);

@@ -4,6 +4,7 @@ using System.Configuration;
 using System.Data.SqlClient;
 using System.IO;
 using System.Reflection;
+using calbetro.Connection.Connection.Configuration;
 using calbetro.Connection.Connection.Helpers;
 using calbetro.Connection.Formatka;
 using calbetro.Core.Rejestry.Helpers;
@@ -56,8 +57,7 @@ namespace mellaZo.Tests.Database
         }
     }
 
-    // Not run beside other tests: Mono's drawing library is not safe when forms are made on two threads at once.
-    [CollectionDefinition("Database", DisableParallelization = true)]
+    [CollectionDefinition("Database")]
     public class DatabaseCollection : ICollectionFixture<DatabaseFixture> { }
 
     /// <summary>The program's jobs on SQL Server, through the stand-in.</summary>
@@ -76,18 +76,53 @@ namespace mellaZo.Tests.Database
             {
                 c.Open();
                 SqlCommand cmd = new SqlCommand("declare @Count varchar(50) exec @Count = A2WCB_Error @Count OUTPUT select @Count as 'IsServer'", c);
+                cmd.Parameters.Add("@Count", System.Data.SqlDbType.NVarChar, 50).Value = "SERVER";
                 Assert.True(int.Parse(cmd.ExecuteScalar().ToString()) > 0);
             }
         }
 
-        [DatabaseFact]
-        public void ConnectionCheckAcceptsTheLoginAndRefusesAWrongPassword()
+        /// <summary>Stored connection settings held in memory.</summary>
+        private class Parametry : IDbConnectionConfigurationParameters
         {
-            Assert.True(ConnectionHelper.CheckConnection(DatabaseFixture.Baza("master"), out string blad));
-            Assert.Equal(string.Empty, blad);
+            public string Server { get; set; } = string.Empty;
+            public string DatabaseName { get; set; } = string.Empty;
+            public string SecondDatabaseName { get; set; } = string.Empty;
+            public string UserName { get; set; } = string.Empty;
+            public string Password { get; set; } = string.Empty;
+            public string AppUserName { get; set; } = string.Empty;
+            public string AppPassword { get; set; } = string.Empty;
+            public bool IsWindowsAuthentication { get; set; }
+            public bool IsNavireo { get; set; }
+            public void Save() { }
+        }
 
+        /// <summary>The start-up connection check (checkPolaczenie) on settings as the user enters them.</summary>
+        private static bool Polaczono(string haslo, string baza)
+        {
+            SqlConnectionStringBuilder sb = new SqlConnectionStringBuilder(DatabaseFixture.Server);
+            ApplicationParameters app = new ApplicationParameters { AppName = "mellaZo", DB = "master", BazaEmo = "emo", DBName = "emo", dbMultiple = "emo", IdUstawienia = 1 };
+            DbConnectionConfiguration c = new DbConnectionConfiguration(new Parametry(), new Parametry(), app)
+            {
+                Server = sb.DataSource, UserName = sb.UserID, Password = haslo, DatabaseName = baza, IsWindowsAuthentication = false
+            };
+            using (checkPolaczenie f = new checkPolaczenie(string.Empty, c, app))
+            {
+                typeof(checkPolaczenie).GetMethod("bWCheck_DoWork", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, new DoWorkEventArgs(null) });
+                return !f.Error;
+            }
+        }
+
+        [DatabaseFact]
+        public void ConnectionCheckAcceptsTheLoginAndRefusesAWrongPasswordOrDatabase()
+        {
+            string haslo = new SqlConnectionStringBuilder(DatabaseFixture.Server).Password;
+            Assert.True(Polaczono(haslo, "Subiekt_Demo"));
+            Assert.False(Polaczono("zle-haslo", "Subiekt_Demo"));
+            Assert.False(Polaczono(haslo, "Nie_Ma_Takiej"));
+
+            // The message of a refused login is SQL Server's.
             string zle = new SqlConnectionStringBuilder(DatabaseFixture.Baza("master")) { Password = "zle-haslo" }.ConnectionString;
-            Assert.False(ConnectionHelper.CheckConnection(zle, out blad));
+            Assert.False(ConnectionHelper.CheckConnection(zle, out string blad));
             Assert.Contains("Login failed", blad);
         }
 
@@ -103,6 +138,27 @@ namespace mellaZo.Tests.Database
             Assert.False(baza_lista.CheckDB(master, "Wapro", "Subiekt_Demo"));
             Assert.True(baza_lista.CheckDB(master, "A2S", "WAPRO_Demo"));
             Assert.False(baza_lista.CheckDB(master, "Symfonia", "Subiekt_Demo"));
+        }
+
+        /// <summary>
+        /// The later starts (Main.bWwersja_DoWork, ZaladujUstawieniaDomyslne): the install finds the
+        /// database in place and runs nothing; the default shop is the script's default row.
+        /// </summary>
+        [DatabaseFact]
+        public void StartUpFindsTheInstalledDatabaseAndItsDefaultShop()
+        {
+            Assert.Equal(string.Empty, fx.FirstRunError);
+            emoToolKit.objekty.data dana = new emoToolKit.objekty.data(DatabaseFixture.Baza("emo")) { App = "mellaZo" };
+            dana.Install("RAISERROR('the script must not run again', 16, 1)", "emo");
+            Assert.Equal(string.Empty, dana.ErrMsg);
+            Assert.False(dana.FirstInstall);
+
+            using (SqlConnection c = new SqlConnection(DatabaseFixture.Baza("emo")))
+            {
+                c.Open();
+                Assert.Equal(1, emoToolKit.objekty.baza.sklepy.GetDefault(c, null));
+                Assert.Equal("Sklep", emoToolKit.objekty.baza.sklepy.GetDefaultName(c));
+            }
         }
 
         [DatabaseFact]
@@ -126,9 +182,16 @@ namespace mellaZo.Tests.Database
             {
                 c.Open();
                 // One row per key, the coded ones not stored as plain text.
-                Assert.Equal(1, (int)new SqlCommand("SELECT COUNT(*) FROM sklepy_ustawienia WHERE su_Sklep = 1 AND su_Name = 'port'", c).ExecuteScalar());
-                Assert.NotEqual("ftp.example.test", new SqlCommand("SELECT su_Value FROM sklepy_ustawienia WHERE su_Sklep = 1 AND su_Name = 'host'", c).ExecuteScalar());
-                Assert.Equal("/ceny", new SqlCommand("SELECT su_Value FROM sklepy_ustawienia WHERE su_Sklep = 1 AND su_Name = 'path'", c).ExecuteScalar());
+                object Wartosc(string sql, string klucz)
+                {
+                    SqlCommand cmd = new SqlCommand(sql, c);
+                    cmd.Parameters.AddWithValue("@sklep", 1);
+                    cmd.Parameters.AddWithValue("@klucz", klucz);
+                    return cmd.ExecuteScalar();
+                }
+                Assert.Equal(1, (int)Wartosc("SELECT COUNT(*) FROM sklepy_ustawienia WHERE su_Sklep = @sklep AND su_Name = @klucz", "port"));
+                Assert.NotEqual("ftp.example.test", Wartosc("SELECT su_Value FROM sklepy_ustawienia WHERE su_Sklep = @sklep AND su_Name = @klucz", "host"));
+                Assert.Equal("/ceny", Wartosc("SELECT su_Value FROM sklepy_ustawienia WHERE su_Sklep = @sklep AND su_Name = @klucz", "path"));
             }
         }
     }
