@@ -39,12 +39,11 @@ namespace subiekt_api.dok
         }
     }
 
-    /// <summary>The stock side of a document line: its stock price and value.</summary>
+    /// <summary>The stock side of a document line: its stock value (its stock price Ob_CenaMag is with the order writers' columns).</summary>
     public partial class linie
     {
         /// <summary>The warehouse document the line belongs to (Ob_DokId, column ob_DokMagId).</summary>
         public int Ob_DokMagId { get { return Ob_DokId; } set { Ob_DokId = value; } }
         public decimal Ob_WartMag { get; set; }
-        public decimal Ob_CenaMag { get; set; }
     }
 }

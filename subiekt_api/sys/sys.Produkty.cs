@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 namespace subiekt_api
 {
     /// <summary>
-    /// Product lookups of the Subiekt GT database (tw__Towar, sl_StawkaVAT) by the column the shop's
+    /// Product lookups of the Subiekt GT database (tw__Towar) by the column the shop's
     /// settings search by, on the caller's connection and transaction.
     /// </summary>
     public static partial class sys
@@ -56,12 +56,6 @@ namespace subiekt_api
                 object o = cmd.ExecuteScalar();
                 return o == null || o == DBNull.Value ? string.Empty : o.ToString().Trim();
             }
-        }
-
-        /// <summary>Id of the VAT rate with symbol <paramref name="symbol"/> (sl_StawkaVAT.vat_Symbol), 0 when there is none.</summary>
-        public static int znajdzVATSymbol(string symbol, SqlConnection conn, SqlTransaction trans)
-        {
-            return IdPierwszego("SELECT TOP 1 vat_Id FROM sl_StawkaVAT WHERE vat_Symbol = @p0 ORDER BY vat_Id", conn, trans, symbol);
         }
     }
 }
