@@ -12,7 +12,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using lormeVan.Set.Zamowienia;
-using InsERT.Moria.Narzedzia.PolaWlasne2;
 
 namespace lormeVan.Set.Faktury
 {
@@ -342,7 +341,7 @@ namespace lormeVan.Set.Faktury
                                 ErrMsg = string.Empty;
                                 toReturn.Result = false;
 
-                                foreach (var el in Rozszerzenia.PodajBledy(Conn, x))
+                                foreach (var el in Rozszerzenia.PodajBledy((Uchwyt)Conn, x))
                                 {
                                     if (!string.IsNullOrEmpty(el.Symbol))
                                         ErrMsg += $"- [{el.Waznosc.ToString()}] {el.Tresc} '{el.Symbol}'\r\n";

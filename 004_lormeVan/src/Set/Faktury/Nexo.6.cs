@@ -9,11 +9,7 @@ using InsERT.Moria.ModelDanych;
 using InsERT.Moria.ModelOrganizacyjny;
 using InsERT.Moria.PolaWlasne2;
 using InsERT.Mox.ObiektyBiznesowe;
-using InsERT.Moria.BibliotekaDokumentow;
-using InsERT.Moria.Narzedzia;
-using InsERT.Moria.Narzedzia.PolaWlasne2;
 using InsERT.Moria.Sfera;
-using InsERT.Mox.DataAccess.EntityFramework;
 using Microsoft.SqlServer.Server;
 using Newtonsoft.Json;
 using System;
@@ -635,7 +631,7 @@ namespace lormeVan.Set.Faktury
                                 {
                                     ErrMsg = string.Empty;
                                     res.Result = false;
-                                    foreach (var item in lormeVan.Set.Zamowienia.Rozszerzenia.PodajBledy(Conn, idoc))
+                                    foreach (var item in lormeVan.Set.Zamowienia.Rozszerzenia.PodajBledy((Uchwyt)Conn, idoc))
                                     {
                                         if (!string.IsNullOrEmpty(item.Symbol))
                                         {

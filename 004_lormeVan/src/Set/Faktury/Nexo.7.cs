@@ -8,6 +8,7 @@ using InsERT.Moria.Sfera;
 using InsERT.Moria.Dokumenty.Logistyka;
 using InsERT.Moria.Asortymenty;
 using InsERT.Moria.Kasa;
+using InsERT.Moria.Klienci;
 using System.Data.Linq;
 
 namespace lormeVan.Set.Faktury
@@ -499,7 +500,7 @@ namespace lormeVan.Set.Faktury
                                     ErrMsg = string.Empty;
 
                                     lormeVan.Set.Zamowienia.Rozszerzenia.BladInfo[] bladInfo =
-                                      lormeVan.Set.Zamowienia.Rozszerzenia.PodajBledy(Conn, paragon);
+                                      lormeVan.Set.Zamowienia.Rozszerzenia.PodajBledy((Uchwyt)Conn, paragon).ToArray();
                                     for (int i = 0; i < bladInfo.Length; i++)
                                     {
                                         var add = bladInfo[i];
