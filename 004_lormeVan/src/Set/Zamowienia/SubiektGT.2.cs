@@ -424,7 +424,7 @@ namespace lormeVan.Set.Zamowienia
             // DodawaniePozycjiDoZamowienia, so both steps work on the same list.
             if (dane.CzyAktualizowac && dok.Dok_Id > 0) // aktualizacja nagłówka - linie ukasować i dodać nowe 
             {
-                STATUS_ZAMOWIENIE statusZamowienia = dok.SprawdzStatus(dane.Id);
+                STATUS_ZAMOWIENIE statusZamowienia = (STATUS_ZAMOWIENIE)dok.SprawdzStatus(dane.Id);
                 dok.SprawdzStatusEx(dane.Id);
                 // An update is allowed only when the stored order is "to realise" or "realised"
                 // and the extended status check returns 0. Any other state stops the update and
@@ -493,7 +493,7 @@ namespace lormeVan.Set.Zamowienia
             if (status)
             {
                 //kompletacja zamowienia
-                CompleteOrder completeOrder = this.KompletacjaZamowienia(dok.Dok_Id, (dane.Status == STATUS_ZAMOWIENIE.ZREALIZOWANE), dane.PZOne2One, dane.PZWarehouse, dane.NrPelnyOryg, dok.Dok_MagId, new List<CheckTowar>(), (SqlConnection)Conn, (SqlTransaction)Trans, dane.Linie, dane.Distributors, dane.SklepId);
+                CompleteOrder completeOrder = this.KompletacjaZamowienia(dok.Dok_Id, (dane.Status == (int)STATUS_ZAMOWIENIE.ZREALIZOWANE), dane.PZOne2One, dane.PZWarehouse, dane.NrPelnyOryg, dok.Dok_MagId, new List<CheckTowar>(), (SqlConnection)Conn, (SqlTransaction)Trans, dane.Linie, dane.Distributors, dane.SklepId);
                 // Completion runs only when the header and the lines were saved. Its warehouse
                 // receipts are added to dane.PZ.
                 dane.Kompletacja = completeOrder.Complete;

@@ -10,6 +10,13 @@ namespace lormeVan.Set.Zamowienia
         public bool RemoveQueue { get; set; }
     }
 
+    /// <summary>dok_Status of a stored order (subiekt_api.dok.dokument.SprawdzStatus).</summary>
+    public enum STATUS_ZAMOWIENIE
+    {
+        DO_REALIZACJI = 6,
+        ZREALIZOWANE = 7
+    }
+
     public enum TypeDocument
     {
         KP = 1,
