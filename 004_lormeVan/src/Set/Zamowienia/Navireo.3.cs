@@ -1,21 +1,12 @@
 using calbetro.Core.ERP.Dokumenty;
 using lormeVan.Set.Zamowienia.Zestaw;
-using InsERT.Mox.Narzedzia;
 using System;
 using System.Linq;
 using System.Collections.Generic;
 using calbetro.Core.web;
-using calbetro.Core.ERP.Dokumenty.Faktura;
 using System.Data.SqlClient;
-using erp_api.dokzwiazane;
 using calbetro.Connection;
-using subiekt_api.dokumenty;
-using subiekt_api.nag;
-using subiekt_api.filetype;
-using subiekt_api.tre;
-using erp_api.knt;
 using Newtonsoft.Json;
-using calbetro.Core.ERP.Dokumenty.FV_ZK;
 
 namespace lormeVan.Set.Zamowienia
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using lormeVan.Set.Atrybut;
 using calbetro.Core.ERP.Dokumenty;
-using calbetro.Core.ERP.Dokumenty.Settings;
 using subiekt_api;
 
 namespace lormeVan.Set.Zamowienia

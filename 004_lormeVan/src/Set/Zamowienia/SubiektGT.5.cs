@@ -1,5 +1,3 @@
-using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -9,11 +7,9 @@ using System.Linq;
 using System.Security.Cryptography;
 
 using calbetro.Core.ERP.Dokumenty;
-using InsERT.Mox.EntityFrameworkSupport;
 using InsERT.Moria.Sfera;
 using asseco_subiekt_api = subiekt_api;
 using erp_api;
-using InsERT.Moria.ModelDanych;
 
 namespace lormeVan.Set.Zamowienia
 {

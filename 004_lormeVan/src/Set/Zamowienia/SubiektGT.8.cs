@@ -2,37 +2,20 @@ using System;
 using System.Collections.Generic;
 using subiekt_api.dok;
 using static subiekt_api.sys;
-using magazyn = subiekt_api.mag.magazyn;
 using sys = subiekt_api.sys;
-using subiekt_api.common;
 using static lormeVan.Set.Zamowienia.ImportDokumentu;
 using calbetro.Core.web;
-using subiekt_api.fin;
 using calbetro.Core.ERP.Dokumenty;
 using lormeVan.Set.Faktury;
 using System.Data.SqlClient;
-using MoreLinq;
-using Dapper;
 using InsERT.Mox.DatabaseAccess;
-using InsERT.Mox.ProductCatalog.Model;
 using System.Security;
 using InsERT.Moria.Sfera;
 using InsERT.Moria.ModelDanych;
-using enums = InsERT.Moria.ModelDanych.enums;
-using InsERT.Moria.ModelDanych.ModelERP.Typy;
-using InsERT.Moria.Import;
-using InsERT.Moria.Import.Operacje;
-using InsERT.Moria.Magazyny;
 using calbetro.Core;
 using erp_api;
-using magazyny = InsERT.Moria.Magazyny.Magazyny;
-using dok = InsERT.Moria.Banki;
-using erp = InsERT.Moria.ModelDanych.ModelERP.Typy;
-using wz = EmoWZ;
-using Logi = lormeVan.Log.Logi;
 using Newtonsoft.Json;
 using InsERT.Moria.Klienci;
-using InsERT.Moria.Sfera.Wyjatki;
 
 namespace lormeVan.Set.Zamowienia {
     public partial class SubiektGT : IZamowienia, IDisposable  {
