@@ -4,10 +4,14 @@ using calbetro.Core.ERP.Dokumenty;
 
 namespace lormeVan.Set.Zamowienia
 {
+    /// <summary>
+    /// How the order's prices are given; the number is the ERP's price kind (dok_CenyTyp: 0 gross,
+    /// 1 net), as the order writers compare and copy it.
+    /// </summary>
     public enum TypCen
     {
-        Netto = 0,
-        Brutto = 1
+        Brutto = 0,
+        Netto = 1
     }
 
     /// <summary>Fixed settings of an import: the program's database and settings id.</summary>

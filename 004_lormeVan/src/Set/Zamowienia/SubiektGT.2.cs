@@ -1,10 +1,7 @@
 using calbetro.Connection;
 using calbetro.Core;
 using calbetro.Core.ERP.Dokumenty;
-using InsERT.Mox.Core;
 using InsERT.Mox.DatabaseAccess;
-using InsERT.Mox.Devices;
-using InsERT.Moria.API;
 using InsERT.Moria.Klienci;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.Sfera;
@@ -50,7 +47,7 @@ namespace lormeVan.Set.Zamowienia
             dok.Dok_Wystawil = dane.Wystawil;
             dok.Dok_Odebral = dane.Odebral;
             dok.Dok_PersonelId = dane.PersonelId;
-            dok.Dok_CenyTyp = dane.CenyTyp == CenyTyp.Netto ? (byte)1 : (byte)0;
+            dok.Dok_CenyTyp = dane.CenyTyp == TypCen.Netto ? (byte)1 : (byte)0;
             dok.Dok_Uwagi = dane.Uwaga;
             if (dane.Ustawienia.PodmienMagazyn && !String.IsNullOrEmpty(dane.Ustawienia.jakieMagazyny))
             {
@@ -358,9 +355,8 @@ namespace lormeVan.Set.Zamowienia
             }
             else if (dane.Ustawienia.PlatnosciTekst != String.Empty && dane.Ustawienia.Platnosci != null)
             {
-                // Single quotes are doubled so the shop payment name stays a literal inside the
-                // DataTable filter expression. A null name gives the filter WNazwaPlatnosci = '' .
-                foreach (DataRow row in dane.Ustawienia.Platnosci.Select($"WNazwaPlatnosci = '{dane.Ustawienia.FormaPlatnosciSklep?.Replace("'", "''")}'"))
+                // The shop's payment form is matched by its number in the DataTable filter expression.
+                foreach (DataRow row in dane.Ustawienia.Platnosci.Select($"WNazwaPlatnosci = '{dane.Ustawienia.FormaPlatnosciSklep}'"))
                 {
                     int.TryParse(row["WIdPlatnosci"].ToString(), out iPlatnosc);
                     int.TryParse(row["WIdKarta"].ToString(), out iKarta);
@@ -372,7 +368,7 @@ namespace lormeVan.Set.Zamowienia
             }
             else if (dane.Ustawienia.Platnosci != null)
             {
-                foreach (DataRow row in dane.Ustawienia.Platnosci.Select($"WNazwaPlatnosci = '{dane.Ustawienia.FormaPlatnosci?.Replace("'", "''")}'"))
+                foreach (DataRow row in dane.Ustawienia.Platnosci.Select($"WNazwaPlatnosci = '{dane.Ustawienia.FormaPlatnosci}'"))
                 {
                     int.TryParse(row["WIdPlatnosci"].ToString(), out iPlatnosc);
                     int.TryParse(row["WIdKarta"].ToString(), out iKarta);
@@ -414,8 +410,9 @@ namespace lormeVan.Set.Zamowienia
             {
                 dok.PolaDodatkowe = dane.PolaWlasne.Select(o => new subiekt_api.dok.PolaWlasne
                 {
-                    Jezyk = o.Language,
-                    Waertosc = o.Value
+                    Id = o.Pole,
+                    Jednostka = o.Jednostka,
+                    Wartosc = o.Wartosc
                 }).ToList();
             }
 
@@ -443,7 +440,7 @@ namespace lormeVan.Set.Zamowienia
                         List<subiekt_api.dok.dokument.RemoveItem> removeItems = dane.Linie.Select(p => new subiekt_api.dok.dokument.RemoveItem
                         {
                             Ilosc = p.Ilosc,
-                            Symbol = p.Item
+                            Symbol = p.Symbol
                         }).ToList();
 
                         if (!dok.UsunPozycje(dane.Id, dane.CzyRezerwujemy, dane.UstawieniaLinia.poCzymSzykacProduktu, ref removeItems))
@@ -493,7 +490,7 @@ namespace lormeVan.Set.Zamowienia
             if (status)
             {
                 //kompletacja zamowienia
-                CompleteOrder completeOrder = this.KompletacjaZamowienia(dok.Dok_Id, (dane.Status == (int)STATUS_ZAMOWIENIE.ZREALIZOWANE), dane.PZOne2One, dane.PZWarehouse, dane.NrPelnyOryg, dok.Dok_MagId, new List<CheckTowar>(), (SqlConnection)Conn, (SqlTransaction)Trans, dane.Linie, dane.Distributors, dane.SklepId);
+                CompleteOrder completeOrder = KompletacjaZamowienia(dok.Dok_Id, (dane.Status == (int)STATUS_ZAMOWIENIE.ZREALIZOWANE), dane.PZOne2One, dane.PZWarehouse, dane.NrPelnyOryg, dok.Dok_MagId, new List<CheckTowar>(), (SqlConnection)Conn, (SqlTransaction)Trans, dane.Linie, dane.Distributors, dane.SklepId);
                 // Completion runs only when the header and the lines were saved. Its warehouse
                 // receipts are added to dane.PZ.
                 dane.Kompletacja = completeOrder.Complete;
