@@ -1,6 +1,6 @@
 // Stand-in for the parts of the Subiekt GT / Navireo COM objects the order writers use: transfers
 // (MM) and internal receipts (PW), the issuing details of a document, removing a document, goods
-// loaded by id and the components of a kit.
+// loaded by id, the components of a kit and the contractors collection opened without a filter.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -90,5 +90,14 @@ namespace InsERT
     public partial class Towar
     {
         public TwSkladniki Skladniki { get; } = new TwSkladniki();
+    }
+
+    public partial class KontrahenciManager
+    {
+        /// <summary>The contractors with the filter left out (Type.Missing or nothing): all of them.</summary>
+        public KontrahenciKolekcja OtworzKolekcje(object filtr = null, object sortowanie = null)
+        {
+            return OtworzKolekcje(filtr as string, sortowanie as string);
+        }
     }
 }

@@ -58,13 +58,13 @@ namespace lormeVan.Set.Zamowienia
 
                             // The first customer yielded by the collection is the one assigned.
                             KontrahenciKolekcja col = navireoConnection.KontrahenciManager.OtworzKolekcje();
-                            Kontrahent k = null;
+                            InsERT.Kontrahent k = null;
 
                             if (col != null && col.Liczba > 0)
                             {
                                 foreach (var c in col)
                                 {
-                                    k = (Kontrahent)c;
+                                    k = (InsERT.Kontrahent)c;
                                     break;
                                 }
                             }

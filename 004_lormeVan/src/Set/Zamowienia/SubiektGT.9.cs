@@ -68,12 +68,12 @@ namespace lormeVan.Set.Zamowienia
                         // Both Type.Missing arguments leave the collection unfiltered. The loop
                         // below takes the first counterparty it returns and stops.
                         KontrahenciKolekcja kon = subiekt.KontrahenciManager.OtworzKolekcje(Type.Missing, Type.Missing);
-                        Kontrahent kontrahent = null;
+                        InsERT.Kontrahent kontrahent = null;
                         if (kon != null)
                         {
                             if (kon.Liczba > 0)
                             {
-                                foreach (Kontrahent kk in kon)
+                                foreach (InsERT.Kontrahent kk in kon)
                                 {
                                     kontrahent = kk;
                                     break;

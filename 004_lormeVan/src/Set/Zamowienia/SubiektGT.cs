@@ -326,9 +326,8 @@ namespace lormeVan.Set.Zamowienia
 				MessageBox.Show("Ta funkcja nie jest dostępna dla programu \"Subiekt GT\"");
 				source.TrySetResult(new lormeVan.Set.Faktury.Message()
 				{
-					converse = false,
-					erp = null,
-					errMsg = "Ta funkcja nie jest dostępna dla programu \"Subiekt GT\""
+					Result = false,
+					Msg = "Ta funkcja nie jest dostępna dla programu \"Subiekt GT\""
 				}
 				);
 			});
@@ -387,7 +386,7 @@ namespace lormeVan.Set.Zamowienia
 						{
 							xLine = (
 								from x in linie
-								where x.ZamTowarId == stany.Item
+								where x.erpId == stany.Item
 								select x).FirstOrDefault<Linia>();
 							if (xLine != null && distributors != null && distributors.Count > 0)
 							{
