@@ -101,7 +101,7 @@ namespace lormeVan.Set.Zamowienia
                     if (p.AlwaysMM)
                     {
                         magNiewystarcza = true;
-                        foreach (var stan in stany.Where(w => w.IdKluczowy == magGl))
+                        foreach (var stan in stany.Where(w => w.st_MagId == magGl))
                         {
                             decimal st_Stan = stan.st_Stan ?? 0;
                             decimal st_stanRez = stan.st_StanRez ?? 0;
@@ -112,7 +112,7 @@ namespace lormeVan.Set.Zamowienia
                         }
                     }
                     else
-                        foreach (var stan in stany.Where(w => w.IdKluczowy == magGl))
+                        foreach (var stan in stany.Where(w => w.st_MagId == magGl))
                         {
                             decimal st_Stan = stan.st_Stan ?? 0;
                             decimal st_stanRez = stan.st_StanRez ?? 0;
@@ -154,7 +154,7 @@ namespace lormeVan.Set.Zamowienia
                         // Only stock rows whose warehouse id matches magGl and also appears in the
                         // remaining ordering are used. They are visited in ascending OrderNumber,
                         // and rows with a null reserved quantity are skipped.
-                        foreach (var stan in stany.Where(w => w.IdKluczowy == magGl).ToList()
+                        foreach (var stan in stany.Where(w => w.st_MagId == magGl).ToList()
                            .Join(order, j => j.IdKluczowy, i => i.Magazyn, (erp, ord) => new
                            {
                                erp,
@@ -274,7 +274,7 @@ namespace lormeVan.Set.Zamowienia
 
             #region Dokument
 
-            dok.dokument dokument = new dok.dokument();
+            subiekt_api.dok.dokument dokument = new subiekt_api.dok.dokument();
             dokument.Conn = (SqlConnection) Conn;
             dokument.Trans = (SqlTransaction) Trans;
 

@@ -7,7 +7,6 @@ using calbetro.Context;
 using System.Data;
 using static lormeVan.Set.Zamowienia.ImportDokumentu;
 using calbetro.Core.ERP.Dokumenty;
-using CrystalDecisions.CrystalReports.Engine;
 
 namespace lormeVan.Set.Zamowienia
 {
