@@ -155,7 +155,7 @@ namespace lormeVan.Set.Zamowienia
                         // remaining ordering are used. They are visited in ascending OrderNumber,
                         // and rows with a null reserved quantity are skipped.
                         foreach (var stan in stany.Where(w => w.st_MagId == magGl).ToList()
-                           .Join(order, j => j.IdKluczowy, i => i.Magazyn, (erp, ord) => new
+                           .Join(order, j => j.st_MagId, i => i.Magazyn, (erp, ord) => new
                            {
                                erp,
                                ord
