@@ -48,7 +48,7 @@ namespace subiekt_api.kat
         public bool DodajNazwa()
         {
             return Wykonaj("INSERT INTO sl_CechaTw (ctw_Id, ctw_Nazwa) VALUES (@id, @nazwa)",
-                new SqlParameter("@id", sys.Identity("sl_CechaTw", Conn, Trans)),
+                new SqlParameter("@id", GetId()),
                 new SqlParameter("@nazwa", Nazwa));
         }
 
@@ -59,7 +59,7 @@ namespace subiekt_api.kat
         public bool Dodaj(string Rodzaj, string Parametr)
         {
             return Wykonaj("INSERT INTO sl_CechaTw (ctw_Id, ctw_Nazwa) VALUES (@id, @nazwa)",
-                new SqlParameter("@id", sys.Identity("sl_CechaTw", Conn, Trans)),
+                new SqlParameter("@id", GetId()),
                 new SqlParameter("@nazwa", Parametr + ":" + Nazwa));
         }
 
