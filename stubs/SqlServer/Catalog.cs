@@ -19,9 +19,14 @@ INSERT INTO __tds.databases(name, schema) SELECT 'master', 'master' WHERE NOT EX
 CREATE SCHEMA IF NOT EXISTS master;
 
 CREATE OR REPLACE FUNCTION __tds.textplus(a text, b text) RETURNS text LANGUAGE sql IMMUTABLE AS $$ SELECT a || b $$;
+-- Text compares as under SQL Server's CI collation: case and trailing spaces do not count.
+CREATE OR REPLACE FUNCTION __tds.ci_eq(a text, b text) RETURNS boolean LANGUAGE sql IMMUTABLE STRICT AS $$ SELECT lower(rtrim(a)) OPERATOR(pg_catalog.=) lower(rtrim(b)) $$;
+CREATE OR REPLACE FUNCTION __tds.ci_ne(a text, b text) RETURNS boolean LANGUAGE sql IMMUTABLE STRICT AS $$ SELECT lower(rtrim(a)) OPERATOR(pg_catalog.<>) lower(rtrim(b)) $$;
 DO $$ BEGIN
   IF NOT EXISTS (SELECT 1 FROM pg_operator o JOIN pg_namespace n ON n.oid = o.oprnamespace WHERE n.nspname = '__tds' AND o.oprname = '+') THEN
     CREATE OPERATOR __tds.+ (LEFTARG = text, RIGHTARG = text, FUNCTION = __tds.textplus);
+    CREATE OPERATOR __tds.= (LEFTARG = text, RIGHTARG = text, FUNCTION = __tds.ci_eq, COMMUTATOR = OPERATOR(__tds.=), NEGATOR = OPERATOR(__tds.<>), RESTRICT = eqsel, JOIN = eqjoinsel);
+    CREATE OPERATOR __tds.<> (LEFTARG = text, RIGHTARG = text, FUNCTION = __tds.ci_ne, COMMUTATOR = OPERATOR(__tds.<>), NEGATOR = OPERATOR(__tds.=), RESTRICT = neqsel, JOIN = neqjoinsel);
   END IF;
 END $$;
 
@@ -65,6 +70,13 @@ END $$;
 CREATE OR REPLACE FUNCTION __tds.db_id(n text) RETURNS integer LANGUAGE sql STABLE AS $$ SELECT id FROM __tds.databases WHERE schema = lower(n) $$;
 CREATE OR REPLACE FUNCTION __tds.isnull(a anycompatible, b anycompatible) RETURNS anycompatible LANGUAGE sql IMMUTABLE AS $$ SELECT coalesce(a, b) $$;
 CREATE OR REPLACE FUNCTION __tds.isnull(a boolean, b integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS $$ SELECT coalesce(a, b <> 0) $$;
+CREATE OR REPLACE FUNCTION __tds.isnull(a integer, b integer) RETURNS integer LANGUAGE sql IMMUTABLE AS $$ SELECT coalesce(a, b) $$;
+CREATE OR REPLACE FUNCTION __tds.isnull(a bigint, b bigint) RETURNS bigint LANGUAGE sql IMMUTABLE AS $$ SELECT coalesce(a, b) $$;
+CREATE OR REPLACE FUNCTION __tds.isnull(a smallint, b smallint) RETURNS smallint LANGUAGE sql IMMUTABLE AS $$ SELECT coalesce(a, b) $$;
+CREATE OR REPLACE FUNCTION __tds.isnull(a numeric, b numeric) RETURNS numeric LANGUAGE sql IMMUTABLE AS $$ SELECT coalesce(a, b) $$;
+CREATE OR REPLACE FUNCTION __tds.isnull(a double precision, b double precision) RETURNS double precision LANGUAGE sql IMMUTABLE AS $$ SELECT coalesce(a, b) $$;
+CREATE OR REPLACE FUNCTION __tds.isnull(a text, b text) RETURNS text LANGUAGE sql IMMUTABLE AS $$ SELECT coalesce(a, b) $$;
+CREATE OR REPLACE FUNCTION __tds.isnull(a timestamp, b timestamp) RETURNS timestamp LANGUAGE sql IMMUTABLE AS $$ SELECT coalesce(a, b) $$;
 CREATE OR REPLACE FUNCTION __tds.quotename(s text) RETURNS text LANGUAGE sql IMMUTABLE AS $$ SELECT '[' || replace(s, ']', ']]') || ']' $$;
 CREATE OR REPLACE FUNCTION __tds.scope_identity() RETURNS numeric(38,0) LANGUAGE plpgsql VOLATILE AS $$
 BEGIN RETURN lastval(); EXCEPTION WHEN others THEN RETURN NULL; END $$;
@@ -160,6 +172,10 @@ CREATE OR REPLACE VIEW __tds.is_columns AS
          coalesce(split_part(col_description(c.oid, a.attnum), '|', 2), format_type(a.atttypid, NULL))::varchar(128) AS data_type
   FROM pg_attribute a JOIN pg_class c ON c.oid = a.attrelid JOIN pg_namespace n ON n.oid = c.relnamespace
   WHERE a.attnum > 0 AND NOT a.attisdropped AND c.relkind IN ('r', 'v', 'p') AND __tds.in_curdb(n.nspname);
+CREATE OR REPLACE VIEW __tds.is_schemata AS
+  SELECT current_setting('tds.db', true)::varchar(128) AS catalog_name, __tds.schema_name(nspname) AS schema_name, 'dbo'::varchar(128) AS schema_owner,
+         'cp1250'::varchar(128) AS default_character_set_name
+  FROM pg_namespace WHERE __tds.in_curdb(nspname);
 CREATE OR REPLACE VIEW __tds.is_routines AS
   SELECT current_setting('tds.db', true)::varchar(128) AS routine_catalog, __tds.schema_name(db) AS routine_schema,
          coalesce(orig, name)::varchar(128) AS routine_name, 'PROCEDURE'::varchar(20) AS routine_type FROM __tds.procs WHERE __tds.in_curdb(db);

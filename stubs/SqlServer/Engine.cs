@@ -138,12 +138,33 @@ public sealed partial class Engine : IDisposable
         {
             var script = Parse(sql);
             foreach (var b in script.Batches)
+            {
+                CheckDeclarations(b, parameters);
                 foreach (var s in b.Statements)
                     if (!RunTop(s, f)) return;
+            }
         }
         catch (SqlError e) { SendError(e, null); }
         catch (ReturnSignal) { }
         finally { DropTableVars(f); }
+    }
+
+    /// <summary>As SQL Server compiles a batch: a variable is declared once, and not as one of its parameters too.</summary>
+    static void CheckDeclarations(TSqlBatch batch, Dictionary<string, Var> parameters)
+    {
+        var seen = new HashSet<string>(parameters?.Keys ?? Enumerable.Empty<string>(), StringComparer.OrdinalIgnoreCase);
+        var declared = new DeclarationFinder();
+        batch.Accept(declared);
+        foreach (var name in declared.Names)
+            if (!seen.Add(name))
+                throw new SqlError(134, 15, $"The variable name '{name}' has already been declared. Variable names must be unique within a query batch or stored procedure.", true);
+    }
+
+    sealed class DeclarationFinder : TSqlFragmentVisitor
+    {
+        public readonly List<string> Names = new();
+        public override void Visit(DeclareVariableElement node) => Names.Add(node.VariableName.Value);
+        public override void Visit(DeclareTableVariableBody node) => Names.Add(node.VariableName.Value);
     }
 
     /// <summary>Runs a statement outside TRY: its error is sent and the batch goes on unless it aborts the batch.</summary>
@@ -231,6 +252,12 @@ public sealed partial class Engine : IDisposable
     void Exec(TSqlStatement s, Frame f)
     {
         if (CancelRequested()) throw new AttentionSignal();
+        Run(s, f);
+        if (s is not (BeginEndBlockStatement or IfStatement or WhileStatement or TryCatchStatement)) globals["@@ERROR"] = 0;
+    }
+
+    void Run(TSqlStatement s, Frame f)
+    {
         switch (s)
         {
             case BeginEndBlockStatement b:
@@ -239,6 +266,8 @@ public sealed partial class Engine : IDisposable
             case DeclareVariableStatement d:
                 foreach (var e in d.Declarations)
                 {
+                    // a DECLARE met again (in a loop) keeps the variable's value unless it sets one
+                    if (e.Value == null && f.Vars.ContainsKey(e.VariableName.Value)) continue;
                     var v = new Var { Type = Translator.TypeOf(e.DataType) };
                     if (e.Value != null) v.Value = Coerce(Eval(e.Value, f), v.Type);
                     f.Vars[e.VariableName.Value] = v;
@@ -553,18 +582,12 @@ public sealed partial class Engine : IDisposable
                 }
             return;
         }
-        var saved = Out;
         int status = RunProcedure(name, args, out var outputs);
         for (int i = 0; i < pr.Parameters.Count; i++)
         {
             var p = pr.Parameters[i];
             if (!p.IsOutput || p.ParameterValue is not VariableReference vr) continue;
-            var key = p.Variable?.Name ?? outputs.Keys.ElementAtOrDefault(i);
-            if (p.Variable == null)
-            {
-                // positional: the i-th declared parameter
-                key = DeclaredName(name, i);
-            }
+            var key = p.Variable?.Name ?? DeclaredName(name, i); // positional: the i-th declared parameter
             if (key != null && outputs.TryGetValue(key, out var ov))
             {
                 var target = Lookup(vr.Name, f); target.Value = Coerce(ov.Value, target.Type);

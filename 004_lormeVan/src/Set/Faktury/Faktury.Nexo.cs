@@ -10,7 +10,6 @@ using InsERT.Moria.ModelOrganizacyjny;
 using InsERT.Moria.PolaWlasne2;
 using InsERT.Moria.Sfera;
 using InsERT.Moria.Waluty;
-using InsERT.Moria.ZasobyLudzkie;
 using InsERT.Mox.ObiektyBiznesowe;
 using System;
 using System.Collections.Generic;
@@ -382,7 +381,7 @@ namespace lormeVan.Set.Faktury
                                 {
                                     ErrMsg = string.Empty;
                                     mResult.Result = false;
-                                    var blad = Rozszerzenia.PodajBledy(Conn, oWydanieZK);
+                                    var blad = Rozszerzenia.PodajBledy((Uchwyt)Conn, oWydanieZK);
                                     foreach (var x in blad)
                                     {
                                         if (!String.IsNullOrEmpty(x.Symbol))

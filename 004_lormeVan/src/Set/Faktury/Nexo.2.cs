@@ -1,20 +1,14 @@
 using InsERT.Moria.Dokumenty;
-using InsERT.Moria.Dostawcy;
 using InsERT.Moria.Klienci;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.Rozrachunki;
 using InsERT.Moria.Sfera;
-using InsERT.Moria.Sprzedaz;
 using InsERT.Moria.Waluty;
-using InsERT.Mox.Abstractions;
-using InsERT.Mox.Core.Exceptions;
 using InsERT.Mox.ObiektyBiznesowe;
 using InsERT.Mox.Validation;
 using System;
 using System.Linq;
-using InsERT.Mox.Abstractions.Db;
 using Newtonsoft.Json;
-using InsERT.Moria.GIDDostawaDzialnosci;
 using erp_api;
 
 namespace lormeVan.Set.Faktury
@@ -48,7 +42,7 @@ namespace lormeVan.Set.Faktury
                         // case the country is looked up from the invoice instead, so Kraj is 0
                         // only if that lookup also fails.
                         if (result.Kraj == 0) {
-                            Panstwo kraj = lormeVan.Set.Zamowienia.Nexo.getKraj(d.Country, Conn);
+                            Panstwo kraj = lormeVan.Set.Zamowienia.Nexo.getKraj(d.Country, (Uchwyt)Conn);
                             result.Kraj = kraj.Id;
                         }
                     } else {
@@ -59,8 +53,8 @@ namespace lormeVan.Set.Faktury
                             _firma_.Dane.Firma.Nazwa = d.CompanyName;
                             _firma_.Dane.NazwaSkrocona = d.CompanyName;
                             _firma_.Dane.NIP = d.TAXID.Replace("PL", string.Empty);
-                            var isUe = lormeVan.Set.Zamowienia.Nexo.IsEUCountry(d.Country, Conn);
-                            var v = lormeVan.Set.Zamowienia.Nexo.getKraj(d.Country, Conn);
+                            var isUe = lormeVan.Set.Zamowienia.Nexo.IsEUCountry(d.Country, (Uchwyt)Conn);
+                            var v = lormeVan.Set.Zamowienia.Nexo.getKraj(d.Country, (Uchwyt)Conn);
                             // For EU countries, the country's EU code is put in front of the NIPUE
                             // unless the tax ID already contains it. For example, country code DE
                             // with TAXID "123 456" gives "DE123 456", because inner spaces are
@@ -72,7 +66,7 @@ namespace lormeVan.Set.Faktury
                                 _firma_.Dane.NIPUE = d.TAXID.Replace("PL", string.Empty).Replace("N/A", string.Empty).Trim();
                             }
                             _firma_.Dane.PodatnikUE = isUe;
-                            _firma_.Dane.PanstwoRejestracji = lormeVan.Set.Zamowienia.Nexo.getKraj(d.Country, Conn);
+                            _firma_.Dane.PanstwoRejestracji = lormeVan.Set.Zamowienia.Nexo.getKraj(d.Country, (Uchwyt)Conn);
                             // This overwrites the NIP set at line 55 and also removes "N/A" and
                             // surrounding whitespace.
                             _firma_.Dane.NIP = d.TAXID.Replace("PL", string.Empty).Replace("N/A", string.Empty).Trim();
@@ -107,7 +101,7 @@ namespace lormeVan.Set.Faktury
                             }
                             AdresPodmiotu adres = _firma_.DodajAdres();
                             adres.Nazwa = d.CompanyName;
-                            adres.Panstwo = lormeVan.Set.Zamowienia.Nexo.getKraj(d.Country, Conn);
+                            adres.Panstwo = lormeVan.Set.Zamowienia.Nexo.getKraj(d.Country, (Uchwyt)Conn);
                             adres.Szczegoly.Miejscowosc = d.City;
                             adres.Szczegoly.KodPocztowy = d.PostalCode;
                             adres.Szczegoly.Ulica = d.Address;
@@ -222,7 +216,7 @@ namespace lormeVan.Set.Faktury
 
                             AdresPodmiotu adres = _firma_.DodajAdres();
                             adres.Nazwa = d.FullName;
-                            adres.Panstwo = lormeVan.Set.Zamowienia.Nexo.getKraj(d.Country, Conn);
+                            adres.Panstwo = lormeVan.Set.Zamowienia.Nexo.getKraj(d.Country, (Uchwyt)Conn);
                             adres.Szczegoly.Miejscowosc = d.City;
                             adres.Szczegoly.KodPocztowy = d.PostalCode;
                             adres.Szczegoly.Ulica = d.Address;

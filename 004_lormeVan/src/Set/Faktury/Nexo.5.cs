@@ -3,7 +3,6 @@ using InsERT.Moria.Dokumenty.Logistyka;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.ModelOrganizacyjny;
 using InsERT.Moria.Sfera;
-using InsERT.Mox.Devices;
 using InsERT.Mox.ObiektyBiznesowe;
 using System;
 using System.Collections.Generic;
@@ -40,7 +39,7 @@ namespace lormeVan.Set.Faktury
 
                 iKonfiguracje = ((Uchwyt)Conn).PodajObiektTypu<IKonfiguracje>();
 
-                DomyslneWydanieZewnetrzne wydDom = iKonfiguracje.DaneDomyslne.WydanieZewnetrzne;
+                Konfiguracja wydDom = iKonfiguracje.DaneDomyslne.WydanieZewnetrzne;
 
                 IMagazyny magazy = ((Uchwyt)Conn).PodajObiektTypu<IMagazyny>();
 
