@@ -100,7 +100,7 @@ namespace lormeVan.Set.Zamowienia
 						if (!string.IsNullOrEmpty(Ustawienia.PrefixProdukt))
 						{
 							string prefixSymbol = string.Format("{0}{1}", Ustawienia.PrefixProdukt, line.Symbol);
-							var rItem = remember.Where(x => x.ProductSymbol == prefixSymbol).FirstOrDefault();
+							var rItem = remember.Where(x => x.Symbol == prefixSymbol).FirstOrDefault();
 
 							if (rItem != null)
 							{
