@@ -92,7 +92,7 @@ namespace lormeVan.Set.Zamowienia
                 // below, where ErrMsg is replaced with the exception message and false is
                 // returned.
                 var asorSet = ((Uchwyt)Conn).PodajObiektTypu<IAsortymenty>();
-                InsERT.Moria.ModelDanych.JednostkaMiary jm = lormeVan.Set.Produkty.Nexo.GetJM(itm.JMs, Conn);
+                InsERT.Moria.ModelDanych.JednostkaMiary jm = lormeVan.Set.Produkty.Nexo.GetJM(itm.JMs, (Uchwyt)Conn);
                 using (IAsortyment nowyTowar = asorSet.Utworz())
                 {
                     if (czyCecha)
@@ -233,7 +233,7 @@ namespace lormeVan.Set.Zamowienia
 
                                 // In simple mode size and colour go through DodajRozmiar; its
                                 // message replaces ErrMsg on failure.
-                                if (!lormeVan.Set.Produkty.Nexo.DodajRozmiar(nowyTowar, atrybut, Ustawienia.IdUstawienia, Conn, Ustawienia.ConnStr, ref msgAtr))
+                                if (!lormeVan.Set.Produkty.Nexo.DodajRozmiar(nowyTowar, atrybut, Ustawienia.IdUstawienia, (Uchwyt)Conn, Ustawienia.ConnStr, ref msgAtr))
                                 {
                                     ErrMsg = msgAtr;
                                     status = false;
