@@ -24,7 +24,8 @@ namespace InsERT
         gtaSubiektDokumentStatusOdlozony = 1,
         gtaSubiektDokumentStatusWykonany = 6,
         gtaSubiektDokumentStatusWycofany = 7,
-        gtaSubiektDokumentStatusWywolany = 8
+        gtaSubiektDokumentStatusWywolany = 8,
+        gtaSubiektDokumentStatusWywolanyNa = 9
     }
 
     public enum SuDokumentIdNabywcyTypEnum
