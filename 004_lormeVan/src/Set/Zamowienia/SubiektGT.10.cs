@@ -26,7 +26,7 @@ namespace lormeVan.Set.Zamowienia
             {
                 // Starts as success; only the connection and exception paths below set Result to
                 // false.
-                lormeVan.Set.Faktury.Message message = new lormeVan.Set.Faktury.Message { Msg = emo.Globals.Reklamacje.reklPojedynczaWybrana, Result = true, Id = 0, StackTrace = string.Empty };
+                lormeVan.Set.Faktury.Message message = new lormeVan.Set.Faktury.Message { Msg = $"{MessageC.MontazInformacja} {MessageC.OptDod}", Result = true, Id = 0, StackTrace = string.Empty };
                 InsERT.Subiekt subiekt = null;
                 try
                 {

@@ -9,19 +9,18 @@ using calbetro.Context;
 using InsERT;                 // subiekt_api
 using lormeVan.Set.Faktury;
 using lormeVan.Set.Zamowienia;
-using InsERT.Mox.Formatki;
 using lormeVan.Set.Connection;
 
 namespace lormeVan.Set.Zamowienia
 {
     public partial class SubiektGT : IZamowienia, IDisposable
     {
-        public async Task<Message> AddRWPZ(IEnumerable<Koszyk.TowarKoszyka> Items, bool salon, int magazyn, string IP, List<long> zamDodane)
+        public async Task<Message> AddToWarehouse(List<long> zamDodane, int magazyn)
         {
             // The work runs on the Subiekt thread, and the caller awaits this source. SetResult is
             // reached on every path because the whole body is wrapped in one try/catch.
             var source = new TaskCompletionSource<Message>();
-            ma.WatekSet.SubiektWatek.Run(delegate
+            Task.Run(delegate
             {
                 // Starts as success. Each failing step sets Result to false, and later steps check
                 // it.

@@ -1,21 +1,11 @@
 using erp_api;
-using erp_api.erp;
-using InsERT.Moria.API;
-using InsERT.Moria.BibliotekaDokumentow;
-using InsERT.Moria.DaneDomyslne;
 using InsERT.Moria.Klienci;
 using InsERT.Moria.ModelDanych;
-using InsERT.Moria.Narzedzia;
-using InsERT.Moria.RachunekZysku;
 using InsERT.Moria.Sfera;
 using InsERT.Moria.Slowniki;
 using InsERT.Mox.DatabaseAccess;
-using InsERT.Mox.SLO.BibliotekaSLO;
 using subiekt_api;
-using subiekt_api.dz;
-using subiekt_api.kasbank;
 using subiekt_api.kontr;
-using subiekt_api.stok;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -24,8 +14,6 @@ using System.Linq;
 using calbetro.Core.ERP.Dokumenty;
 using calbetro.Core.web;
 using lormeVan.Set.Zamowienia.Zestaw;
-using subiekt_api.narz;
-using static calbetro.Core.Misc.Log;
 using Zestaw = calbetro.Core.web.Zestaw;
 
 namespace lormeVan.Set.Zamowienia
@@ -49,7 +37,7 @@ namespace lormeVan.Set.Zamowienia
             {
                 var sku = subiekt_api.sys.znajdzTowary(Ustawienia.poCzymSzykacProduktu, linia.Symbol, Ustawienia.Magazyn, (SqlConnection)Conn, (SqlTransaction)Trans);
                 var main = subiekt_api.sys.znajdzTowar(Ustawienia.poCzymSzykacProduktu, linia.Symbol, (SqlConnection)Conn, (SqlTransaction)Trans);
-                var noBreaking = sku.Where(s => s.EAN == main.EAN).FirstOrDefault();
+                var noBreaking = sku.Where(s => s.Id == main).FirstOrDefault();
 
                 var skuNot = false;
 
@@ -267,7 +255,7 @@ namespace lormeVan.Set.Zamowienia
                     // The proportional split is used only when every component is flagged
                     // walutaowa. A single unflagged one falls back to an equal split per
                     // component.
-                    var moznaPrzeliczycWProporcjiProduktu = component.Count(a => a.walutaowa) == countWszystkichZProduktu;
+                    var moznaPrzeliczycWProporcjiProduktu = component.Count(a => a.CenaBrutto != 0) == countWszystkichZProduktu;
 
                     foreach (var l in component)
                     {

@@ -258,7 +258,7 @@ namespace lormeVan.Set.Zamowienia
                     if (sprawdzenieZgodnosci)
                     {
                         //Dodanie nagłówka MM
-                        var NumerMMDok = new subiekt_api.sys().NumerMM((SqlConnection)Conn, (SqlTransaction)Trans);
+                        var NumerMMDok = subiekt_api.sys.NumerMM((SqlConnection)Conn, (SqlTransaction)Trans);
                         int liczbaMM = NumerMMDok.Item1;
                         string rokMM = NumerMMDok.Item2;
 
@@ -325,7 +325,7 @@ namespace lormeVan.Set.Zamowienia
                             lin.Mm_VatId = 3;
                             lin.Mm_VatProc = pozycja.VAT;
 
-                            var producingResult = new subiekt_api.sys().AddLinieMM_(mm, lin, pozycja, (SqlConnection)Conn, (SqlTransaction)Trans);
+                            var producingResult = subiekt_api.sys.AddLinieMM_(mm, lin, pozycja, (SqlConnection)Conn, (SqlTransaction)Trans);
                             if (!producingResult.CzyPoprawny)
                             {
                                 ErrMsg = "Dodanie linii MM nastąpiło z wyjątkiem. "

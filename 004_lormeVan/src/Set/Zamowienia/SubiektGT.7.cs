@@ -34,7 +34,7 @@ namespace lormeVan.Set.Zamowienia {
                     bool useSyntezator;
                     string Dostawca;
 
-                    int TowarId = SzukajSymbolu(Dokument: 1, l, ustawienia, useSyntezator: out useSyntezator, Dostawca: out Dostawca);
+                    int TowarId = SzukajSymbolu(1, l, ustawienia, out useSyntezator, out Dostawca);
 
                     // The context opens its own connection from the connection string, so this
                     // query runs outside Trans, unlike the commands further down.
@@ -46,7 +46,7 @@ namespace lormeVan.Set.Zamowienia {
                         {
                             // Rows from the rotation procedure for warehouses outside the
                             // configured transfer order are dropped before any stock is recorded.
-                            if (CheckMagazyn(ustawieniaDokument.KolejnoscMagazynowMM.Select(c => c.IdMgWms).ToList(), p.Magazyn.ToString()))
+                            if (CheckMagazyn(ustawieniaDokument.KolejnoscMagazynowMM.Select(c => c.Magazyn).ToList(), p.Magazyn.ToString()))
                             {
                                 calbetro.Core.ERP.Dokumenty.AktualnyStanMagazyn am = new calbetro.Core.ERP.Dokumenty.AktualnyStanMagazyn();
                                 am.Magazyn = p.Magazyn;
@@ -65,7 +65,7 @@ namespace lormeVan.Set.Zamowienia {
                         // Only warehouses in the configured order whose free stock covers the
                         // whole line quantity get a ratio; a warehouse that could fill only part
                         // of the line is skipped.
-                        if (CheckMagazyn(ustawieniaDokument.KolejnoscMagazynowMM.Select(a => a.IdMgWms).ToList(), _magazyn.ToString()) && l.AktualnyStanMagazynowy.Where(a => a.Magazyn == _magazyn).FirstOrDefault().Stan >= l.Ilosc)
+                        if (CheckMagazyn(ustawieniaDokument.KolejnoscMagazynowMM.Select(a => a.Magazyn).ToList(), _magazyn.ToString()) && l.AktualnyStanMagazynowy.Where(a => a.Magazyn == _magazyn).FirstOrDefault().Stan >= l.Ilosc)
                         {
 
                             List<TwSprzedaz> _historiaSprzedaży = new List<TwSprzedaz>();
@@ -281,11 +281,11 @@ namespace lormeVan.Set.Zamowienia {
                     foreach (var _magazyn in _magazyny)
                     {
                         // The target is always the first warehouse in the configured order.
-                        int _magazynIdDocelowy = Ustawienia.KolejnoscMagazynow.Select(m => m.IdMgSubiekta).FirstOrDefault();
+                        int _magazynIdDocelowy = Ustawienia.KolejnoscMagazynow.Select(m => m.Magazyn).FirstOrDefault();
 
                         using (dcDataContext _dc = new dcDataContext(((SqlConnection)Conn).ConnectionString))
                         {
-                            int magazynsubiektIdZrodlowy = Ustawienia.KolejnoscMagazynow.Where(m => m.IdMgWms == _magazyn.Key).Select(m => m.IdMgSubiekta).FirstOrDefault();
+                            int magazynsubiektIdZrodlowy = Ustawienia.KolejnoscMagazynow.Where(m => m.Magazyn == _magazyn.Key).Select(m => m.Magazyn).FirstOrDefault();
                             // Only the first source warehouse is stored, and the comparison below
                             // uses that stored id for every group.
                             if (_magazynZrodlowyId == 0) _magazynZrodlowyId = magazynsubiektIdZrodlowy;
@@ -310,7 +310,7 @@ namespace lormeVan.Set.Zamowienia {
                     // warehouse for the order.
                     using (dcDataContext _dc = new dcDataContext(((SqlConnection)Conn).ConnectionString))
                     {
-                        int _magazynIdDocelowy = Ustawienia.KolejnoscMagazynow.Select(m => m.IdMgSubiekta).FirstOrDefault();
+                        int _magazynIdDocelowy = Ustawienia.KolejnoscMagazynow.Select(m => m.Magazyn).FirstOrDefault();
 
                         var magazynDocelowy = _dc.EMO_DodajSpolki.Where(m => m.ID_MAGAZYN == _magazynIdDocelowy).Select(m => m.MgKod).FirstOrDefault();
 
