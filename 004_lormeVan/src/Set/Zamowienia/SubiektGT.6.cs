@@ -652,7 +652,7 @@ WHERE pzam.dok_IdNideal IN (
             AND pd.Usuniety = 0
         )
 ";
-                var bundlesInfo = GetData<dynamic>((SqlConnection)Conn, (SqlTransaction)Trans, q);
+                var bundlesInfo = GetData<dynamic>((SqlConnection)Conn, (SqlTransaction)Trans, q, dokumentSklepId);
 
                 var result = new Faktury.Message();
                 if (items.Count > 0)
