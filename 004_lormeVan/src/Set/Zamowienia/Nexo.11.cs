@@ -288,7 +288,7 @@ namespace lormeVan.Set.Zamowienia
                             // Lines are matched only by number and not by source warehouse, so
                             // every matching line is added to each document created for that
                             // number.
-                            var doMM = _liniaMM.Where(q => q.NumerMM == item.NumerZam).ToList();
+                            var doMM = _liniaMM.Where(q => q.Numer == item.NumerZam).ToList();
 
                             if (doMM.Count > 0)
                             {
