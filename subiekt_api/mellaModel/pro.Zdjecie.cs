@@ -17,7 +17,7 @@ namespace subiekt_api.pro
         public int Zd_idtowar { get; set; }
         public byte[] Zd_zdjecie { get; set; }
         public bool Zd_glowne { get; set; }
-        public int Zd_crc { get; set; }
+        public long Zd_crc { get; set; }
 
         /// <summary>Does the product already have a picture with this checksum?</summary>
         public bool Sprawdz()
@@ -25,7 +25,7 @@ namespace subiekt_api.pro
             using (var cmd = new SqlCommand("SELECT COUNT(*) FROM tw_ZdjecieTw WHERE zd_IdTowar = @towar AND zd_CRC = @crc", Conn, Transaction))
             {
                 cmd.Parameters.AddWithValue("@towar", Zd_idtowar);
-                cmd.Parameters.AddWithValue("@crc", Zd_crc);
+                cmd.Parameters.AddWithValue("@crc", unchecked((int)Zd_crc));
                 return Convert.ToInt32(cmd.ExecuteScalar()) > 0;
             }
         }
@@ -51,7 +51,7 @@ namespace subiekt_api.pro
                     cmd.Parameters.AddWithValue("@towar", Zd_idtowar);
                     cmd.Parameters.Add("@zdjecie", SqlDbType.Image).Value = (object)Zd_zdjecie ?? DBNull.Value;
                     cmd.Parameters.AddWithValue("@glowne", Zd_glowne);
-                    cmd.Parameters.AddWithValue("@crc", Zd_crc);
+                    cmd.Parameters.AddWithValue("@crc", unchecked((int)Zd_crc));
                     cmd.ExecuteNonQuery();
                 }
                 return true;
