@@ -52,7 +52,7 @@ namespace lormeVan.Set.Produkty
         public string Nazwa { get; set; }
         public string Typ { get; set; }
         public string Format { get; set; }
-        public int CRC { get; set; }
+        public uint CRC { get; set; }
         public bool Domyslne { get; set; }
     }
 
