@@ -66,7 +66,7 @@ namespace lormeVan.Set.Zamowienia
                                         towarDoRW.Ilosc = skladnik.Ilosc * itemL.Ilosc;
                                         towarDoRW.Towar = skladnik.TowarId;
                                         towarDoRW.SklepId = dokumentSklepId;
-                                        var ilosc = (decimal)GetCurrnetTowarOnMagazyn(this, skladnik.TowarId, Ustawienia.Magazyn, (SqlConnection)Conn, (SqlTransaction)Trans);
+                                        var ilosc = (decimal)CheckStan(skladnik.TowarId, Ustawienia.Magazyn, (SqlConnection)Conn, (SqlTransaction)Trans);
                                         // Quantities already queued for issue from earlier lines
                                         // are added to this kit's need, so several lines sharing a
                                         // component cannot claim the same stock twice.

@@ -318,7 +318,7 @@ WHERE
 										towDoRW.SklepId = dokumentSklepId;
 
 										// 1. Sprawdzam stan dostępności towaru na magazynie
-										decimal IloscTowarNaMagazynie = GetProductUI(skladnik.TowarId, Ustawienia.Magazyn, (SqlConnection)Conn, (SqlTransaction)Trans);
+										decimal IloscTowarNaMagazynie = CheckStan(skladnik.TowarId, Ustawienia.Magazyn, (SqlConnection)Conn, (SqlTransaction)Trans);
 
 										decimal IloscTowarUsuniecta = TowaryDoRW.Where(a => a.Towar == skladnik.TowarId).Sum(a => a.Ilosc);
 

@@ -479,7 +479,7 @@ namespace lormeVan.Set.Zamowienia
 
                 var source = new TaskCompletionSource<Faktury.Message>();
 
-                var t = new Thread(() => MK(linie, Ustawienia, dokumentSklepId, source));
+                var t = new Thread(() => Montuj(linie, Ustawienia, dokumentSklepId, source));
                 t.SetApartmentState(ApartmentState.STA);
                 t.IsBackground = false;
                 t.Start();
@@ -505,7 +505,7 @@ namespace lormeVan.Set.Zamowienia
 
             var source = new TaskCompletionSource<Faktury.Message>();
 
-            var t = new Thread(() => MKziNZ(zamDodane, magazyn, source));
+            var t = new Thread(() => source.SetResult(AddToWarehouse(zamDodane, magazyn).Result));
             t.SetApartmentState(ApartmentState.STA);
             t.IsBackground = false;
             t.Start();

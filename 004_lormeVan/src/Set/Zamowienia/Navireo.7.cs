@@ -213,7 +213,7 @@ namespace lormeVan.Set.Zamowienia
                                             // DataRuchu is the date of the latest receipt movement
                                             // for this product and warehouse. When there is none,
                                             // it falls back to the current time.
-                                            var dostawaKontrahent = ruch.Where(x => x.MrTyp == calbetroDAO.mrTyp.Przyjecie).OrderByDescending(x => x.mr_data).FirstOrDefault();
+                                            var dostawaKontrahent = ruch.Where(x => x.przychod > 0).OrderByDescending(x => x.mr_data).FirstOrDefault();
                                             if (dostawaKontrahent != null)
                                                 d = dostawaKontrahent.mr_data;
 
@@ -322,7 +322,7 @@ namespace lormeVan.Set.Zamowienia
                     var _data = new Linia
                     {
                         WspolczynnikRotacji = _magazyny[mag],
-                        Order = new Order { Symbol = _magazyny[mag].Count > 0 ? _magazyny[mag].First().Symbol : string.Empty },
+                        Symbol = _magazyny[mag].Count > 0 ? _magazyny[mag].First().Symbol : string.Empty,
                         Ilosc = _magazyny[mag].Count > 0 ? _magazyny[mag].First().Ilosc : 0
                     };
                     var RezultatMM = WykonajMM(Ustawienia.Ustawienia, _data, mag, numerZamowienia);

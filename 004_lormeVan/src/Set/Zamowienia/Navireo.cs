@@ -517,7 +517,7 @@ namespace lormeVan.Set.Zamowienia
                         DistributorSearch distributor = null;
                         if (linie != null && linie.Count > 0)
                         {
-                            xLine = linie.Where<Linia>(l => l.Nazwa == p.Item && l.Ilosc == p.Qty).FirstOrDefault();
+                            xLine = linie.Where<Linia>(l => l.erpId == p.Item && l.Ilosc == p.Qty).FirstOrDefault();
                             if (xLine != null && distributors != null && distributors.Count > 0)
                             {
                                 distributor = distributors.Where<DistributorSearch>(d => d.Id == xLine.KontrahentId).FirstOrDefault();
