@@ -12,7 +12,7 @@ using lormeVan.Set.Connection;
 
 namespace lormeVan.Set.Faktury
 {
-    class Navireo : IFaktura
+    partial class Navireo : IFaktura
     {
         private Zamowienia.ConnectionInfo _connectionInfo;
 

@@ -405,7 +405,7 @@ namespace lormeVan.Set.Zamowienia
                                         }
                                         else
                                         {
-                                            Faktury.Message message = Faktury.AddGMAGADV(zaplata.Wartosc, waluta, new faktura.Dane
+                                            Faktury.Message message = Faktury.Navireo.AddGMAGADV(zaplata.Wartosc, waluta, new faktura.Dane
                                             {
                                                 Typ = 2,
                                                 OdbiorcaId = 3323775L,
@@ -421,7 +421,7 @@ namespace lormeVan.Set.Zamowienia
                                                 returns.Error = "Nie udało się utworzyć Zwiazanego dokumentu: " + message.Error;
                                                 return;
                                             }
-                                            ZapisPlatnosc(Faktury.GetAdvId(), "FkRodzajBon", zaplata.Nazwa);
+                                            ZapisPlatnosc(Faktury.Navireo.GetAdvId(), "FkRodzajBon", zaplata.Nazwa);
                                             returns.FormbramaId = new int?(message.FormbramaId.Value);
                                             zaplata.LinkedGuid = message.LinkedGuid;
                                             zaplata.Status = true;
