@@ -1,4 +1,3 @@
-// Waits for Set/Zamowienia/Nexo*.cs (with ImportDokumentu and the factories) and Set/Produkty/Nexo*.cs to come into the build: then drop this line and rename to NexoZamowienieTests.cs. Passed locally against the stand-in.
 using System;
 using System.Collections.Generic;
 using System.Linq;

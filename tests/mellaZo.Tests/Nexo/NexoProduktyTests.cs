@@ -1,4 +1,3 @@
-// Waits for Set/Produkty/Nexo*.cs to come into the build (with Zamowienia/Nexo*.cs): then drop this line and rename to NexoProduktyTests.cs. Passed locally against the stand-in.
 using System.Linq;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.Sfera;

@@ -1,4 +1,3 @@
-// Waits for Set/Produkty/Nexo*.cs to come into the build (with Zamowienia/Nexo*.cs): then rename to NexoProduktTests.cs. Passed locally against the stand-in with getVAT in place.
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.Sfera;
 using lormeVan.Set.Produkty;
