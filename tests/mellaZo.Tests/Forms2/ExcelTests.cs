@@ -1,4 +1,3 @@
-// Waits for the lines marked (F) in 003_mellaZo/mellaZo.csproj (excel.cs, mellazo_dropshipping.cs): rename to .cs when they come in.
 using System;
 using System.Collections.Generic;
 using System.IO;
