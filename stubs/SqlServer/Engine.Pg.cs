@@ -36,6 +36,9 @@ public sealed partial class Engine
     static NpgsqlParameter Typed(SqlType t, object value)
     {
         value = Coerce(value, t);
+        // A NULL sent as text converts to any column type on SQL Server: it goes untyped.
+        if ((value == null || value is DBNull) && t.Name is "nvarchar" or "varchar" or "nchar" or "char" or "ntext" or "text")
+            return new NpgsqlParameter { Value = DBNull.Value };
         var p = new NpgsqlParameter { Value = value ?? DBNull.Value };
         p.NpgsqlDbType = t.Name switch
         {

@@ -357,3 +357,49 @@ CREATE TABLE dbo.WlasciwoscPowiazaniaTa (
     towar_id int NOT NULL
 )
 -- ==== end lormeD
+GO
+-- ==== orders (issue 6): what 004's Set.Zamowienia.SubiektGT order writer and the subiekt_api members it
+-- ==== calls use in the Subiekt GT database (order header columns, address history)
+USE Subiekt_Demo
+ALTER TABLE dbo.dok__Dokument ADD dok_MscWyst varchar(40) NULL, dok_Podtytul varchar(50) NULL, dok_PlatTermin datetime NULL,
+    dok_KartaId int NULL, dok_KredytId int NULL, dok_Waluta varchar(3) NULL, dok_WalutaKurs money NULL,
+    dok_WalutaDataKursu datetime NULL, dok_WalutaIdBanku int NULL, dok_WalutaLiczbaJednostek int NULL,
+    dok_RodzajOperacjiVat int NULL, dok_AdresDostawyId int NULL, dok_AdresDostawyAdreshId int NULL,
+    dok_IdPanstwaKonsumenta int NULL, dok_IdPanstwaRozpoczeciaWysylki int NULL, dok_DoDokId int NULL,
+    dok_KwDoZaplaty money NULL, dok_KwGotowka money NULL, dok_KwKarta money NULL, dok_KwKredyt money NULL, dok_KwPrzelew money NULL
+CREATE TABLE dbo.adr_Historia (
+    adrh_Id int NOT NULL PRIMARY KEY,
+    adrh_IdAdresu int NOT NULL,
+    adrh_Nazwa varchar(50) NULL,
+    adrh_NazwaPelna varchar(255) NULL,
+    adrh_NIP varchar(20) NULL,
+    adrh_Ulica varchar(60) NULL,
+    adrh_NrDomu varchar(10) NULL,
+    adrh_NrLokalu varchar(10) NULL,
+    adrh_Kod varchar(8) NULL,
+    adrh_Miejscowosc varchar(40) NULL
+)
+CREATE TABLE dbo.tw_JednMiary (
+    jm_IdTowar int NOT NULL,
+    jm_Symbol varchar(10) NOT NULL,
+    jm_Przelicznik money NULL
+)
+CREATE TABLE dbo.tw_KodKreskowy (
+    kk_IdTowar int NOT NULL,
+    kk_Kod varchar(20) NOT NULL
+)
+CREATE TABLE dbo.poleWlasnePodstawowe (
+    pwp_Typ int NOT NULL,
+    pwp_Nazwa varchar(50) NOT NULL,
+    pwp_Pole varchar(50) NOT NULL,
+    pwp_Select varchar(1000) NULL
+)
+CREATE TABLE dbo.pw_Dane (
+    pwd_TypObiektu int NOT NULL,
+    pwd_IdObiektu int NOT NULL,
+    pwd_Tekst01 varchar(255) NULL,
+    pwd_Tekst02 varchar(255) NULL,
+    pwd_Tekst03 varchar(255) NULL,
+    pwd_Tekst04 varchar(255) NULL
+)
+-- ==== end orders

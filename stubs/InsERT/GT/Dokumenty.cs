@@ -495,14 +495,14 @@ namespace InsERT
         }
 
         /// <summary>
-        /// Saves the document: it needs a contractor (a receipt may go without) and at least one
-        /// line; a new one gets the next id and the next number of its kind ("PZ 1/2026").
+        /// Saves the document: it needs a contractor (a receipt and the internal warehouse documents
+        /// MM, PW, RW may go without) and at least one line; a new one gets the next id and the next number of its kind ("PZ 1/2026").
         /// </summary>
         public void Zapisz()
         {
             if (Zamkniety)
                 throw new COMException("Dokument został zamknięty.");
-            bool bezKontrahenta = Typ == "PA" || Typ == "PAi";
+            bool bezKontrahenta = Typ == "PA" || Typ == "PAi" || Typ == "MM" || Typ == "PW" || Typ == "RW";
             if (!bezKontrahenta && (KontrahentId == null || dane.Kontrahenci.All(k => k.Identyfikator != KontrahentId)))
                 throw new COMException("Dokument nie ma kontrahenta.");
             if (Pozycje.Liczba == 0)

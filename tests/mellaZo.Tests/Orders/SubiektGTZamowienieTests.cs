@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using calbetro.Core.ERP.Dokumenty;
+using lormeVan.Set.Zamowienia;
+using mellaZo.Tests.Database;
+using Xunit;
+
+namespace mellaZo.Tests.Orders
+{
+    /// <summary>A shop order written into the Subiekt GT demo database by the Subiekt GT IZamowienia.</summary>
+    public class SubiektGTZamowienieTests
+    {
+        private static object Jedno(SqlConnection c, SqlTransaction t, string sql, object wartosc)
+        {
+            SqlCommand cmd = new SqlCommand(sql, c, t);
+            cmd.Parameters.AddWithValue("@w", wartosc);
+            return cmd.ExecuteScalar();
+        }
+
+        [DatabaseFact]
+        public void Shop_order_is_saved_as_a_customer_order_with_its_lines()
+        {
+            string symbol = "Z" + DateTime.Now.Ticks.ToString().Substring(8);
+            using (SqlConnection c = new SqlConnection(DatabaseFixture.Baza("Subiekt_Demo")))
+            {
+                c.Open();
+                new SqlCommand("IF NOT EXISTS (SELECT 1 FROM sl_Magazyn) INSERT INTO sl_Magazyn (mag_Id, mag_Symbol, mag_Nazwa) VALUES (1, 'MAG', 'Główny'); " +
+                    "IF NOT EXISTS (SELECT 1 FROM sl_StawkaVAT WHERE vat_Stawka = 23) INSERT INTO sl_StawkaVAT (vat_Id, vat_Nazwa, vat_Stawka, vat_Symbol) VALUES (100, '23%', 23, '23')", c).ExecuteNonQuery();
+                SqlTransaction t = c.BeginTransaction();
+                // The writer numbers headers and lines from its own counters: they start past what the other tests saved.
+                new SqlCommand("DELETE FROM ins_ident WHERE ido_nazwa IN ('pd_Pelna', 'dok_NowaPozycja'); " +
+                    "INSERT INTO ins_ident (ido_nazwa, ido_wartosc) SELECT 'pd_Pelna', ISNULL(MAX(dok_Id), 0) FROM dok__Dokument; " +
+                    "INSERT INTO ins_ident (ido_nazwa, ido_wartosc) SELECT 'dok_NowaPozycja', ISNULL(MAX(ob_Id), 0) FROM dok_Pozycja", c, t).ExecuteNonQuery();
+                int towar = subiekt_api.sys.Identity("sl_TowarPodstawowy", c, t);
+                int klient = subiekt_api.sys.Identity("kh_Kontrahent", c, t);
+                SqlCommand nowe = new SqlCommand("INSERT INTO tw__Towar (tw_Id, tw_Symbol, tw_Nazwa, tw_IdVatSp) VALUES (@tw, @s, 'Kubek', 100); " +
+                    "INSERT INTO kh__Kontrahent (kh_Id, kh_Symbol) VALUES (@kh, @s)", c, t);
+                nowe.Parameters.AddWithValue("@tw", towar);
+                nowe.Parameters.AddWithValue("@kh", klient);
+                nowe.Parameters.AddWithValue("@s", symbol);
+                nowe.ExecuteNonQuery();
+                IZamowienia zamowienia = Fabryka.GetZamowienia(1);
+                zamowienia.Conn = c;
+                zamowienia.Trans = t;
+                Dane dane = new Dane
+                {
+                    NrPelnyOryg = "WEB-" + symbol, NrShop = symbol, PlatnikId = klient, Magazyn = 1, Waluta = "PLN", Typ = 16,
+                    DataWyst = new DateTime(2026, 12, 1), DataMag = new DateTime(2026, 12, 1), TerminRealizacji = new DateTime(2026, 12, 8),
+                    Tytul = "Zamówienie", Wystawil = "ADMIN", PersonelId = 1, CenyPoziom = 1, CenyTyp = TypCen.Brutto, CenyKurs = 1, CenyRodzajKursu = 1, WalutaRodzajKursu = 1, Status = 6, JestVatAuto = true,
+                    Konfiguracja = new Stale { IdUstawienia = 1 },
+                    Ustawienia = new lormeVan.Opcje.Dokument { CenyPoziom = string.Empty, polePlatnosci = "pwd_Tekst01", PlatnosciTekst = "Przelew" },
+                    UstawieniaLinia = new lormeVan.Opcje.Linia { CzyBrutto = true, poCzymSzykacProduktu = "Tw_Symbol", separatorAtrybutu = string.Empty, Magazyn = 1 },
+                    Linie = new List<Linia> { new Linia { Symbol = symbol, Nazwa = "Kubek", JMs = "szt", Ilosc = 2m, CenaBrutto = 12.30m, VatS = "23", VatW = 23m } },
+                };
+
+                Assert.True(zamowienia.Dodaj(dane, null), zamowienia.ErrMsg);
+
+                Assert.Equal("WEB-" + symbol, Jedno(c, t, "SELECT dok_NrPelnyOryg FROM dok__Dokument WHERE dok_Id = @w", dane.Id));
+                Assert.Equal(klient, Convert.ToInt32(Jedno(c, t, "SELECT dok_PlatnikId FROM dok__Dokument WHERE dok_Id = @w", dane.Id)));
+                Assert.Equal(2m, Convert.ToDecimal(Jedno(c, t, "SELECT ob_Ilosc FROM dok_Pozycja WHERE ob_DokHanId = @w", dane.Id)));
+                Assert.Equal(24.60m, Convert.ToDecimal(Jedno(c, t, "SELECT dok_WartBrutto FROM dok__Dokument WHERE dok_Id = @w", dane.Id)));
+                Assert.Equal("Przelew", Jedno(c, t, "SELECT pwd_Tekst01 FROM pw_Dane WHERE pwd_TypObiektu = -8 AND pwd_IdObiektu = @w", dane.Id));
+                t.Rollback();
+            }
+        }
+    }
+}
