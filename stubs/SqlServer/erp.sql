@@ -367,6 +367,12 @@ ALTER TABLE dbo.dok__Dokument ADD dok_MscWyst varchar(40) NULL, dok_Podtytul var
     dok_RodzajOperacjiVat int NULL, dok_AdresDostawyId int NULL, dok_AdresDostawyAdreshId int NULL,
     dok_IdPanstwaKonsumenta int NULL, dok_IdPanstwaRozpoczeciaWysylki int NULL, dok_DoDokId int NULL,
     dok_KwDoZaplaty money NULL, dok_KwGotowka money NULL, dok_KwKarta money NULL, dok_KwKredyt money NULL, dok_KwPrzelew money NULL
+ALTER TABLE dbo.kh__Kontrahent ADD kh_PodVATZarejestrowanyWUE bit NOT NULL DEFAULT 0, kh_Cena int NULL, kh_AdresDostawy bit NOT NULL DEFAULT 0,
+    kh_IdFormaP int NULL, kh_IdRabat int NULL, kh_IdOdbiorca int NULL, kh_Rabat money NULL, kh_ProcGotowka money NULL,
+    kh_ProcKarta money NULL, kh_ProcKredyt money NULL, kh_ProcPrzelew money NULL, kh_ProcPozostalo money NULL
+ALTER TABLE dbo.kh_Pracownik ADD pk_Imie varchar(20) NULL, pk_Nazwisko varchar(51) NULL, pk_Telefon varchar(35) NULL, pk_TelKomorka varchar(35) NULL
+ALTER TABLE dbo.adr__Ewid ADD adr_Symbol varchar(20) NULL, adr_Adres varchar(255) NULL
+ALTER TABLE dbo.tel__Ewid ADD tel_Nazwa varchar(50) NULL, tel_Rodzaj int NULL, tel_Faks bit NOT NULL DEFAULT 0
 CREATE TABLE dbo.adr_Historia (
     adrh_Id int NOT NULL PRIMARY KEY,
     adrh_IdAdresu int NOT NULL,

@@ -1,0 +1,70 @@
+using System;
+using System.Data.SqlClient;
+using calbetro.Core.web;
+using Polaczenie = lormeVan.Set.Connection;
+using lormeVan.Set.Zamowienia;
+using mellaZo.Tests.Database;
+using Xunit;
+
+namespace mellaZo.Tests.Orders
+{
+    /// <summary>
+    /// ImportDokumentu.Make turns a shop order into a Subiekt GT customer order: the buyer is
+    /// added, the lines found by symbol, the order written through the Subiekt GT IZamowienia.
+    /// </summary>
+    [Collection("Database")]
+    public class ImportDokumentuTests
+    {
+        private readonly DatabaseFixture fx;
+        public ImportDokumentuTests(DatabaseFixture fx) { this.fx = fx; }
+
+        private static object Jedno(SqlConnection c, SqlTransaction t, string sql, object wartosc)
+        {
+            SqlCommand cmd = new SqlCommand(sql, c, t);
+            cmd.Parameters.AddWithValue("@w", wartosc);
+            return cmd.ExecuteScalar();
+        }
+
+        [DatabaseFact]
+        public void Shop_order_becomes_a_customer_order_of_a_new_buyer()
+        {
+            Assert.Equal(string.Empty, fx.FirstRunError);
+            string symbol = "M" + DateTime.Now.Ticks.ToString().Substring(8);
+            using (SqlConnection c = new SqlConnection(DatabaseFixture.Baza("Subiekt_Demo")))
+            {
+                c.Open();
+                new SqlCommand("IF NOT EXISTS (SELECT 1 FROM sl_Magazyn) INSERT INTO sl_Magazyn (mag_Id, mag_Symbol, mag_Nazwa) VALUES (1, 'MAG', 'Główny'); " +
+                    "IF NOT EXISTS (SELECT 1 FROM sl_StawkaVAT WHERE vat_Stawka = 23) INSERT INTO sl_StawkaVAT (vat_Id, vat_Nazwa, vat_Stawka, vat_Symbol) VALUES (100, '23%', 23, '23')", c).ExecuteNonQuery();
+                SqlTransaction t = c.BeginTransaction();
+                new SqlCommand("DELETE FROM ins_ident WHERE ido_nazwa IN ('pd_Pelna', 'dok_NowaPozycja'); " +
+                    "INSERT INTO ins_ident (ido_nazwa, ido_wartosc) SELECT 'pd_Pelna', ISNULL(MAX(dok_Id), 0) FROM dok__Dokument; " +
+                    "INSERT INTO ins_ident (ido_nazwa, ido_wartosc) SELECT 'dok_NowaPozycja', ISNULL(MAX(ob_Id), 0) FROM dok_Pozycja", c, t).ExecuteNonQuery();
+                SqlCommand towar = new SqlCommand("INSERT INTO tw__Towar (tw_Id, tw_Symbol, tw_Nazwa, tw_IdVatSp) VALUES (@tw, @s, 'Kubek', 100)", c, t);
+                towar.Parameters.AddWithValue("@tw", subiekt_api.sys.Identity("sl_TowarPodstawowy", c, t));
+                towar.Parameters.AddWithValue("@s", symbol);
+                towar.ExecuteNonQuery();
+
+                dok zDok = new dok { Id = 100, Numer = "WEB-" + symbol, F_Nazwa = "Jan Kowalski", F_Mail = symbol + "@example.com", Waluta = "PLN", Data = "2026-12-01" };
+                zDok.Uzytkownik.Imie = "Jan";
+                zDok.Uzytkownik.Nazwisko = "Kowalski";
+                zDok.Adresy.Add(new adres { Typ = 0, Nazwa = "Jan Kowalski", Ulica = "Polna", Numer = "5", Kod = "00-001", Miasto = "Warszawa", Kraj = "PL" });
+                zDok.Adresy.Add(new adres { Typ = 0, Nazwa = "Jan Kowalski", Ulica = "Polna", Numer = "5", Kod = "00-001", Miasto = "Warszawa", Kraj = "PL" });
+                zDok.Adresy.Add(new adres { Typ = 1, Nazwa = "Jan Kowalski", Ulica = "Leśna", Numer = "2", Kod = "30-001", Miasto = "Kraków", Kraj = "PL" });
+                zDok.Linie.Add(new dok_line { Id = 1, Symbol = symbol, Nazwa = "Kubek", Ilosc = 2, CenaBrutto = 12.30m, CenaNetto = 10.00m, VatW = 0.23m, VatS = "23", Rabat = "0" });
+                Polaczenie.SubiektGT conn = new Polaczenie.SubiektGT { Dane = new Polaczenie.Wejcie { Conn = c, Trans = t } };
+                DaneInput d = new DaneInput { IdProgramu = 1, IdUstawienia = 1, EmoBaza = "emo", MagazynGlowny = 1, PoCzymSzykacProduktu = "Tw_Symbol", CzyBrutto = true };
+                DaneOut o;
+
+                using (ImportDokumentu import = new ImportDokumentu())
+                    Assert.True(import.Make(zDok, conn, d, out o), import.ErrMsg);
+
+                Assert.True(o.Id > 0);
+                Assert.Equal("WEB-" + symbol, Jedno(c, t, "SELECT dok_NrPelnyOryg FROM dok__Dokument WHERE dok_Id = @w", o.Id));
+                Assert.Equal(symbol + "@example.com", Jedno(c, t, "SELECT kh_EMail FROM kh__Kontrahent JOIN dok__Dokument ON dok_PlatnikId = kh_Id WHERE dok_Id = @w", o.Id));
+                Assert.Equal(2m, Convert.ToDecimal(Jedno(c, t, "SELECT ob_Ilosc FROM dok_Pozycja WHERE ob_DokHanId = @w", o.Id)));
+                Assert.Equal(24.60m, Convert.ToDecimal(Jedno(c, t, "SELECT dok_WartBrutto FROM dok__Dokument WHERE dok_Id = @w", o.Id)));
+                t.Rollback();
+            }
+        }
+    }
+}
