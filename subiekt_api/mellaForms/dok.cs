@@ -101,7 +101,12 @@ namespace subiekt_api.dok
                 Wstaw.K("dok_WartNetto", Dok_WartNetto), Wstaw.K("dok_WartVat", Dok_WartVat), Wstaw.K("dok_WartBrutto", Dok_WartBrutto),
                 Wstaw.K("dok_KwWartosc", Dok_KwWartosc), Wstaw.K("dok_Uwagi", Dok_Uwagi), Wstaw.K("dok_Status", Dok_Status),
                 Wstaw.K("dok_JestRuchMag", Dok_JestRuchMag), Wstaw.K("dok_JestVatAuto", Dok_JestVatAuto), Wstaw.K("dok_Tytul", Dok_Tytul),
-                Wstaw.K("dok_DataOtrzym", Dok_DataOtrzym), Wstaw.K("dok_WartMag", Dok_WartMag), Wstaw.K("dok_WartMagP", Dok_WartMagP)
+                Wstaw.K("dok_DataOtrzym", Dok_DataOtrzym), Wstaw.K("dok_WartMag", Dok_WartMag), Wstaw.K("dok_WartMagP", Dok_WartMagP),
+                Wstaw.K("dok_MscWyst", Dok_MscWyst), Wstaw.K("dok_Podtytul", Dok_Podtytul), Wstaw.K("dok_PlatTermin", Dok_PlatTermin),
+                Wstaw.K("dok_KartaId", Dok_KartaId), Wstaw.K("dok_KredytId", Dok_KredytId), Wstaw.K("dok_Waluta", Dok_Waluta),
+                Wstaw.K("dok_WalutaKurs", Dok_WalutaKurs), Wstaw.K("dok_RodzajOperacjiVat", Dok_RodzajOperacjiVat),
+                Wstaw.K("dok_AdresDostawyId", dok_AdresDostawyId), Wstaw.K("dok_AdresDostawyAdreshId", dok_AdresDostawyAdreshId),
+                Wstaw.K("dok_IdPanstwaKonsumenta", dok_IdPanstwaKonsumenta), Wstaw.K("dok_IdPanstwaRozpoczeciaWysylki", dok_IdPanstwaRozpoczeciaWysylki)
             }, Conn, Trans, out blad);
             ErrMsg = blad;
             return ok;

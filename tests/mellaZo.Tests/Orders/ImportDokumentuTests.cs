@@ -10,7 +10,7 @@ namespace mellaZo.Tests.Orders
 {
     /// <summary>
     /// ImportDokumentu.Make turns a shop order into a Subiekt GT customer order: the buyer is
-    /// added, the lines found by symbol, the order written through the Subiekt GT IZamowienia.
+    /// added with the delivery address, the lines found by symbol, the order written through the Subiekt GT IZamowienia.
     /// </summary>
     [Collection("Database")]
     public class ImportDokumentuTests
@@ -61,6 +61,7 @@ namespace mellaZo.Tests.Orders
                 Assert.True(o.Id > 0);
                 Assert.Equal("WEB-" + symbol, Jedno(c, t, "SELECT dok_NrPelnyOryg FROM dok__Dokument WHERE dok_Id = @w", o.Id));
                 Assert.Equal(symbol + "@example.com", Jedno(c, t, "SELECT kh_EMail FROM kh__Kontrahent JOIN dok__Dokument ON dok_PlatnikId = kh_Id WHERE dok_Id = @w", o.Id));
+                Assert.Equal("Kraków", Jedno(c, t, "SELECT adrh_Miejscowosc FROM adr_Historia JOIN dok__Dokument ON adrh_Id = dok_AdresDostawyAdreshId WHERE dok_Id = @w", o.Id));
                 Assert.Equal(2m, Convert.ToDecimal(Jedno(c, t, "SELECT ob_Ilosc FROM dok_Pozycja WHERE ob_DokHanId = @w", o.Id)));
                 Assert.Equal(24.60m, Convert.ToDecimal(Jedno(c, t, "SELECT dok_WartBrutto FROM dok__Dokument WHERE dok_Id = @w", o.Id)));
                 t.Rollback();
