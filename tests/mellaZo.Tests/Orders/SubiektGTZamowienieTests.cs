@@ -19,7 +19,7 @@ namespace mellaZo.Tests.Orders
         }
 
         [DatabaseFact]
-        public void Shop_order_is_saved_as_a_customer_order_with_its_lines()
+        public void Shop_order_is_saved_as_a_customer_order_with_its_lines_once()
         {
             string symbol = "Z" + DateTime.Now.Ticks.ToString().Substring(8);
             using (SqlConnection c = new SqlConnection(DatabaseFixture.Baza("Subiekt_Demo")))
@@ -61,6 +61,12 @@ namespace mellaZo.Tests.Orders
                 Assert.Equal(2m, Convert.ToDecimal(Jedno(c, t, "SELECT ob_Ilosc FROM dok_Pozycja WHERE ob_DokHanId = @w", dane.Id)));
                 Assert.Equal(24.60m, Convert.ToDecimal(Jedno(c, t, "SELECT dok_WartBrutto FROM dok__Dokument WHERE dok_Id = @w", dane.Id)));
                 Assert.Equal("Przelew", Jedno(c, t, "SELECT pwd_Tekst01 FROM pw_Dane WHERE pwd_TypObiektu = -8 AND pwd_IdObiektu = @w", dane.Id));
+
+                // The same shop order again is refused (EventID 12) and nothing more is written.
+                dane.NrPelnyOryg = "WEB-" + symbol;
+                Assert.False(zamowienia.Dodaj(dane, null));
+                Assert.Equal(12, zamowienia.EventID);
+                Assert.Equal(1, Convert.ToInt32(Jedno(c, t, "SELECT COUNT(*) FROM dok__Dokument WHERE dok_NrPelnyOryg = @w", "WEB-" + symbol)));
                 t.Rollback();
             }
         }
