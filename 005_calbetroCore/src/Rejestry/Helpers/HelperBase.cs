@@ -34,7 +34,12 @@ namespace calbetro.Core.Rejestry.Helpers
                 {
                     sklepy_ustawienia wiersz = wiersze.FirstOrDefault(w => w.su_Name == para.Key.DBName);
                     if (wiersz == null || wiersz.su_Value == null)
+                    {
+                        // a text never stored reads as empty, as the callers compare it with string.Empty
+                        if (para.Value.PropertyType == typeof(string) && para.Value.GetValue(obj, null) == null)
+                            para.Value.SetValue(obj, string.Empty, null);
                         continue;
+                    }
                     object value = Konwertuj(HelpersRejestry.Decode(wiersz.su_Value, para.Key.Koduj, para.Key.WithOutTrim), para.Value.PropertyType);
                     if (value != null)
                         para.Value.SetValue(obj, value, null);
