@@ -1,0 +1,67 @@
+using System;
+using System.ComponentModel;
+using System.Configuration;
+using System.Data.SqlClient;
+using System.IO;
+using System.Reflection;
+using calbetro.Connection.Formatka;
+using mellaZo.objekty;
+using Xunit;
+
+namespace mellaZo.Tests.Database
+{
+    /// <summary>
+    /// The start of the program (Main's constructor: OdpalParametry, ZaladujUstawieniaDomyslne,
+    /// SprawdzanieBazy, OdpalUstawienia) on the connection a user gives with the -server=/-db=
+    /// switches: without the emo database it is a first run; after FirstRun it connects, finds the
+    /// default shop and loads its settings.
+    /// </summary>
+    [Collection("Database")]
+    public class StartUpTests
+    {
+        [DatabaseFact]
+        public void StartUpChecksPassOnTheNewDatabase()
+        {
+            SqlConnectionStringBuilder sb = new SqlConnectionStringBuilder(DatabaseFixture.Server);
+            DbConfigParameters.Plik = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            DbConfigParameters.cmdServer = sb.DataSource;
+            DbConfigParameters.cmdUser = sb.UserID;
+            DbConfigParameters.cmdPwd = sb.Password;
+            DbConfigParameters.cmdIsAuth = false;
+            DbConfigParameters.cmdDatabase = "Subiekt_Demo";
+            try
+            {
+                DatabaseFixture.Wykonaj("master", "DROP DATABASE IF EXISTS emo");
+                Main.FirstRun = false;
+                using (new Main()) { }
+                Assert.True(Main.FirstRun);
+
+                // Main_Load then runs FirstRun on the program's connection.
+                string dir = AppContext.BaseDirectory;
+                while (!Directory.Exists(Path.Combine(dir, "003_mellaZo"))) dir = Path.GetDirectoryName(dir);
+                Configuration cfg = ConfigurationManager.OpenMappedExeConfiguration(
+                    new ExeConfigurationFileMap { ExeConfigFilename = Path.Combine(dir, "003_mellaZo", "App.config") }, ConfigurationUserLevel.None);
+                using (FirstRun fr = new FirstRun(Main.GetConnStr(), cfg.AppSettings.Settings["contextType"].Value))
+                {
+                    typeof(FirstRun).GetMethod("bWinstall_DoWork", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fr, new object[] { null, new DoWorkEventArgs(null) });
+                    Assert.Equal(string.Empty, fr.ErrMsg);
+                }
+
+                Main.FirstRun = false;
+                Main.IsConnection = false;
+                using (Main m = new Main())
+                {
+                    Assert.False(Main.FirstRun);
+                    Assert.True(Main.IsConnection);
+                    Assert.Equal(1, Main.SklepId);
+                    Assert.Equal(string.Empty, m.uInstall.Sciezka);
+                }
+            }
+            finally
+            {
+                DbConfigParameters.cmdServer = DbConfigParameters.cmdUser = DbConfigParameters.cmdPwd = DbConfigParameters.cmdDatabase = null;
+                DbConfigParameters.cmdIsAuth = null;
+            }
+        }
+    }
+}
