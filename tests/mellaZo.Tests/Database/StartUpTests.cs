@@ -4,6 +4,8 @@ using System.Configuration;
 using System.Data.SqlClient;
 using System.IO;
 using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using calbetro.Connection.Formatka;
 using mellaZo.objekty;
 using Xunit;
@@ -55,6 +57,14 @@ namespace mellaZo.Tests.Database
                     Assert.True(Main.IsConnection);
                     Assert.Equal(1, Main.SklepId);
                     Assert.Equal(string.Empty, m.uInstall.Sciezka);
+
+                    // Main_Load enables the menu and starts bWwersja (install check, SprawdzanieUstawienia,
+                    // version), which puts the default shop's name in the title when done.
+                    m.Show();
+                    Assert.True(m.MainMenuStrip.Enabled);
+                    DateTime koniec = DateTime.Now.AddSeconds(60);
+                    while (!m.Text.EndsWith("| Sklep") && DateTime.Now < koniec) { Application.DoEvents(); Thread.Sleep(50); }
+                    Assert.EndsWith("| Sklep", m.Text);
                 }
             }
             finally
