@@ -1733,7 +1733,7 @@ namespace mellaZo
                 using (SqlCommand cmd = new SqlCommand("DELETE FROM adm__Logi WHERE Data_Dodania<@Data", GetConnemoDB()))
                 {
                     cmd.CommandTimeout = 6000;
-                    cmd.CommandType = System.Data.CommandType.StoredProcedure;
+                    cmd.CommandType = System.Data.CommandType.Text;
                     cmd.Parameters.Add("@Data", SqlDbType.DateTime).Value = DateTime.Now.AddDays(-5);
                     cmd.ExecuteNonQuery();
                 }
