@@ -2,7 +2,8 @@ namespace lormeVan.Properties
 {
     /// <summary>
     /// The project's string resources (Resources.resx), read through the ResourceManager the way the
-    /// designer-generated class reads them. The texts of the Posnet driver messages live in the .resx.
+    /// designer-generated class reads them. The texts of the Posnet driver messages live in the .resx
+    /// (empty here: the texts did not come with the source, so each reads as null).
     /// </summary>
     internal partial class Resources
     {
