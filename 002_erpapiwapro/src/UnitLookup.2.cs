@@ -173,7 +173,7 @@ namespace erp_api.wapro
                 {
                     db.Transaction = _trans;
 
-                    List<int> lista = db.ExecuteQuery<int>(@"SELECT TOP 1 ID_ARTYKULU FROM dbo.ARTYKUL WHERE KOD_KRESKOWY = {0} AND ID_MAGAZYNU = {1}", _EAN, _magID).ToList();
+                    List<int> lista = db.ExecuteQuery<decimal>(@"SELECT TOP 1 ID_ARTYKULU FROM dbo.ARTYKUL WHERE KOD_KRESKOWY = {0} AND ID_MAGAZYNU = {1}", _EAN, _magID).Select(d => (int)d).ToList();
 
                     if (lista != null)
                     {

@@ -409,3 +409,27 @@ CREATE TABLE dbo.pw_Dane (
     pwd_Tekst04 varchar(255) NULL
 )
 -- ==== end orders
+-- ==== waproDb (issue 3): the article columns 002's WaproDataContext maps on dbo.ARTYKUL (LINQ to SQL
+-- ==== writes every mapped column on insert), for produkty.Dodaj and the sys article searches
+USE WAPRO_Demo
+ALTER TABLE dbo.ARTYKUL ADD ID_ARTYKULU_PROD numeric(18, 0) NULL, ID_KATEGORII numeric(18, 0) NULL, ID_CENY_DOM numeric(18, 0) NULL,
+    ID_JEDNOSTKI numeric(18, 0) NULL, ID_JEDNOSTKI_ZAK numeric(18, 0) NULL, ID_JEDNOSTKI_SPRZ numeric(18, 0) NULL,
+    ID_JEDNOSTKI_REF numeric(18, 0) NULL, ID_DOSTAWCY_PREFEROWANEGO numeric(18, 0) NULL, ID_OPAKOWANIA_REF numeric(18, 0) NULL,
+    ID_FPROM numeric(18, 0) NULL, ILOSC_EDYTOWANA decimal(16, 6) NULL, ZAMOWIONO decimal(16, 6) NULL, DO_REZERWACJI decimal(16, 6) NULL,
+    ZAREZERWOWANO decimal(16, 6) NULL, OD_DOSTAWCOW decimal(16, 6) NULL, DO_ODBIORCOW decimal(16, 6) NULL, PLU int NULL,
+    STAN_MAKSYMALNY decimal(16, 6) NULL, CERTYFIKAT tinyint NULL, DATA_CERTYFIKATU int NULL, POKAZUJ_OSTRZEZENIE tinyint NULL,
+    FLAGA_STANU tinyint NULL, PRZELICZNIK_PROD decimal(16, 6) NULL, ILOSC_PROD decimal(16, 6) NULL, WAGA decimal(16, 6) NULL,
+    WYMIAR_G decimal(16, 6) NULL, WYMIAR_S decimal(16, 6) NULL, WYMIAR_W decimal(16, 6) NULL, NAZWA varchar(50) NULL,
+    NAZWA2 varchar(255) NULL, NAZWA_ORYG varchar(255) NULL, STAN decimal(16, 6) NULL, INDEKS_KATALOGOWY varchar(20) NULL,
+    INDEKS_HANDLOWY varchar(20) NULL, CENA_ZAKUPU_NETTO decimal(16, 4) NULL, CENA_ZAKUPU_BRUTTO decimal(16, 4) NULL,
+    C_ZAKUPU_NETTO_WAL decimal(16, 4) NULL, C_ZAKUPU_BRUTTO_WAL decimal(16, 4) NULL, AKT_CEN_PRZY_DOSTAWIE tinyint NULL,
+    PODLEGA_RABATOWANIU tinyint NULL, PROMOCJA_DO int NULL, PROMOCJA_OD int NULL, PROMOCJA_RABAT decimal(16, 6) NULL,
+    ZABLOKOWANY tinyint NULL, WYLACZ_CENY_IND char(1) NULL, CENA_B_KGO decimal(16, 4) NULL, CENA_N_KGO decimal(16, 4) NULL,
+    JEST_ZDJECIE tinyint NULL, AKTYWNY_DLA_SYS_ZEW tinyint NOT NULL DEFAULT 0, MIN_NARZUT decimal(16, 6) NULL,
+    WYMUSZAJ_DOSTAWY tinyint NULL, NAZWA_INTRASTAT varchar(255) NULL, GUID_ARTYKUL uniqueidentifier NULL, WYROZNIK varchar(50) NULL,
+    SWWKU varchar(20) NULL, PKWIU varchar(20) NULL, MARZOWY tinyint NULL, CENA_PROMOCJI_B decimal(16, 4) NULL,
+    CENA_PROMOCJI_N decimal(16, 4) NULL, KRAJ_POCHODZENIA varchar(3) NULL, PRODUCENT varchar(100) NULL,
+    POLE1 varchar(100) NULL, POLE2 varchar(100) NULL, POLE3 varchar(100) NULL, POLE4 varchar(100) NULL, POLE5 varchar(100) NULL,
+    POLE6 varchar(100) NULL, POLE7 varchar(100) NULL, POLE8 varchar(100) NULL, POLE9 varchar(100) NULL, POLE10 varchar(100) NULL
+GO
+-- ==== end waproDb
