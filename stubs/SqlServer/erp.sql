@@ -409,3 +409,28 @@ CREATE TABLE dbo.pw_Dane (
     pwd_Tekst04 varchar(255) NULL
 )
 -- ==== end orders
+GO
+-- ==== jobsDb (issues 5, 7): the price levels 004's Get.Ustawienia.SubiektGT reads (CDN.TwrCeny) and the
+-- ==== tw__Towar and tw_Cena columns 003's GT model maps (EF selects them all when ASubiekt reads a product)
+USE Subiekt_Demo
+GO
+CREATE SCHEMA CDN
+GO
+USE Subiekt_Demo
+CREATE TABLE CDN.TwrCeny (
+    tw_Id int NOT NULL PRIMARY KEY,
+    tw_Nazwa varchar(50) NOT NULL,
+    tw_Walutowa bit NOT NULL DEFAULT 0
+)
+ALTER TABLE dbo.tw__Towar ADD tw_IdOpakowanie int NULL, tw_StanMin money NULL, tw_JednStanMin varchar(10) NULL,
+    tw_WWW varchar(255) NULL, tw_Uwagi varchar(255) NULL, tw_Logo varchar(255) NULL, tw_Objetosc money NULL,
+    tw_Wysokosc money NULL, tw_Szerokosc money NULL, tw_Glebokosc money NULL, tw_StanMaks money NULL,
+    tw_AkcyzaKwota money NULL, tw_isbn varchar(20) NULL, tw_bloz_7 varchar(7) NULL, tw_bloz_12 varchar(12) NULL,
+    tw_KodUProducenta varchar(50) NULL, tw_Komunikat varchar(255) NULL, tw_OplCukrowaObj money NULL,
+    tw_OplCukrowaZawartoscCukru money NULL, tw_OplCukrowaKwota money NULL, tw_OplCukrowaKofeinaKwota money NULL,
+    tw_OplCukrowaKwotaPowyzej money NULL, tw_MasaNetto money NULL, tw_AkcyzaMarkaWyrobow varchar(50) NULL,
+    tw_AkcyzaWielkoscProducenta varchar(50) NULL, tw_WegielOpisPochodzenia varchar(255) NULL
+ALTER TABLE dbo.tw_Cena ADD tc_WalutaId varchar(3) NULL, tc_IdWalutaKurs int NULL, tc_WalutaKurs money NULL,
+    tc_CenaNettoWaluta money NULL, tc_CenaNettoWaluta2 money NULL, tc_CenaWalutaNarzut money NULL, tc_PodstawaKC int NULL,
+    tc_DataKursuWaluty datetime NULL, tc_BankKursuWaluty int NULL
+-- ==== end jobsDb
