@@ -48,7 +48,7 @@ namespace mellaZo.Tests.JobsDb
         /// <summary>
         /// As a2c_produkty runs it: a quick update (type 2) of a remembered Subiekt GT product, with
         /// the price mapping saved in the program's database, writes the stock of the named
-        /// warehouse, and the retail price.
+        /// warehouse and the retail price; a product it does not find is left alone.
         /// </summary>
         [DatabaseFact]
         public void ProductUpdateWritesStockAndPriceOfARememberedProduct()
@@ -100,6 +100,12 @@ namespace mellaZo.Tests.JobsDb
                 object Jedno(string sql) => new SqlCommand(string.Format(sql, id), c).ExecuteScalar();
                 Assert.Equal(5m, Convert.ToDecimal(Jedno("SELECT st_Stan FROM tw_Stan WHERE st_TowId = {0} AND st_MagId = 4700")));
                 Assert.Equal(123m, Convert.ToDecimal(Jedno("SELECT tc_CenaBrutto1 FROM tw_Cena WHERE tc_IdTowar = {0}")));
+
+                // Not remembered and not found by its symbol: a quick update only logs it, no error.
+                akt.idPamietane = 0;
+                akt.Aktualizuj(new ProductModelView { Symbol = "JDB-BRAK" + id, Nazwa = "Brak", SklepStatus = string.Empty }, "JobsDb", string.Empty, new List<int?>(), new List<Warianty>());
+                Assert.False(akt.Error, akt.errMsg);
+                Assert.Equal(0, akt.idProduktu);
             }
         }
     }
