@@ -3,7 +3,7 @@ using InsERT.Moria.Sfera;
 using lormeVan.Set.Produkty;
 using Xunit;
 
-namespace mellaZo.Tests.LormeD
+namespace mellaZo.Tests.Lorme
 {
     /// <summary>A shop product written into nexo through Set.Produkty.Nexo and the SDK stand-in.</summary>
     public class NexoProduktTests

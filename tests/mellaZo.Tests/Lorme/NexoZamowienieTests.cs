@@ -9,7 +9,7 @@ using lormeVan.Set.Zamowienia;
 using Xunit;
 using DokumentMMZamowienia = calbetro.Core.ERP.Dokumenty.Dokument;
 
-namespace mellaZo.Tests.ZamowieniaNexo
+namespace mellaZo.Tests.Lorme
 {
     /// <summary>A shop order written into nexo by the nexo IZamowienia through the SDK stand-in.</summary>
     public class NexoZamowienieTests

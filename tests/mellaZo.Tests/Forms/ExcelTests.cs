@@ -7,7 +7,7 @@ using DocumentFormat.OpenXml.Spreadsheet;
 using mellaZo.Formatki.Cennik;
 using Xunit;
 
-namespace mellaZo.Tests.Forms2
+namespace mellaZo.Tests.Forms
 {
     public class ExcelTests
     {

@@ -4,7 +4,7 @@ using InsERT.Moria.Sfera;
 using lormeVan.Set.Produkty;
 using Xunit;
 
-namespace mellaZo.Tests.ZamowieniaNexo
+namespace mellaZo.Tests.Lorme
 {
     /// <summary>The nexo product writer's picture and lookup jobs through the SDK stand-in.</summary>
     public class NexoProduktyTests

@@ -5,7 +5,7 @@ using lormeVan.Set.Produkty;
 using mellaZo.Tests.Database;
 using Xunit;
 
-namespace mellaZo.Tests.LormeD
+namespace mellaZo.Tests.Lorme
 {
     /// <summary>Shop products written into the Subiekt GT demo database through Set.Produkty.SubiektGT.</summary>
     public class SubiektGTProduktTests

@@ -4,7 +4,7 @@ using erp_api.wapro.produkt;
 using mellaZo.Tests.Database;
 using Xunit;
 
-namespace mellaZo.Tests.WaproDb
+namespace mellaZo.Tests.Wapro
 {
     /// <summary>erp_api's article jobs on the WAPRO demo database of the SQL Server stand-in; each test rolls back.</summary>
     public class WaproDbTests

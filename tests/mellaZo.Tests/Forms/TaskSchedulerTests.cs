@@ -2,7 +2,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
-namespace mellaZo.Tests.Forms2
+namespace mellaZo.Tests.Forms
 {
     public class TaskSchedulerTests
     {

@@ -7,7 +7,7 @@ using lormeVan.Set.PZ;
 using lormeVan.Set.Zamowienia;
 using Xunit;
 
-namespace mellaZo.Tests.LormeC
+namespace mellaZo.Tests.Lorme
 {
     public class PzNexoTests
     {

@@ -4,7 +4,7 @@ using lormeVan.Set.Kontrahent;
 using System.Linq;
 using Xunit;
 
-namespace mellaZo.Tests.LormeC
+namespace mellaZo.Tests.Lorme
 {
     public class KontrahentNexoTests
     {

@@ -3,7 +3,7 @@ using InsERT.Moria.ModelDanych;
 using InsERT.Moria.Sfera;
 using Xunit;
 
-namespace mellaZo.Tests.LormeB
+namespace mellaZo.Tests.Lorme
 {
     public class AtrybutNexoTests
     {

@@ -6,7 +6,7 @@ using mellaZo.Formatki.DropShipping;
 using Telerik.WinControls.UI;
 using Xunit;
 
-namespace mellaZo.Tests.Forms2
+namespace mellaZo.Tests.Forms
 {
     public class DropShippingTests
     {

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using mellaZo.Formatki;
 using Xunit;
 
-namespace mellaZo.Tests.Forms2
+namespace mellaZo.Tests.Forms
 {
     public class RaportTests
     {

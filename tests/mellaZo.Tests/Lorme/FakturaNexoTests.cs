@@ -6,7 +6,7 @@ using InsERT.Moria.Sfera;
 using lormeVan.Set.Faktury;
 using Xunit;
 
-namespace mellaZo.Tests.LormeC
+namespace mellaZo.Tests.Lorme
 {
     public class FakturaNexoTests
     {

@@ -9,7 +9,7 @@ using mellaZo.objekty.Interface;
 using mellaZo.Tests.Database;
 using Xunit;
 
-namespace mellaZo.Tests.JobsDb
+namespace mellaZo.Tests.Database
 {
     /// <summary>Jobs of 004's settings reader and 003's product update on the demo Subiekt GT database.</summary>
     [Collection("Database")]
