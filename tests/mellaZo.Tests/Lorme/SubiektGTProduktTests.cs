@@ -24,7 +24,7 @@ namespace mellaZo.Tests.Lorme
             using (SqlConnection c = new SqlConnection(DatabaseFixture.Baza("Subiekt_Demo")))
             {
                 c.Open();
-                new SqlCommand("IF NOT EXISTS (SELECT 1 FROM sl_Magazyn) INSERT INTO sl_Magazyn (mag_Id, mag_Symbol, mag_Nazwa) VALUES (1, 'MAG', 'Główny'); " +
+                new SqlCommand("IF NOT EXISTS (SELECT 1 FROM sl_Magazyn WHERE mag_Id = 1) INSERT INTO sl_Magazyn (mag_Id, mag_Symbol, mag_Nazwa) VALUES (1, 'MAG', 'Główny'); " +
                     "IF NOT EXISTS (SELECT 1 FROM sl_StawkaVAT WHERE vat_Stawka = 23) INSERT INTO sl_StawkaVAT (vat_Id, vat_Nazwa, vat_Stawka, vat_Symbol) VALUES (100, '23%', 23, '23')", c).ExecuteNonQuery();
                 SqlTransaction t = c.BeginTransaction();
                 SubiektGT gt = new SubiektGT
@@ -60,7 +60,7 @@ namespace mellaZo.Tests.Lorme
             using (SqlConnection c = new SqlConnection(DatabaseFixture.Baza("Subiekt_Demo")))
             {
                 c.Open();
-                new SqlCommand("IF NOT EXISTS (SELECT 1 FROM sl_Magazyn) INSERT INTO sl_Magazyn (mag_Id, mag_Symbol, mag_Nazwa) VALUES (1, 'MAG', 'Główny')", c).ExecuteNonQuery();
+                new SqlCommand("IF NOT EXISTS (SELECT 1 FROM sl_Magazyn WHERE mag_Id = 1) INSERT INTO sl_Magazyn (mag_Id, mag_Symbol, mag_Nazwa) VALUES (1, 'MAG', 'Główny')", c).ExecuteNonQuery();
                 SqlCommand nowy = new SqlCommand("INSERT INTO tw__Towar (tw_Id, tw_Symbol, tw_Nazwa) VALUES (@id, @s, 'Kubek')", c);
                 nowy.Parameters.AddWithValue("@id", subiekt_api.sys.Identity("sl_TowarPodstawowy", c, null));
                 nowy.Parameters.AddWithValue("@s", symbol);
