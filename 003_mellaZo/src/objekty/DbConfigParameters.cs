@@ -28,6 +28,9 @@ namespace mellaZo.objekty
         /// <summary>The settings file; another file can be set before the first use.</summary>
         public static string Plik = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "mellaZo", "polaczenie.xml");
 
+        /// <summary>Every connection string built saves the settings, from the forms' workers too: one reader or writer at a time.</summary>
+        private static readonly object plikLock = new object();
+
         private string server, databaseName, secondDatabaseName, userName, password, appUserName, appPassword;
         private bool isWindowsAuthentication, isNavireo;
 
@@ -37,8 +40,12 @@ namespace mellaZo.objekty
             server = d.Server; databaseName = d.DatabaseName; secondDatabaseName = d.SecondDatabaseName;
             userName = d.UserName; password = d.Password; appUserName = d.AppUserName; appPassword = d.AppPassword;
             isWindowsAuthentication = d.IsWindowsAuthentication; isNavireo = d.IsNavireo;
-            if (!File.Exists(Plik)) return;
-            XElement x = XDocument.Load(Plik).Root;
+            XElement x;
+            lock (plikLock)
+            {
+                if (!File.Exists(Plik)) return;
+                x = XDocument.Load(Plik).Root;
+            }
             server = (string)x.Element("Server") ?? server;
             databaseName = (string)x.Element("DatabaseName") ?? databaseName;
             secondDatabaseName = (string)x.Element("SecondDatabaseName") ?? secondDatabaseName;
@@ -75,17 +82,20 @@ namespace mellaZo.objekty
         /// <summary>Writes the stored values (not the command-line ones) to the settings file.</summary>
         public void Save()
         {
-            Directory.CreateDirectory(Path.GetDirectoryName(Plik));
-            new XElement("Polaczenie",
-                new XElement("Server", server ?? string.Empty),
-                new XElement("DatabaseName", databaseName ?? string.Empty),
-                new XElement("SecondDatabaseName", secondDatabaseName ?? string.Empty),
-                new XElement("UserName", userName ?? string.Empty),
-                new XElement("Password", password ?? string.Empty),
-                new XElement("AppUserName", appUserName ?? string.Empty),
-                new XElement("AppPassword", appPassword ?? string.Empty),
-                new XElement("IsWindowsAuthentication", isWindowsAuthentication),
-                new XElement("IsNavireo", isNavireo)).Save(Plik);
+            lock (plikLock)
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(Plik));
+                new XElement("Polaczenie",
+                    new XElement("Server", server ?? string.Empty),
+                    new XElement("DatabaseName", databaseName ?? string.Empty),
+                    new XElement("SecondDatabaseName", secondDatabaseName ?? string.Empty),
+                    new XElement("UserName", userName ?? string.Empty),
+                    new XElement("Password", password ?? string.Empty),
+                    new XElement("AppUserName", appUserName ?? string.Empty),
+                    new XElement("AppPassword", appPassword ?? string.Empty),
+                    new XElement("IsWindowsAuthentication", isWindowsAuthentication),
+                    new XElement("IsNavireo", isNavireo)).Save(Plik);
+            }
         }
     }
 }
