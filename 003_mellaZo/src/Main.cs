@@ -688,7 +688,7 @@ namespace mellaZo
                                         switch (row["Aplikacja_Nazwa"].ToString())
                                         {
                                             case "Subiekt GT":
-                                                apli.Aplikacja = 2;
+                                                apli.Aplikacja = 1;
                                                 apli.Firma = _firma;
                                                 break;
 
@@ -697,7 +697,7 @@ namespace mellaZo
                                                 break;
 
                                             default:
-                                                apli.Aplikacja = 1;
+                                                apli.Aplikacja = 2;
                                                 break;
                                         }
                                     }

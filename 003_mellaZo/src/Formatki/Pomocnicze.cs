@@ -66,8 +66,8 @@ namespace mellaZo.Formatki
     /// <summary>The ERP of a shop configuration, as aplikacjeFirma.Aplikacja numbers it.</summary>
     internal enum ActivePlatform
     {
-        Inny = 1,
-        SubiektGT = 2,
+        SubiektGT = 1,
+        Inny = 2,
         Nexo = 3
     }
 }
