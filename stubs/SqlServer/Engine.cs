@@ -46,6 +46,7 @@ sealed class Cursor
 public sealed partial class Engine : IDisposable
 {
     readonly NpgsqlConnection pg;
+    readonly string pgcs;
     public string Database, LoginDatabase, Login, Host, App;
     public int Spid;
     public TokenWriter Out;
@@ -61,6 +62,7 @@ public sealed partial class Engine : IDisposable
 
     public Engine(string pgConnectionString)
     {
+        pgcs = pgConnectionString;
         pg = new NpgsqlConnection(new NpgsqlConnectionStringBuilder(pgConnectionString) { IncludeErrorDetail = true }.ConnectionString);
         pg.Open();
         Pg("SET search_path TO __tds, pg_catalog, public");
@@ -477,6 +479,9 @@ public sealed partial class Engine : IDisposable
             case ThrowStatement th:
                 if (th.ErrorNumber == null) throw (SqlError)new SqlError(Convert.ToInt32(globals.GetValueOrDefault("@@ERROR_NUMBER") ?? 50000), 16, (string)globals.GetValueOrDefault("@@ERROR_MESSAGE") ?? "");
                 throw new SqlError(Convert.ToInt32(Eval(th.ErrorNumber, f)), 16, TokenWriter.Text(Eval(th.Message, f)));
+            case BackupDatabaseStatement bd: Backup(bd, f); break;
+            case RestoreStatement rs: Restore(rs, f); break;
+            case DbccStatement { Command: DbccCommand.ShrinkDatabase } dbcc: Shrink(dbcc, f); break;
             default:
                 throw new NotSupported(s.GetType().Name.Replace("Statement", "") + " statement");
         }

@@ -1,7 +1,7 @@
 // Stands in for Microsoft SQL Server (a named server on 127.0.0.1,PORT with SQL logins) for the
 // suite's System.Data.SqlClient, LINQ to SQL and EF6 code: a TDS 7.4 server that runs what it
 // receives on PostgreSQL. Usage:
-//   SqlServerStandIn --port 14330 --login sa --password PASSWORD --pg "Host=...;Port=...;Username=postgres"
+//   SqlServerStandIn --port 14330 --login sa --password PASSWORD --pg "Host=...;Port=...;Username=postgres" [--pgbin DIR]
 using System.Buffers.Binary;
 using System.Net;
 using System.Net.Sockets;
@@ -25,6 +25,7 @@ public static class Program
             using var cmd = new NpgsqlCommand(Catalog.Setup, c);
             cmd.ExecuteNonQuery();
         }
+        Engine.PgBin = opts.GetValueOrDefault("pgbin", Engine.PgBin);
         if (opts.TryGetValue("load", out var load)) Load(pgcs, File.ReadAllText(load));
         var listener = new TcpListener(IPAddress.Loopback, port);
         listener.Start();

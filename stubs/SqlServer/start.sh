@@ -21,7 +21,7 @@ runuser -u postgres -- "$bin/pg_ctl" -D "$state/data" -l "$state/pg.log" -w \
   -o "-p $pgport -k $state -c listen_addresses=127.0.0.1 -c fsync=off" start >/dev/null
 dotnet build "$here/SqlServer.csproj" -c Release -o "$state/bin" -v q -nologo >/dev/null
 nohup dotnet "$state/bin/SqlServerStandIn.dll" --port "$port" --login sa --password "$password" \
-  --load "$here/erp.sql" --pg "Host=127.0.0.1;Port=$pgport;Username=postgres;Database=postgres" >"$state/standin.log" 2>&1 &
+  --load "$here/erp.sql" --pgbin "$bin" --pg "Host=127.0.0.1;Port=$pgport;Username=postgres;Database=postgres" >"$state/standin.log" 2>&1 &
 echo $! >"$state/standin.pid"
 for _ in $(seq 1 100); do
   (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null && break
