@@ -39,6 +39,23 @@ DO $$ BEGIN
     CREATE AGGREGATE __tds.sum(smallint) (SFUNC = __tds.sum_int2, STYPE = integer);
   END IF;
 END $$;
+-- Character data meeting a number, bit or date converts to that type, as on SQL Server: assigned to a
+-- column (assignment casts) and compared (operators of the type with text).
+DO $$ DECLARE t text; c text; o text[]; BEGIN
+  IF NOT EXISTS (SELECT 1 FROM pg_cast WHERE castsource = 'text'::regtype AND casttarget = 'int4'::regtype) THEN
+    FOREACH t IN ARRAY ARRAY['smallint', 'integer', 'bigint', 'numeric', 'real', 'double precision', 'boolean', 'timestamp', 'date'] LOOP
+      FOREACH c IN ARRAY ARRAY['text', 'varchar', 'bpchar'] LOOP
+        EXECUTE format('CREATE CAST (%s AS %s) WITH INOUT AS ASSIGNMENT', c, t);
+      END LOOP;
+      FOREACH o SLICE 1 IN ARRAY ARRAY[['=', 'eq'], ['<>', 'ne'], ['<', 'lt'], ['>', 'gt'], ['<=', 'le'], ['>=', 'ge']] LOOP
+        EXECUTE format('CREATE FUNCTION __tds.text_%s(a %s, b text) RETURNS boolean LANGUAGE sql STABLE AS %L', o[2], t, 'SELECT a ' || o[1] || ' b::' || t);
+        EXECUTE format('CREATE FUNCTION __tds.text_%s(a text, b %s) RETURNS boolean LANGUAGE sql STABLE AS %L', o[2], t, 'SELECT a::' || t || ' ' || o[1] || ' b');
+        EXECUTE format('CREATE OPERATOR __tds.%s (LEFTARG = %s, RIGHTARG = text, FUNCTION = __tds.text_%s)', o[1], t, o[2]);
+        EXECUTE format('CREATE OPERATOR __tds.%s (LEFTARG = text, RIGHTARG = %s, FUNCTION = __tds.text_%s)', o[1], t, o[2]);
+      END LOOP;
+    END LOOP;
+  END IF;
+END $$;
 CREATE OR REPLACE FUNCTION __tds.name_parts(n text) RETURNS text[] LANGUAGE sql IMMUTABLE AS $$
   SELECT array_agg(coalesce(m[1], m[2], m[3])) FROM regexp_matches(n, '\[((?:[^\]]|\]\])*)\]|"([^"]*)"|([^.\[\]"]+)', 'g') AS m
 $$;

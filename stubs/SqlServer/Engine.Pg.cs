@@ -212,7 +212,7 @@ public sealed partial class Engine
             "42P07" or "42710" => new SqlError(2714, 16, $"There is already an object named '{Quoted()}' in the database."),
             "42701" => new SqlError(2705, 16, $"Column names in each table must be unique. {e.MessageText}"),
             "42883" => new SqlError(195, 15, $"{e.MessageText} (not a recognized built-in function or operator here)."),
-            "22P02" or "22007" or "22008" or "22003" => new SqlError(245, 16, "Conversion failed: " + e.MessageText),
+            "22P02" or "22007" or "22008" or "22003" => Conversion(e),
             "22001" => new SqlError(8152, 16, "String or binary data would be truncated."),
             "42601" => new SqlError(102, 15, "Incorrect syntax: " + e.MessageText),
             "42702" => new SqlError(209, 16, $"Ambiguous column name '{Quoted()}'."),
@@ -221,6 +221,19 @@ public sealed partial class Engine
             "3F000" => new SqlError(2760, 16, "The specified schema name does not exist: " + e.MessageText),
             _ => new SqlError(50000, 16, e.MessageText),
         };
+    }
+
+    /// <summary>A value that does not convert, told as SQL Server tells it.</summary>
+    static SqlError Conversion(PostgresException e)
+    {
+        var m = System.Text.RegularExpressions.Regex.Match(e.MessageText, "^(?:invalid input syntax for type (.+): \"(.*)\"|value \"(.*)\" is out of range for type (.+))$");
+        var pgType = m.Groups[1].Success ? m.Groups[1].Value : m.Groups[4].Value;
+        var type = pgType switch { "integer" => "int", "boolean" => "bit", "double precision" => "float", "timestamp without time zone" => "datetime", _ => pgType };
+        if (m.Groups[3].Success && type is "int" or "smallint" or "bigint") return new SqlError(248, 16, $"The conversion of the nvarchar value '{m.Groups[3].Value}' overflowed an {type} column. Use a larger integer column.");
+        if (e.SqlState is "22007" or "22008" || type is "datetime" or "timestamp" or "date") return new SqlError(241, 16, "Conversion failed when converting date and/or time from character string.");
+        if (type is "numeric" or "float" or "real") return new SqlError(8114, 16, $"Error converting data type nvarchar to {type}.");
+        if (m.Success) return new SqlError(245, 16, $"Conversion failed when converting the nvarchar value '{m.Groups[2].Value}' to data type {type}.");
+        return new SqlError(245, 16, "Conversion failed: " + e.MessageText);
     }
 
     // ---------------------------------------------------------------- tables
