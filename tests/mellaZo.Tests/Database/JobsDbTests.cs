@@ -25,7 +25,7 @@ namespace mellaZo.Tests.Database
         [DatabaseFact]
         public void SettingsReaderOfTheProgramLoadsThePriceLevels()
         {
-            // No configuration table in the program's database: the installed system is Subiekt GT.
+            // An empty configuration table in the program's database: the installed system is Subiekt GT.
             Assert.Equal(1, lormeVan.Get.Fabryka.GetProgram(DatabaseFixture.Baza("emo")));
             Assert.Equal("Nexo", lormeVan.Get.Fabryka.GetUstawienia(2).GetType().Name);
             Assert.Equal("WFMAG", lormeVan.Get.Fabryka.GetUstawienia(3).GetType().Name);
