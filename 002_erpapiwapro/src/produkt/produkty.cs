@@ -97,8 +97,7 @@ namespace erp_api.wapro.produkt
                     // insert and both raw commands part of the caller's unit of work.
                     DB1.Transaction = trans;
 
-                    // Any SQL error from this statement is caught below, and no row is inserted.
-                    DB1.ExecuteCommand("DROP TABLE #AKSIAZKA", new object[] {});
+                    DB1.ExecuteCommand("IF OBJECT_ID('tempdb..#AKSIAZKA') IS NOT NULL DROP TABLE #AKSIAZKA", new object[] {});
 
                     string nazwa1 = String.Empty;
                     string nazwa2 = String.Empty;

@@ -14,8 +14,6 @@ namespace mellaZo.Tests.Wapro
         /// <summary>Adds article 501 to warehouse 1 as the caller of Dodaj does: in its own open transaction.</summary>
         private static produkty Dodaj(SqlConnection c, SqlTransaction t)
         {
-            // Dodaj starts by dropping #AKSIAZKA unguarded: the session holds it.
-            new SqlCommand("CREATE TABLE #AKSIAZKA (ID int)", c, t).ExecuteNonQuery();
             var p = new produkty(c, t) { Tw_id = 501, Tw_IdMagazynu = 1, Tw_nazwa = Nazwa, Tw_symbol = "ZS-M8", Tw_kodtowaru = "5901234123457" };
             Assert.True(p.Dodaj(), p.ErrMsg);
             return p;
