@@ -457,3 +457,58 @@ ALTER TABLE dbo.tw_Cena ADD tc_WalutaId varchar(3) NULL, tc_IdWalutaKurs int NUL
     tc_CenaNettoWaluta money NULL, tc_CenaNettoWaluta2 money NULL, tc_CenaWalutaNarzut money NULL, tc_PodstawaKC int NULL,
     tc_DataKursuWaluty datetime NULL, tc_BankKursuWaluty int NULL
 -- ==== end jobsDb
+-- ==== libraries (issue 16): the later article layouts erp_api reads and writes (ARTYKUL8 adds PRG_ILOSC and
+-- ==== PRG_LOJAL, ARTYKUL84 also INDEKS_PRODUCENTA and KOD_CN) as views of the one article table, so an
+-- ==== article written through any layout is found through every other; the contractors (KONTRAHENT); the
+-- ==== article header texts AWapro writes ([@TOWARY_TK])
+USE WAPRO_Demo
+ALTER TABLE dbo.ARTYKUL ADD PRG_ILOSC tinyint NULL, PRG_LOJAL tinyint NULL, INDEKS_PRODUCENTA varchar(20) NULL, KOD_CN varchar(20) NULL
+GO
+USE WAPRO_Demo
+GO
+CREATE VIEW dbo.ARTYKUL8 AS SELECT * FROM dbo.ARTYKUL
+GO
+CREATE VIEW dbo.ARTYKUL84 AS SELECT * FROM dbo.ARTYKUL
+GO
+USE WAPRO_Demo
+CREATE TABLE dbo.KONTRAHENT (
+    ID_KONTRAHENTA numeric(18, 0) NOT NULL PRIMARY KEY,
+    ID_FIRMY numeric(18, 0) NULL,
+    NAZWA varchar(255) NULL,
+    NAZWA_PELNA varchar(255) NULL,
+    NIP varchar(20) NULL,
+    TELEFON_FIRMOWY varchar(50) NULL,
+    ADRES_EMAIL varchar(255) NULL,
+    IMIE varchar(50) NULL,
+    NAZWISKO varchar(50) NULL,
+    OSOBA_FIZYCZNA tinyint NULL,
+    ODBIORCA_DETALICZNY tinyint NULL,
+    PLATNIK_VAT tinyint NULL,
+    PRODUCENT tinyint NULL,
+    RODZAJ int NULL,
+    ADRES_DOSTAWY tinyint NULL,
+    ID_CENY numeric(18, 0) NULL,
+    ID_FORMY_PLATNOSCI numeric(18, 0) NULL,
+    ID_RABATU numeric(18, 0) NULL,
+    ID_GRUPY numeric(18, 0) NULL,
+    OSOBA_KONTAKTOWA varchar(100) NULL,
+    PRACOWNIK varchar(100) NULL,
+    SYM_WALUTY varchar(3) NULL,
+    LOGIN_ALLEGRO varchar(100) NULL,
+    POLE1 varchar(100) NULL, POLE2 varchar(100) NULL, POLE3 varchar(100) NULL, POLE4 varchar(100) NULL, POLE5 varchar(100) NULL,
+    POLE6 varchar(100) NULL, POLE7 varchar(100) NULL, POLE8 varchar(100) NULL, POLE9 varchar(100) NULL, POLE10 varchar(100) NULL,
+    ULICA_LOKAL varchar(100) NULL,
+    KOD_POCZTOWY varchar(10) NULL,
+    MIEJSCOWOSC varchar(100) NULL,
+    SYM_KRAJU varchar(3) NULL,
+    ULICA varchar(100) NULL,
+    NR_DOMU varchar(10) NULL,
+    NR_LOKALU varchar(10) NULL
+)
+USE WAPRO_Demo
+CREATE TABLE dbo.[@TOWARY_TK] (
+    twt_id int NOT NULL PRIMARY KEY,
+    twt_naglowek nvarchar(max) NULL
+)
+GO
+-- ==== end libraries

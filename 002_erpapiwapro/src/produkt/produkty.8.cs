@@ -394,7 +394,7 @@ namespace erp_api.wapro.produkt
             {
                 // The id comes from UnitLookup inside the same transaction. A value of zero or
                 // less is treated as failure and nothing is inserted.
-                int Id_artykulu = sys.GetNewId(
+                int Id_artykulu = sys.IdentityTw(
                     this.conn,
                     this.trans);
 
@@ -499,7 +499,7 @@ namespace erp_api.wapro.produkt
                             PROMOCJA_OD = 0,
                             PROMOCJA_RABAT = 0,
                             ZABLOKOWANY = 0,
-                            WYLACZ_CENY_IND = "false",
+                            WYLACZ_CENY_IND = "0",
                             ID_OPAKOWANIA_REF = 0,
                             CENA_B_KGO = 0,
                             CENA_N_KGO = 0,

@@ -47,8 +47,12 @@ namespace mellaZo.Tests.Wapro
             {
                 c.Open();
                 SqlTransaction t = c.BeginTransaction();
-                Dodaj(c, t);
+                produkty p = Dodaj(c, t);
 
+                // The later layouts (ARTYKUL8, ARTYKUL84) see the same article.
+                Assert.Equal(501, p.znajdzTowarPodstawowyKodKreskowy("5901234123457", 1));
+                Assert.Equal(501, p.znajdzTowar8s("ZS-M8", 1));
+                Assert.Equal(501, p.MellaZoZnajdzTowar("ZS-M8", 1, string.Empty, string.Empty, "0"));
                 sys.SearchSKU wynik = sys.SearchEAN("5901234123457", 1, c, t);
                 Assert.Equal(501, wynik.Id);
                 Assert.Equal("ZS-M8", wynik.Symbol);

@@ -659,9 +659,9 @@ namespace mellaZo.objekty.Interface
                     if (_nRst.Error == false)
                     {
                         string db = this.Conn.Database;
-                        // The header text lives in another database; the connection is switched
-                        // and switched back after the loop.
-                        this.Conn.ChangeDatabase("in-soft_Galrivan");
+                        // The header text lives in the ERP connection's own database (table
+                        // [@TOWARY_TK]).
+                        this.Conn.ChangeDatabase(db);
                         int[] ids;
                         if (NumerNaMagazynie > 0)
                         {
@@ -683,9 +683,7 @@ namespace mellaZo.objekty.Interface
                             {
                                 SqlCommand cmd = new SqlCommand("UPDATE [@TOWARY_TK] SET twt_naglowek = @descriptionHtml WHERE twt_id=@Tw_id", this.Conn);
                                 cmd.Transaction = Trans;
-                                // The command type is StoredProcedure although the text is an
-                                // UPDATE statement; errors from it are caught and reported per id.
-                                cmd.CommandType = CommandType.StoredProcedure;
+                                cmd.CommandType = CommandType.Text;
                                 cmd.Parameters.Add("@Tw_id", SqlDbType.Int).Value = i;
                                 cmd.Parameters.Add("@descriptionHtml", SqlDbType.NText).Value = _opis.OpisHTML;
                                 cmd.ExecuteNonQuery();
@@ -697,9 +695,6 @@ namespace mellaZo.objekty.Interface
                                 _nRst.Error = true;
                             }
                         }
-                        // If an exception escaped the loop the connection would stay on the other
-                        // database; the catch inside the loop keeps that from happening for the
-                        // update itself.
                         this.Conn.ChangeDatabase(db);
                     }
                 }
@@ -1100,7 +1095,7 @@ namespace mellaZo.objekty.Interface
                     if (_nRst.Error == false)
                     {
                         string db = this.Conn.Database;
-                        this.Conn.ChangeDatabase("in-soft_Galrivan");
+                        this.Conn.ChangeDatabase(db);
                         int[] ids;
                         if (produktID > 0)
                         {
@@ -1120,7 +1115,7 @@ namespace mellaZo.objekty.Interface
                             {
                                 SqlCommand cmd = new SqlCommand("UPDATE [@TOWARY_TK] SET twt_naglowek = @descriptionHtml WHERE twt_id=@Tw_id", this.Conn);
                                 cmd.Transaction = Trans;
-                                cmd.CommandType = CommandType.StoredProcedure;
+                                cmd.CommandType = CommandType.Text;
                                 cmd.Parameters.Add("@Tw_id", SqlDbType.Int).Value = i;
                                 cmd.Parameters.Add("@descriptionHtml", SqlDbType.NText).Value = _opis.OpisHTML;
                                 cmd.ExecuteNonQuery();
@@ -1294,9 +1289,7 @@ namespace mellaZo.objekty.Interface
             else if (!config.ogolne.poSymbolu && ERP.Tw_dostsymbol != string.Empty && ERP.Tw_dostsymbol.Length < 21)
             {
                 iDane = ERP.MellaZoZnajdzTowar(ERP.Tw_symbol, _magazynProgramu, ERP.Tw_dostsymbol, string.Empty, "2");
-                // The target warehouse lookup here uses mode "3" while the program warehouse
-                // lookup uses "2"; the two searches are not symmetric.
-                iDaneW = ERP.MellaZoZnajdzTowar(ERP.Tw_symbol, _magazynEmo, ERP.Tw_dostsymbol, string.Empty, "3");
+                iDaneW = ERP.MellaZoZnajdzTowar(ERP.Tw_symbol, _magazynEmo, ERP.Tw_dostsymbol, string.Empty, "2");
             }
             else
             {
