@@ -61,7 +61,7 @@ namespace mellaZo.Formatki
 
             try
             {
-                using (dcDataContext dcDataContext = new dcDataContext(Main.GetConnStr(0)))
+                using (dcDataContext dcDataContext = new dcDataContext(Main.GetConnStr(emoToolKit.objekty.help.Konfiguracja.emoDB)))
                 {
                     // The second argument fills no placeholder in the query text. An empty Meta
                     // table makes FirstOrDefault return null, and ToString then throws, which ends
