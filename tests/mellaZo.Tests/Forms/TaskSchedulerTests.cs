@@ -18,7 +18,7 @@ namespace mellaZo.Tests.Forms
                     zmienione = Pole<CheckBox>(f, "cBOnlyModified"), ukryj = Pole<CheckBox>(f, "cBHideNotUpdated");
                 produkty.Checked = true;
 
-                // "Tylko_Zmienione" and "Aktualizuj_Uzupelnij_brakujace" never go out together.
+                // "Tylko zmienione" and "Ukryj produkty niezaktualizowane" are never set together.
                 zmienione.Checked = true;
                 Assert.False(ukryj.Enabled);
                 zmienione.Checked = false;

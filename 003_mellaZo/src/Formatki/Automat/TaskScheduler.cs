@@ -53,7 +53,7 @@ namespace mellaZo.Formatki.Automat
         }
 
         #region Parametry klasy TaskScheduler
-        private const string KluczDES = "KLUCZ_DES_PLACEHOLDER";
+        private static readonly string KluczDES = SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-1427651657 ^ -1427643779); // the key DbConnectionConfiguration keeps the login under
         /// <summary>
         /// The setting id is passed to both loading procedures and to the action list dialog.
         /// </summary>
@@ -98,14 +98,14 @@ namespace mellaZo.Formatki.Automat
         public TaskScheduler()
         {
             InitializeComponent();
-            cBTimeUnit.SelectedValue = "minut";
+            cBTimeUnit.SelectedItem = "minut";
             tBUserWindows.Text = WindowsIdentity.GetCurrent().Name;
         }
 
         #region Wczytanie formatki
         private void bWload_DoWork(object sender, DoWorkEventArgs e)
         {
-            cBTimeUnit.SelectedValue = "minut";
+            cBTimeUnit.SelectedItem = "minut";
             tBUserWindows.Text = WindowsIdentity.GetCurrent().Name;
         }
 
@@ -445,7 +445,7 @@ namespace mellaZo.Formatki.Automat
                     if (string.IsNullOrWhiteSpace(cBTimeUnit.Text))
                     {
                         MessageBox.Show(this, "Wypełnij pole 'Jednostka czasu'!!!", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        tBUserPassword.Text = tBUserPassword.Text + tBUserPassword.Text;
+                        return;
                     }
 
                     timeUnit = cBTimeUnit.Text.ToString();
@@ -513,22 +513,22 @@ namespace mellaZo.Formatki.Automat
                     {
                         vPro = true;
                     }
-                    // The four branches give the program its connection details as positional
-                    // arguments. Windows login with no app account gives database and server. SQL
+                    // The four branches give the program its connection details as the -user=, -pwd=,
+                    // -db= and -server= switches. Windows login with no app account gives database and server. SQL
                     // login gives user, password, database and server. Windows login with an app
                     // account gives database, server, app user and app password. SQL login with an
-                    // app account gives all six. The receiving program reads them by position, so
-                    // the order must not change.
+                    // app account gives all six. Main.OdpalParametry has no switch for the app
+                    // account, so those two go bare and are not read.
                     if (dbConfigParams.IsWindowsAuthentication && !vPro)
                     {
-                        cS = string.Format(@" ""{0}"" ""{1}""", dbConfigParams.DatabaseName, dbConfigParams.Server);
+                        cS = string.Format(@" ""-db={0}"" ""-server={1}""", dbConfigParams.DatabaseName, dbConfigParams.Server);
                     }
                     else if (!(dbConfigParams.IsWindowsAuthentication) && !vPro)
                     {
-                        // Stored credentials are DES-encrypted with the form's key and are
+                        // Stored credentials are DES-encrypted with the settings' key and are
                         // decrypted here, so the scheduled command line carries them as plain
                         // text.
-                        cS = string.Format(@" ""{0}"" ""{1}"" ""{2}"" ""{3}"""
+                        cS = string.Format(@" ""-user={0}"" ""-pwd={1}"" ""-db={2}"" ""-server={3}"""
                                          , CryptoDES.Decrypt(dbConfigParams.UserName, KluczDES)
                                          , CryptoDES.Decrypt(dbConfigParams.Password, KluczDES)
                                          , dbConfigParams.DatabaseName
@@ -536,7 +536,7 @@ namespace mellaZo.Formatki.Automat
                     }
                     else if (dbConfigParams.IsWindowsAuthentication && vPro)
                     {
-                        cS = string.Format(@" ""{0}"" ""{1}"" ""{2}"" ""{3}"""
+                        cS = string.Format(@" ""-db={0}"" ""-server={1}"" ""{2}"" ""{3}"""
                                          , dbConfigParams.DatabaseName
                                          , dbConfigParams.Server
                                          , CryptoDES.Decrypt(dbConfigParams.AppUserName, KluczDES)
@@ -544,7 +544,7 @@ namespace mellaZo.Formatki.Automat
                     }
                     else if (!dbConfigParams.IsWindowsAuthentication && vPro)
                     {
-                        cS = string.Format(@" ""{0}"" ""{1}"" ""{2}"" ""{3}"" ""{4}"" ""{5}"""
+                        cS = string.Format(@" ""-user={0}"" ""-pwd={1}"" ""-db={2}"" ""-server={3}"" ""{4}"" ""{5}"""
                                          , CryptoDES.Decrypt(dbConfigParams.UserName, KluczDES)
                                          , CryptoDES.Decrypt(dbConfigParams.Password, KluczDES)
                                          , dbConfigParams.DatabaseName
@@ -559,15 +559,16 @@ namespace mellaZo.Formatki.Automat
                         {
                             // Each queued supplier/file pair becomes its own exec action of the
                             // same executable. The scheduler runs a task's actions in the order
-                            // they were added. The arguments are the setting name, the distributor
-                            // id, the file id, and then the connection arguments.
+                            // they were added. The arguments are the setting name (PriceListCB:),
+                            // the distributor id (TypDystrybut:Nr), the file type (TXML:Nr), and
+                            // then the connection arguments.
                             foreach (var item in xActions)
                             {
                                 var arguments = string.Empty;
-                                arguments += string.Format(@" ""{0}""", item.NazwaUstawienia);
-                                arguments += string.Format(@" ""{0}""", item.DystrybutorId);
-                                arguments += string.Format(@" ""{0}""", item.PlikId);
-                                arguments += cS.Trim();
+                                arguments += string.Format(@" ""PriceListCB:{0}""", item.NazwaUstawienia);
+                                arguments += string.Format(@" ""TypDystrybut:Nr{0}""", item.DystrybutorId);
+                                arguments += string.Format(@" ""TXML:Nr{0}""", item.PlikId);
+                                arguments += cS;
                                 td.Actions.Add(new ExecAction(String.Format(@"""{0}""", Application.ExecutablePath), arguments, String.Empty));
                             }
                         }
@@ -576,40 +577,34 @@ namespace mellaZo.Formatki.Automat
                     #region Akcja uruchomienia procesów Pobieranie Danych Produkty
                     if (cBUpdateProducts.Checked)
                     {
-                        // If no update mode is checked, only the option flags and the connection
-                        // arguments are passed. Each flag keeps a trailing space so the next
-                        // quoted value stays a separate argument.
+                        // Each update mode starts the products run (setImg); Main.OdpalParametry
+                        // has no switch telling the modes apart, nor for "only modified" and
+                        // "hide not updated", so those add none. If no update mode is checked,
+                        // only the photo flag and the connection arguments are passed. Each flag
+                        // keeps a trailing space so the next quoted value stays a separate argument.
                         var typeSettings = string.Empty;
                         if (rBUpdateFast.Checked)
                         {
-                            typeSettings = @" ""Aktualizuj_Tylko_Cenniki"" ";
+                            typeSettings = @" ""setImg"" ";
                         }
                         if (rBUpdateFull.Checked)
                         {
-                            typeSettings = @" ""Aktualizuj_Cenniki_Tworz_Produkty"" ";
+                            typeSettings = @" ""setImg"" ";
                         }
                         if (rBUpdateIncremential.Checked)
                         {
-                            typeSettings = @" ""Aktualizuj_Cenniki_Tworz_Produkty_Brakujace"" ";
+                            typeSettings = @" ""setImg"" ";
                         }
-                        if (cBOnlyModified.Checked)
-                        {
-                            typeSettings += @" ""Tylko_Zmienione""  ";
-                        }
-                        if (cBHideNotUpdated.Checked)
-                        {
-                            typeSettings += @" ""Aktualizuj_Uzupelnij_brakujace""  ";
-                        }
-                        // The photo flag is added only for the full and incremental modes. The
-                        // fast mode disables and clears the without-image box, so it gets neither
-                        // flag.
+                        // The photo flag (cmdTXML: no photos, cmdAllegro: photos) is added only for
+                        // the full and incremental modes. The fast mode disables and clears the
+                        // without-image box, so it gets neither flag.
                         if (cBUpdateFullWithoutImage.Checked)
                         {
-                            typeSettings += @" ""Bez_Zdjecia""  ";
+                            typeSettings += @" ""cmdTXML""  ";
                         }
                         else if (rBUpdateFull.Checked || rBUpdateIncremential.Checked)
                         {
-                            typeSettings += @" ""Ze_Zdjeciem""  ";
+                            typeSettings += @" ""cmdAllegro""  ";
                         }
 
                         typeSettings += cS.Trim();
