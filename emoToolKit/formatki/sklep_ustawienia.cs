@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Windows.Forms;
 using calbetro.Core.Rejestry.Helpers;
 
@@ -89,20 +91,26 @@ namespace emoToolKit.formatki
             Pokaz();
         }
 
-        /// <summary>The ERP's price levels (first column of the table) and "Brak" for none.</summary>
+        /// <summary>
+        /// The ERP's price levels (id in the first column of the table, shown by the name in the
+        /// second) and "Brak" for none; the id is what is stored.
+        /// </summary>
         private static void WypelnijPoziom(ComboBox cb, DataTable dt)
         {
+            cb.DisplayMember = "Value";
             cb.Items.Clear();
-            cb.Items.Add("Brak");
+            cb.Items.Add(new KeyValuePair<string, string>("Brak", "Brak"));
             if (dt != null && dt.Columns.Count > 0)
-                foreach (DataRow r in dt.Rows) cb.Items.Add(r[0].ToString());
+                foreach (DataRow r in dt.Rows) cb.Items.Add(new KeyValuePair<string, string>(r[0].ToString(), r[dt.Columns.Count > 1 ? 1 : 0].ToString()));
         }
 
         private static void Wybierz(ComboBox cb, string wartosc)
         {
-            int i = cb.Items.IndexOf(string.IsNullOrEmpty(wartosc) ? "Brak" : wartosc);
+            int i = cb.Items.Cast<KeyValuePair<string, string>>().ToList().FindIndex(p => p.Key == (string.IsNullOrEmpty(wartosc) ? "Brak" : wartosc));
             cb.SelectedIndex = i < 0 ? 0 : i;
         }
+
+        private static string Poziom(ComboBox cb) => ((KeyValuePair<string, string>)cb.SelectedItem).Key;
 
         private void ZaladujSklepy()
         {
@@ -184,9 +192,9 @@ namespace emoToolKit.formatki
             {
                 if (uProdukty != null)
                 {
-                    uProdukty.SklepCenaDetal = cbDetal.Text;
-                    uProdukty.SklepCenaHurt = cbHurt.Text;
-                    uProdukty.SklepCenaSRP = cbSRP.Text;
+                    uProdukty.SklepCenaDetal = Poziom(cbDetal);
+                    uProdukty.SklepCenaHurt = Poziom(cbHurt);
+                    uProdukty.SklepCenaSRP = Poziom(cbSRP);
                     uProdukty.Save();
                 }
                 if (uUstawienia != null) uUstawienia.Save();
