@@ -687,8 +687,8 @@ namespace mellaZo
                                         int.TryParse(row["Firma_Id"].ToString(), out _firma);
                                         switch (row["Aplikacja_Nazwa"].ToString())
                                         {
-                                            case "Subiekt GT":
-                                                apli.Aplikacja = 1;
+                                            case "WAPRO":
+                                                apli.Aplikacja = 2;
                                                 apli.Firma = _firma;
                                                 break;
 
@@ -697,7 +697,7 @@ namespace mellaZo
                                                 break;
 
                                             default:
-                                                apli.Aplikacja = 2;
+                                                apli.Aplikacja = 1;
                                                 break;
                                         }
                                     }
