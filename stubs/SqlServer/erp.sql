@@ -457,3 +457,37 @@ ALTER TABLE dbo.tw_Cena ADD tc_WalutaId varchar(3) NULL, tc_IdWalutaKurs int NUL
     tc_CenaNettoWaluta money NULL, tc_CenaNettoWaluta2 money NULL, tc_CenaWalutaNarzut money NULL, tc_PodstawaKC int NULL,
     tc_DataKursuWaluty datetime NULL, tc_BankKursuWaluty int NULL
 -- ==== end jobsDb
+-- ==== h13 (issue 13): the ERP category and feature lists Cennik > Kategorie (003 a2c_kategoria) reads for a
+-- ==== WAPRO shop (CDN.VenCategory, CDN.Cechy) and a nexo shop (kh__Kryterium of the group 'Kategorie')
+USE WAPRO_Demo
+GO
+CREATE SCHEMA CDN
+GO
+USE WAPRO_Demo
+CREATE TABLE CDN.VenCategory (
+    VC_KlucPseudo int NOT NULL PRIMARY KEY,
+    VC_Nazwa nvarchar(100) NULL,
+    VC_DefFirma int NULL,
+    VC_DefMagazyn int NULL
+)
+CREATE TABLE CDN.Cechy (
+    CE_KlucPseudo int NOT NULL PRIMARY KEY,
+    CE_Cecha nvarchar(100) NULL,
+    CE_Typ int NULL
+)
+GO
+USE Nexo_Demo
+CREATE TABLE dbo.kh__Grupa (
+    id int NOT NULL PRIMARY KEY,
+    nazwa nvarchar(50) NULL
+)
+CREATE TABLE dbo.kh__Kryterium (
+    id int NOT NULL PRIMARY KEY,
+    grupa_id int NULL,
+    nazwa nvarchar(100) NULL,
+    drzewo nvarchar(100) NULL,
+    poziom int NULL,
+    typ int NULL
+)
+GO
+-- ==== end h13

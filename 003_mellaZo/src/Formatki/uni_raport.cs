@@ -65,12 +65,13 @@ namespace mellaZo.Formatki
                         ds = new DataSet();
                         if (typ == 1)
                         {
-                            sql = "EXEC sp_executesql N'SELECT nazwa FROM {0}'";
+                            // Typ 1: the category export's log, Path being its batch key (lk_Paczka).
+                            sql = "SELECT k.kat_Nazwa AS nazwa, l.lk_Wyslano, l.lk_Aktualizacja, l.lk_Error, l.lk_ErrMsg, l.lk_Czas FROM log_kategorie l JOIN kategorie k ON k.kat_Id = l.lk_Kategoria WHERE l.lk_Paczka = @plik ORDER BY l.lk_Id";
                         }
 
                         using (System.Data.SqlClient.SqlCommand comm = new System.Data.SqlClient.SqlCommand(sql, conn))
                         {
-                            comm.CommandType = System.Data.CommandType.StoredProcedure;
+                            comm.CommandType = System.Data.CommandType.Text;
                             // With the size set to 50, a longer Path is cut to 50 characters when
                             // sent.
                             comm.Parameters.Add("@plik", System.Data.SqlDbType.NVarChar, 50).Value = path;

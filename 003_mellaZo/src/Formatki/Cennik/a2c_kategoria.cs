@@ -198,8 +198,9 @@ namespace mellaZo.Formatki.Cennik
             this.NoEntry();
             fileKatLog = string.Empty;
             // GetAplikacja runs synchronously here, so the ERP type is known before any ERP query
-            // is built.
-            AplikacjaId = GetAplikacja(sklep);
+            // is built. Main (the MDI parent that opened the form) reads it from the shop's ERP
+            // settings.
+            AplikacjaId = ((Main)this.MdiParent).GetAplikacja(sklep);
             bWLoad.RunWorkerAsync();
             tSSBar.Style = ProgressBarStyle.Marquee;
             tSSLabel.Text = "Trwa przygotowanie szczegółów Kategorii";
@@ -527,7 +528,10 @@ namespace mellaZo.Formatki.Cennik
                     }
 
                     var magazyn = uUstawienia.SubMagazyn;
-                    var query = GetQueryCategory(Properties.Settings.Default.sqlBaza, AplikacjaId.Aplikacja, AplikacjaId.Firma, magazyn);
+                    // Subiekt GT's list is the program's own (Slownik_Dostawca); the WAPRO and nexo
+                    // category tables are the ERP's, in the ERP connection's database.
+                    string baza = AplikacjaId.Aplikacja == 2 || AplikacjaId.Aplikacja == 3 ? new SqlConnectionStringBuilder(ConnStr).InitialCatalog : Properties.Settings.Default.sqlBaza;
+                    var query = GetQueryCategory(baza, AplikacjaId.Aplikacja, AplikacjaId.Firma, magazyn);
                     lCategory = db.Database.SqlQuery<CategoryERP>(query).ToList();
                     // Only for ERP type 2 are the names expanded into full paths, starting from
                     // level-0 entries with a positive id.
@@ -539,7 +543,21 @@ namespace mellaZo.Formatki.Cennik
                         }
                     }
 
-                    query = GetQueryCechy(Properties.Settings.Default.sqlBaza, AplikacjaId.Aplikacja);
+                    // The same list, as the table "kategoria" (id, nazwa, rodzic, poziom), is what the
+                    // tree picker of the ERP category combo shows (cBkategoria_DropDown2); it has no
+                    // parent links, so every entry is a top-level one.
+                    DSA = new DataSet();
+                    DataTable kategoria = DSA.Tables.Add("kategoria");
+                    kategoria.Columns.Add("id", typeof(int));
+                    kategoria.Columns.Add("nazwa", typeof(string));
+                    kategoria.Columns.Add("rodzic", typeof(string));
+                    kategoria.Columns.Add("poziom", typeof(int));
+                    foreach (CategoryERP cat in lCategory)
+                    {
+                        kategoria.Rows.Add(cat.ID, cat.Nazwa, string.Empty, cat.Poziom);
+                    }
+
+                    query = GetQueryCechy(baza, AplikacjaId.Aplikacja);
 
                     lCechy = db.Database.SqlQuery<CategoryERP>(query).ToList();
                 }
@@ -611,31 +629,23 @@ namespace mellaZo.Formatki.Cennik
         }
 
         /// <summary>
-        /// Opens the tree picker and puts only the chosen name into the combo. A returned id of
-        /// "-1" shows "Brak kategorii".
+        /// Opens the tree picker of the ERP categories and selects the chosen one in the combo.
+        /// The combo is bound to the ERP category list (fillCB), so the choice is selected by its
+        /// id; a returned id of "-1" (none chosen) leaves the selection as it was.
         /// </summary>
         private void cBkategoria_DropDown2(object sender, EventArgs e)
         {
             ComboBox ccombo = (ComboBox)sender;
             ccombo.Height = 1;
-            ccombo.Items.Clear();
 
             a_kategorie_drzewko drzewko = new a_kategorie_drzewko();
             drzewko.AppEmo = "GT";
             drzewko.DS = this.DSA;
             drzewko.ShowDialog();
-            cBkategoria.Items.Clear();
-            if (drzewko.Id == "-1")
+            int id = 0;
+            if (drzewko.Id != "-1" && int.TryParse(drzewko.Id, out id))
             {
-                string temp = "Brak kategorii";
-                cBkategoria.Items.Add(temp);
-                cBkategoria.SelectedItem = temp;
-            }
-            else
-            {
-                cBkategoria.Items.Add(drzewko.Nazwa);
-                cBkategoria.SelectedItem = drzewko.Nazwa;
-                cBkategoria.ValueMember = drzewko.Id;
+                cBkategoria.SelectedValue = id;
             }
             drzewko = null;
         }
@@ -2244,6 +2254,7 @@ namespace mellaZo.Formatki.Cennik
             this.cBkategoria.Size = new System.Drawing.Size(536, 24);
             this.cBkategoria.TabIndex = 12;
             this.cBkategoria.DropDown += new System.EventHandler(this.cBkategoria_DropDown);
+            this.cBkategoria.DropDown += new System.EventHandler(this.cBkategoria_DropDown2);
             // 
             // txtKategoria
             // 
