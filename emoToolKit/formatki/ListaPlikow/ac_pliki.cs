@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
+using System.Reflection;
 using System.Windows.Forms;
 using calbetro.Core.Helpers;
 using calbetro.Core.Rejestry.Helpers;
@@ -14,8 +15,9 @@ namespace emoToolKit.formatki.ListaPlikow
     /// <summary>
     /// Cennik / Pliki: the distributors' data files of the shop configuration Sklep (table pliki:
     /// pl_Nazwa, pl_Plik = address, pl_Dystrybutor, pl_Typ, pl_Przetworzony). Download fetches
-    /// them into the temporary folder and Przetwarzanie marks them taken in; both also run
-    /// unattended (Main's TypDystrybut/TXML switches narrow them to one distributor and one file type).
+    /// them into the temporary folder and Przetwarzanie takes them in through each distributor's
+    /// parser; both also run unattended (Main's TypDystrybut/TXML switches narrow them to one
+    /// distributor and one file type).
     /// </summary>
     public partial class ac_pliki : Form
     {
@@ -42,7 +44,7 @@ namespace emoToolKit.formatki.ListaPlikow
             Load += (s, e) => Zaladuj();
             bWpobierz.DoWork += (s, e) => { Download((BackgroundWorker)s); Przetwarzanie((BackgroundWorker)s); };
             bWpobierz.ProgressChanged += (s, e) => tSSLabel.Text = e.UserState.ToString();
-            bWpobierz.RunWorkerCompleted += (s, e) => { tSSLabel.Text = ErrMsg != string.Empty ? ErrMsg : "Gotowe. Czas: " + Czas; Zaladuj(); };
+            bWpobierz.RunWorkerCompleted += (s, e) => { Zaladuj(); tSSLabel.Text = ErrMsg != string.Empty ? ErrMsg : "Gotowe. Czas: " + Czas; };
         }
 
         public string Soft { get; set; }
@@ -140,7 +142,14 @@ namespace emoToolKit.formatki.ListaPlikow
             Czas = sw.Elapsed;
         }
 
-        /// <summary>Marks each downloaded file of the list as taken in (pl_Przetworzony) and the others as not.</summary>
+        /// <summary>
+        /// Takes in each downloaded file of the list through its distributor's parser: the assembly
+        /// dystrybutor_assembly.dysta_Assembly (in the program's folder) and, for the file's type, the
+        /// methods dystrybutor_plik_assembly names ("Namespace.Type.Method": dystpa_Metoda, then
+        /// dystpa_Metoda2), row by row in dystpa_Kolejnosc order, each called with (connection string,
+        /// shop, distributor, file). A file taken in is marked pl_Przetworzony; one not downloaded,
+        /// without a parser or whose parser failed is not, and the last two say why in ErrMsg.
+        /// </summary>
         public void Przetwarzanie(BackgroundWorker worker)
         {
             Stopwatch sw = Stopwatch.StartNew();
@@ -150,9 +159,31 @@ namespace emoToolKit.formatki.ListaPlikow
                 using (SqlConnection conn = new SqlConnection(ConnStr))
                 {
                     conn.Open();
+                    int i = 0;
                     foreach (DataRow r in dt.Rows)
                     {
-                        bool jest = Directory.Exists(Katalog(Sklep)) && Directory.GetFiles(Katalog(Sklep), r["pl_Id"] + ".*").Length + Directory.GetFiles(Katalog(Sklep), r["pl_Id"].ToString()).Length > 0;
+                        i++;
+                        string plik = null;
+                        if (Directory.Exists(Katalog(Sklep)))
+                        {
+                            foreach (string f in Directory.GetFiles(Katalog(Sklep), r["pl_Id"] + ".*")) plik = f;
+                            foreach (string f in Directory.GetFiles(Katalog(Sklep), r["pl_Id"].ToString())) plik = f;
+                        }
+                        bool jest = false;
+                        if (plik != null)
+                        {
+                            worker.ReportProgress(i, string.Format("Przetwarzanie {0}/{1}: {2}", i, dt.Rows.Count, r["pl_Nazwa"]));
+                            try
+                            {
+                                jest = Przetworz(conn, r, plik);
+                                if (!jest) ErrMsg += string.Format("{0}: brak parsera dystrybutora - plik nie został przetworzony{1}", r["pl_Nazwa"], Environment.NewLine);
+                            }
+                            catch (Exception ex)
+                            {
+                                if (ex is TargetInvocationException && ex.InnerException != null) ex = ex.InnerException;
+                                ErrMsg += string.Format("{0}: {1}{2}", r["pl_Nazwa"], ex.Message, Environment.NewLine);
+                            }
+                        }
                         using (SqlCommand cmd = new SqlCommand("UPDATE pliki SET pl_Przetworzony = @Przetworzony WHERE pl_Id = @Id", conn))
                         {
                             cmd.Parameters.AddWithValue("@Przetworzony", jest);
@@ -168,6 +199,43 @@ namespace emoToolKit.formatki.ListaPlikow
                 ErrMsg += ex.Message + Environment.NewLine;
             }
             Czas = CzasPobierania + sw.Elapsed;
+        }
+
+        /// <summary>Runs the distributor's parser methods on one file; false when the distributor has no parser for the file's type.</summary>
+        private bool Przetworz(SqlConnection conn, DataRow r, string plik)
+        {
+            object assembly;
+            using (SqlCommand cmd = new SqlCommand("SELECT dysta_Assembly FROM dystrybutor_assembly WHERE dysta_Dystrybutor = @Dystrybutor", conn))
+            {
+                cmd.Parameters.AddWithValue("@Dystrybutor", r["pl_Dystrybutor"]);
+                assembly = cmd.ExecuteScalar();
+            }
+            DataTable metody = new DataTable();
+            using (SqlCommand cmd = new SqlCommand("SELECT dystpa_Metoda, dystpa_Metoda2 FROM dystrybutor_plik_assembly WHERE dystpa_Dystrybutor = @Dystrybutor AND dystpa_Typ = @Typ ORDER BY dystpa_Kolejnosc", conn))
+            {
+                cmd.Parameters.AddWithValue("@Dystrybutor", r["pl_Dystrybutor"]);
+                cmd.Parameters.AddWithValue("@Typ", r["pl_Typ"]);
+                using (SqlDataAdapter da = new SqlDataAdapter(cmd)) da.Fill(metody);
+            }
+            if (assembly == null || assembly == DBNull.Value || assembly.ToString().Trim() == string.Empty || metody.Rows.Count == 0)
+            {
+                return false;
+            }
+
+            Assembly parser = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, assembly.ToString().Trim()));
+            object[] argumenty = { ConnStr, Sklep, Convert.ToInt32(r["pl_Dystrybutor"]), plik };
+            foreach (DataRow m in metody.Rows)
+            {
+                foreach (string metoda in new[] { m["dystpa_Metoda"].ToString().Trim(), m["dystpa_Metoda2"].ToString().Trim() })
+                {
+                    if (metoda == string.Empty) continue;
+                    int kropka = metoda.LastIndexOf('.');
+                    Type typ = parser.GetType(metoda.Substring(0, kropka), true);
+                    MethodInfo mi = typ.GetMethod(metoda.Substring(kropka + 1));
+                    mi.Invoke(mi.IsStatic ? null : Activator.CreateInstance(typ), argumenty);
+                }
+            }
+            return true;
         }
     }
 }
