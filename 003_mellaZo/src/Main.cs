@@ -1082,7 +1082,7 @@ namespace mellaZo
                         };
                         bWaktualizacja.ReportProgress(1, Konfiguracja.B03T081);
                         f.Sklep = SklepId;
-                        f.AplikacjaId = f.GetAplikacja(SklepId);
+                        f.AplikacjaId = GetAplikacja(SklepId);
                         f.EksportTylkoDoPliku = EksportTylkoDoPliku;
                         f.EksportTylkoDoPlikuAlternatywa = EksportTylkoDoPlikuAlternatywa;
                         f.GetUstawienia();

@@ -163,10 +163,10 @@ namespace mellaZo.Formatki.Cennik
         }
 
         /// <summary>
-        /// Loads the exclusion dictionary for the current shop from the "sklepy" database and, for
-        /// every product in xProdukty, sets Wykluczenie from Wyklucz on the product name and saves
-        /// it through ZmienWykluczenie on the same connection. When the dictionary is empty no
-        /// product is touched.
+        /// Loads the exclusion dictionary for the current shop from the program's database and,
+        /// for every product in xProdukty, sets Wykluczenie from Wyklucz on the product name and
+        /// saves it through ZmienWykluczenie on the same connection. When the dictionary is empty
+        /// no product is touched.
         /// </summary>
         public void SetDictionaryExclusion(BackgroundWorker bw)
         {
@@ -182,7 +182,7 @@ namespace mellaZo.Formatki.Cennik
                     MyConn.Open();
                     if (MyConn.State == ConnectionState.Open)
                     {
-                        MyConn.ChangeDatabase("sklepy");
+                        MyConn.ChangeDatabase(emoToolKit.objekty.help.Konfiguracja.emoDB);
                         int iAll = xProdukty.Count;
 
                         SqlCommand MyCommand = new SqlCommand("sf_baza_select_slownik", MyConn);
@@ -384,9 +384,9 @@ namespace mellaZo.Formatki.Cennik
         }
 
         /// <summary>
-        /// Removes the prices of every product in "sklepy" whose delete_status equals the current
-        /// shop, one product at a time on one connection. Per-product failures and exceptions are
-        /// logged only, so the completed handler still reports success.
+        /// Removes the prices of every product in the program's database whose delete_status
+        /// equals the current shop, one product at a time on one connection. Per-product failures
+        /// and exceptions are logged only, so the completed handler still reports success.
         /// </summary>
         void UsunCeny(BackgroundWorker _bw)
         {
@@ -399,7 +399,7 @@ namespace mellaZo.Formatki.Cennik
                         MyConn.Open();
                         if (MyConn.State == ConnectionState.Open)
                         {
-                            MyConn.ChangeDatabase("sklepy");
+                            MyConn.ChangeDatabase(emoToolKit.objekty.help.Konfiguracja.emoDB);
 
                             using (SqlCommand MyCommand = new SqlCommand("SELECT * FROM produkty WHERE delete_status=@sklep;", MyConn))
                             {
@@ -470,7 +470,7 @@ namespace mellaZo.Formatki.Cennik
                         MyConn.Open();
                         if (MyConn.State == ConnectionState.Open)
                         {
-                            MyConn.ChangeDatabase("sklepy");
+                            MyConn.ChangeDatabase(emoToolKit.objekty.help.Konfiguracja.emoDB);
 
                             using (SqlCommand MyCommand = new SqlCommand("SELECT * FROM produkty WHERE delete_status=@sklep;", MyConn))
                             {
@@ -536,7 +536,7 @@ namespace mellaZo.Formatki.Cennik
                         MyConn.Open();
                         if (MyConn.State == ConnectionState.Open)
                         {
-                            MyConn.ChangeDatabase("sklepy");
+                            MyConn.ChangeDatabase(emoToolKit.objekty.help.Konfiguracja.emoDB);
 
                             using (SqlCommand MyCommand = new SqlCommand("SELECT * FROM produkty WHERE delete_status=@sklep;", MyConn))
                             {
@@ -602,7 +602,7 @@ namespace mellaZo.Formatki.Cennik
                         MyConn.Open();
                         if (MyConn.State == ConnectionState.Open)
                         {
-                            MyConn.ChangeDatabase("sklepy");
+                            MyConn.ChangeDatabase(emoToolKit.objekty.help.Konfiguracja.emoDB);
 
                             using (SqlCommand MyCommand = new SqlCommand("SELECT * FROM produkty WHERE delete_status=@sklep;", MyConn))
                             {

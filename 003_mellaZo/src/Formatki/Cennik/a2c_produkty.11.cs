@@ -36,9 +36,9 @@ namespace mellaZo.Formatki.Cennik
                     conn.Open();
                     if (conn.State == ConnectionState.Open)
                     {
-                        // The procedures are called in a2main, whatever database the connection
-                        // string names.
-                        conn.ChangeDatabase("a2main");
+                        // The procedures are called in the program's database, whatever database
+                        // the connection string names.
+                        conn.ChangeDatabase(emoToolKit.objekty.help.Konfiguracja.emoDB);
                         using (var cmd = new SqlCommand(cs_, conn))
                         {
                             cmd.CommandType = CommandType.StoredProcedure;
@@ -107,7 +107,7 @@ namespace mellaZo.Formatki.Cennik
                         conn.Open();
                         if (conn.State == ConnectionState.Open)
                         {
-                            conn.ChangeDatabase("a2main");
+                            conn.ChangeDatabase(emoToolKit.objekty.help.Konfiguracja.emoDB);
                             using (var cmd = new SqlCommand("a2c_produkty_ProduktyBezKategorii", conn))
                             {
                                 cmd.CommandType = CommandType.StoredProcedure;
@@ -216,7 +216,7 @@ namespace mellaZo.Formatki.Cennik
                         conn.Open();
                         if (conn.State == ConnectionState.Open)
                         {
-                            conn.ChangeDatabase("a2main");
+                            conn.ChangeDatabase(emoToolKit.objekty.help.Konfiguracja.emoDB);
                             using (var cmd = new SqlCommand(@"a2c_prod_b2b_WYCIAGNIJ", conn))
                             {
                                 cmd.CommandType = CommandType.Text;
@@ -281,7 +281,7 @@ namespace mellaZo.Formatki.Cennik
                         conn.Open();
                         if (conn.State == ConnectionState.Open)
                         {
-                            conn.ChangeDatabase("a2main");
+                            conn.ChangeDatabase(emoToolKit.objekty.help.Konfiguracja.emoDB);
                             using (var cmd = new SqlCommand(@"a2c_prod_b2b_WYCIAGNIJ_STARE_PRODUKTY", conn))
                             {
                                 cmd.CommandType = CommandType.StoredProcedure;

@@ -77,7 +77,7 @@ namespace mellaZo.Formatki.Cennik
             email lxemail = new email(uSMTP.Pwd, uSMTP.User, uSMTP.Mail, uSMTP.Host, uSMTP.To, uSMTP.SMTPSSL, uSMTP.SMTPTLS, uSMTP.Port);
             lxemail.Subject = "A2C.pl Import Produktów " + xRoot;
 
-            using (mellazo ent = new mellazo(Main.GetConnStr("mellaZo", 0)))
+            using (mellazo ent = new mellazo(Main.GetConnStr(emoToolKit.objekty.help.Konfiguracja.emoDB, 0)))
             {
                 var pSklepy = ent.produkty_sklep;
                 // Filters the shop rows in the database for this shop and package, then joins in

@@ -371,8 +371,8 @@ namespace mellaZo.Formatki.Cennik
         }
 
         /// <summary>
-        /// Removes the cached row for the current shop from mellaZoInfo.sklep. Failures are only
-        /// logged, never rethrown.
+        /// Removes the cached row for the current shop from the program's database (table sklep).
+        /// Failures are only logged, never rethrown.
         /// </summary>
         public void KasujSklep()
         {
@@ -383,7 +383,7 @@ namespace mellaZo.Formatki.Cennik
                     conn.Open();
                     if (conn.State == ConnectionState.Open)
                     {
-                        conn.ChangeDatabase("mellaZoInfo");
+                        conn.ChangeDatabase(emoToolKit.objekty.help.Konfiguracja.emoDB);
                         using (SqlCommand cmd = new SqlCommand("DELETE FROM sklep WHERE sklepId=@sklepId", conn))
                         {
                             cmd.Parameters.Add("@sklepId", SqlDbType.Int).Value = sklep;
@@ -417,7 +417,7 @@ namespace mellaZo.Formatki.Cennik
             }
 
             errMsg = string.Empty;
-            AplikacjaId = GetAplikacja(sklep);
+            AplikacjaId = ((Main)MdiParent).GetAplikacja(sklep);
             GetUstawienia();
             GetDane(null);
             SetDictionaryExclusion((BackgroundWorker)sender);

@@ -256,8 +256,8 @@ namespace mellaZo.Formatki.Cennik
                     if (conn.State == ConnectionState.Open)
                     {
                         // The database is switched before reading the grid format, so getField
-                        // reads from erpgt2sql.
-                        conn.ChangeDatabase("erpgt2sql");
+                        // reads from the program's database.
+                        conn.ChangeDatabase(emoToolKit.objekty.help.Konfiguracja.emoDB);
                         List<formatGrid> grids = getField(conn, Sklep);
 
                         foreach (var column in dGProdukty.Columns)

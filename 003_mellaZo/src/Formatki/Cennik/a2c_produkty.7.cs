@@ -59,7 +59,7 @@ namespace mellaZo.Formatki.Cennik
             List<dystrybutor_sklep> sklepy = new List<dystrybutor_sklep>();
             List<ProductModelView> productsWithEntry = xProdukty.Where(p => p.IdS != null).ToList();
             List<int?> idsToDelete = new List<int?>();
-            using (mellaZo.model.mellazo context = new model.mellazo(mellaZo.Main.GetConnStr("a2cennik_produkty", 0)))
+            using (mellaZo.model.mellazo context = new model.mellazo(mellaZo.Main.GetConnStr(emoToolKit.objekty.help.Konfiguracja.emoDB, 0)))
             {
                 //loading models
                 sklepy = context.dystrybutor_sklep.Where(d => d.dysts_Sklep == sklep && d.dysts_Widok == true).ToList();
@@ -71,13 +71,15 @@ namespace mellaZo.Formatki.Cennik
                 // here.
                 idsToDelete = idSprawdzone.Except(newIdSprawdzone).ToList().Select(a=>a.IdBaza).ToList();
             }
-            using (lormeVan.Set.Connection.iConnection conn = lormeVan.Set.Fabryka.GetConn(GetAplikacja2( sklep).Aplikacja))
+            // The shop's ERP (Main.GetAplikacja, read at load) in lormeVan's numbering, mapped as Main
+            // maps it: 1 Subiekt GT stays 1, 2 (WAPRO) is WFMAG's 3, 3 nexo is 2.
+            using (lormeVan.Set.Connection.iConnection conn = lormeVan.Set.Fabryka.GetConn(AplikacjaId.Aplikacja == 2 ? 3 : AplikacjaId.Aplikacja == 3 ? 2 : AplikacjaId.Aplikacja))
             {
                 conn.Dane = new lormeVan.Set.Connection.Wejcie { AppConfig = new objekty.DbConfigParameters(), 
                     DefaultConfig = new mellaZo.objekty.DbConfigParametersDefault(),IdUstawienia= sklep};
                 // If the connection to the target system cannot be opened, nothing is sent and no
                 // report is e-mailed.
-                if (!conn.Open(""))
+                if (!conn.Open())
                     return;
                 int idprogress = 0;
                 int tot = xProdukty.Where(p => p.IdS != null).Count();
@@ -95,8 +97,9 @@ namespace mellaZo.Formatki.Cennik
                     try
                     {
                         // Products from the same distributor with the same name are treated as
-                        // variants of one another, and each carries its own symbol, price and id.
-                        List<mellaZo.objekty.Interface.Warianty> listaWariantow = xProdukty.Where(p => p.IdS != null && p.Dystrybutor == product.Dystrybutor && p.Nazwa.Equals(product.Nazwa)).Select(p => new mellaZo.objekty.Interface.Warianty { Symbol = p.Symbol, pr_Cena = p.CenaSprzedazy, pr_Id = p.IdS ?? 0 }).ToList();
+                        // variants of one another, and each carries its own symbol, price and id;
+                        // a product is not a variant of itself.
+                        List<mellaZo.objekty.Interface.Warianty> listaWariantow = xProdukty.Where(p => p.IdS != null && p != product && p.Dystrybutor == product.Dystrybutor && p.Nazwa.Equals(product.Nazwa)).Select(p => new mellaZo.objekty.Interface.Warianty { Symbol = p.Symbol, pr_Cena = p.CenaSprzedazy, pr_Id = p.IdS ?? 0 }).ToList();
                         symbolProduktu = product.Symbol;
                         // EAN replacement takes precedence; the part number is used only when EAN
                         // replacement is off or the EAN is blank, and only for symbols over 20
@@ -190,7 +193,7 @@ namespace mellaZo.Formatki.Cennik
 
                             aktualizacja.Conn = conn.Dane.Conn;
                             aktualizacja.ConnSQL = tmpConn;
-                            aktualizacja.ConnStrEmo = mellaZo.Main.GetConnStr("eConnectEmo", 0);
+                            aktualizacja.ConnStrEmo = mellaZo.Main.GetConnStr(emoToolKit.objekty.help.Konfiguracja.emoDB, 0);
                             aktualizacja.evLog = evLog;
                             aktualizacja.idPamietane = idbaza;
                             aktualizacja.Firma = AplikacjaId.Firma;

@@ -30,7 +30,9 @@ namespace mellaZo.Formatki.Cennik
         private void bWeksport_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Errors are checked in a fixed order. A general error message wins over an
-            // interruption, and an interruption wins over the per-item error list.
+            // interruption, and an interruption wins over the per-item error list. The general
+            // message is the export's own error, not one left from the load.
+            errMsg = e.Error != null ? e.Error.Message : String.Empty;
             if ((errMsg != String.Empty))
             {
                 MessageBox.Show(this, errMsg, "Wystąpił błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -403,15 +405,15 @@ namespace mellaZo.Formatki.Cennik
                 {
                     Int64 pr = 0;
                     Int64.TryParse(dr.Cells[0].Value.ToString(), out pr);
-                    // Each product gets a new connection switched to a2_GT. It stays open for as
-                    // long as the modal sizes dialog is open.
+                    // Each product gets a new connection switched to the program's database. It
+                    // stays open for as long as the modal sizes dialog is open.
                     using (SqlConnection conn = new SqlConnection(ConnStr))
                     {
                         conn.Open();
 
                         if (conn.State == ConnectionState.Open)
                         {
-                            conn.ChangeDatabase("a2_GT");
+                            conn.ChangeDatabase(emoToolKit.objekty.help.Konfiguracja.emoDB);
                             a2c_rozmiary dc = new a2c_rozmiary(conn);
                             dc.Nazwa = dr.Cells[4].Value.ToString();
                             dc.Produkt = pr;
@@ -431,14 +433,15 @@ namespace mellaZo.Formatki.Cennik
         {
             if (dGProdukty.SelectedRows.Count > 0)
             {
-                // One connection to a2_Cennik is used for all deletions in this click.
+                // One connection to the program's database is used for all deletions in this
+                // click.
                 using (SqlConnection conn = new SqlConnection(ConnStr))
                 {
                     conn.Open();
 
                     if (conn.State == ConnectionState.Open)
                     {
-                        conn.ChangeDatabase("a2_Cennik");
+                        conn.ChangeDatabase(emoToolKit.objekty.help.Konfiguracja.emoDB);
                         // The selection is copied with ToList because rows are removed from the
                         // grid inside the loop.
                         foreach (GridViewRowInfo dr in dGProdukty.SelectedRows.ToList())
@@ -499,7 +502,7 @@ namespace mellaZo.Formatki.Cennik
                     {
                         // All photo dialogs share this one connection. They also get the current
                         // shop in sklep.
-                        conn.ChangeDatabase("a2_Cennik");
+                        conn.ChangeDatabase(emoToolKit.objekty.help.Konfiguracja.emoDB);
                         foreach (GridViewRowInfo dr in dGProdukty.SelectedRows)
                         {
                             Int64 pr = 0;

@@ -118,7 +118,7 @@ namespace mellaZo.Formatki.Cennik
                             DystrybutorId = c != null ? c.pc_Dystrybutor : null,
                             Dystrybutor = d != null ? d.dyst_Nazwa : null,
                             ProducentId = p.p_Producent.GetValueOrDefault(),
-                            Producent = pr != null ? pr.pro_Nazwa : null,
+                            Producent = pr?.pro_Nazwa ?? string.Empty,
                             ProducentaMarza = pr != null ? pr.pro_Marza : null,
                             KategoriaId = kat,
                             Kategoria = k != null ? k.kat_Nazwa : null,
@@ -204,6 +204,12 @@ namespace mellaZo.Formatki.Cennik
                     });
                     produkty.AddRange(xProduktAtrybuty);
                     xProdukty = produkty;
+
+                    // Export to a file only: the list goes to the file, not to the ERP.
+                    if (eksportTylkoDoPliku)
+                    {
+                        PlikProduktow();
+                    }
                 }
             }
             catch (Exception ex)
@@ -214,6 +220,33 @@ namespace mellaZo.Formatki.Cennik
                     evLog.WriteEntry("GetDane: " + ex.Message, EventLogEntryType.Error);
                 }
             }
+        }
+
+        /// <summary>
+        /// Writes the list's exported products (symbol, name, last export) to the export file,
+        /// produkty_{shop}.txt in the program's settings folder (beside polaczenie.xml).
+        /// </summary>
+        private void PlikProduktow()
+        {
+            xEksportFile = xProdukty.Where(x => x.Eksport).Select(x => new emoToolKit.Data.A2C.ToFileProductModelView { symbol = x.Symbol, nazwa = x.Nazwa, data_aktualizacji = x.Aktualizacja }).ToList();
+            eksportTylkoDoPlikuAlternatywaSciezka = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "mellaZo", "produkty_" + sklep);
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(eksportTylkoDoPlikuAlternatywaSciezka));
+            EksportProductListAlternativeToFile();
+        }
+
+        /// <summary>The shared worker's job named by typAkcji: Ctrl+N exports the list to the file.</summary>
+        private void bwUniwersalny_DoWork(object sender, DoWorkEventArgs e)
+        {
+            if (typAkcji == "ExportProduktyNaFile")
+            {
+                PlikProduktow();
+            }
+        }
+
+        private void bwUniwersalny_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            tSPBar.Style = ProgressBarStyle.Blocks;
+            tSSLabel.Text = "Operacja zakończona";
         }
 
         /// <summary>The category, margin, rounding, fee, VAT and shop settings shared by every price level of one product.</summary>

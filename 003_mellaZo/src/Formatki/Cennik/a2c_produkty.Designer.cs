@@ -11,6 +11,16 @@ namespace mellaZo.Formatki.Cennik
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(a2c_produkty));
+            Telerik.WinControls.UI.GridViewTextBoxColumn kolumnaId = new Telerik.WinControls.UI.GridViewTextBoxColumn();
+            Telerik.WinControls.UI.GridViewCheckBoxColumn kolumnaEksport = new Telerik.WinControls.UI.GridViewCheckBoxColumn();
+            Telerik.WinControls.UI.GridViewTextBoxColumn kolumnaSymbol = new Telerik.WinControls.UI.GridViewTextBoxColumn();
+            Telerik.WinControls.UI.GridViewTextBoxColumn kolumnaEAN = new Telerik.WinControls.UI.GridViewTextBoxColumn();
+            Telerik.WinControls.UI.GridViewTextBoxColumn kolumnaNazwa = new Telerik.WinControls.UI.GridViewTextBoxColumn();
+            Telerik.WinControls.UI.GridViewDecimalColumn kolumnaNetto = new Telerik.WinControls.UI.GridViewDecimalColumn();
+            Telerik.WinControls.UI.GridViewDecimalColumn kolumnaVAT = new Telerik.WinControls.UI.GridViewDecimalColumn();
+            Telerik.WinControls.UI.GridViewDecimalColumn kolumnaBrutto = new Telerik.WinControls.UI.GridViewDecimalColumn();
+            Telerik.WinControls.UI.GridViewTextBoxColumn kolumnaProducent = new Telerik.WinControls.UI.GridViewTextBoxColumn();
+            Telerik.WinControls.UI.GridViewTextBoxColumn kolumnaKategoria = new Telerik.WinControls.UI.GridViewTextBoxColumn();
             this.bWload = new System.ComponentModel.BackgroundWorker();
             this.bWimg = new System.ComponentModel.BackgroundWorker();
             this.bWeksport = new System.ComponentModel.BackgroundWorker();
@@ -153,6 +163,8 @@ namespace mellaZo.Formatki.Cennik
             // bwUniwersalny
             // 
             this.bwUniwersalny.WorkerReportsProgress = true;
+            this.bwUniwersalny.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bwUniwersalny_DoWork);
+            this.bwUniwersalny.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bwUniwersalny_RunWorkerCompleted);
             // 
             // bwZaznaczWybraneRekordy
             // 
@@ -219,6 +231,53 @@ namespace mellaZo.Formatki.Cennik
             this.dGProdukty.MasterTemplate.EnableGrouping = false;
             this.dGProdukty.MasterTemplate.EnableFiltering = true;
             this.dGProdukty.MasterTemplate.MultiSelect = true;
+            // The columns the form's handlers read by position (0 the product id, 4 its name), then
+            // the list's prices, each under the name getField describes it by (the load hides a
+            // column getField does not describe).
+            this.dGProdukty.MasterTemplate.AutoGenerateColumns = false;
+            kolumnaId.FieldName = "Id";
+            kolumnaId.Name = "Id";
+            kolumnaId.HeaderText = "Id";
+            kolumnaId.ReadOnly = true;
+            kolumnaEksport.FieldName = "Eksport";
+            kolumnaEksport.Name = "f_exp";
+            kolumnaEksport.HeaderText = "eksport";
+            kolumnaSymbol.FieldName = "Symbol";
+            kolumnaSymbol.Name = "indeks_handlowy";
+            kolumnaSymbol.HeaderText = "Indeks handlowy";
+            kolumnaEAN.FieldName = "EAN";
+            kolumnaEAN.Name = "EAN";
+            kolumnaEAN.HeaderText = "Kod EAN";
+            kolumnaNazwa.FieldName = "Nazwa";
+            kolumnaNazwa.Name = "nazwa";
+            kolumnaNazwa.HeaderText = "Nazwa";
+            kolumnaNazwa.Width = 250;
+            kolumnaNetto.FieldName = "CenaSprzedazy";
+            kolumnaNetto.Name = "cena_netto";
+            kolumnaNetto.HeaderText = "Cena netto";
+            kolumnaVAT.FieldName = "VAT";
+            kolumnaVAT.Name = "vat";
+            kolumnaVAT.HeaderText = "VAT";
+            kolumnaBrutto.FieldName = "CenaBrutto";
+            kolumnaBrutto.Name = "cena_brutto";
+            kolumnaBrutto.HeaderText = "Cena brutto";
+            kolumnaProducent.FieldName = "Producent";
+            kolumnaProducent.Name = "Producent";
+            kolumnaProducent.HeaderText = "Producent";
+            kolumnaKategoria.FieldName = "KategoriaSciezka";
+            kolumnaKategoria.Name = "Kat/podkat";
+            kolumnaKategoria.HeaderText = "Kat/Podkat";
+            this.dGProdukty.MasterTemplate.Columns.AddRange(new Telerik.WinControls.UI.GridViewDataColumn[] {
+            kolumnaId,
+            kolumnaEksport,
+            kolumnaSymbol,
+            kolumnaEAN,
+            kolumnaNazwa,
+            kolumnaNetto,
+            kolumnaVAT,
+            kolumnaBrutto,
+            kolumnaProducent,
+            kolumnaKategoria});
             this.dGProdukty.MasterTemplate.ViewDefinition = new Telerik.WinControls.UI.TableViewDefinition();
             this.dGProdukty.Name = "dGProdukty";
             this.dGProdukty.Size = new System.Drawing.Size(882, 597);

@@ -659,9 +659,8 @@ namespace mellaZo.objekty.Interface
                     if (_nRst.Error == false)
                     {
                         string db = this.Conn.Database;
-                        // The header text lives in another database; the connection is switched
-                        // and switched back after the loop.
-                        this.Conn.ChangeDatabase("in-soft_Galrivan");
+                        // The header text lives in the ERP database the connection is on.
+                        this.Conn.ChangeDatabase(db);
                         int[] ids;
                         if (NumerNaMagazynie > 0)
                         {
@@ -1100,7 +1099,7 @@ namespace mellaZo.objekty.Interface
                     if (_nRst.Error == false)
                     {
                         string db = this.Conn.Database;
-                        this.Conn.ChangeDatabase("in-soft_Galrivan");
+                        this.Conn.ChangeDatabase(db);
                         int[] ids;
                         if (produktID > 0)
                         {

@@ -315,11 +315,11 @@ namespace mellaZo.objekty.Interface
             _technika = new List<parametr>();
             dtZdjecia = new List<produkty_Zdjecia>();
 
-            // The connection is switched to the emo2 catalogue for the registry and image lookups.
+            // The connection is switched to the program's database for the registry and image lookups.
             // The original catalogue is restored after the try block, so failures inside it still
             // switch back.
             string DatabaseCatalog = ConnSQL.Database;
-            ConnSQL.ChangeDatabase("emo2");
+            ConnSQL.ChangeDatabase(emoToolKit.objekty.help.Konfiguracja.emoDB);
 
             // istnieje is true only when an online API key is registered for the shop. That key
             // gates the external description lookup below.
