@@ -82,7 +82,8 @@ namespace Telerik.WinControls.UI
             c.ReadOnly = readOnly;
             c.Visible = isVisible;
             c.Resizable = allowResize ? DataGridViewTriState.True : DataGridViewTriState.False;
-            if (DataType != null) c.ValueType = DataType;
+            // Mono's grid gives new cells the template's type only (.NET's column sets both).
+            if (DataType != null) { c.ValueType = DataType; if (c.CellTemplate != null) c.CellTemplate.ValueType = DataType; }
         }
     }
 
@@ -92,6 +93,9 @@ namespace Telerik.WinControls.UI
 
     public class GridViewDecimalColumn : GridViewDataColumn
     {
+        /// <summary>Its cells hold decimals, as Telerik's do.</summary>
+        public GridViewDecimalColumn() { DataType = typeof(decimal); }
+
         internal override DataGridViewColumn CreateColumn()
         {
             DataGridViewTextBoxColumn c = new DataGridViewTextBoxColumn();
@@ -150,8 +154,9 @@ namespace Telerik.WinControls.UI
         {
             get
             {
+                // Telerik finds a column by name whatever its case (AllowCaseSensitiveNames is off).
                 foreach (GridViewDataColumn c in this)
-                    if (c.Name == name) return c;
+                    if (string.Equals(c.Name, name, StringComparison.OrdinalIgnoreCase)) return c;
                 return null;
             }
         }

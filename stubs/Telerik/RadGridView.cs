@@ -24,7 +24,7 @@ namespace Telerik.WinControls.UI
     {
         private readonly RadGridView owner;
         private readonly GridViewColumnCollection columns = new GridViewColumnCollection();
-        private bool allowEditRow = true, autoGenerateColumns = true;
+        private bool allowEditRow = true, autoGenerateColumns = true, allowAddNewRow = true;
         private GridViewAutoSizeColumnsMode autoSizeColumnsMode;
 
         internal GridViewTemplate(RadGridView owner)
@@ -37,7 +37,8 @@ namespace Telerik.WinControls.UI
 
         public GridViewColumnCollection Columns { get { return columns; } }
         public IGridViewDefinition ViewDefinition { get; set; }
-        public bool AllowAddNewRow { get { return Grid.AllowUserToAddRows; } set { Grid.AllowUserToAddRows = value; } }
+        /// <summary>The new-row line at the grid's foot (on unless turned off, as in Telerik).</summary>
+        public bool AllowAddNewRow { get { return allowAddNewRow; } set { allowAddNewRow = value; Grid.AllowUserToAddRows = value; } }
         public bool AllowDeleteRow { get { return Grid.AllowUserToDeleteRows; } set { Grid.AllowUserToDeleteRows = value; } }
         public bool AllowEditRow { get { return allowEditRow; } set { allowEditRow = value; Grid.ReadOnly = !value || owner.ReadOnly; } }
         public bool AllowColumnResize { get { return Grid.AllowUserToResizeColumns; } set { Grid.AllowUserToResizeColumns = value; } }
@@ -115,9 +116,11 @@ namespace Telerik.WinControls.UI
         {
             get
             {
-                DataGridViewColumn column = row.DataGridView == null ? null : row.DataGridView.Columns[name];
-                if (column == null) throw new ArgumentException("No column named " + name, "name");
-                return new GridViewCellInfo(row.Cells[column.Index]);
+                // Telerik finds a column by name whatever its case (AllowCaseSensitiveNames is off).
+                if (row.DataGridView != null)
+                    foreach (DataGridViewColumn column in row.DataGridView.Columns)
+                        if (string.Equals(column.Name, name, StringComparison.OrdinalIgnoreCase)) return new GridViewCellInfo(row.Cells[column.Index]);
+                throw new ArgumentException("No column named " + name, "name");
             }
         }
 
@@ -140,7 +143,7 @@ namespace Telerik.WinControls.UI
         internal DataGridViewRow Row { get; private set; }
 
         public GridViewCellInfoCollection Cells { get; private set; }
-        public object DataBoundItem { get { return Row.DataBoundItem; } }
+        public object DataBoundItem { get { return Row.DataBoundItem ?? Row.Tag; } }
         public int Index { get { return Row.Index; } }
         public bool IsSelected { get { return Row.Selected; } set { Row.Selected = value; } }
 
@@ -172,7 +175,7 @@ namespace Telerik.WinControls.UI
 
         public int Count
         {
-            get { return owner.Grid.Rows.Count - (owner.Grid.AllowUserToAddRows && owner.Grid.Rows.Count > 0 ? 1 : 0); }
+            get { int n = 0; foreach (DataGridViewRow r in DataRows()) n++; return n; }
         }
 
         public GridViewRowInfo this[int index] { get { return new GridViewDataRowInfo(owner.Grid.Rows[index]); } }
@@ -185,6 +188,7 @@ namespace Telerik.WinControls.UI
             if (owner.Grid.DataSource == null)
             {
                 owner.Grid.Rows.Remove(row.Row);
+                owner.Forget(row.Row);
                 return true;
             }
             CurrencyManager cm = (CurrencyManager)owner.Grid.BindingContext[owner.Grid.DataSource, owner.Grid.DataMember];
@@ -306,6 +310,9 @@ namespace Telerik.WinControls.UI
         private readonly GridViewRowCollection rows;
         private bool readOnly;
         private DataGridViewRow pendingNewRow;
+        private object dataSource;
+        private IList shownList;
+        private bool filling;
 
         public RadGridView()
         {
@@ -323,9 +330,11 @@ namespace Telerik.WinControls.UI
             grid.CurrentCellDirtyStateChanged += (s, e) => { if (grid.CurrentCell is DataGridViewCheckBoxCell) grid.CommitEdit(DataGridViewDataErrorContexts.Commit); };
             grid.CellValidating += Grid_CellValidating;
             grid.UserAddedRow += (s, e) => { if (e.Row.Index > 0) pendingNewRow = grid.Rows[e.Row.Index - 1]; };
-            grid.RowValidated += Grid_RowValidated;
+            grid.RowLeave += Grid_RowLeave;
             grid.UserDeletingRow += (s, e) => RaiseRowsChanged(NotifyCollectionChangedAction.Remove, new GridViewDataRowInfo(e.Row));
+            grid.UserDeletedRow += (s, e) => Forget(e.Row);
             grid.DataError += (s, e) => { e.ThrowException = false; };
+            grid.KeyDown += (s, e) => OnKeyDown(e);
         }
 
         internal DataGridView Grid { get { return grid; } }
@@ -345,15 +354,79 @@ namespace Telerik.WinControls.UI
             set { readOnly = value; grid.ReadOnly = value || !template.AllowEditRow; }
         }
 
-        /// <summary>The rows shown: a list, a DataTable/DataView or a BindingSource.</summary>
+        /// <summary>
+        /// The rows shown: a list, a DataTable/DataView or a BindingSource. Telerik adds the new row's
+        /// item to a plain list too. Mono's grid adds rows to a bound list only through a binding
+        /// list, and fails doing so, so while the new row is allowed a plain list is shown row by row:
+        /// each row holds its item (in Tag) and the item's values by FieldName, an edit is written
+        /// back into the item and a new row the user leaves becomes a new item of the list.
+        /// </summary>
         public object DataSource
         {
-            get { return grid.DataSource; }
+            get { return dataSource; }
             set
             {
+                dataSource = value;
                 grid.AutoGenerateColumns = template.AutoGenerateColumns;
-                grid.DataSource = value;
+                shownList = value is IList && !(value is IBindingList) && template.AllowAddNewRow ? (IList)value : null;
+                if (shownList == null)
+                {
+                    grid.DataSource = value;
+                    grid.AllowUserToAddRows = template.AllowAddNewRow;
+                    return;
+                }
+                grid.DataSource = null;
+                filling = true;
+                try
+                {
+                    grid.Rows.Clear();
+                    foreach (object item in shownList)
+                    {
+                        DataGridViewRow row = grid.Rows[grid.Rows.Add()];
+                        row.Tag = item;
+                        foreach (DataGridViewColumn c in grid.Columns)
+                        {
+                            PropertyDescriptor p = Property(item.GetType(), c.DataPropertyName);
+                            if (p != null) row.Cells[c.Index].Value = p.GetValue(item);
+                        }
+                    }
+                }
+                finally { filling = false; }
+                grid.AllowUserToAddRows = true;
             }
+        }
+
+        private Type ItemType()
+        {
+            Type t = shownList.GetType();
+            return t.IsGenericType ? t.GetGenericArguments()[0] : t.IsArray ? t.GetElementType() : shownList.Count > 0 ? shownList[0].GetType() : typeof(object);
+        }
+
+        private static PropertyDescriptor Property(Type type, string name)
+        {
+            return string.IsNullOrEmpty(name) ? null : TypeDescriptor.GetProperties(type).Find(name, true);
+        }
+
+        /// <summary>Writes a row's cells into its item, by the columns' FieldName.</summary>
+        private void WriteBack(DataGridViewRow row, int columnIndex)
+        {
+            if (shownList == null || row.Tag == null) return;
+            foreach (DataGridViewColumn c in grid.Columns)
+            {
+                if (columnIndex >= 0 && c.Index != columnIndex) continue;
+                PropertyDescriptor p = Property(row.Tag.GetType(), c.DataPropertyName);
+                if (p == null || p.IsReadOnly) continue;
+                object v = row.Cells[c.Index].Value;
+                Type t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
+                try { p.SetValue(row.Tag, v == null || v is DBNull ? null : t.IsInstanceOfType(v) ? v : Convert.ChangeType(v, t)); }
+                catch (Exception) { }
+            }
+        }
+
+        /// <summary>A removed row's item leaves the list shown row by row.</summary>
+        internal void Forget(DataGridViewRow row)
+        {
+            if (shownList != null && row.Tag != null) shownList.Remove(row.Tag);
         }
 
         public override ContextMenuStrip ContextMenuStrip
@@ -424,8 +497,9 @@ namespace Telerik.WinControls.UI
 
         private void Grid_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+            if (filling || e.RowIndex < 0 || e.ColumnIndex < 0) return;
             DataGridViewRow row = grid.Rows[e.RowIndex];
+            WriteBack(row, e.ColumnIndex);
             GridViewDataRowInfo info = new GridViewDataRowInfo(row);
             GridViewCellEventHandler h = CellValueChanged;
             if (h != null) h(this, new GridViewCellEventArgs(info, ColumnOf(e.ColumnIndex), e.RowIndex, ColumnIndexOf(e.ColumnIndex), row.Cells[e.ColumnIndex].Value));
@@ -442,12 +516,23 @@ namespace Telerik.WinControls.UI
             e.Cancel = args.Cancel;
         }
 
-        // A row the user added counts as added once it is left with its values in.
-        private void Grid_RowValidated(object sender, DataGridViewCellEventArgs e)
+        // A row the user added counts as added once it is left with its values in (the edit is
+        // committed before RowLeave; Mono's grid raises no RowValidated).
+        private void Grid_RowLeave(object sender, DataGridViewCellEventArgs e)
         {
             if (pendingNewRow == null || pendingNewRow.Index != e.RowIndex || pendingNewRow.DataGridView != grid) return;
             DataGridViewRow row = pendingNewRow;
             pendingNewRow = null;
+            if (shownList != null && row.Tag == null)
+            {
+                try
+                {
+                    row.Tag = Activator.CreateInstance(ItemType());
+                    WriteBack(row, -1);
+                    shownList.Add(row.Tag);
+                }
+                catch (Exception) { row.Tag = null; }
+            }
             RaiseRowsChanged(NotifyCollectionChangedAction.Add, new GridViewDataRowInfo(row));
         }
 
