@@ -457,3 +457,21 @@ ALTER TABLE dbo.tw_Cena ADD tc_WalutaId varchar(3) NULL, tc_IdWalutaKurs int NUL
     tc_CenaNettoWaluta money NULL, tc_CenaNettoWaluta2 money NULL, tc_CenaWalutaNarzut money NULL, tc_PodstawaKC int NULL,
     tc_DataKursuWaluty datetime NULL, tc_BankKursuWaluty int NULL
 -- ==== end jobsDb
+GO
+-- ==== cennik (issue 14): the products 003's distributor report (a2c_dystrybutorzy ExportPliku) reads on
+-- ==== the ERP connection
+USE Subiekt_Demo
+CREATE TABLE dbo.products (
+    id int NOT NULL IDENTITY PRIMARY KEY,
+    twr_kod varchar(50) NULL,
+    status int NULL,
+    name varchar(255) NULL,
+    price money NULL,
+    data datetime NULL,
+    aktywny bit NULL,
+    status_akt int NULL,
+    category_id int NULL,
+    sklep_id int NULL,
+    dystrybutor_id int NULL
+)
+-- ==== end cennik

@@ -345,7 +345,7 @@ namespace mellaZo.Formatki.Cennik
                     // and dystrybutor are formatted into the SQL text as numbers. The second
                     // argument to ExecuteQuery is a parameter value that the query text never
                     // references.
-                    SqlSelRow = string.Format(@"select  p.id,p.twr_kod,p.status, p.name, p.price,p.data,p.aktywny,p.status_akt,scie=(SELECT storage_loc FROM mellaZo.dbo.lokalizacje WHERE kategoria_id=p.category_id) from products as p where p.status_akt<>98 and p.status_akt<>99 and p.sklep_id={0} and p.dystrybutor_id={1}",sklep,dystrybutor.ToString());
+                    SqlSelRow = string.Format(@"select  p.id,p.twr_kod,p.status, p.name, p.price,p.data,p.aktywny,p.status_akt,scie=(SELECT storage_loc FROM {2}.dbo.lokalizacje WHERE kategoria_id=p.category_id) from products as p where p.status_akt<>98 and p.status_akt<>99 and p.sklep_id={0} and p.dystrybutor_id={1}",sklep,dystrybutor.ToString(),emoToolKit.objekty.help.Konfiguracja.emoDB);
                     List<Product> sw = dc.ExecuteQuery<Product>(SqlSelRow, 1).ToList();
                     if (sw.Count() > 0)
                     {

@@ -81,7 +81,7 @@ namespace mellaZo.Formatki.Cennik
                     SqlCommand command1 = new SqlCommand(
                         "INSERT INTO a2PartnerDystrybutorDB ([_Typ], [_Lokalizacja], [_Nazwa], [_Link], [_Branza]) VALUES(@typ, N'', @nazwa, @link, @branza)",
                         this.Conn);
-                    command1.CommandType = CommandType.StoredProcedure;
+                    command1.CommandType = CommandType.Text;
                     command1.Parameters.Add("@typ", SqlDbType.Int).Value = this.cbTypPliku.SelectedValue;
                     // 0xff is 255 characters for the link.
                     command1.Parameters.Add("@link", SqlDbType.NVarChar, 0xff).Value = this.txtLink.Text.ToString().Trim();
@@ -138,7 +138,7 @@ namespace mellaZo.Formatki.Cennik
             try
             {
                 this.ds = new DataSet();
-                SqlDataAdapter adapter1 = new SqlDataAdapter(new SqlCommand("EXEC a2PartnerDystrybutorTypyPlikow_getData", this.Conn) { CommandType = CommandType.StoredProcedure });
+                SqlDataAdapter adapter1 = new SqlDataAdapter(new SqlCommand("EXEC a2PartnerDystrybutorTypyPlikow_getData", this.Conn) { CommandType = CommandType.Text });
                 adapter1.Fill(this.ds, "TypyPlikow");
                 SqlDataAdapter adapter2 = new SqlDataAdapter(new SqlCommand("SELECT * FROM a2PartnerDystrybutorBranze_getData", this.Conn) { CommandType = CommandType.Text });
                 adapter2.Fill(this.ds, "Branze");

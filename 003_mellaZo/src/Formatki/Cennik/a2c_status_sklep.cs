@@ -256,11 +256,12 @@ namespace mellaZo.Formatki.Cennik
                         // dyspSto_Id_Status = 0.
                         int.TryParse(dgv.Rows[e.RowIndex].Cells["dyss_Id"].Value.ToString(), out Id);
 
-                        // Text cells send their text. Checkbox cells send "1" or "0". Any other
+                        // Text cells send their text as edited (Mono raises CellValidated before it
+                        // commits the edit into Value). Checkbox cells send "1" or "0". Any other
                         // cell type sends an empty string.
                         switch (dgvColumn.CellType.FullName)
                         {
-                            case "System.Windows.Forms.DataGridViewTextBoxCell": Wartosc = dgvC.Value.ToString(); break;
+                            case "System.Windows.Forms.DataGridViewTextBoxCell": Wartosc = dgvC.EditedFormattedValue.ToString(); break;
                             case "System.Windows.Forms.DataGridViewCheckBoxCell": Wartosc = dgvC.Value.ToString() == "True" ? "1" : "0"; break;
                         }
 
