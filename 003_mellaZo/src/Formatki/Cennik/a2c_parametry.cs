@@ -640,6 +640,7 @@ FROM dbo.A2C_parametry where sklep_id = {0};", sklep);
 			this.dGProdukty.ThemeName = "Windows8";
 			this.dGProdukty.CellValueChanged += new Telerik.WinControls.UI.GridViewCellEventHandler(this.dGProdukty_CellValueChanged);
 			this.dGProdukty.Copying += new Telerik.WinControls.UI.GridViewClipboardEventHandler(this.dGProdukty_Copying);
+			this.dGProdukty.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dGVpro_KeyDown);
 			// 
 			// cMSZadania
 			// 

@@ -3,20 +3,20 @@ using System.Data.SqlClient;
 
 namespace emoToolKit.objekty.baza.action
 {
-    /// <summary>A shop's product attributes (table parametry: par_Id, par_Sklep, par_Widok = exported, par_NazwaEksportowana).</summary>
+    /// <summary>A shop's product parameters (table A2C_parametry: par_id, sklep_id, param_eksport = exported, par_nazwa_www = exported name), as the Parametry window lists them.</summary>
     public partial class parametry
     {
         public SqlConnection Conn { get; set; }
         public int Par_id { get; set; }
         public string ErrMsg { get; set; } = string.Empty;
 
-        /// <summary>Deletes the attribute with its product values.</summary>
+        /// <summary>Deletes the parameter.</summary>
         public bool Usun()
         {
             ErrMsg = string.Empty;
             try
             {
-                Polecenie.Wykonaj(Conn, false, "DELETE FROM produkty_Parametr WHERE pp_Parametr = @Id; DELETE FROM parametry WHERE par_Id = @Id", "@Id", Par_id);
+                Polecenie.Wykonaj(Conn, false, "DELETE FROM A2C_parametry WHERE par_id = @Id", "@Id", Par_id);
                 return true;
             }
             catch (Exception ex)
@@ -26,12 +26,12 @@ namespace emoToolKit.objekty.baza.action
             }
         }
 
-        /// <summary>Sets whether the attribute is exported and the name it is exported under.</summary>
+        /// <summary>Sets whether the parameter is exported and the name it is exported under.</summary>
         public static bool ZmienEksport(int id, int sklep, string nazwa, bool eksport, string connStr)
         {
             try
             {
-                return (int)Polecenie.Wykonaj(connStr, false, "UPDATE parametry SET par_Widok = @Eksport, par_NazwaEksportowana = @Nazwa WHERE par_Id = @Id AND par_Sklep = @Sklep",
+                return (int)Polecenie.Wykonaj(connStr, false, "UPDATE A2C_parametry SET param_eksport = @Eksport, par_nazwa_www = @Nazwa WHERE par_id = @Id AND sklep_id = @Sklep",
                     "@Eksport", eksport, "@Nazwa", nazwa, "@Id", id, "@Sklep", sklep) > 0;
             }
             catch (Exception)
@@ -40,12 +40,12 @@ namespace emoToolKit.objekty.baza.action
             }
         }
 
-        /// <summary>Sets whether the attribute is exported.</summary>
+        /// <summary>Sets whether the parameter is exported.</summary>
         public static bool ZmienEksport(int id, bool eksport, int sklep, string connStr)
         {
             try
             {
-                return (int)Polecenie.Wykonaj(connStr, false, "UPDATE parametry SET par_Widok = @Eksport WHERE par_Id = @Id AND par_Sklep = @Sklep",
+                return (int)Polecenie.Wykonaj(connStr, false, "UPDATE A2C_parametry SET param_eksport = @Eksport WHERE par_id = @Id AND sklep_id = @Sklep",
                     "@Eksport", eksport, "@Id", id, "@Sklep", sklep) > 0;
             }
             catch (Exception)
