@@ -11,8 +11,8 @@ namespace calbetro.Connection.Formatka
     /// <summary>
     /// The database connection settings: server, Windows or SQL login, database (picked from the
     /// server's list in baza_lista) and the program operator. "Testuj" checks the connection as
-    /// entered; "Zapisz" writes it into the configuration (stored encrypted) and checks it, and
-    /// IsConnectionCorrect tells the caller whether the saved settings connect.
+    /// entered; "Zapisz" checks it and writes it into the configuration (stored encrypted) only when
+    /// it connects, and IsConnectionCorrect tells the caller whether the saved settings connect.
     /// </summary>
     public partial class dbConfig : Form
     {
@@ -129,6 +129,10 @@ namespace calbetro.Connection.Formatka
 
         private void butZapisz_Click(object sender, EventArgs e)
         {
+            // The configuration saves each value as it is set: only settings that connect are stored.
+            IsConnectionCorrect = tbBaza.Text.Trim() != string.Empty && Testuj(ConnStr(tbBaza.Text.Trim()));
+            if (!IsConnectionCorrect)
+                return;
             appConfig.Server = tbServer.Text.Trim();
             appConfig.IsWindowsAuthentication = cbWindows.Checked;
             appConfig.UserName = tbUser.Text;
@@ -136,10 +140,7 @@ namespace calbetro.Connection.Formatka
             appConfig.DatabaseName = tbBaza.Text.Trim();
             appConfig.AppUserName = tbAppUser.Text;
             appConfig.AppPassword = tbAppPwd.Text;
-
-            IsConnectionCorrect = tbBaza.Text.Trim() != string.Empty && Testuj(ConnectionStringHelper.BuildConnectionString(appConfig, appParameters, 10));
-            if (IsConnectionCorrect)
-                Close();
+            Close();
         }
 
         private void butAnuluj_Click(object sender, EventArgs e)
