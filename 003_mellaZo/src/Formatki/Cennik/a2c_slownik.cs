@@ -227,6 +227,8 @@ namespace mellaZo.Formatki.Cennik
                 // The new row is the current row when the user starts adding. Its cell values are
                 // read as they are at that moment.
                 CRow = ((DataGridView)sender).CurrentRow;
+                // Mono's grid raises UserAddedRow twice for one new row: the second finds the id the first wrote.
+                if (CRow.Cells["wyk_id"].Value is int) return;
                 InsertDel = new emoToolKit.objekty.baza.action.wykluczenia
                 {
                     Conn = Conn
@@ -272,7 +274,7 @@ namespace mellaZo.Formatki.Cennik
 
             try
             {
-                rx = new Regex(@"^([a-zA-Z]:\\{1}|\\\\)([\.a-zA-Z0-9-_]+\\?)+", RegexOptions.IgnoreCase);
+                rx = new Regex(@"^[\w\s.-]+$", RegexOptions.IgnoreCase);
                 dgv = (DataGridView)sender;
                 DataGridViewColumn dGVC = dgv.Columns[e.ColumnIndex];
                 // Reacts only to the three editable data columns. Changes to other columns are not
@@ -306,8 +308,8 @@ namespace mellaZo.Formatki.Cennik
                         tenWierzcholek = !wyklucz;
                         foreach (DataRow dr in ds.Tables["stan"].Select($"wyk_id = {wyk_id}"))
                         {
-                            dr["wyk_wyklucz"] = !wyklucz;
-                            dr["wyk_wyjatek"] = wyklucz;
+                            dr["wyk_wyklucz"] = wyklucz;
+                            dr["wyk_wyjatek"] = !wyklucz;
                             dr["wyk_slowo"] = wyk_slowo;
                             dr.AcceptChanges();
                         }
@@ -319,7 +321,7 @@ namespace mellaZo.Formatki.Cennik
                         if (rx.IsMatch(wyk_slowo) == false)
                         {
                             wyk_slowo = "";
-                            MessageBox.Show(this, "Ścieżka nie jest poprawna", "Poprawność formatu pliku", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show(this, "Słowo nie jest poprawne", "Poprawność słowa", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                         foreach (DataRow dr in ds.Tables["stan"].Select($"wyk_id = {wyk_id}"))
                         {

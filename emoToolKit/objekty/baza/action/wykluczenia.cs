@@ -47,14 +47,22 @@ namespace emoToolKit.objekty.baza.action
             }
         }
 
-        public static bool ZmienWyjatek(int id, bool wyjatek, SqlConnection conn)
+        /// <summary>
+        /// The exception was ticked or cleared: the form passes the exclusion that follows from it
+        /// (a word is either excluded or an exception), so both flags are written.
+        /// </summary>
+        public static bool ZmienWyjatek(int id, bool wyklucz, SqlConnection conn)
         {
-            return (int)Polecenie.Wykonaj(conn, false, "UPDATE wykluczenia SET wyk_Wyjatek = @Wartosc WHERE wyk_Id = @Id", "@Wartosc", wyjatek, "@Id", id) > 0;
+            return (int)Polecenie.Wykonaj(conn, false, "UPDATE wykluczenia SET wyk_Wyklucz = @Wyklucz, wyk_Wyjatek = @Wyjatek WHERE wyk_Id = @Id", "@Wyklucz", wyklucz, "@Wyjatek", !wyklucz, "@Id", id) > 0;
         }
 
-        public static bool ZmienWyklucz(int id, bool wyklucz, SqlConnection conn)
+        /// <summary>
+        /// The exclusion was ticked or cleared: the form passes the exception that follows from it,
+        /// so both flags are written.
+        /// </summary>
+        public static bool ZmienWyklucz(int id, bool wyjatek, SqlConnection conn)
         {
-            return (int)Polecenie.Wykonaj(conn, false, "UPDATE wykluczenia SET wyk_Wyklucz = @Wartosc WHERE wyk_Id = @Id", "@Wartosc", wyklucz, "@Id", id) > 0;
+            return (int)Polecenie.Wykonaj(conn, false, "UPDATE wykluczenia SET wyk_Wyklucz = @Wyklucz, wyk_Wyjatek = @Wyjatek WHERE wyk_Id = @Id", "@Wyklucz", !wyjatek, "@Wyjatek", wyjatek, "@Id", id) > 0;
         }
 
         public static bool ZmienSlowo(int id, string slowo, SqlConnection conn)
