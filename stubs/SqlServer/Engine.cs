@@ -180,7 +180,6 @@ public sealed partial class Engine : IDisposable
     {
         globals["@@ERROR"] = e.Number;
         if (Echo) Console.Error.WriteLine($"Msg {e.Number}: {e.Message}");
-        Console.Error.WriteLine("TMPERR " + e.Number + " " + e.Message);
         Out.Message(true, e.Number, e.State, e.Class, e.Message, Server, proc ?? "", 1);
     }
 

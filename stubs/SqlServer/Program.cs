@@ -195,7 +195,6 @@ sealed class Session
         }
         catch (SqlError e)
         {
-            Console.Error.WriteLine("TMPERR " + e.Number + " " + e.Message);
             w.Message(true, e.Number, e.State, e.Class, e.Message, "localhost", "", 1);
             w.Done(0xFD, TokenWriter.DoneError, 0, 0);
         }
@@ -334,7 +333,6 @@ sealed class Session
         catch (SqlError e)
         {
             failed = true;
-            Console.Error.WriteLine("TMPERR " + e.Number + " " + e.Message);
             w.Message(true, e.Number, e.State, e.Class, e.Message, "localhost", proc ?? "", 1);
         }
         w.ReturnStatus(status);
