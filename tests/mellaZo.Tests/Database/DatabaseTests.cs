@@ -8,6 +8,7 @@ using calbetro.Connection.Connection.Configuration;
 using calbetro.Connection.Connection.Helpers;
 using calbetro.Connection.Formatka;
 using calbetro.Core.Rejestry.Helpers;
+using mellaZo.objekty;
 using Xunit;
 
 namespace mellaZo.Tests.Database
@@ -41,19 +42,37 @@ namespace mellaZo.Tests.Database
             }
         }
 
-        public DatabaseFixture()
+        /// <summary>The program's connection as the -server/-user/-pwd/-db switches give it, to the demo Subiekt GT database.</summary>
+        public static void PolaczProgram()
         {
-            if (string.IsNullOrEmpty(Server)) return;
-            DatabaseFixture.Wykonaj("master", "DROP DATABASE IF EXISTS emo");
+            SqlConnectionStringBuilder sb = new SqlConnectionStringBuilder(Server);
+            DbConfigParameters.Plik = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            DbConfigParameters.cmdServer = sb.DataSource;
+            DbConfigParameters.cmdUser = sb.UserID;
+            DbConfigParameters.cmdPwd = sb.Password;
+            DbConfigParameters.cmdIsAuth = false;
+            DbConfigParameters.cmdDatabase = "Subiekt_Demo";
+        }
+
+        /// <summary>emo dropped and made anew by FirstRun on the given connection; FirstRun's error text.</summary>
+        public static string ZalozEmo(string connStr)
+        {
+            Wykonaj("master", "DROP DATABASE IF EXISTS emo");
             string dir = AppContext.BaseDirectory;
             while (!Directory.Exists(Path.Combine(dir, "003_mellaZo"))) dir = Path.GetDirectoryName(dir);
             Configuration cfg = ConfigurationManager.OpenMappedExeConfiguration(
                 new ExeConfigurationFileMap { ExeConfigFilename = Path.Combine(dir, "003_mellaZo", "App.config") }, ConfigurationUserLevel.None);
-            using (FirstRun fr = new FirstRun(Baza("master"), cfg.AppSettings.Settings["contextType"].Value))
+            using (FirstRun fr = new FirstRun(connStr, cfg.AppSettings.Settings["contextType"].Value))
             {
                 typeof(FirstRun).GetMethod("bWinstall_DoWork", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fr, new object[] { null, new DoWorkEventArgs(null) });
-                FirstRunError = fr.ErrMsg;
+                return fr.ErrMsg;
             }
+        }
+
+        public DatabaseFixture()
+        {
+            if (string.IsNullOrEmpty(Server)) return;
+            FirstRunError = ZalozEmo(Baza("master"));
         }
     }
 

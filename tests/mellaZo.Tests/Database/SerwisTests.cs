@@ -51,13 +51,7 @@ namespace mellaZo.Tests.Database
         [DatabaseFact]
         public void KopiaOdtworzenieKompaktowanie()
         {
-            SqlConnectionStringBuilder sb = new SqlConnectionStringBuilder(DatabaseFixture.Server);
-            DbConfigParameters.Plik = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
-            DbConfigParameters.cmdServer = sb.DataSource;
-            DbConfigParameters.cmdUser = sb.UserID;
-            DbConfigParameters.cmdPwd = sb.Password;
-            DbConfigParameters.cmdIsAuth = false;
-            DbConfigParameters.cmdDatabase = "Subiekt_Demo";
+            DatabaseFixture.PolaczProgram();
             string plik = Path.Combine(Path.GetTempPath(), "emo_" + Guid.NewGuid().ToString("N") + ".bak");
             try
             {

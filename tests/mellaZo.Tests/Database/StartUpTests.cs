@@ -24,13 +24,7 @@ namespace mellaZo.Tests.Database
         [DatabaseFact]
         public void StartUpChecksPassOnTheNewDatabase()
         {
-            SqlConnectionStringBuilder sb = new SqlConnectionStringBuilder(DatabaseFixture.Server);
-            DbConfigParameters.Plik = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
-            DbConfigParameters.cmdServer = sb.DataSource;
-            DbConfigParameters.cmdUser = sb.UserID;
-            DbConfigParameters.cmdPwd = sb.Password;
-            DbConfigParameters.cmdIsAuth = false;
-            DbConfigParameters.cmdDatabase = "Subiekt_Demo";
+            DatabaseFixture.PolaczProgram();
             try
             {
                 DatabaseFixture.Wykonaj("master", "DROP DATABASE IF EXISTS emo");
@@ -39,15 +33,7 @@ namespace mellaZo.Tests.Database
                 Assert.True(Main.FirstRun);
 
                 // Main_Load then runs FirstRun on the program's connection.
-                string dir = AppContext.BaseDirectory;
-                while (!Directory.Exists(Path.Combine(dir, "003_mellaZo"))) dir = Path.GetDirectoryName(dir);
-                Configuration cfg = ConfigurationManager.OpenMappedExeConfiguration(
-                    new ExeConfigurationFileMap { ExeConfigFilename = Path.Combine(dir, "003_mellaZo", "App.config") }, ConfigurationUserLevel.None);
-                using (FirstRun fr = new FirstRun(Main.GetConnStr(), cfg.AppSettings.Settings["contextType"].Value))
-                {
-                    typeof(FirstRun).GetMethod("bWinstall_DoWork", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fr, new object[] { null, new DoWorkEventArgs(null) });
-                    Assert.Equal(string.Empty, fr.ErrMsg);
-                }
+                Assert.Equal(string.Empty, DatabaseFixture.ZalozEmo(Main.GetConnStr()));
 
                 Main.FirstRun = false;
                 Main.IsConnection = false;

@@ -179,23 +179,8 @@ namespace mellaZo.Tests.Forms
 
             public Uruchomienie()
             {
-                SqlConnectionStringBuilder sb = new SqlConnectionStringBuilder(DatabaseFixture.Server);
-                DbConfigParameters.Plik = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
-                DbConfigParameters.cmdServer = sb.DataSource;
-                DbConfigParameters.cmdUser = sb.UserID;
-                DbConfigParameters.cmdPwd = sb.Password;
-                DbConfigParameters.cmdIsAuth = false;
-                DbConfigParameters.cmdDatabase = "Subiekt_Demo";
-                DatabaseFixture.Wykonaj("master", "DROP DATABASE IF EXISTS emo");
-                string dir = AppContext.BaseDirectory;
-                while (!Directory.Exists(Path.Combine(dir, "003_mellaZo"))) dir = Path.GetDirectoryName(dir);
-                Configuration cfg = ConfigurationManager.OpenMappedExeConfiguration(
-                    new ExeConfigurationFileMap { ExeConfigFilename = Path.Combine(dir, "003_mellaZo", "App.config") }, ConfigurationUserLevel.None);
-                using (FirstRun fr = new FirstRun(Main.GetConnStr(), cfg.AppSettings.Settings["contextType"].Value))
-                {
-                    typeof(FirstRun).GetMethod("bWinstall_DoWork", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fr, new object[] { null, new DoWorkEventArgs(null) });
-                    Assert.Equal(string.Empty, fr.ErrMsg);
-                }
+                DatabaseFixture.PolaczProgram();
+                Assert.Equal(string.Empty, DatabaseFixture.ZalozEmo(Main.GetConnStr()));
                 Main.FirstRun = false;
                 Main.IsConnection = false;
                 Main = new Main();

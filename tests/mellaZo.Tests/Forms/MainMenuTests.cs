@@ -27,13 +27,7 @@ namespace mellaZo.Tests.Forms
         [DatabaseFact]
         public void EachMenuItemOpensItsForm()
         {
-            SqlConnectionStringBuilder sb = new SqlConnectionStringBuilder(DatabaseFixture.Server);
-            DbConfigParameters.Plik = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
-            DbConfigParameters.cmdServer = sb.DataSource;
-            DbConfigParameters.cmdUser = sb.UserID;
-            DbConfigParameters.cmdPwd = sb.Password;
-            DbConfigParameters.cmdIsAuth = false;
-            DbConfigParameters.cmdDatabase = "Subiekt_Demo";
+            DatabaseFixture.PolaczProgram();
             // A dialog (an error MessageBox) would block the click: the timer closes it and it counts as a failure.
             List<string> dialogi = new List<string>();
             System.Windows.Forms.Timer straz = new System.Windows.Forms.Timer { Interval = 200 };
@@ -44,16 +38,7 @@ namespace mellaZo.Tests.Forms
             try
             {
                 // The database a first run makes on the program's connection, as in StartUpTests.
-                DatabaseFixture.Wykonaj("master", "DROP DATABASE IF EXISTS emo");
-                string dir = AppContext.BaseDirectory;
-                while (!Directory.Exists(Path.Combine(dir, "003_mellaZo"))) dir = Path.GetDirectoryName(dir);
-                Configuration cfg = ConfigurationManager.OpenMappedExeConfiguration(
-                    new ExeConfigurationFileMap { ExeConfigFilename = Path.Combine(dir, "003_mellaZo", "App.config") }, ConfigurationUserLevel.None);
-                using (FirstRun fr = new FirstRun(Main.GetConnStr(), cfg.AppSettings.Settings["contextType"].Value))
-                {
-                    typeof(FirstRun).GetMethod("bWinstall_DoWork", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fr, new object[] { null, new DoWorkEventArgs(null) });
-                    Assert.Equal(string.Empty, fr.ErrMsg);
-                }
+                Assert.Equal(string.Empty, DatabaseFixture.ZalozEmo(Main.GetConnStr()));
                 Main.FirstRun = false;
                 Main.IsConnection = false;
                 using (Main m = new Main())

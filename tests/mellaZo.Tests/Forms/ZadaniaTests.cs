@@ -36,13 +36,7 @@ namespace mellaZo.Tests.Forms
         /// <summary>Main as the program starts it on the given connection; each dialog it shows is closed and its caption kept.</summary>
         static void ZMenu(Action<Main, Func<string, string, Form>, List<string>> co)
         {
-            SqlConnectionStringBuilder sb = new SqlConnectionStringBuilder(DatabaseFixture.Server);
-            DbConfigParameters.Plik = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
-            DbConfigParameters.cmdServer = sb.DataSource;
-            DbConfigParameters.cmdUser = sb.UserID;
-            DbConfigParameters.cmdPwd = sb.Password;
-            DbConfigParameters.cmdIsAuth = false;
-            DbConfigParameters.cmdDatabase = "Subiekt_Demo";
+            DatabaseFixture.PolaczProgram();
             List<string> dialogi = new List<string>();
             System.Windows.Forms.Timer straz = new System.Windows.Forms.Timer { Interval = 200 };
             straz.Tick += (s, e) =>
