@@ -25,6 +25,25 @@ namespace mellaZo.Tests.Orders
             return cmd.ExecuteScalar();
         }
 
+        /// <summary>
+        /// Subiekt_Demo made ready for a new order: warehouse 1 and a 23% rate, a transaction whose
+        /// document counters start past what other tests saved, and a goods item of the given symbol.
+        /// </summary>
+        internal static SqlTransaction NowyTowar(SqlConnection c, string symbol)
+        {
+            new SqlCommand("IF NOT EXISTS (SELECT 1 FROM sl_Magazyn WHERE mag_Id = 1) INSERT INTO sl_Magazyn (mag_Id, mag_Symbol, mag_Nazwa) VALUES (1, 'MAG', 'Główny'); " +
+                "IF NOT EXISTS (SELECT 1 FROM sl_StawkaVAT WHERE vat_Stawka = 23) INSERT INTO sl_StawkaVAT (vat_Id, vat_Nazwa, vat_Stawka, vat_Symbol) VALUES (100, '23%', 23, '23')", c).ExecuteNonQuery();
+            SqlTransaction t = c.BeginTransaction();
+            new SqlCommand("DELETE FROM ins_ident WHERE ido_nazwa IN ('pd_Pelna', 'dok_NowaPozycja'); " +
+                "INSERT INTO ins_ident (ido_nazwa, ido_wartosc) SELECT 'pd_Pelna', ISNULL(MAX(dok_Id), 0) FROM dok__Dokument; " +
+                "INSERT INTO ins_ident (ido_nazwa, ido_wartosc) SELECT 'dok_NowaPozycja', ISNULL(MAX(ob_Id), 0) FROM dok_Pozycja", c, t).ExecuteNonQuery();
+            SqlCommand towar = new SqlCommand("INSERT INTO tw__Towar (tw_Id, tw_Symbol, tw_Nazwa, tw_IdVatSp) VALUES (@tw, @s, 'Kubek', 100)", c, t);
+            towar.Parameters.AddWithValue("@tw", subiekt_api.sys.Identity("sl_TowarPodstawowy", c, t));
+            towar.Parameters.AddWithValue("@s", symbol);
+            towar.ExecuteNonQuery();
+            return t;
+        }
+
         [DatabaseFact]
         public void Shop_order_becomes_a_customer_order_of_a_new_buyer()
         {
@@ -33,16 +52,7 @@ namespace mellaZo.Tests.Orders
             using (SqlConnection c = new SqlConnection(DatabaseFixture.Baza("Subiekt_Demo")))
             {
                 c.Open();
-                new SqlCommand("IF NOT EXISTS (SELECT 1 FROM sl_Magazyn WHERE mag_Id = 1) INSERT INTO sl_Magazyn (mag_Id, mag_Symbol, mag_Nazwa) VALUES (1, 'MAG', 'Główny'); " +
-                    "IF NOT EXISTS (SELECT 1 FROM sl_StawkaVAT WHERE vat_Stawka = 23) INSERT INTO sl_StawkaVAT (vat_Id, vat_Nazwa, vat_Stawka, vat_Symbol) VALUES (100, '23%', 23, '23')", c).ExecuteNonQuery();
-                SqlTransaction t = c.BeginTransaction();
-                new SqlCommand("DELETE FROM ins_ident WHERE ido_nazwa IN ('pd_Pelna', 'dok_NowaPozycja'); " +
-                    "INSERT INTO ins_ident (ido_nazwa, ido_wartosc) SELECT 'pd_Pelna', ISNULL(MAX(dok_Id), 0) FROM dok__Dokument; " +
-                    "INSERT INTO ins_ident (ido_nazwa, ido_wartosc) SELECT 'dok_NowaPozycja', ISNULL(MAX(ob_Id), 0) FROM dok_Pozycja", c, t).ExecuteNonQuery();
-                SqlCommand towar = new SqlCommand("INSERT INTO tw__Towar (tw_Id, tw_Symbol, tw_Nazwa, tw_IdVatSp) VALUES (@tw, @s, 'Kubek', 100)", c, t);
-                towar.Parameters.AddWithValue("@tw", subiekt_api.sys.Identity("sl_TowarPodstawowy", c, t));
-                towar.Parameters.AddWithValue("@s", symbol);
-                towar.ExecuteNonQuery();
+                SqlTransaction t = NowyTowar(c, symbol);
 
                 dok zDok = new dok { Id = 100, Numer = "WEB-" + symbol, F_Nazwa = "Jan Kowalski", F_Mail = symbol + "@example.com", Waluta = "PLN", Data = "2026-12-01" };
                 zDok.Uzytkownik.Imie = "Jan";

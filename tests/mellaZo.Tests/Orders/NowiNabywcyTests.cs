@@ -37,16 +37,7 @@ namespace mellaZo.Tests.Orders
             using (SqlConnection c = new SqlConnection(DatabaseFixture.Baza("Subiekt_Demo")))
             {
                 c.Open();
-                new SqlCommand("IF NOT EXISTS (SELECT 1 FROM sl_Magazyn WHERE mag_Id = 1) INSERT INTO sl_Magazyn (mag_Id, mag_Symbol, mag_Nazwa) VALUES (1, 'MAG', 'Główny'); " +
-                    "IF NOT EXISTS (SELECT 1 FROM sl_StawkaVAT WHERE vat_Stawka = 23) INSERT INTO sl_StawkaVAT (vat_Id, vat_Nazwa, vat_Stawka, vat_Symbol) VALUES (100, '23%', 23, '23')", c).ExecuteNonQuery();
-                SqlTransaction t = c.BeginTransaction();
-                new SqlCommand("DELETE FROM ins_ident WHERE ido_nazwa IN ('pd_Pelna', 'dok_NowaPozycja'); " +
-                    "INSERT INTO ins_ident (ido_nazwa, ido_wartosc) SELECT 'pd_Pelna', ISNULL(MAX(dok_Id), 0) FROM dok__Dokument; " +
-                    "INSERT INTO ins_ident (ido_nazwa, ido_wartosc) SELECT 'dok_NowaPozycja', ISNULL(MAX(ob_Id), 0) FROM dok_Pozycja", c, t).ExecuteNonQuery();
-                SqlCommand towar = new SqlCommand("INSERT INTO tw__Towar (tw_Id, tw_Symbol, tw_Nazwa, tw_IdVatSp) VALUES (@tw, @s, 'Kubek', 100)", c, t);
-                towar.Parameters.AddWithValue("@tw", subiekt_api.sys.Identity("sl_TowarPodstawowy", c, t));
-                towar.Parameters.AddWithValue("@s", symbol);
-                towar.ExecuteNonQuery();
+                SqlTransaction t = ImportDokumentuTests.NowyTowar(c, symbol);
                 Polaczenie.SubiektGT conn = new Polaczenie.SubiektGT { Dane = new Polaczenie.Wejcie { Conn = c, Trans = t } };
                 DaneInput d = new DaneInput { IdProgramu = 1, IdUstawienia = 1, EmoBaza = "emo", MagazynGlowny = 1, PoCzymSzykacProduktu = "Tw_Symbol", CzyBrutto = true };
 
