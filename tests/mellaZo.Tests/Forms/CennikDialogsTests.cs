@@ -186,9 +186,9 @@ namespace mellaZo.Tests.Forms
         }
 
         [DatabaseFact]
-        public void ExclusionWordIsKeptAsTypedAndItsTickedFlagSaved()
+        public void ExclusionWordIsKeptAsTypedAndItsTickedFlagSavedAndANewRowsWordAddedOnce()
         {
-            string slowo = "tablet" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string slowo = "tablet" + Guid.NewGuid().ToString("N").Substring(0, 6), nowe = "laptop" + Guid.NewGuid().ToString("N").Substring(0, 6);
             int id = Liczba("emo", "INSERT INTO wykluczenia (wyk_Sklep, wyk_Slowo, wyk_Wyklucz, wyk_Wyjatek) VALUES (1, '" + slowo + "', 0, 1); SELECT CAST(SCOPE_IDENTITY() AS int)");
             Uruchom(() =>
             {
@@ -202,6 +202,14 @@ namespace mellaZo.Tests.Forms
                     Assert.Equal(true, wiersz.Cells["wyk_wyklucz"].Value);
                     Assert.Equal(false, wiersz.Cells["wyk_wyjatek"].Value);
                     wiersz.Cells["wyk_slowo"].Value = "telefon komórkowy";
+
+                    // A word typed into the new row, clicked as a user does (Mono's grid adds the row on the first click, the second edits it), then ticked.
+                    int nowy = grid.NewRowIndex, przed = Liczba("emo", "SELECT COUNT(*) FROM wykluczenia WHERE wyk_Sklep = 1");
+                    grid.CurrentCell = grid.Rows[nowy].Cells["wyk_slowo"];
+                    Wpisz(grid, nowy, grid.Columns["wyk_slowo"].Index, nowe);
+                    grid.Rows[nowy].Cells["wyk_wyjatek"].Value = true;
+                    Assert.Equal(przed + 1, Liczba("emo", "SELECT COUNT(*) FROM wykluczenia WHERE wyk_Sklep = 1"));
+                    Assert.Equal(Liczba("emo", "SELECT wyk_Id FROM wykluczenia WHERE wyk_Slowo = '" + nowe + "' AND wyk_Wyklucz = 0 AND wyk_Wyjatek = 1"), grid.Rows[nowy].Cells["wyk_id"].Value);
                     Assert.Empty(okna);
                 }
                 Assert.Equal(1, Liczba("emo", "SELECT COUNT(*) FROM wykluczenia WHERE wyk_Id = " + id + " AND wyk_Slowo = 'telefon komórkowy' AND wyk_Wyklucz = 1 AND wyk_Wyjatek = 0"));

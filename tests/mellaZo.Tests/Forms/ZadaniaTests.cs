@@ -16,9 +16,9 @@ using Xunit;
 namespace mellaZo.Tests.Forms
 {
     /// <summary>
-    /// Issue 15 through the main window's menu, on the program's database: Automat > Zadania saves a
-    /// task whose command line Main.OdpalParametry reads back into the chosen unattended run (which
-    /// stops at the licence check); Sklep > Ustawienia lists a Subiekt GT shop's price levels;
+    /// Issues 15 and 19 through the main window's menu, on the program's database: Automat > Zadania
+    /// saves a task whose command lines Main.OdpalParametry reads back into the chosen unattended runs
+    /// on the task's shop (which stop at the licence check); Sklep > Ustawienia lists a Subiekt GT shop's price levels;
     /// O programie > Wersja shows the database version.
     /// </summary>
     [Collection("Database")]
@@ -73,8 +73,22 @@ namespace mellaZo.Tests.Forms
             }
         }
 
+        /// <summary>A scheduled action's command line as the program receives it; Main.OdpalParametry reads it as at the start, its run awaited.</summary>
+        static void Odpal(Main m, XElement exec)
+        {
+            DbConfigParameters.cmdServer = DbConfigParameters.cmdUser = DbConfigParameters.cmdPwd = DbConfigParameters.cmdDatabase = null;
+            DbConfigParameters.cmdIsAuth = null;
+            string[] arg = new[] { exec.Element("Command").Value.Trim('"') }
+                .Concat(Regex.Matches(exec.Element("Arguments").Value, "\"([^\"]*)\"").Cast<Match>().Select(x => x.Groups[1].Value)).ToArray();
+            typeof(Main).GetMethod("OdpalParametry", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(m, new object[] { arg });
+            Assert.True(Main.sqlCmd);
+            Assert.Equal(951, Main.SklepId);
+            BackgroundWorker bw = Pole<BackgroundWorker>(m, "bWaktualizacja");
+            Czekaj(() => !bw.IsBusy);
+        }
+
         [DatabaseFact]
-        public void ASavedTasksCommandLineMakesOdpalParametryRunThatDistributorsFilesUpToTheLicenceCheck()
+        public void ASavedTasksCommandLinesMakeOdpalParametryRunThatDistributorsFilesAndTheShopsUpdateUpToTheLicenceCheck()
         {
             // A second shop configuration (not the default one) with two distributors' files.
             DatabaseFixture.Wykonaj("emo", "DELETE FROM pliki WHERE pl_Sklep = 951; DELETE FROM sklepy_ustawienia WHERE su_Sklep = 951; DELETE FROM sklepy WHERE s_Id = 951;"
@@ -87,6 +101,7 @@ namespace mellaZo.Tests.Forms
             string katalog = Path.Combine(Path.GetTempPath(), "zadania-" + Guid.NewGuid());
             Environment.SetEnvironmentVariable("MELLAZO_TASKS", katalog);
             SqlConnectionStringBuilder sb = new SqlConnectionStringBuilder(DatabaseFixture.Server);
+            List<XElement> akcje = new List<XElement>();
             try
             {
                 ZMenu((m, otworz, dialogi) =>
@@ -101,6 +116,9 @@ namespace mellaZo.Tests.Forms
                     dostawca.SelectedValue = 952;
                     Assert.Equal(951, Pole<ComboBox>(f, "cbPliki").SelectedValue);
                     Pole<Button>(f, "butAddDistributor").PerformClick();
+                    // The same task updates the shop's products in the full mode.
+                    Pole<CheckBox>(f, "cBUpdateProducts").Checked = true;
+                    Pole<RadioButton>(f, "rBUpdateFull").Checked = true;
 
                     // An empty time unit is refused: nothing is registered and the password stays as typed.
                     Pole<ComboBox>(f, "cBTimeUnit").Text = string.Empty;
@@ -111,29 +129,39 @@ namespace mellaZo.Tests.Forms
 
                     Pole<ComboBox>(f, "cBTimeUnit").SelectedItem = "godzin";
                     Pole<Button>(f, "butZapisz").PerformClick();
-                    XElement exec = XDocument.Load(Directory.GetFiles(katalog).Single()).Root.Element("Actions").Element("Exec");
+                    akcje.AddRange(XDocument.Load(Directory.GetFiles(katalog).Single()).Root.Element("Actions").Elements("Exec"));
 
-                    // The program started as the task says, with no settings of its own.
-                    DbConfigParameters.cmdServer = DbConfigParameters.cmdUser = DbConfigParameters.cmdPwd = DbConfigParameters.cmdDatabase = null;
-                    DbConfigParameters.cmdIsAuth = null;
-                    string[] arg = new[] { exec.Element("Command").Value.Trim('"') }
-                        .Concat(Regex.Matches(exec.Element("Arguments").Value, "\"([^\"]*)\"").Cast<Match>().Select(x => x.Groups[1].Value)).ToArray();
-                    typeof(Main).GetMethod("OdpalParametry", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(m, new object[] { arg });
+                    // A second task of the shop: its products alone, in the fast mode.
+                    f = otworz("Automat", "Zadania");
+                    Pole<TextBox>(f, "tBTaskName").Text = "Szybka";
+                    Pole<TextBox>(f, "tBUserPassword").Text = "haslo";
+                    Pole<CheckBox>(f, "cBUpdateProducts").Checked = true;
+                    Pole<RadioButton>(f, "rBUpdateFast").Checked = true;
+                    Pole<Button>(f, "butZapisz").PerformClick();
+                    akcje.Add(XDocument.Load(Directory.GetFiles(katalog, "*_Szybka.xml").Single()).Root.Element("Actions").Element("Exec"));
+
+                    // The program started as the files action says, with no settings of its own.
+                    Odpal(m, akcje[0]);
                     Assert.Equal(sb.DataSource, DbConfigParameters.cmdServer);
                     Assert.Equal("Subiekt_Demo", DbConfigParameters.cmdDatabase);
                     Assert.Equal(sb.UserID, DbConfigParameters.cmdUser);
                     Assert.Equal(sb.Password, DbConfigParameters.cmdPwd);
-                    Assert.Equal(951, Main.SklepId);
                     Assert.Equal(952, Pole<int>(m, "typDystrybutora"));
                     Assert.Equal(951, Pole<int>(m, "typPliku"));
-                    Assert.True(Main.sqlCmd);
-                    BackgroundWorker bw = Pole<BackgroundWorker>(m, "bWaktualizacja");
-                    Czekaj(() => !bw.IsBusy);
+                    Assert.False(Pole<bool>(m, "aktSklep"));
                 });
+                // The products actions: the update of the task's shop, full (AktTyp 1) and quick (AktTyp 2).
+                foreach (int typ in new[] { 1, 2 })
+                    ZMenu((m, otworz, dialogi) =>
+                    {
+                        Odpal(m, akcje[typ]);
+                        Assert.True(Pole<bool>(m, "aktSklep"));
+                        Assert.Equal(typ, Pole<int>(m, "typAktualizacji"));
+                    });
                 using (SqlConnection c = new SqlConnection(DatabaseFixture.Baza("emo")))
                 {
                     c.Open();
-                    Assert.Equal(1, new SqlCommand("SELECT COUNT(*) FROM adm__Logi WHERE IdUstawienia = 951 AND Opis LIKE 'Aktywacja programu jest nieprawid%'", c).ExecuteScalar());
+                    Assert.Equal(3, new SqlCommand("SELECT COUNT(*) FROM adm__Logi WHERE IdUstawienia = 951 AND Opis LIKE 'Aktywacja programu jest nieprawid%'", c).ExecuteScalar());
                 }
             }
             finally

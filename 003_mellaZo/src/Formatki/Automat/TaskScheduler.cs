@@ -577,23 +577,26 @@ namespace mellaZo.Formatki.Automat
                     #region Akcja uruchomienia procesów Pobieranie Danych Produkty
                     if (cBUpdateProducts.Checked)
                     {
-                        // Each update mode starts the products run (setImg); Main.OdpalParametry
-                        // has no switch telling the modes apart, nor for "only modified" and
-                        // "hide not updated", so those add none. If no update mode is checked,
-                        // only the photo flag and the connection arguments are passed. Each flag
-                        // keeps a trailing space so the next quoted value stays a separate argument.
-                        var typeSettings = string.Empty;
+                        // The run is for the task's own setting (PriceListCB:), as the file actions
+                        // are. Each update mode starts the products run (setImg): the fast mode as
+                        // the quick update, the full and incremental modes, which create products,
+                        // as the full update (cmdAlleGr). Main.OdpalParametry has no switch for
+                        // "only modified" and "hide not updated", so those add none. If no update
+                        // mode is checked, only the setting, the photo flag and the connection
+                        // arguments are passed. Each flag keeps a trailing space so the next quoted
+                        // value stays a separate argument.
+                        var typeSettings = string.Format(@" ""PriceListCB:{0}"" ", NazwaUstawienia);
                         if (rBUpdateFast.Checked)
                         {
-                            typeSettings = @" ""setImg"" ";
+                            typeSettings += @" ""setImg"" ";
                         }
                         if (rBUpdateFull.Checked)
                         {
-                            typeSettings = @" ""setImg"" ";
+                            typeSettings += @" ""setImg"" ""cmdAlleGr"" ";
                         }
                         if (rBUpdateIncremential.Checked)
                         {
-                            typeSettings = @" ""setImg"" ";
+                            typeSettings += @" ""setImg"" ""cmdAlleGr"" ";
                         }
                         // The photo flag (cmdTXML: no photos, cmdAllegro: photos) is added only for
                         // the full and incremental modes. The fast mode disables and clears the

@@ -675,7 +675,7 @@ namespace mellaZo.Formatki.Cennik
                     ac_pliki plik = new ac_pliki(new MellaZoDystrybutorzyFormCreator());
                     plik.Soft = emoToolKit.objekty.aplikacjeFirma.nazwa(Win32.Nazwa());
                     plik.Sklep = sklep;
-                    plik.ConnStr = ConnStr;
+                    plik.ConnStr = ConnEmoStr;
                     plik.MdiParent = this.MdiParent;
                     plik.Show();
                 }

@@ -117,10 +117,9 @@ namespace mellaZo.Formatki.Cennik
             else
             {
                 tSSLabel.Text = "gotowe.";
-                // Detach the edit handlers while rebinding. Otherwise setting DataSource could
-                // raise UserAddedRow or CellValueChanged for the loaded rows and send inserts or
-                // updates to the database.
-                dGVpro.UserAddedRow -= dGVpro_UserAddedRow;
+                // Detach the edit handler while rebinding. Otherwise setting DataSource could
+                // raise CellValueChanged for the loaded rows and send inserts or updates to the
+                // database.
                 dGVpro.CellValueChanged -= dGVpro_CellValueChanged;
                 dGVpro.DataSource = ds.Tables["stan"].DefaultView;
                 foreach (DataGridViewColumn dc in dGVpro.Columns)
@@ -136,7 +135,6 @@ namespace mellaZo.Formatki.Cennik
                         dc.ReadOnly = false;
                     }
                 }
-                dGVpro.UserAddedRow += dGVpro_UserAddedRow;
                 dGVpro.CellValueChanged += dGVpro_CellValueChanged;
             }
             butSzukaj.Enabled = true;
@@ -218,17 +216,17 @@ namespace mellaZo.Formatki.Cennik
         #endregion
 
         #region "Modyfikacje z dGV"
-        private void dGVpro_UserAddedRow(object sender, DataGridViewRowEventArgs e)
+        /// <summary>
+        /// Adds a row typed into the grid's new row, once: the first stored edit of a row that has
+        /// no id yet (CellValueChanged) hands it here. UserAddedRow can't tell that row: under
+        /// Mono's grid its current row is another one than the row being typed in.
+        /// </summary>
+        private void DodajWiersz(DataGridViewRow CRow)
         {
             emoToolKit.objekty.baza.action.wykluczenia InsertDel;
-            DataGridViewRow CRow = null;
             try
             {
-                // The new row is the current row when the user starts adding. Its cell values are
-                // read as they are at that moment.
-                CRow = ((DataGridView)sender).CurrentRow;
-                // Mono's grid raises UserAddedRow twice for one new row: the second finds the id the first wrote.
-                if (CRow.Cells["wyk_id"].Value is int) return;
+                // The row's cell values are read as they are at that moment.
                 InsertDel = new emoToolKit.objekty.baza.action.wykluczenia
                 {
                     Conn = Conn
@@ -260,7 +258,6 @@ namespace mellaZo.Formatki.Cennik
             finally
             {
                 InsertDel = null;
-                CRow = null;
             }
         }
 
@@ -331,6 +328,12 @@ namespace mellaZo.Formatki.Cennik
                             // again for this row.
                             dgv.Rows[e.RowIndex].Cells["wyk_slowo"].Value = wyk_slowo;
                         }
+                    }
+                    // A row typed into the new row is added first, then updated like any other.
+                    if (wyk_id == 0)
+                    {
+                        DodajWiersz(dgv.Rows[e.RowIndex]);
+                        int.TryParse(dgv.Rows[e.RowIndex].Cells["wyk_id"].Value.ToString(), out wyk_id);
                     }
                     // Exactly one column is written per edit, and it uses the values derived
                     // above.
@@ -433,7 +436,6 @@ namespace mellaZo.Formatki.Cennik
             this.dGVpro.Size = new Size(534, 248);
             this.dGVpro.TabIndex = 0;
             this.dGVpro.CellValueChanged += new DataGridViewCellEventHandler(this.dGVpro_CellValueChanged);
-            this.dGVpro.UserAddedRow += new DataGridViewRowEventHandler(this.dGVpro_UserAddedRow);
             // 
             // cMSusun
             // 
