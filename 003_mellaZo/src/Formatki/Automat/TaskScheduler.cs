@@ -590,11 +590,7 @@ namespace mellaZo.Formatki.Automat
                         {
                             typeSettings += @" ""setImg"" ";
                         }
-                        if (rBUpdateFull.Checked)
-                        {
-                            typeSettings += @" ""setImg"" ""cmdAlleGr"" ";
-                        }
-                        if (rBUpdateIncremential.Checked)
+                        if (rBUpdateFull.Checked || rBUpdateIncremential.Checked)
                         {
                             typeSettings += @" ""setImg"" ""cmdAlleGr"" ";
                         }
