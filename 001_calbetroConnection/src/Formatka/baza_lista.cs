@@ -131,11 +131,10 @@ namespace calbetro.Connection.Formatka
 
         private void baza_lista_Load(object sender, EventArgs e)
         {
-            // Open sits outside the try, so a failed connection throws out of the Load handler
-            // instead of showing the message below.
+            // A failed Open leaves the connection closed, so the message below is shown.
             using (SqlConnection conn = new SqlConnection(ConnStr))
             {
-                conn.Open();
+                try { conn.Open(); } catch (Exception) { }
                 if (conn.State == ConnectionState.Open)
                 {
                     try
@@ -199,6 +198,7 @@ namespace calbetro.Connection.Formatka
         {
             // MultiSelect is off, so at most one row is selected and the dialog closes on the
             // first one.
+            if (e.RowIndex < 0) return;
             foreach (DataGridViewRow row in dgvBaza.SelectedRows)
             {
                 dbName = row.Cells[("Baza danych")].Value.ToString();
