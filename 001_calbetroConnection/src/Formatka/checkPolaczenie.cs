@@ -163,6 +163,12 @@ namespace calbetro.Connection.Formatka
             butKonf.Enabled = true;
             pBbaza.Style = ProgressBarStyle.Blocks;
 
+            if (e.Error != null)
+            {
+                Msg = ("Przy testowaniu połączenia wystąpił błąd");
+                Error = true;
+            }
+
             if (Error)
             {
                 MessageBox.Show(this, Msg, ("Błąd"), MessageBoxButtons.OK, MessageBoxIcon.Error);
