@@ -25,7 +25,7 @@ namespace erp_api.wapro
                     // The next ID is the current maximum plus one, so a highest ID_ARTYKULU_PROD
                     // of 41 gives 42. An empty table makes First throw, and the catch then hands
                     // out 1.
-                    i = (from tw in db.ARTYKULs orderby tw.ID_ARTYKULU_PROD descending select tw.ID_ARTYKULU_PROD + 1).First();
+                    i = db.ExecuteQuery<Decimal?>(@"SELECT TOP 1 ID_ARTYKULU_PROD + 1 FROM dbo.ARTYKUL WITH (UPDLOCK, HOLDLOCK) ORDER BY ID_ARTYKULU_PROD DESC").First();
                 }
 
                 // A null maximum makes Value throw, which also ends in the catch and yields 1.
@@ -51,7 +51,7 @@ namespace erp_api.wapro
                 {
                     db.Transaction = _trans;
 
-                    i = (from tw in db.CENA_ARTYKULUs orderby tw.ID_CENA_ARTYKULU descending select tw.ID_CENA_ARTYKULU + 1).First();
+                    i = db.ExecuteQuery<Decimal>(@"SELECT TOP 1 ID_CENA_ARTYKULU + 1 FROM dbo.CENA_ARTYKULU WITH (UPDLOCK, HOLDLOCK) ORDER BY ID_CENA_ARTYKULU DESC").First();
                 }
 
                 return (int)i;
@@ -72,7 +72,7 @@ namespace erp_api.wapro
                 {
                     db.Transaction = _trans;
 
-                    i = (from tw in db.POZYCJA_ZAMOWIENIAs orderby tw.ID_POZYCJI_ZAMOWIENIA descending select tw.ID_POZYCJI_ZAMOWIENIA + 1).First();
+                    i = db.ExecuteQuery<Decimal>(@"SELECT TOP 1 ID_POZYCJI_ZAMOWIENIA + 1 FROM dbo.POZYCJA_ZAMOWIENIA WITH (UPDLOCK, HOLDLOCK) ORDER BY ID_POZYCJI_ZAMOWIENIA DESC").First();
                 }
 
                 return (int)i;
@@ -93,7 +93,7 @@ namespace erp_api.wapro
                 {
                     db.Transaction = _trans;
 
-                    i = (from tw in db.ARTYKUL_BLOBs orderby tw.ID_BLOBA descending select tw.ID_BLOBA + 1).First();
+                    i = db.ExecuteQuery<Decimal>(@"SELECT TOP 1 ID_BLOBA + 1 FROM dbo.ARTYKUL_BLOB WITH (UPDLOCK, HOLDLOCK) ORDER BY ID_BLOBA DESC").First();
                 }
 
                 return (int)i;
