@@ -41,7 +41,7 @@ namespace erp_api.wapro
                     dc.Transaction = _trans;
 
                     var q0 = from k in dc.KATEGORIA_ARTYKULU_TREEs
-                             where (k.ID_FIRMY == _firmaId && k.ID_MAGAZYNU == _magId && k.KOD_TREE == string.Empty || k.POZIOM == 0)
+                             where (k.ID_FIRMY == _firmaId && k.ID_MAGAZYNU == _magId && (k.KOD_TREE == string.Empty || k.POZIOM == 0))
                              select (decimal?)k.ID_KATEGORII_TREE;
 
                     // No matching category, or any query failure, ends in the catch and returns
