@@ -75,10 +75,10 @@ namespace erp_api.wapro
                     if (itemsKh != null)
                     {
 
-                        // The rows are then filtered in memory to those whose NAZWA equals
+                        // The rows are then filtered in memory to those whose NIP equals
                         // _symbol. If none does, idKh stays 0, so 0 means "not found" and -1 means
                         // "failed".
-                        TaxNumber taxNumber = itemsKh.Where(p => p.NAZWA == _symbol).FirstOrDefault();
+                        TaxNumber taxNumber = itemsKh.Where(p => p.NIP == _symbol).FirstOrDefault();
 
                         if (taxNumber != null) idKh = taxNumber.ID_KONTRAHENTA;
                     }
