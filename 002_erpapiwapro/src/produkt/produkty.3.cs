@@ -40,6 +40,8 @@ namespace erp_api.wapro.produkt
                     // block. It must run after the context has joined the transaction, so it
                     // executes on the same connection and transaction as the inserts.
                     wdc.ExecuteCommand("SET IDENTITY_INSERT ARTYKUL ON");
+                    try
+                    {
 
                     string nazwaNowa = string.Empty;
                     string nazwa2 = string.Empty;
@@ -357,9 +359,13 @@ namespace erp_api.wapro.produkt
                         }
                     }
 
-                    // Reached only when the main insert and copy loop finish without an uncaught
-                    // exception.
-                    wdc.ExecuteCommand("SET IDENTITY_INSERT ARTYKUL OFF");
+                    }
+                    finally
+                    {
+                        // Runs on every exit from the block above, including the early return and
+                        // any uncaught exception.
+                        wdc.ExecuteCommand("SET IDENTITY_INSERT ARTYKUL OFF");
+                    }
                 }
             }
             catch (Exception ex)
