@@ -116,9 +116,9 @@ namespace erp_api.wapro.produkt
                     if (tabela.Contains("DOD_OPISY"))
                     {
                         var date_ = DateTime.Now;
-                        var date__ = Convert.ToInt32(date_.ToOADate()) + 36161;
-                        // Convert.ToInt32 rounds the OADate to the nearest whole day, so times
-                        // after midday count as the next day. The result is written into the SQL
+                        var date__ = Convert.ToInt32(date_.Date.ToOADate()) + 36161;
+                        // The time of day is dropped before conversion, so the current day is
+                        // stored. The result is written into the SQL
                         // text as a number literal, not passed as a parameter.
                         query = string.Format("update {0} set {1}={{1}},SYM_ZRODLA={{2}},OPERATOR='6',DATA_OPERACJI={2} where ID_TOWARU={{0}}", QuoteName(tabela.Trim()), QuoteName(pole.Trim()), date__);
                     }
@@ -235,7 +235,7 @@ namespace erp_api.wapro.produkt
             }
             catch
             {
-                zwrot = true;
+                zwrot = false;
             }
             return zwrot;
         }
