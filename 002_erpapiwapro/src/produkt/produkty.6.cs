@@ -23,9 +23,9 @@ namespace erp_api.wapro.produkt
                     //Specifica che tutte le query sul database saranno eseguite nella transazione
                     context.Transaction = trans;
                     Table<ARTYKUL8> artykul = context.ARTYKUL8s;
-                    // Contains matches the symbol followed by "-pn" anywhere in the catalogue
-                    // index. For symbol "AB12" it matches "AB12-pn-40" and also "XAB12-pn".
-                    IQueryable<ARTYKUL8> query = artykul.Where(a => a.INDEKS_KATALOGOWY.Contains(this.Tw_symbol + "-pn"));
+                    // StartsWith matches catalogue indexes that begin with the symbol followed by "-pn".
+                    // For symbol "AB12" it matches "AB12-pn-40" but not "XAB12-pn".
+                    IQueryable<ARTYKUL8> query = artykul.Where(a => a.INDEKS_KATALOGOWY.StartsWith(this.Tw_symbol + "-pn"));
                     foreach (ARTYKUL8 r in query)
 
                     {
@@ -40,13 +40,13 @@ namespace erp_api.wapro.produkt
             }
             catch (Exception)
             {
-                // A failure here falls back to HideSizes. Both branches return true, so callers
-                // always get true, whether either attempt worked or not.
+                // A failure here falls back to HideSizes. Callers get true if the fallback
+                // worked and false otherwise.
                 if (HideSizes ())
                 {
                     return (true);
                 }
-                ret = true;
+                ret = false;
             }
 
             return ret;
@@ -408,9 +408,11 @@ namespace erp_api.wapro.produkt
                     //Specifica che tutte le query sul database saranno eseguite nella transazione
                     context.Transaction = trans;
 					// Switches the session to year-month-day before the query and back to
-					// day-month-year after it. If the query throws, the catch skips the reset, so
-					// the session keeps YMD for later commands on the same connection.
+					// day-month-year after it. The reset runs even if the query throws, so later
+					// commands on the same connection do not keep YMD.
 					context.ExecuteCommand ("SET DATEFORMAT YMD");
+					try
+					{
 					if (_szukajPo == "price")
                     {
                         cmd =
@@ -465,8 +467,11 @@ namespace erp_api.wapro.produkt
 					// The column is read as decimal and cast to int. Ids outside the int range
 					// would not fit.
 					retVal = (int)idArtykulu;
-
+					}
+					finally
+					{
 					context.ExecuteCommand ("SET DATEFORMAT DMY");
+					}
                 }
             }
             catch
