@@ -26,7 +26,7 @@ namespace erp_api.wapro.produkt
             {
                 // The new id is taken inside the same transaction before the insert. It is written
                 // to the ref argument even if a later step fails.
-                int _NowyId = sys.GetNewId(conn, trans);
+                int _NowyId = sys.IdentityTw(conn, trans);
                 _produktNowyIdMagazynGlowny = _NowyId;
                 using (WaproDataContext db = new WaproDataContext(conn))
                 {                   
@@ -340,11 +340,12 @@ namespace erp_api.wapro.produkt
                             if (db.ARTYKUL8s.Where(c => c.INDEKS_KATALOGOWY == Tw_symbol && c.ID_MAGAZYNU == _MagazynGlownyId).Count() == 0)
                             {
                                 //dodanie produktu do magazynu glownego
+                                int _NowyIdGlowny = sys.IdentityTw(conn, trans);
                                 ARTYKUL8 nw1 = new ARTYKUL8()
                                 {
-                                    ID_ARTYKULU = Tw_id + 1,
+                                    ID_ARTYKULU = _NowyIdGlowny,
                                     ID_MAGAZYNU = _MagazynGlownyId,
-                                    ID_ARTYKULU_PROD = Tw_id + 1,
+                                    ID_ARTYKULU_PROD = _NowyIdGlowny,
                                     ID_KATEGORII = tw_IdKategorii,
                                     ID_KATEGORII_TREE = Tw_IdKategoriiTree,
                                     ID_CENY_DOM = tw_IdCenyDom,
