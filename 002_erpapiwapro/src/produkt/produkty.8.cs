@@ -66,11 +66,15 @@ namespace erp_api.wapro.produkt
 
                     update.NAZWA = txtNewName;
 
-                    // NAZWA2 is written only when a split produced a second part, so a short new
-                    // name leaves any earlier NAZWA2 value in place.
+                    // NAZWA2 gets the second part when a split produced one, and is cleared
+                    // when the new name is short.
                     if (txtNewName2 != string.Empty)
                     {
                         update.NAZWA2 = txtNewName2;
+                    }
+                    else
+                    {
+                        update.NAZWA2 = string.Empty;
                     }
 
 
@@ -229,10 +233,8 @@ namespace erp_api.wapro.produkt
                     }
 
                     SQLcontext.ExecuteCommand("SET ARITHABORT OFF");
-                    // This overrides the result above, so the method returns true even when no row
-                    // was updated. Only an exception makes it return false, and ErrMsg then keeps
-                    // its earlier value.
-                    ret = true;
+                    // The method returns the result above. An exception also makes it return
+                    // false, and ErrMsg then keeps its earlier value.
                 }
             }
             catch (Exception)
