@@ -35,6 +35,11 @@ namespace mellaZo.Formatki.Automat
 
         private void bWload_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show(this, e.Error.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             dGListaZadan.DataSource = ActionLists;
             this.Text = $"Zadania {ActionLists.Count()}";
         }
@@ -62,8 +67,8 @@ namespace mellaZo.Formatki.Automat
                         // ExecuteQuery sends {0} as a SQL parameter, not as formatted text.
                         string dystrybutorQ = "select Name from emo_TaskScheduler.Distributor where IdDistributor={0}";
                         string plikQ = "select [Data.Value] from  emo_TaskScheduler.[Setting] where IdSetting={0}";
-                        string dystrybutorId = db.ExecuteQuery<string>(dystrybutorQ, item.DystrybutorId).FirstOrDefault().ToString();
-                        string plikName = db.ExecuteQuery<string>(plikQ, item.PlikId).FirstOrDefault().ToString();
+                        string dystrybutorId = db.ExecuteQuery<string>(dystrybutorQ, item.DystrybutorId).FirstOrDefault()?.ToString();
+                        string plikName = db.ExecuteQuery<string>(plikQ, item.PlikId).FirstOrDefault()?.ToString();
 
                         // One row per entry, in ListaZadan order; duplicate pairs stay as separate
                         // rows.
