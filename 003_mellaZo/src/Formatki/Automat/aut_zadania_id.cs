@@ -336,6 +336,11 @@ namespace mellaZo.Formatki.Automat
 		private void bWload_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
 			tSPBar.Style = ProgressBarStyle.Blocks;
+			if (ds == null || !ds.Tables.Contains("PLIKI") || !ds.Tables.Contains("HURTOWNIE"))
+			{
+				tSSLabel.Text = "Nie udało się załadować parametrów.";
+				return;
+			}
 			tSSLabel.Text = "Status parametrów aktualizacji załadowany.";
 			// Setting DataSource and ValueMember below raises SelectedIndexChanged. The handler is
 			// detached so the file filter does not run while the distributor combo is only half
