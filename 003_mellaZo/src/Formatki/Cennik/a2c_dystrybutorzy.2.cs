@@ -114,7 +114,7 @@ namespace mellaZo.Formatki.Cennik
                         var dParW = db.parametry_Wartosci;
                         var xPWx = dParW.Where(cx => cx.parw_Dystrybutor == dystrybutor && cx.parametry.par_Sklep == sklep);
                         var xPw = dParW.Where(cx => cx.parw_Dystrybutor == dystrybutor && cx.parametry.par_Sklep == sklep)
-                                    .Select(px => px.parametry);
+                                    .Select(px => px.parametry).ToList();
                         var dCen = db.produkty_Ceny;
                         var xCen = dCen.Where(cx => cx.pc_Dystrybutor == dystrybutor && cx.produkty.p_Sklep == sklep);
 
