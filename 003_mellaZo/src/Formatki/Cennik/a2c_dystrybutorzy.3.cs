@@ -71,6 +71,7 @@ namespace mellaZo.Formatki.Cennik
                 {
                     List<produkty_Zdjecia> zdjecia = (from pz in baza.produkty_Zdjecia
                                                       where pz.pz_Dystrybutor == (int?)dystrybutor && pz.produkty.p_Sklep == sklep
+                                                      orderby pz.pz_Produkt
                                                       select pz).ToList();
                     // Starts at 0, so a product whose id is 0 gets no default on its first photo.
                     // A null product id differs from 0, so its first photo is marked as the
@@ -83,7 +84,7 @@ namespace mellaZo.Formatki.Cennik
                         // Nullable equality: true when both values are null, or both are set and
                         // equal. The first photo of each run of pz_Produkt becomes the default and
                         // later ones do not. This relies on photos of one product arriving next to
-                        // each other, and the query sets no order.
+                        // each other, which the query's ordering by product ensures.
                         if ((pz_Produkt.GetValueOrDefault() == num.GetValueOrDefault()) & (pz_Produkt != null == (num != null)))
                         {
                             item.pz_Domyslne = false;
@@ -163,10 +164,13 @@ namespace mellaZo.Formatki.Cennik
             try
             {
                 // The three removals run before the distributor row is deleted. If one of them
-                // throws, the later steps and the delete are skipped and errMsg holds the message.
+                // reports an error, the later steps and the delete are skipped and errMsg holds the message.
                 UsuwanieKategorii();
+                if (!string.IsNullOrEmpty(errMsg)) return;
                 UsuwanieParametrow();
+                if (!string.IsNullOrEmpty(errMsg)) return;
                 UsuwanieProduktow();
+                if (!string.IsNullOrEmpty(errMsg)) return;
                 using (mellazo mellazo = new mellazo(ConnStr))
                 {
                     // The filter only matches rows whose dyst_System is false, so a system
