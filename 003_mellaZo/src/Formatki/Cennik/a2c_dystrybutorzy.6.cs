@@ -58,7 +58,7 @@ namespace mellaZo.Formatki.Cennik
                     // supplier's products. A matching supplier code alone is not enough.
                     var pm = dostawcaProd.Join(parametryProd, y => (long?)y.p_Id, x => x.pp_Produkt, (y, x) => new { produkty_Parametr = x, produkty = y }).Select(z => z.produkty_Parametr);
                     var param = context.parametry_Wartosci.Where(x => x.parw_Dystrybutor == dystrybutor && x.parametry.par_Sklep == sklep);
-                    var par = context.parametry_Wartosci.Where(x => x.parw_Dystrybutor == dystrybutor && x.parametry.par_Sklep == sklep).Select(x => x.parametry);
+                    var par = context.parametry_Wartosci.Where(x => x.parw_Dystrybutor == dystrybutor && x.parametry.par_Sklep == sklep).Select(x => x.parametry).ToList();
                     
                     context.BulkDelete(pm);
                     context.BulkDelete(param);
@@ -96,7 +96,10 @@ namespace mellaZo.Formatki.Cennik
                 radWaitingBar1.Text = "Wszystko usunięte";
                 // Type 3 follows a supplier deletion, so the supplier list is reloaded to drop the
                 // removed row.
-                bWload.RunWorkerAsync();
+                if (!bWload.IsBusy)
+                {
+                    bWload.RunWorkerAsync();
+                }
             }
             else if (typUsuwania == 4)
             {
@@ -162,8 +165,11 @@ namespace mellaZo.Formatki.Cennik
                     {
                         // Deletion starts only when the worker is idle. With several rows
                         // selected, a later confirmation made while a deletion is still running
-                        // starts nothing.
-                        if (MessageBox.Show(this, "Czy na pewno usunąć " + row.Cells["dystr_Name"].Value.ToString() + "? Pamietaj, że ZAWSZE dane nieaktywnego dystrybutora są usuwane z twojego cennika podczas autoaktualizacji", "Usunięcie cennika", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes && !bwUsuwanie.IsBusy)
+                        // starts nothing and the user is told.
+                        bool potwierdzone = MessageBox.Show(this, "Czy na pewno usunąć " + row.Cells["dystr_Name"].Value.ToString() + "? Pamietaj, że ZAWSZE dane nieaktywnego dystrybutora są usuwane z twojego cennika podczas autoaktualizacji", "Usunięcie cennika", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+                        if (potwierdzone && bwUsuwanie.IsBusy)
+                            MessageBox.Show(this, "Trwa usuwanie innego dystrybutora. " + row.Cells["dystr_Name"].Value.ToString() + " nie został usunięty, spróbuj ponownie po zakończeniu.", "Usunięcie dystrybutora", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        else if (potwierdzone)
                         {
                             // The worker reads this field, so it must be set before the worker
                             // starts. If the ID fails to parse, the field is set to 0.
