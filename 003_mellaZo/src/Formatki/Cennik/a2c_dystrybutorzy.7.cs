@@ -304,10 +304,14 @@ namespace mellaZo.Formatki.Cennik
                     SaveFileDialog File = new SaveFileDialog();
                     File.Filter = "Arkusz Excel (*.xlsx)|*.xlsx";
                     File.RestoreDirectory = true;
-                    // Only this handler reads the distributor from the first selected cell with a
-                    // direct cast, not from the "Dystrybutor" column by name. A non-int value
-                    // throws, and the empty catch below swallows it.
-                    dystrybutor = (int)dgvDystrybutorzy.SelectedCells[0].Value;
+                    // The distributor is read from the "Dystrybutor" column of the first selected
+                    // row, and is not changed while a clearing worker still uses it.
+                    if (bwUsuwanie.IsBusy)
+                    {
+                        MessageBox.Show(this, "Trwa czyszczenie danych, proszę czekać.", "mellaZo Desktop", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        return;
+                    }
+                    int.TryParse(dgvDystrybutorzy.SelectedRows[0].Cells["Dystrybutor"].Value.ToString(), out dystrybutor);
 
                     if (File.ShowDialog() == DialogResult.OK)
                     {
