@@ -114,11 +114,15 @@ namespace mellaZo.Formatki.Cennik
                 }
                 catch (Exception ex)
                 {
-                    // Errors are only written to the event log when one is set; otherwise they
-                    // pass silently and the user sees nothing.
+                    // Errors are written to the event log when one is set; otherwise they are
+                    // shown to the user.
                     if (evLog != null)
                     {
                         evLog.WriteEntry(z2jc63fLkugS1X8Q9N.tE1kD1vbB(-1175911101 ^ -1175867383) + ex.Message, EventLogEntryType.Error);
+                    }
+                    else
+                    {
+                        MessageBox.Show(ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }
