@@ -300,12 +300,10 @@ namespace mellaZo.Formatki.Cennik
                     cb.ValueMember = "wartosc";
 
                     cb.IsVisible = true;
-                    (dgvDystrybutorzy.Columns["SKUField"] as GridViewTextBoxColumn).IsVisible = true;
                 }
                 else
                 {
-                    (dgvDystrybutorzy.Columns["SKUField"] as GridViewComboBoxColumn).IsVisible = false;
-                    (dgvDystrybutorzy.Columns["SKUField"] as GridViewTextBoxColumn).IsVisible = false;
+                    dgvDystrybutorzy.Columns["SKUField"].IsVisible = false;
 
                 }
             }
