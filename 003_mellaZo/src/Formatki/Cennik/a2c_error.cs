@@ -78,7 +78,7 @@ namespace mellaZo.Formatki.Cennik
             // F8 clears the whole log at once, with no confirmation prompt.
             if (e.KeyCode == Keys.F8)
             {
-                if (!bWdel.IsBusy)
+                if (!bWdel.IsBusy && !bWLoad.IsBusy)
                 {
                     tSPBar.Style = ProgressBarStyle.Marquee;
                     tSSLabel.Text = "LADOWANIE";
