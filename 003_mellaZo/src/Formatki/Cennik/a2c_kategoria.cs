@@ -923,6 +923,11 @@ namespace mellaZo.Formatki.Cennik
         {
             tSSLabel.Text = string.Empty;
             butEksport.Enabled = true;
+            if (errMsg != string.Empty)
+            {
+                MessageBox.Show(this, errMsg, "Opis kategorii", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                tSSLabel.Text = errMsg;
+            }
             if (chkRaport.Checked)
             {
                 uni_raport raport = new uni_raport(ConnStr);
@@ -939,6 +944,7 @@ namespace mellaZo.Formatki.Cennik
             // The button stays disabled until the worker completes, so a second RunWorkerAsync
             // cannot start while one is running.
             butEksport.Enabled = false;
+            errMsg = string.Empty;
             this.bWeksport.RunWorkerAsync();
             tSSBar.Style = ProgressBarStyle.Marquee;
             tSSLabel.Tag = ((System.Windows.Forms.Button)sender).Text;
@@ -1500,7 +1506,7 @@ namespace mellaZo.Formatki.Cennik
 
         /// <summary>
         /// Sets the first markup of every category in the shop to the entered value. Input that
-        /// does not parse, or a closed dialog, sets it to 0. The in-memory list is not refreshed,
+        /// does not parse, such as an empty field after closing the dialog, changes nothing. The in-memory list is not refreshed,
         /// so the editor shows old values until the form is reloaded.
         /// </summary>
         private void zmieńMarżeDlaWszystkichToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1511,7 +1517,10 @@ namespace mellaZo.Formatki.Cennik
             a2Cinput.TitleGroup = "Nowa wartość:";
             a2Cinput.TitleNazwa = "Narzut:";
             a2Cinput.ShowDialog();
-            decimal.TryParse(a2Cinput.Nazwa, out marza);
+            if (!decimal.TryParse(a2Cinput.Nazwa, out marza))
+            {
+                return;
+            }
             try
             {
                 using (mellazo db = new mellazo(ConnEmoStr))
