@@ -92,6 +92,7 @@ namespace mellaZo.Formatki.Cennik
 		{
 			try
 			{
+				this.errMsg = string.Empty;
 				// The list is replaced before the query, so if the query throws, ds is left as an
 				// empty list rather than the previous result.
 				this.ds = new global::System.Collections.Generic.List<mellaZo.model.marza>();
@@ -226,11 +227,16 @@ namespace mellaZo.Formatki.Cennik
 				}
 				catch (global::System.Exception ex)
 				{
-					// Save errors are only written to the event log, and only when evLog has been
-					// assigned; otherwise they pass without notice and the grid stays as edited.
+					// Save errors are written to the event log when evLog has been assigned, shown
+					// to the user, and the grid is reloaded from the database.
 					if (this.evLog != null)
 					{
 						this.evLog.WriteEntry(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(324177756 ^ -1015013495 ^ -791514111) + ex.Message, global::System.Diagnostics.EventLogEntryType.Error);
+					}
+					global::System.Windows.Forms.MessageBox.Show(this, ex.Message, SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(122449299 ^ 122453869), global::System.Windows.Forms.MessageBoxButtons.OK, global::System.Windows.Forms.MessageBoxIcon.Hand);
+					if (!this.bWLoad.IsBusy)
+					{
+						this.bWLoad.RunWorkerAsync();
 					}
 				}
 			}
@@ -357,6 +363,7 @@ namespace mellaZo.Formatki.Cennik
 			this.dGMarze.TabIndex = 0;
 			this.dGMarze.ThemeName = SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-227875944 >> 1 ^ -113908514);
 			this.dGMarze.RowsChanged += new global::Telerik.WinControls.UI.GridViewCollectionChangedEventHandler(this.dGMarze_RowsChanged);
+			this.dGMarze.ContextMenuStrip = this.cMSusunMarze;
 			this.statusStrip1.Items.AddRange(new global::System.Windows.Forms.ToolStripItem[]
 			{
 				this.tSSLabel
