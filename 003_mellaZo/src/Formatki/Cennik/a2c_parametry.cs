@@ -423,7 +423,8 @@ FROM dbo.A2C_parametry where sklep_id = {0};", sklep);
 
 			bool? wykonaj = null;
 
-			GridViewSelectedRowsCollection rows = dGProdukty.SelectedRows;
+			List<KeyValuePair<int, string>> rows = (List<KeyValuePair<int, string>>)dGProdukty.Invoke(new Func<List<KeyValuePair<int, string>>>(() =>
+				dGProdukty.SelectedRows.Select(r => new KeyValuePair<int, string>((int)r.Cells["Id"].Value, r.Cells["Symbol"].Value.ToString())).ToList()));
 			licznik = rows.Count();
 
 			// An argument of true marks the rows and false unmarks them. The argument must be a
@@ -435,13 +436,13 @@ FROM dbo.A2C_parametry where sklep_id = {0};", sklep);
 
 			if (wykonaj != null)
 			{
-				foreach (GridViewRowInfo item in rows)
+				foreach (KeyValuePair<int, string> item in rows)
 				{
 					var drv = item;
-					var id = (int)drv.Cells["Id"].Value;
+					var id = drv.Key;
 
 					// Rows are matched by both Id and Symbol.
-					var par = Parametry.Where(a => a.Id == id && a.Symbol == drv.Cells["Symbol"].Value.ToString()).FirstOrDefault();
+					var par = Parametry.Where(a => a.Id == id && a.Symbol == drv.Value).FirstOrDefault();
 					par.Eksport = wykonaj.Value;
 
 					emoToolKit.objekty.baza.action.parametry.ZmienEksport(id, par.Eksport, sklep, ConnStr);
@@ -485,7 +486,8 @@ FROM dbo.A2C_parametry where sklep_id = {0};", sklep);
 
 			bool? wykonaj = null;
 
-			GridViewSelectedRowsCollection rows = dGProdukty.SelectedRows;
+			List<KeyValuePair<int, string>> rows = (List<KeyValuePair<int, string>>)dGProdukty.Invoke(new Func<List<KeyValuePair<int, string>>>(() =>
+				dGProdukty.SelectedRows.Select(r => new KeyValuePair<int, string>((int)r.Cells["Id"].Value, r.Cells["Symbol"].Value.ToString())).ToList()));
 			licznik = rows.Count();
 
 			if ((bool)e.Argument == true)
@@ -495,12 +497,12 @@ FROM dbo.A2C_parametry where sklep_id = {0};", sklep);
 
 			if (wykonaj != null)
 			{
-				foreach (GridViewRowInfo item in rows)
+				foreach (KeyValuePair<int, string> item in rows)
 				{
 					var drv = item;
-					var id = (int)drv.Cells["Id"].Value;
+					var id = drv.Key;
 
-					var par = Parametry.Where(a => a.Id == id && a.Symbol == drv.Cells["Symbol"].Value.ToString()).FirstOrDefault();
+					var par = Parametry.Where(a => a.Id == id && a.Symbol == drv.Value).FirstOrDefault();
 					par.Eksport = wykonaj.Value;
 
 					emoToolKit.objekty.baza.action.parametry.ZmienEksport(id, par.Eksport, sklep, ConnStr);
