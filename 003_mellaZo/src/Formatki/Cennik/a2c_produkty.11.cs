@@ -148,8 +148,9 @@ namespace mellaZo.Formatki.Cennik
             }
             catch (Exception ex)
             {
-                // Only the event log records this failure. The completed handler reads errMsg,
-                // which this method cleared at the start.
+                // The message is kept in errMsg for the completed handler, and the event log
+                // records it too.
+                errMsg = ex.Message;
                 if (evLog != null)
                     evLog.WriteEntry($"produkty_b2b/ BezKategorii \r\n{ex.Message}", EventLogEntryType.Error);
             }
@@ -219,7 +220,7 @@ namespace mellaZo.Formatki.Cennik
                             conn.ChangeDatabase(emoToolKit.objekty.help.Konfiguracja.emoDB);
                             using (var cmd = new SqlCommand(@"a2c_prod_b2b_WYCIAGNIJ", conn))
                             {
-                                cmd.CommandType = CommandType.Text;
+                                cmd.CommandType = CommandType.StoredProcedure;
                                 cmd.Parameters.Add("@Sklep_id", SqlDbType.Int).Value = sklep;
                                 using (var da = new SqlDataAdapter(cmd)) { da.Fill(dane, "produkty"); }
                             }
