@@ -48,7 +48,7 @@ namespace mellaZo.Formatki.Cennik
 
                   int _licznik = xProdukty.Count;
                   int _licz = 0;
-                  xProdukty.Where(w => w.Id == 2318899).ToList().ForEach(prod =>
+                  xProdukty.ToList().ForEach(prod =>
                   {
                      string _nazwa = _novaNazwa;
                      var p = prodPasujeDoSklepu.FirstOrDefault(f => f.p_Id == prod.Id);
@@ -70,7 +70,7 @@ namespace mellaZo.Formatki.Cennik
                         // are used to fill placeholders.
                         if (type.Name == "String" && _nazwa.Contains(prodInfo.Name.ToLower()))
                         {
-                           _nazwa = _nazwa.Replace(@"@" + prodInfo.Name.ToLower() + "@", prodInfo.GetValue(prod).ToString().Trim());
+                           _nazwa = _nazwa.Replace(@"@" + prodInfo.Name.ToLower() + "@", Convert.ToString(prodInfo.GetValue(prod)).Trim());
                         }
                      }
 
