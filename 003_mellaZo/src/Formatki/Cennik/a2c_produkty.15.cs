@@ -291,6 +291,8 @@ namespace mellaZo.Formatki.Cennik
                     p.CenaZakupu = decimal.Zero;
                     p.CenaSprzedazy = decimal.Zero;
                     p.CenaBrutto = decimal.Zero;
+                    p.Netto2 = decimal.Zero;
+                    p.Brutto2 = decimal.Zero;
                     p.Netto3 = decimal.Zero;
                     p.Netto4 = decimal.Zero;
                     p.Netto5 = decimal.Zero;
