@@ -106,9 +106,9 @@ namespace mellaZo.Formatki.Cennik
             nowy.Netto5 = maCene ? ExtensionMethods.GetNettoHurt(pr_Cena.Value, wejscie(null, null), 5) : p.Netto5;
             nowy.Brutto5 = maCene ? ExtensionMethods.GetPriceBruttoHurt(pr_Cena.Value, wejscie(null, null), 5) : p.Brutto5;
             nowy.CenaPLN = p.CenaPLN;
-            // Retail price uses the fee as its margin argument. Gross price at line 83 uses the
-            // margin, so the two are not interchangeable.
-            nowy.CenaSprzedazy = maCene ? ExtensionMethods.GetPrice(pr_Cena.Value, wejscie(p.Oplata, p.CenaUstalona)) : p.CenaSprzedazy;
+            // Retail price uses the same margin argument as the gross price above, so the two
+            // stay consistent.
+            nowy.CenaSprzedazy = maCene ? ExtensionMethods.GetPrice(pr_Cena.Value, wejscie(p.Marza, p.CenaUstalona)) : p.CenaSprzedazy;
             nowy.CenaSRP = p.CenaSRP;
             nowy.CenaUstalona = p.CenaUstalona;
             nowy.CenaZakupu = p.CenaZakupu;
