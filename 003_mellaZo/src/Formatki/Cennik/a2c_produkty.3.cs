@@ -49,6 +49,7 @@ namespace mellaZo.Formatki.Cennik
                 // Saving with the source RawFormat keeps the thumbnail in the same encoding as the
                 // original file.
                 bmp1.Save(_tmpFile, imgPhoto.RawFormat);
+                imgPhoto.Dispose();
                 // Image.FromFile keeps _tmpFile locked for as long as the returned image lives.
                 _result = Image.FromFile(_tmpFile);
             }
@@ -79,6 +80,7 @@ namespace mellaZo.Formatki.Cennik
             graphicImage.DrawImage(imgPhoto, rect, 0, 0, imgPhoto.Width, imgPhoto.Height, GraphicsUnit.Pixel);
             bmp1.Save(_tmpPath, imgPhoto.RawFormat);
             bmp1.Dispose();
+            imgPhoto.Dispose();
             // The bitmap is read back from disk so the bytes match the saved encoding, not the
             // in-memory bitmap.
             FileStream fileBMP = new FileStream(_tmpPath, FileMode.Open, FileAccess.Read);
@@ -108,6 +110,7 @@ namespace mellaZo.Formatki.Cennik
             graphicImage.DrawImage(imgPhoto, rect, 0, 0, imgPhoto.Width, imgPhoto.Height, GraphicsUnit.Pixel);
             bmp1.Save(_tmpPath, imgPhoto.RawFormat);
             bmp1.Dispose();
+            imgPhoto.Dispose();
             FileStream fileBMP = new FileStream(_tmpPath, FileMode.Open, FileAccess.Read);
             byte[] buffer = new byte[fileBMP.Length];
             fileBMP.Read(buffer, 0, buffer.Length);
