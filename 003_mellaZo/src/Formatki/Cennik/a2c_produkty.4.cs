@@ -81,7 +81,9 @@ namespace mellaZo.Formatki.Cennik
                 _isGroupBy.Where(w => w.MainProduct == string.Empty).ToList().ForEach(f => { f.MainProduct = "1"; });
                 // The main item is the "1" product with the lowest ProducentId. Its other "1"
                 // products are not added.
-                lNewProducts.Add(_isGroupBy.Where(w => w.MainProduct == "1").OrderBy(o => o.ProducentId).First());
+                var glowny = _isGroupBy.Where(w => w.MainProduct == "1").OrderBy(o => o.ProducentId).FirstOrDefault();
+                if (glowny != null)
+                    lNewProducts.Add(glowny);
 
                 // Secondary items follow the main item in ProducentId order. Groups run in
                 // parallel, so their order in the resulting list varies between runs.
