@@ -359,9 +359,8 @@ namespace mellaZo.Formatki.Cennik
                     {
                         // The symbol may have been replaced by the EAN, the part number or a
                         // prefix-stripped form; restoring it here keeps the in-memory list showing
-                        // the symbol it had before the export, but only when the EAN replacement
-                        // option is on.
-                        if (uProdukty.ZamienSymbolNaKodKreskowy)
+                        // the symbol it had before the export, whichever replacement was applied.
+                        if (!String.IsNullOrEmpty(symbolProduktu))
                         {
 
                             product.Symbol = symbolProduktu;
