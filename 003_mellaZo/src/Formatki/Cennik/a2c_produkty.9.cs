@@ -78,8 +78,8 @@ namespace mellaZo.Formatki.Cennik
 							// produktView is null when the product id has no entry in xProdukty,
 							// and the cases that set its fields then throw into the outer catch.
 							ProductModelView produktView = xProdukty.Where(v => v.Id == produkt).FirstOrDefault();
-							// marza stays 0 unless the Marza case parses it, so the CenaUstalona
-							// case prices with a margin of 0.
+							// marza stays 0 unless the Marza case parses it or the CenaUstalona
+							// case copies the product's margin into it.
 							decimal marza = 0;
 							switch (dc.Name)
 							{
@@ -151,9 +151,10 @@ namespace mellaZo.Formatki.Cennik
 									}
 									catch (Exception ex)
 									{
-										// Errors here are only written to the event log when evLog
-										// is set. The grid keeps the new value even if the save
-										// failed.
+										// Errors here are written to the event log when evLog is
+										// set and shown to the user otherwise. The grid keeps the
+										// new value even if the save failed.
+										if (evLog == null) throw;
 										if (evLog != null)
 										{
 											evLog.WriteEntry(string.Format("{0}{1}{0}{2}",
@@ -208,6 +209,7 @@ namespace mellaZo.Formatki.Cennik
 									}
 									catch (Exception ex)
 									{
+										if (evLog == null) throw;
 										if (evLog != null)
 										{
 											evLog.WriteEntry(string.Format("{0}{1}{0}{2}",
@@ -383,8 +385,9 @@ namespace mellaZo.Formatki.Cennik
 									});
 									DbM.SaveChanges();
 
-									// The price is recalculated with the new fixed price. Margin
-									// is the local 0 here, not the product's stored margin.
+									// The price is recalculated with the new fixed price and the
+									// product's margin.
+									marza = Convert.ToDecimal(produktView.Marza);
 									produktView.CenaSprzedazy = produktView.CenaZakupu.GetPrice(
 										new input
 										{
@@ -432,9 +435,9 @@ namespace mellaZo.Formatki.Cennik
 										// read earlier. An unparsable value writes 0.
 										int.TryParse(dg.Rows[e.RowIndex].Cells["IdS"].Value.ToString(), out pSklepID);
 										produktView.IdS = pSklepID;
-										// The update matches every link row of the product,
-										// regardless of shop or attribute.
-										DbM.produkty_sklep.Where(product => product.psk_Produkt == (long?)produkt).UpdateFromQuery(product => new produkty_sklep
+										// The update matches every link row of the product in
+										// this shop, regardless of attribute.
+										DbM.produkty_sklep.Where(product => product.psk_Produkt == (long?)produkt && product.psk_Sklep == this.Sklep).UpdateFromQuery(product => new produkty_sklep
 										{
 											psk_IdSklepu = pSklepID,
 										});
@@ -442,6 +445,7 @@ namespace mellaZo.Formatki.Cennik
 									}
 									catch (Exception ex)
 									{
+										if (evLog == null) throw;
 										if (evLog != null)
 										{
 											evLog.WriteEntry(string.Format("{0}{1}{0}{2}",
