@@ -250,12 +250,9 @@ namespace mellaZo.Formatki.Cennik
             // Until a node is clicked, Id and Nazwa keep the constructor defaults "-1" and "Nie
             // ma", so the caller gets those if the dialog closes without a click.
             this.id = e.Node.Tag.ToString();
-            // Rodzic and Rodzic2 are only written when the ancestor exists, so clicking a node
-            // without one leaves the value from an earlier click.
-            if(e.Node.Parent!=null)
-            this.rodzic = e.Node.Parent.Tag.ToString();
-            if (e.Node.Parent != null && e.Node.Parent.Parent != null)
-                this.rodzic2 = e.Node.Parent.Parent.Tag.ToString();
+            // Rodzic and Rodzic2 are set to null when the clicked node has no such ancestor.
+            this.rodzic = e.Node.Parent != null ? e.Node.Parent.Tag.ToString() : null;
+            this.rodzic2 = (e.Node.Parent != null && e.Node.Parent.Parent != null) ? e.Node.Parent.Parent.Tag.ToString() : null;
         }
 
         private void butZapisz_Click(object sender, EventArgs e)
