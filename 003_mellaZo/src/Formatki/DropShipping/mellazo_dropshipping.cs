@@ -388,7 +388,7 @@ namespace mellaZo.Formatki.DropShipping
             gridViewTextBoxColumn4.Width = 125;
             gridViewTextBoxColumn5.FieldName = "Sell_Id";
             gridViewTextBoxColumn5.HeaderText = "Sell_Id";
-            gridViewTextBoxColumn5.Name = "Sell_Id";
+            gridViewTextBoxColumn5.Name = "Sell_Id2";
             gridViewTextBoxColumn5.ReadOnly = true;
             gridViewTextBoxColumn5.Width = 125;
             gridViewTextBoxColumn6.FieldName = "Nick";
