@@ -81,7 +81,7 @@ namespace mellaZo.Formatki.DropShipping
         {
             try
             {
-                List<ReportInvoice> list = new List<ReportInvoice>();
+                List<ReportInvoice> list = string.IsNullOrEmpty(path) ? new List<ReportInvoice>() : null;
                 if (list != null)
                 {
                     // Columns exist only after binding, so header-based sizing has to follow this
