@@ -108,7 +108,7 @@ namespace mellaZo.Formatki
         {
             // Any resize is undone by forcing a fixed size, which keeps the window from being
             // resized by the user.
-            Size = new Size(351, 164);
+            ClientSize = new Size(376, 370);
         }
 
         /// <summary>
@@ -176,7 +176,7 @@ namespace mellaZo.Formatki
                     List<SQLVersion> sQLVersionDb = new List<SQLVersion>();
 
                     sQLVersion = GetSQLVersion("mellaZo");
-                    sQLVersionDb = GetSQLVersion("MSSQLSERVER.MSSQLSERVER");
+                    sQLVersionDb = GetSQLVersion("master");
 
                     // FirstOrDefault on an empty list returns null and .Value then throws; that
                     // exception is swallowed by the catch below, so a failed lookup closes
@@ -216,7 +216,7 @@ namespace mellaZo.Formatki
                     string databaseName = Main.GetERPDatabase();
 
                     sQLVersion = GetSQLVersion(databaseName);
-                    sQLVersionDb = GetSQLVersion("MSSQLSERVER.MSSQLSERVER");
+                    sQLVersionDb = GetSQLVersion("master");
 
                     // Same rule as the mellaZo handler: an empty lookup on either side throws and is
                     // swallowed, and equal levels leave the database untouched.
