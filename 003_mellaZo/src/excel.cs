@@ -119,7 +119,7 @@ namespace mellaZo
                         cell = new Cell()
                         {
                             CellReference = $"A{counter}",
-                            CellValue = new CellValue(product.Symbol.ToString().XmlString()),
+                            CellValue = new CellValue((product.Symbol == null ? string.Empty : product.Symbol.ToString()).XmlString()),
                             DataType = CellValues.String
                         };
                         row.AppendChild(cell);
@@ -164,13 +164,11 @@ namespace mellaZo
                 }
                 catch (Exception ex)
                 {
-                    // Any exception here is only collected into errMessage, which is never
-                    // returned or rethrown; the worksheet is still saved below with whatever rows
-                    // were appended before the failure.
+                    // Any exception here is collected into errMessage and rethrown to the caller.
                     errMessage += ex.Message;
+                    throw;
                 }
-                // Saving the worksheet after the try block writes the appended rows even when an
-                // exception stopped the loop partway.
+                // Saving the worksheet after the try block writes the appended rows.
                 spreadSheet.WorkbookPart.WorksheetParts.First().Worksheet.Save();
                 // Close the document.
                 spreadSheet.Close();
