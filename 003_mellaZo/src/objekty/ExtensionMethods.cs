@@ -398,7 +398,7 @@ namespace mellaZo.objekty
                         price = (1 + mGlob / 100) * value;
                     }
                 }
-                else if (mar != null && mar.mar_Marza2 != null && mar.mar_Marza2 > 0)
+                else if (mar != null && m > 0)
                 {
                     if (mar.mar_Kwotowa == true)
                     {
@@ -501,7 +501,7 @@ namespace mellaZo.objekty
                 }
                 else if (katMar != null && katMar.katm_Marza != null && katMar.katm_Marza > 0)
                 {
-                    if (xKategoria.kat_MarzaKwotowa == true)
+                    if (xKategoria != null && xKategoria.kat_MarzaKwotowa == true)
                     {
                         price = value + katMar.katm_Marza.Value;
                     }
