@@ -62,9 +62,9 @@ namespace mellaZo.objekty
             {
                 if (cpuInfo == String.Empty)
                 {// only return cpuInfo from first CPU
-                    // Takes the first processor's UniqueId; a null value here would throw rather
-                    // than move on to the next CPU.
-                    cpuInfo = mo.Properties["UniqueId"].Value.ToString();
+                    // Takes the first processor's UniqueId, or its ProcessorId when UniqueId is not
+                    // populated; if both are null, moves on to the next CPU.
+                    cpuInfo = (mo.Properties["UniqueId"].Value ?? mo.Properties["ProcessorId"].Value ?? String.Empty).ToString();
                 }
             }
             return cpuInfo;
