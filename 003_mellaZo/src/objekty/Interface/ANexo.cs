@@ -332,9 +332,9 @@ namespace mellaZo.objekty.Interface
                 {
                     nexo.UsunZdjecia(this.idProduktu);
                 }
-                // The first test is true for every non-zero Aktualizuj, so pictures are sent
-                // whenever Aktualizuj is not 0, not only for new products when it is 2.
-                if (this.config.obrazek.Aktualizuj != 0 || this.config.obrazek.Aktualizuj == 1 ||
+                // Pictures are sent for every product when Aktualizuj is 1, and only for new
+                // products when it is 2.
+                if (this.config.obrazek.Aktualizuj == 1 ||
                     this.config.obrazek.Aktualizuj == 2 && nowy)
                 {
                     if (this._aZdjecia && this.dtZdjecia != null)
@@ -362,6 +362,7 @@ namespace mellaZo.objekty.Interface
                                     Zdjecie = numArray,
                                     Nazwa = produktusZdjecia.pz_Plik.ToString()
                                 });
+                                System.IO.File.Delete(str);
                             }
                             catch (Exception ex)
                             {
