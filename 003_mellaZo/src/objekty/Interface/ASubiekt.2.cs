@@ -354,6 +354,7 @@ namespace mellaZo.objekty.Interface
                   }
                   else
                   {
+                     _error = true;
                      this.Error = true;
                      this.errMsg = mg.ErrMsg;
                   }
@@ -362,6 +363,7 @@ namespace mellaZo.objekty.Interface
                {
                   this.errMsg = mg.ErrMsg;
                   this.Error = true;
+                  _error = true;
                }
             }
             else
@@ -375,6 +377,7 @@ namespace mellaZo.objekty.Interface
          {
             this.errMsg = ex.Message;
             this.Error = true;
+            _error = true;
          }
          finally
          {
