@@ -66,7 +66,7 @@ namespace mellaZo.objekty.Interface
                 _product.Tw_symbol = value;
                 _product.Tw_dostsymbol = dr.PartNo;
             }
-            else if (atrybutSymbol != string.Empty)
+            else if (!string.IsNullOrEmpty(atrybutSymbol))
             {
                 Produkt.Symbol = atrybutSymbol;
                 _product.Tw_symbol = atrybutSymbol;
@@ -417,10 +417,10 @@ namespace mellaZo.objekty.Interface
 
             long num6 = 0L;
             // The supplier is either the producer or the distributor, depending on configuration.
-            // This lookup uses the full name, unlike the producer lookup, which truncates it.
+            // The producer is looked up by the same truncated name as the producer lookup above.
             if (flag3)
             {
-                num6 = _kontrahent.KodKontrahentaPrepare(dr.Producent);
+                num6 = _kontrahent.KodKontrahentaPrepare((dr.Producent.Length > 20) ? dr.Producent.Substring(0, 20) : dr.Producent);
             }
             else
             {
@@ -848,7 +848,7 @@ namespace mellaZo.objekty.Interface
                     decimal procent_srp = dr.CenaSRP;
                     decimal cena_sugerowana2 = dr.CenaSRP;
                     
-                    decimal srp_netto = 0;
+                    decimal srp_netto = dr.CenaSRP;
 
                     decimal marza1_gr = decimal.Zero;
                     decimal marza2_gr = decimal.Zero;
@@ -915,8 +915,7 @@ namespace mellaZo.objekty.Interface
 
                     cena_sugerowana2 = sprzedazy_netto * (1 + (dr.VAT / 100));
                     decimal sprzedazy_netto3 = (sprzedazy_netto2 * (1 + (dr.VAT / 100)));
-                    // srp_netto is always 0 here, so procent_srp becomes the net value of 0 rather
-                    // than dr.CenaSRP.
+                    // procent_srp becomes the net value of the suggested price dr.CenaSRP.
                     procent_srp = ConversionHelper.grossToNet(srp_netto, (int)dr.VAT);
 
                     _cena.Tc_marza1 = decimal.Zero;
@@ -1304,7 +1303,7 @@ namespace mellaZo.objekty.Interface
                     // is passed as the parameter @p0.
                     if (fieldSKU.Contains(EmuModel.vbT("%+/$", 1 ^ 11)))
                     {
-                        subiekt_api.sys.Identity(EmuModel.vbT("-# )<!23):", -1019521347 >> 1 ^ -509763178), Conn, sqlTransaction);
+                        subiekt_api.sys.Identity(EmuModel.vbT("-# )<!23):", -1019521347 >> 1 ^ -509763178), Conn, (SqlTransaction)null);
                         this.dcSubiekt.Database.ExecuteSqlCommand(string.Format(@"UPDATE tw__Towar SET tw_pole9 = 'mellaZo'
                     WHERE tw_id = {0} AND {1} = @p0", this.idProduktu, fieldSKU), checkSKU);
                     }
