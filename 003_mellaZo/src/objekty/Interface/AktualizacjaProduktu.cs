@@ -244,7 +244,7 @@ namespace mellaZo.objekty.Interface
                             pr.dtZdjecia = dtZdjecia;
                             pr.dsTmpRoz = dsTmpRoz;
 
-                            if (!pr.Dokladnie(dr, fieldSKU, config.magazyn.MagazynEMO))
+                            if (!Error && !pr.Dokladnie(dr, fieldSKU, config.magazyn.MagazynEMO))
                             {
                                 Error = true;
 
@@ -402,7 +402,7 @@ namespace mellaZo.objekty.Interface
                         // The distributor prefix is removed from the supplier code so that it
                         // matches pp_KodDostawcy. For example, prefix "AB" and code "AB123" give
                         // "123". A code shorter than the prefix is left as is.
-                        if (d.dyst_Prefiks != null && d.dyst_Prefiks.Length > 0 && kodDostawcy.Length >= d.dyst_Prefiks.Length && d.dyst_Prefiks == kodDostawcy.Substring(0, d.dyst_Prefiks.Length))
+                        if (d != null && kodDostawcy != null && d.dyst_Prefiks != null && d.dyst_Prefiks.Length > 0 && kodDostawcy.Length >= d.dyst_Prefiks.Length && d.dyst_Prefiks == kodDostawcy.Substring(0, d.dyst_Prefiks.Length))
                         {
                             kodDostawcy = kodDostawcy.Substring(d.dyst_Prefiks.Length);
                         }
@@ -641,6 +641,7 @@ namespace mellaZo.objekty.Interface
             catch (Exception exc)
             {
                 errMsg = exc.Message;
+                Error = true;
             }
 
             ConnSQL.ChangeDatabase(DatabaseCatalog);
