@@ -27,11 +27,11 @@ namespace mellaZo.objekty.Interface.Kategoria
 
         public Status InsertAndUpdate(Category cat)
         {
-            // Keeps the last 50 characters, not the first: a 60-character name loses characters 0
-            // to 9. The caller's Category object is changed as well.
+            // Keeps the first 50 characters: a 60-character name loses characters 50
+            // to 59. The caller's Category object is changed as well.
             if (cat.Name.Length > 50)
             {
-                cat.Name = cat.Name.Substring(cat.Name.Length - 50, 50);
+                cat.Name = cat.Name.Substring(0, 50);
             }
 
             var status = new Status();
