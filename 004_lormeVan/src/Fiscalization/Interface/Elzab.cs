@@ -80,6 +80,7 @@ namespace lormeVan.Fiscalization.Interface
 
             //tablica stawek VAT
             int[] stawkaVat = new int[7];
+            bool connected = false;
             try
             {
                 /* KOMUNIKACJ PRZEZ COM */
@@ -91,6 +92,7 @@ namespace lormeVan.Fiscalization.Interface
 
                 if (result == 0)
                 {
+                    connected = true;
                     int typEPSON = 0;
                     int V0 = 0;
                     int V1 = 0;
@@ -189,9 +191,8 @@ namespace lormeVan.Fiscalization.Interface
                                         int vatRate = 0;
                                         int.TryParse(item.VAT, out vatRate);
 
-                                        // Slots the register did not report stay 0, so a line
-                                        // whose VAT does not parse (vatRate 0) matches the first
-                                        // empty slot before any 10000 entry.
+                                        // Slots the register did not report stay 0; a "ZW" or
+                                        // "NP" line takes the slot holding 10000 or 25500.
                                         int stawka = getVAT(vatRate * 100, item.VAT, stawkaVat);
 
                                         // Quantity goes as an integer with 2 decimal places: Qty
@@ -205,9 +206,9 @@ namespace lormeVan.Fiscalization.Interface
                                         }
                                     }
 
-                                    // When a line fails, the drawer, ReceiptEnd and
-                                    // CommunicationEnd calls are skipped and the register's
-                                    // message for that line's code is returned.
+                                    // When a line fails, the drawer and ReceiptEnd calls are
+                                    // skipped and the register's message for that line's code
+                                    // is returned.
                                     if (allLineAdd)
                                     {
                                         // The drawer opens before ReceiptEnd, so it opens even if
@@ -216,9 +217,9 @@ namespace lormeVan.Fiscalization.Interface
                                         {
                                             if ((result = Tools.Elzab.ReceiptEnd(0)) == 0)
                                             {
-                                                // CommunicationEnd runs only on this success path.
-                                                // Failure paths and exceptions return without
-                                                // calling it.
+                                                // Failure paths and exceptions end the
+                                                // communication in the finally block below.
+                                                connected = false;
                                                 if ((result = Tools.Elzab.CommunicationEnd()) == 0)
                                                 {
                                                     return new Message()
@@ -272,6 +273,11 @@ namespace lormeVan.Fiscalization.Interface
                     Msg = ex.Message
                 };
             }
+            finally
+            {
+                if (connected)
+                    Tools.Elzab.CommunicationEnd();
+            }
 
             return message;
         }
@@ -281,6 +287,9 @@ namespace lormeVan.Fiscalization.Interface
             // Slots are numbered from 1. With no match the loop runs through all seven entries and
             // returns 8, which is passed to the register as the rate slot.
             int stawka = 1;
+            // "ZW" and "NP" do not parse as a rate; the register holds them as 10000 and 25500.
+            if (vatName == "ZW") vatRate = 10000;
+            else if (vatName == "NP") vatRate = 25500;
 
             foreach (int Vat in stawkaVat)
             {
@@ -288,10 +297,8 @@ namespace lormeVan.Fiscalization.Interface
                 int.TryParse(Vat.ToString(), out value);
 
                 // A slot matches when its value equals the line's rate times 100, e.g. VAT "23"
-                // gives 2300. For an "NP" line, int.TryParse fails and vatRate is 0, so only a
-                // slot holding 10000 matches it; value is never 0 when Vat is 10000, so that first
-                // clause cannot hold.
-                if ((value == 0 && Vat == 10000 && vatName == "NP") || value == vatRate)
+                // gives 2300.
+                if (value == vatRate)
                     break;
                 else
                     stawka++;
@@ -422,11 +429,12 @@ namespace lormeVan.Fiscalization.Interface
                             break;
                     }
                 }
+                Tools.Elzab.CommunicationEnd();
             }
             else
             {
-                // The connection stays open on the success path of this method; CommunicationEnd
-                // is not called here.
+                // CommunicationEnd is called only on the success path of this method, not
+                // here.
                 Tools.Elzab.pErrMessage(result, errMsg);
 
                 message = new Message()
