@@ -156,29 +156,33 @@ namespace lormeVan.Get.Produkty
                     Wlasciwosci._stringProducent = "''";
                 }
 
-                if (Wlasciwosci._dostepnoscOpis == "N" || Wlasciwosci._dostepnoscOpis == string.Empty)
+                string dostepnoscOpis = Wlasciwosci._dostepnoscOpis;
+                if (dostepnoscOpis == "N" || dostepnoscOpis == string.Empty)
                 {
-                    Wlasciwosci._dostepnoscOpis = "NULL";
+                    dostepnoscOpis = "NULL";
                 }
                 else
                 {
                     // The text goes into the SQL as a quoted literal; TekstSQL doubles single
                     // quotes so, for example, O'Brien becomes 'O''Brien'.
-                    Wlasciwosci._dostepnoscOpis = string.Format("'{0}'", TekstSQL(Wlasciwosci._dostepnoscOpis));
+                    dostepnoscOpis = string.Format("'{0}'", TekstSQL(dostepnoscOpis));
                 }
-                // The filter parts below are appended one after another with no separator between
-                // them, so their order follows the order of these three switches.
+                // The filter parts below are joined with + one after another, so their order
+                // follows the order of these three switches.
+                Wlasciwosci._filtrSQL = string.Empty;
                 if (Wlasciwosci._filtrProducent)
                 {
                     Wlasciwosci._filtrSQL = string.Format("ISNULL((SELECT TOP 1 pat.Wartosc FROM [CDNXL_BH1].dbo.emo_atrybut_towar pat WHERE pat.[Id-TowarID]=tw_twrid AND pat.[Id-AtrybutID]=(SELECT TOP 1 [EmoOpcja1]FROM [CDNEMO_BH].[dbo]._emo_ini WHERE [Id-UstawienieID] = {0}) AND pat.[FirmaId]=1),'')", Wlasciwosci.SQLParam.IdUstawienia);
                 }
                 if (Wlasciwosci._filtrDostawca)
                 {
+                    Wlasciwosci._filtrSQL += Wlasciwosci._filtrSQL.Length > 0 ? " + " : string.Empty;
                     Wlasciwosci._filtrSQL += string.Format("ISNULL((SELECT TOP 1 pat.Wartosc FROM [CDNXL_BH1].dbo.emo_atrybut_towar pat WHERE pat.[Id-TowarID]=tw_twrid AND pat.[Id-AtrybutID]=(SELECT TOP 1 [EmoOpcja2] FROM [CDNEMO_BH].[dbo]._emo_ini WHERE [Id-UstawienieID] = {0}) AND pat.[FirmaId]=1),'')", Wlasciwosci.SQLParam.IdUstawienia);
                 }
 
                 if (Wlasciwosci._filtrGrupa)
                 {
+                    Wlasciwosci._filtrSQL += Wlasciwosci._filtrSQL.Length > 0 ? " + " : string.Empty;
                     Wlasciwosci._filtrSQL += string.Format("ISNULL((SELECT TOP 1 pat.Wartosc FROM [CDNXL_BH1].dbo.emo_atrybut_towar pat WHERE pat.[Id-TowarID]=tw_twrid AND pat.[Id-AtrybutID]=(SELECT TOP 1 [EmoOpcja3] FROM [CDNEMO_BH].[dbo]._emo_ini WHERE [Id-UstawienieID] = {0}) AND pat.[FirmaId]=1),'')", Wlasciwosci.SQLParam.IdUstawienia);
                 }
 
@@ -476,7 +480,7 @@ namespace lormeVan.Get.Produkty
                         , Wlasciwosci.Cenniki.Hurt == "0" ? "towary.tw_HurtCenaSprzetuBrutto" : Wlasciwosci.Cenniki.Hurt //7
                         , Wlasciwosci.Cenniki.CenaPromo == "NULL" ? "NULL" : Wlasciwosci.Cenniki.CenaPromo //8
                         , Wlasciwosci.Cenniki.CenaPromo == "0" ? "towary.tw_CenaSprzetuBrutto" : Wlasciwosci.Cenniki.CenaPromo //9
-                        , Wlasciwosci._dostepnoscOpis == "0" ? "'1'" : Wlasciwosci._dostepnoscOpis //10
+                        , dostepnoscOpis == "0" ? "'1'" : dostepnoscOpis //10
                         , Wlasciwosci._dostepnoscOpisSQL //11
                         , Wlasciwosci._filtrSQL //12
                         , Wlasciwosci._stringProducent //13
@@ -578,9 +582,16 @@ namespace lormeVan.Get.Produkty
                     evLog.WriteEntry("Error FillDT: " + ex.Message, EventLogEntryType.Error);
                 }
             }
-            // Reached on both the success and the error path, so nothing written inside this
-            // transaction is kept.
-            tran.Rollback();
+            // Reached on both the success and the error path; writes made inside this
+            // transaction are kept only when the export succeeded.
+            if (html != null)
+            {
+                tran.Commit();
+            }
+            else
+            {
+                tran.Rollback();
+            }
             tran = null;
             return html;
         }
@@ -700,7 +711,7 @@ namespace lormeVan.Get.Produkty
                 "account_email = emo.email COLLATE DATABASE_DEFAULT,", Environment.NewLine,
                 "product_quantity = ", Environment.NewLine,
                 "CASE WHEN towary.Twr_ECStan = 'M' AND towary.twr_plul_DataRemanent < GETDATE() THEN rozszerzenie.praStan", Environment.NewLine,
-                "WHEN twr_plul_WagaRuchomaIlSztDefault <> 0 AND twr_plul_WagaRuchomaIlSztDefault < {1} THEN twr_plul_WagaRuchomaIlSztDefault ELSE ", SQLIlosc(promocja), " END,", Environment.NewLine,
+                "WHEN twr_plul_WagaRuchomaIlSztDefault <> 0 AND twr_plul_WagaRuchomaIlSztDefault < {1} THEN twr_plul_WagaRuchomaIlSztDefault ELSE {1} END,", Environment.NewLine,
                 SQLIlosc(promocja), " AS product_quantity2,", Environment.NewLine,
                 "{0} AS product_publication_marketplace,", Environment.NewLine,
                 "emo_stan = (SELECT TOP 1 stan FROM [CDNEMO_BH].[dbo].[emo_wielomagazyn] wm WHERE wm.idtowar COLLATE DATABASE_DEFAULT = Towary.Twr_ean COLLATE DATABASE_DEFAULT),", Environment.NewLine,
