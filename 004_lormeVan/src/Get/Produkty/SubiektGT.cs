@@ -449,7 +449,7 @@ namespace lormeVan.Get.Produkty
                         rezCzas = "tw_TowarModul - ";
                         if (Wlasciwosci.ProduktyRoznicaCzas > 0)
                         {
-                            rezCzas += String.Format(" AND DATEADD({0}, -{1}, GETDATE() ) < tw_TowarModul", Wlasciwosci.ProduktyRoznicaCzas, Pomoc.WybierzCzas(Wlasciwosci.ProduktRoznicaJednostka));
+                            rezCzas += String.Format(" AND DATEADD({1}, -{0}, GETDATE() ) < tw_TowarModul", Wlasciwosci.ProduktyRoznicaCzas, Pomoc.WybierzCzas(Wlasciwosci.ProduktRoznicaJednostka));
                         }
                         rezCzas += ")";
                     }
@@ -467,7 +467,7 @@ namespace lormeVan.Get.Produkty
                     string myDateString = "SELECT DATEADD(DAY, {0}, GETDATE())";
                     DateTime fromDB = DateTime.Now;
                     fromDB = fromDB.AddDays(3);
-                    promocjaSHHJH = String.Format(myDateString, fromDB.ToShortDateString());
+                    promocjaSHHJH = String.Format(myDateString, (fromDB.Date - DateTime.Now.Date).Days);
                 }
 
                 string cenaPromocjiHurt = "";
@@ -496,8 +496,8 @@ namespace lormeVan.Get.Produkty
                         }
                         else
                         {
-                            noweCenyPromocyjne += String.Format("WHEN twwCen.tc_CenaNetto > twp.tcp_CenaNetto{1} THEN twp.tcp_CenaNetto{1} ", i);
-                            noweIlosciPromocja += String.Format("WHEN twwCen.tc_CenaNetto > twp.tcp_CenaNetto{1} THEN twp.tcp_IloscOd{1} ", i);
+                            noweCenyPromocyjne += String.Format("WHEN twwCen.tc_CenaNetto > twp.tcp_CenaNetto{0} THEN twp.tcp_CenaNetto{0} ", i);
+                            noweIlosciPromocja += String.Format("WHEN twwCen.tc_CenaNetto > twp.tcp_CenaNetto{0} THEN twp.tcp_IloscOd{0} ", i);
                         }
                     }
 
@@ -513,7 +513,7 @@ namespace lormeVan.Get.Produkty
                     rezCzasSQL = String.Format("{0}", Wlasciwosci.jakieRezerwacje);
                 }
 
-                string _sqlData = String.Format(Query.Replace("paczkaAktualizowanych", GetQueryStan(0, Wlasciwosci.QtyProductDecimal)).Replace("komponentyAktualizowane", GetQueryStan(1, Wlasciwosci.QtyProductDecimal)).Replace("komponentyAktualizowaneStrzalka", GetQueryStan(2, Wlasciwosci.QtyProductDecimal)).Replace("komponentyAktualizowaneMaska", GetQueryStan(99, Wlasciwosci.QtyProductDecimal)),
+                string _sqlData = String.Format(Query.Replace("paczkaAktualizowanych", GetQueryStan(0, Wlasciwosci.QtyProductDecimal)).Replace("komponentyAktualizowaneStrzalka", GetQueryStan(2, Wlasciwosci.QtyProductDecimal)).Replace("komponentyAktualizowaneMaska", GetQueryStan(99, Wlasciwosci.QtyProductDecimal)).Replace("komponentyAktualizowane", GetQueryStan(1, Wlasciwosci.QtyProductDecimal)),
 
                     Wlasciwosci.jakieMagazyny,
                     "''",
@@ -646,7 +646,10 @@ namespace lormeVan.Get.Produkty
                 if (evLog != null )
                     evLog.WriteEntry("SGP Produkty: " + e.Message, EventLogEntryType.Error);
             }
-            dbt.Rollback();
+            if (_data != null && Wlasciwosci.SQLParam.tylkoZaktualizowane)
+                dbt.Commit();
+            else
+                dbt.Rollback();
             dbt = null;
             return _data;
         }
@@ -762,8 +765,8 @@ namespace lormeVan.Get.Produkty
                  @""""" AS sPoljubno3," + Environment.NewLine +
                  @""""" AS sPoljubno4," + Environment.NewLine +
                  @""""" AS sPoljubno5," + Environment.NewLine +
-                 @"""-"" AS Auto" + Environment.NewLine +
-              @"""-"" AS Auto1" + Environment.NewLine +
+                 @"""-"" AS Auto," + Environment.NewLine +
+              @"""-"" AS Auto1," + Environment.NewLine +
               @"""-"" AS Auto2" + Environment.NewLine +
               "," + WarunekCeny("towb.tw_Cena") + "," + Environment.NewLine +
               @""""" As sNestandardni1," + Environment.NewLine +
