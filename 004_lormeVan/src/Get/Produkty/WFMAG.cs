@@ -119,7 +119,7 @@ namespace lormeVan.Get.Produkty
 
                 // The column is probed at run time so the same code works with database schemas
                 // that have this column and with those that lack it.
-                bool exists = ColumnExists("ARTYKUL", "ar_Sprzedawana", trans);
+                bool exists = ColumnExists("ARTYKUL", "ar_Opublikowany", trans);
 
                 string definicjaZestaw = string.Empty;
 
@@ -332,9 +332,9 @@ namespace lormeVan.Get.Produkty
                 if (minCena > 0)
                 {
                     // The format receives three arguments, so {0} is the retail price level and
-                    // {1} is the net/gross column; filtrCenaNetto sits in slot {2}, which the
-                    // template never reads.
-                    filtry += string.Format(" AND (SELECT TOP(1) {0} AS _cena_netto FROM tmp_ceny_artykulow WHERE ap1.ap_ArtId = ar_ArtId AND ap1.ap_KodHandlowy = ar_KodHandlowy AND ap1.ap_FrmId = @firmaId) >= {1} AND (SELECT TOP(1) {0} AS _cena_netto FROM tmp_ceny_artykulow WHERE ap2.ap_ArtId = ar_ArtId AND ap2.ap_KodHandlowy = ar_KodHandlowy AND ap2.ap_FrmId = @firmaId) >= {1}", Wlasciwosci.Cenniki.Detal, cenaNettoQuery, filtrCenaNetto);
+                    // {1} is the net/gross column; filtrCenaNetto sits in slot {2}, the minimum
+                    // that both prices are compared against.
+                    filtry += string.Format(" AND (SELECT TOP(1) {0} AS _cena_netto FROM tmp_ceny_artykulow WHERE ap1.ap_ArtId = ar_ArtId AND ap1.ap_KodHandlowy = ar_KodHandlowy AND ap1.ap_FrmId = @firmaId) >= {2} AND (SELECT TOP(1) {0} AS _cena_netto FROM tmp_ceny_artykulow WHERE ap2.ap_ArtId = ar_ArtId AND ap2.ap_KodHandlowy = ar_KodHandlowy AND ap2.ap_FrmId = @firmaId) >= {2}", Wlasciwosci.Cenniki.Detal, cenaNettoQuery, filtrCenaNetto);
                 }
             }
             return filtry;
@@ -346,9 +346,9 @@ namespace lormeVan.Get.Produkty
             string warunek = string.Empty;
             if (Wlasciwosci.obslugaSklepu && !string.IsNullOrWhiteSpace(Wlasciwosci.sklepCecha) && Wlasciwosci.sklepCecha != "0" && !string.IsNullOrWhiteSpace(Wlasciwosci.sklepCechaWartosc))
             {
-                // The value list is left as the __WARUNEK__ marker; the configured value is passed
-                // in slot {1}, which the template does not read.
-                warunek = string.Format(" AND ({0} IN ( __WARUNEK__ ))", Wlasciwosci.sklepCecha, Wlasciwosci.sklepCechaWartosc);
+                // The configured value (or comma-separated values) is passed in slot {1} as
+                // quoted literals.
+                warunek = string.Format(" AND ({0} IN ( {1} ))", Wlasciwosci.sklepCecha, string.Join(",", Wlasciwosci.sklepCechaWartosc.Split(',').Select(v => "'" + v.Trim().Replace("'", "''") + "'")));
             }
             return warunek;
         }
@@ -742,8 +742,8 @@ LEFT JOIN grupawarunki GW ON GOA.goa_GrupaId = GW.grw_GrupaId";
         /// <returns></returns>
         public string Allegro(DaneAllegro dane)
         {
-            string exPlProduktSuffix = dane.ProduktSuffix;
-            string wf_allegro_nazwa = dane.NazwaProduktu;
+            string exPlProduktSuffix = dane.ProduktSuffix?.Replace("'", "''");
+            string wf_allegro_nazwa = dane.NazwaProduktu?.Replace("'", "''");
             string nazwaProduktuAllegro = string.Empty;
 
             string stan = dane.Stan;
@@ -753,8 +753,8 @@ LEFT JOIN grupawarunki GW ON GOA.goa_GrupaId = GW.grw_GrupaId";
 
             if (exPlProduktSuffix != string.Empty)
             {
-                // The closing quote is added here because the template opens it with '{9}; a quote
-                // inside the name would break the literal.
+                // The closing quote is added here because the template opens it with '{9}; quotes
+                // inside the name are doubled to keep the literal intact.
                 nazwaProduktuAllegro = (wf_allegro_nazwa == string.Empty) ? string.Format("{0}'", exPlProduktSuffix) : string.Format("{0}{1}'", exPlProduktSuffix, wf_allegro_nazwa);
             }
             else
