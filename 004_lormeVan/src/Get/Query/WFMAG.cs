@@ -128,7 +128,7 @@ WHERE      tt.tw_idext=@tw_idext";
         public string zdjecia()
         {
             // Only card entries of kind 301 whose number is not 0 are returned.
-            return "SELECT NrKol FROM CDN.TwrKarty WHERE TrK_rodzaj=301 AND TrK_tKod=@tw_idext AND TrK_NrKol<>0";
+            return "SELECT TrK_NrKol AS NrKol FROM CDN.TwrKarty WHERE TrK_rodzaj=301 AND TrK_tKod=@tw_idext AND TrK_NrKol<>0";
         }
 
         /// <summary>
