@@ -248,10 +248,10 @@ namespace lormeVan.Get.Ustawienia
             // Created before the try so a failed load still returns a named, empty table instead
             // of null.
             DataTable result = new DataTable(dataTable);
+            string db = string.Empty;
 
             try
             {
-                string db = string.Empty;
                 if (baza != null && baza != string.Empty)
                 {
                     // The original database is saved here and restored once the fill has finished,
@@ -284,6 +284,16 @@ namespace lormeVan.Get.Ustawienia
             catch (Exception msg)
             {
                 this.ErrMsg = msg.Message;
+                if (db != string.Empty)
+                {
+                    try
+                    {
+                        this.Conn.ChangeDatabase(db);
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
             }
 
             return result;
@@ -314,7 +324,7 @@ namespace lormeVan.Get.Ustawienia
         }
         public DataTable LadowanieSymboluProduktu(bool extension = false)
         {
-            string query = @"SELECT TW_Towar, TW_Nazwa, TW_Symbol, TW_PKWiU, TW_UrzadzenieDomyslneNazwa, TW_StawkaVAT, TW_PodstawaCenySprzedazy, TW_KodKolejowy, TW_TypSymbol, TW_VATStatusSymbol, TW_VATInStatusSymbol, TWC_CenaNetto, TW_SLO_GIDNumer, MIN(TWI_SHSklep) AS 'TWI_SHSklep' FROM dbo.tw_Towar WITH (NOLOCK)";
+            string query = @"SELECT TW_Towar, TW_Nazwa, TW_Symbol, TW_PKWiU, TW_UrzadzenieDomyslneNazwa, TW_StawkaVAT, TW_PodstawaCenySprzedazy, TW_KodKolejowy, TW_TypSymbol, TW_VATStatusSymbol, TW_VATInStatusSymbol, TWC_CenaNetto, TW_SLO_GIDNumer, MIN(TWI_SHSklep) AS 'TWI_SHSklep' FROM dbo.tw_Towar WITH (NOLOCK) GROUP BY TW_Towar, TW_Nazwa, TW_Symbol, TW_PKWiU, TW_UrzadzenieDomyslneNazwa, TW_StawkaVAT, TW_PodstawaCenySprzedazy, TW_KodKolejowy, TW_TypSymbol, TW_VATStatusSymbol, TW_VATInStatusSymbol, TWC_CenaNetto, TW_SLO_GIDNumer";
             return FillDT("Towar", query);
         }
         public DataTable LadowanieSkroconegoOpisu()
@@ -485,7 +495,7 @@ namespace lormeVan.Get.Ustawienia
 	                                                    nexo_filtry.Id_ustawienia = {1} OR
 			                                                (sl_rod.SLR_Typ = {0} AND sl_rod.SLR_Id > 0 AND nexo_filtry.nazwa is Null) AND nexo_filtry.Id_ustawienia is Null
 	                                                ) 
-	                                                SELECT 'sl_grup', 'nazwa_all', sl_tow, vat, opis, nazwa, grupa FROM Draft", 1, IdUstawienia);
+	                                                SELECT sl_grup, nazwa_all, sl_tow, vat, opis, nazwa, grupa FROM Draft", 1, IdUstawienia);
                     break;
                 case "Atrybuty":
                     // Same pattern with SLR_Typ 2, but filter rows join on the dictionary position
@@ -502,7 +512,7 @@ namespace lormeVan.Get.Ustawienia
 	                                                    nexo_filtry.Id_ustawienia = {1} OR
 			                                                (sl_rod.SLR_Typ = {0} AND sl_rod.SLR_Id > 0 AND nexo_filtry.nazwa is Null) AND nexo_filtry.Id_ustawienia is Null
 	                                                ) 
-	                                                SELECT 'sl_grup', 'nazwa_atr', sl_tow, vat, opis, nazwa, grupa FROM Draft", 2, IdUstawienia);
+	                                                SELECT sl_grup, nazwa_atr, sl_tow, vat, opis, nazwa, grupa FROM Draft", 2, IdUstawienia);
                     break;
                 case "Producenci":
                     // The only format argument is the configuration id. Every producer is listed,
@@ -518,7 +528,7 @@ namespace lormeVan.Get.Ustawienia
                                             WHERE 
 	                                            nexo_filtry.Id_ustawienia = {0}
 		                                            OR (nexo_filtry.nazwa is Null) AND nexo_filtry.Id_ustawienia is Null) 
-                                            SELECT 'sl_grup', 'nazwa_all', sl_tow, vat, opis, nazwa, grupa FROM Draft", IdUstawienia);
+                                            SELECT sl_grup, nazwa_all, sl_tow, vat, opis, nazwa, grupa FROM Draft", IdUstawienia);
                     break;
             }
             return FillDT(DataTable, query);
