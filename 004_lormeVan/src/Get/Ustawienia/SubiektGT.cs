@@ -171,15 +171,15 @@ namespace lormeVan.Get.Ustawienia
         public DataTable LadowanieCzasDostepnosc(bool sprawdz)
         {
             // When sprawdz is true, two default statuses are seeded before reading: "Dostepny" and
-            // "Brak". Both rows take IdUstawienia as their Id. The Wykonaj results are not
+            // "Brak". Both rows take IdUstawienia as their _fk_UstawieniaID. The Wykonaj results are not
             // checked, and FillDT clears ErrMsg afterwards, so an insert error is not visible to
             // the caller.
             if (sprawdz)
             {
-                var q = string.Format(@"INSERT INTO [my_StatusyDostepnosci] ([Id],[Opis],[Label],[Nazwa]) VALUES ({0}, 'Dostępne natychmiast', '#90C7A0','Dostepny')
+                var q = string.Format(@"INSERT INTO [my_StatusyDostepnosci] ([_fk_UstawieniaID],[Opis],[Label],[Nazwa]) VALUES ({0}, 'Dostępne natychmiast', '#90C7A0','Dostepny')
                         ", IdUstawienia);
                 Wykonaj(q);
-                q = string.Format(@"INSERT INTO [my_StatusyDostepnosci] ([Id],[Opis],[Label],[Nazwa]) VALUES ({0}, 'Niedostępne', '#EBD66D','Brak')
+                q = string.Format(@"INSERT INTO [my_StatusyDostepnosci] ([_fk_UstawieniaID],[Opis],[Label],[Nazwa]) VALUES ({0}, 'Niedostępne', '#EBD66D','Brak')
                         ", IdUstawienia);
                 Wykonaj(q);
             }
@@ -202,7 +202,7 @@ namespace lormeVan.Get.Ustawienia
         /// <returns></returns>
         public DataTable LadowanieUrzadzenFiskalnych()
         {
-            string query = @"SELECT [PrnSymbol] as Symbol, .[PrnNazwa] as Opis FROM [CDN].[ParametryNumeratorow]";
+            string query = @"SELECT [PrnSymbol] as Symbol, [PrnNazwa] as Opis FROM [CDN].[ParametryNumeratorow]";
             return FillDT("UrzadzeniaFiskalne", query);
         }
 
@@ -397,9 +397,9 @@ namespace lormeVan.Get.Ustawienia
         {
             ErrMsg = string.Empty;
             DataTable dt = new DataTable(dataTable);
+            string currentBaza = string.Empty;
             try
             {
-                string currentBaza = string.Empty;
                 if (baza != null && baza != string.Empty)
                 {
                     currentBaza = Conn.Database;
@@ -426,6 +426,23 @@ namespace lormeVan.Get.Ustawienia
             catch (Exception ex)
             {
                 ErrMsg = ex.Message;
+            }
+            finally
+            {
+                if (currentBaza != string.Empty && Conn.Database != currentBaza)
+                {
+                    try
+                    {
+                        Conn.ChangeDatabase(currentBaza);
+                    }
+                    catch (Exception ex)
+                    {
+                        if (ErrMsg == string.Empty)
+                        {
+                            ErrMsg = ex.Message;
+                        }
+                    }
+                }
             }
             return dt;
         }
@@ -667,8 +684,8 @@ namespace lormeVan.Get.Ustawienia
         /// <returns></returns>
         public DataTable LadowaniePlatnosciSubiekt()
         {
-            var query = @"exec [dbo].[my_PobierzFormyPlatnosci]";
-            // Runs as CommandType.StoredProcedure. The text includes "exec", so the whole string
+            var query = @"[dbo].[my_PobierzFormyPlatnosci]";
+            // Runs as CommandType.StoredProcedure, so the whole string
             // is sent as the procedure name.
             return FillDT("PlatnosciSubiekt", query, null, Database.S2S, CommandType.StoredProcedure);
         }
@@ -783,7 +800,7 @@ namespace lormeVan.Get.Ustawienia
             var query = @"
                 select tw.tw_TwId as Id,
                     tw.tw_Opis as 'Opis',
-                    tw.TwZ_OpisHtml as 'OpisHTML' , 
+                    tw2.TwZ_OpisHtml as 'OpisHTML' , 
                     tw.tw_OpisEx as 'OpisLong', 
                     '' as 'OpisLongHTML'
                 from [CDN].Towary tw inner join [CDN].TowaryZewn as tw2 on tw2.[TwZ_TwId] = tw.tw_TwId order by tw.tw_Nazwa";
