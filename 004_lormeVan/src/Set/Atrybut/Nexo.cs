@@ -72,9 +72,9 @@ namespace lormeVan.Set.Atrybut
             }
             catch (Exception ex)
             {
-                // An exception is swallowed here and the method still returns the current value of
-                // ret, which is true unless a save had already failed.
-                string err = ex.Message;
+                // An exception fills ErrMsg and makes the method return false.
+                ErrMsg = ex.Message;
+                ret = false;
             }
             finally
             {
@@ -140,9 +140,9 @@ namespace lormeVan.Set.Atrybut
             }
             catch (Exception ex)
             {
-                // An exception fills ErrMsg but leaves ret true, so callers must check ErrMsg as
-                // well as the return value.
+                // An exception fills ErrMsg and makes the method return false.
                 ErrMsg = ex.Message;
+                ret = false;
             }
             finally
             {
