@@ -103,10 +103,11 @@ namespace lormeVan.Set.Connection {
 
         /// <summary>
         /// Unlike the other connection classes, this does not call GC.SuppressFinalize. A null
-        /// Dane.Conn throws here.
+        /// Dane.Conn is not closed here.
         /// </summary>
         public void Dispose() {
-            ((SqlConnection)Dane.Conn).Close();
+            if (Dane.Conn != null)
+                ((SqlConnection)Dane.Conn).Close();
             Dane.Conn = null;
             Dane.Trans = null;
         }
