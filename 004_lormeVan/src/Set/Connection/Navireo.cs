@@ -388,9 +388,9 @@ namespace lormeVan.Set.Connection
 		}
 
 		/// <summary>
-		/// Messages containing "COM" are mapped through Error.GetError using the code text after
-		/// the first colon. All other messages are returned unchanged, including null or empty
-		/// ones.
+		/// Messages containing "COM" are mapped through Error.GetError using the first run of
+		/// digits, or the text after the first colon when there is none. All other messages are
+		/// returned unchanged, including null or empty ones.
 		/// </summary>
 		public static string GetError(string message)
 		{
@@ -399,7 +399,7 @@ namespace lormeVan.Set.Connection
 			{
 				if (Regex.IsMatch(message, "\\d{1,9}", RegexOptions.IgnoreCase))
 				{
-					result = Error.GetError(Regex.Match(message, "\\d{1,9}", RegexOptions.IgnoreCase).Groups[0].Value.Split(':')[1].Trim());
+					result = Error.GetError(Regex.Match(message, "\\d{1,9}", RegexOptions.IgnoreCase).Groups[0].Value.Trim());
 				}
 				else
 				{
