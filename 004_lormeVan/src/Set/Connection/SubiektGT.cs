@@ -99,11 +99,12 @@ namespace lormeVan.Set.Connection {
         }
 
         /// <summary>
-        /// Throws NullReferenceException when Dane.Conn is null, for example after a failed Open or
+        /// Skips closing the connection when Dane.Conn is null, for example after a failed Open or
         /// a second Dispose.
         /// </summary>
         public void Dispose() {
-            ((SqlConnection)Dane.Conn).Close();
+            if (Dane.Conn != null)
+                ((SqlConnection)Dane.Conn).Close();
             Dane.Conn = null;
             Dane.Trans = null;
             GC.SuppressFinalize(this);
