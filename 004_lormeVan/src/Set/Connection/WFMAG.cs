@@ -124,7 +124,8 @@ namespace lormeVan.Set.Connection {
         /// stays open.
         /// </summary>
         public void Dispose() {
-            ((SqlConnection)Dane.Conn).Close();
+            if (Dane.Conn != null)
+                ((SqlConnection)Dane.Conn).Close();
             Dane.Conn = null;
             Dane.Trans = null;
             GC.SuppressFinalize(this);
