@@ -236,7 +236,7 @@ namespace lormeVan.Set.Faktury
                             result.Result = true;
                             result.Msg = "OK";
                             result.Id = _firma_.Dane.Id;
-                            result.Kraj = _firma?.AdresPodstawowy?.Panstwo?.Id ?? 0;
+                            result.Kraj = adres.Panstwo?.Id ?? 0;
                         }
                         else {
                                 result.Result = false;
@@ -248,6 +248,11 @@ namespace lormeVan.Set.Faktury
                         result.Result = true;
                         result.Msg = "OK";
                         result.Id = _firma.Id;
+                        result.Kraj = _firma.AdresPodstawowy?.Panstwo?.Id ?? 0;
+                        if (result.Kraj == 0) {
+                            Panstwo kraj = lormeVan.Set.Zamowienia.Nexo.getKraj(d.Country, (Uchwyt)Conn);
+                            result.Kraj = kraj.Id;
+                        }
                     }
                 }
             } catch (Exception e) {
