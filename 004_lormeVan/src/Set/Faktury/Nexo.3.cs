@@ -88,9 +88,9 @@ namespace lormeVan.Set.Faktury
                         PrzepiszPlatnoscZKursem(platnoscPrzedplata, test, parametryWalut.WalutaSystemowa);
                     }
                 }
-                // A payment with no day term is copied as immediate and one with a day term as
-                // deferred, so each order payment falls into exactly one of these two loops.
-                foreach (var platnosciNatychmiastowe in mDok.PlatnosciDokumentow.Where((a) => a.TerminDni == null).ToList())
+                // A non-prepayment with no day term is copied as immediate and one with a day term as
+                // deferred, so each order payment falls into exactly one of these three loops.
+                foreach (var platnosciNatychmiastowe in mDok.PlatnosciDokumentow.Where((a) => a.TerminDni == null && !(a.PozycjaHarmonogramuRozrachunku.TerminPlatnosci is InsERT.Moria.Rozrachunki.TerminPlatnosciPrzedplata)).ToList())
                 {
                     var natychmiastowa = dok.Platnosci.DodajPlatnoscNatychmiastowa(platnosciNatychmiastowe.FormaPlatnosci, platnosciNatychmiastowe.KwotaPlatnosci);
 
