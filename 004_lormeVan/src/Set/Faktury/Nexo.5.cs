@@ -87,9 +87,9 @@ namespace lormeVan.Set.Faktury
                             return msg;
                         }else
                         {
-                            // This check runs only when the line counts are equal. Quantities are
-                            // not compared here, so equal counts with the same SKUs always lead to
-                            // deletion.
+                            // This check runs only when the line counts are equal. SKUs and
+                            // quantities are compared in both directions, so only an exact match
+                            // leads to deletion.
                             foreach(Lines item in doc.Lines)
                             {
                                 if(item.SKU == "resCenter")
@@ -101,11 +101,15 @@ namespace lormeVan.Set.Faktury
                                     item.SKU = "";
                                 }
 
-                                if(wZ.Pozycje.Where(x=> x.TowarSkrot == item.SKU).FirstOrDefault() == null)
+                                if(wZ.Pozycje.Where(x=> x.TowarSkrot == item.SKU && x.Ilosc == item.Qty).FirstOrDefault() == null)
                                 {
                                     sameCheck = false;
                                     break;
                                 }
+                            }
+                            if (sameCheck && wZ.Pozycje.Any(p => !doc.Lines.Any(l => l.SKU == p.TowarSkrot && l.Qty == p.Ilosc)))
+                            {
+                                sameCheck = false;
                             }
                         }
 
@@ -136,7 +140,7 @@ namespace lormeVan.Set.Faktury
                                     // A WZ line with no invoice line of the same SKU is removed.
                                     // If SKUs are duplicated, only the first matching invoice line
                                     // sets the quantity.
-                                    Lines lines = doc.Lines.Where(x => x.SKU == poz.TowarSkrot).FirstOrDefault();
+                                    Lines lines = doc.Lines.Where(x => (x.SKU == "resCenter" ? "" : x.SKU) == poz.TowarSkrot).FirstOrDefault();
                                     if(lines == null)
                                     {
                                         removeIt.Add(poz);
