@@ -660,7 +660,13 @@ namespace lormeVan.Set.Faktury
                                     if (dczs != null && doc.IsAdditionalType == 7)
                                     {
                                         (idoc as InsERT.Moria.Dokumenty.Logistyka.IDokumentZaliczkowy).ZamknijNaPodstawieZaliczkowej(dczs);
-                                        idoc.Zapisz();
+                                        if (idoc.Zapisz() == false)
+                                        {
+                                            res.Result = false;
+                                            res.Id = 0;
+                                            res.Msg = "Faktura zaliczkowa, nie zapisano powiązania z ewidencją zaliczkową.";
+                                            return res;
+                                        }
                                     }
                                     
                                     res.Result = true;
