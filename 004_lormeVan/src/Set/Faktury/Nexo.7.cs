@@ -407,7 +407,9 @@ namespace lormeVan.Set.Faktury
                                     }
                                     else
                                     {
-                                        msg = new Message { Result = false, Msg = _product.Msg, StackTrace = string.Empty };
+                                        msg.Result = false;
+                                        msg.Msg = _product.Msg;
+                                        msg.StackTrace = string.Empty;
 
                                         return msg;
                                     }
