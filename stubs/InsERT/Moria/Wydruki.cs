@@ -173,6 +173,7 @@ namespace InsERT.Moria.Urzadzenia
     public partial interface IFiskalizacjaDokumentu
     {
         event EventHandler<FiskalizacjaZakonczonaEventArgs> ZakonczonoFiskalizacje;
+        event EventHandler<FiskalizacjaZablokowanaEventArgs> FiskalizacjaZablokowana;
         void Fiskalizuj(int dokumentId, int urzadzenieId);
     }
 
@@ -190,6 +191,8 @@ namespace InsERT.Moria.Urzadzenia
         }
 
         public event EventHandler<FiskalizacjaZakonczonaEventArgs> ZakonczonoFiskalizacje;
+
+        public event EventHandler<FiskalizacjaZablokowanaEventArgs> FiskalizacjaZablokowana;
 
         public void Fiskalizuj(int dokumentId, int urzadzenieId)
         {

@@ -44,6 +44,8 @@ namespace lormeVan.Set.Faktury
                             // Fiskalizuj is called, so a completion raised during or right after
                             // the call still finds its entry in isFiscal.
                             fiskalizacja.ZakonczonoFiskalizacje += Fiskalizacja_ZakonczonoFiskalizacje;
+                            fiskalizacja.FiskalizacjaZablokowana += Fiskalizacja_FiskalizacjaZablokowana;
+                            isFiscal.Where(f => f.DokumentId == input.DokId && f.DeviceId == idUrzadzenia).ToList().ForEach(f => isFiscal.Remove(f));
                             isFiscal.Add(new EndFiscal() { DeviceId = idUrzadzenia, DokumentId = input.DokId, Status = false });
                             fiskalizacja.Fiskalizuj(input.DokId, idUrzadzenia);
                             bool fiskal=false;
@@ -318,8 +320,8 @@ namespace lormeVan.Set.Faktury
 
         public Nexo()
         {
-            // isFiscal lives as long as this instance and collects one entry per fiscalization
-            // request.
+            // isFiscal lives as long as this instance and keeps one entry per document and
+            // device pair.
             isFiscal = new List<EndFiscal>();
         }
 
