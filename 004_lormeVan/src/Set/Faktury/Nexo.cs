@@ -116,10 +116,10 @@ namespace lormeVan.Set.Faktury
             try
             {
                 walutyOL = uchwyt.PodajObiektTypu<IWaluty>();
-                if (currencies.Contains(waluta))
+                if (currencies.Contains(waluta, StringComparer.OrdinalIgnoreCase))
                 {
-                    // The list check is case-sensitive but the lookup compares against
-                    // waluta.ToUpper(), so "eur" falls to the PLN branch while "EUR" is looked up;
+                    // The list check ignores case and the lookup compares against
+                    // waluta.ToUpper(), so "eur" and "EUR" are both looked up;
                     // a listed symbol missing from the database yields null, not PLN.
                     waluteZam = walutyOL.Dane.Wszystkie().FirstOrDefault(e => e.Symbol == waluta.ToUpper());
                 }
