@@ -159,6 +159,7 @@ namespace lormeVan.Set.Kategoria
                     catch (Exception ex)
                     {
                         ErrMsg = ex.Message;
+                        wynik = false;
                     }
                 }
             }
@@ -315,9 +316,9 @@ namespace lormeVan.Set.Kategoria
                 var cechaS = ((Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.Asortymenty.ICechyAsortymentu>();
                 CechaAsortymentu cecha = null;
 
-                if (cechaS.Dane.Wszystkie().Where(c => c.Nazwa.Contains(kategoriaString)).Count() > 0)
+                if (cechaS.Dane.Wszystkie().Where(c => c.Nazwa.Contains(kategoriaString)).AsEnumerable().Where(c => ZawieraKategorie(c.Nazwa, kategoriaString)).Count() > 0)
                 {
-                    cecha = cechaS.Dane.Wszystkie().Where(c => c.Nazwa.Contains(kategoriaString)).First();
+                    cecha = cechaS.Dane.Wszystkie().Where(c => c.Nazwa.Contains(kategoriaString)).AsEnumerable().Where(c => ZawieraKategorie(c.Nazwa, kategoriaString)).First();
                     CechaId = cecha.Id;
                 }
                 else
@@ -327,6 +328,21 @@ namespace lormeVan.Set.Kategoria
             }
             
             return CechaId;
+        }
+
+        private static bool ZawieraKategorie(string nazwa, string kategoriaString)
+        {
+            int idx = nazwa.IndexOf(kategoriaString, StringComparison.Ordinal);
+            while (idx >= 0)
+            {
+                int koniec = idx + kategoriaString.Length;
+                if (koniec >= nazwa.Length || !char.IsDigit(nazwa[koniec]))
+                {
+                    return true;
+                }
+                idx = nazwa.IndexOf(kategoriaString, idx + 1, StringComparison.Ordinal);
+            }
+            return false;
         }
 
         public bool UsunCecha(int Cecha)
