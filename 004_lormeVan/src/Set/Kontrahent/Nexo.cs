@@ -633,7 +633,7 @@ namespace lormeVan.Set.Kontrahent
                     
                     // A house number over 10 characters has the street text removed from it. For
                     // example, "Długa 12A" with street "Długa" becomes " 12A".
-                    if (adr.NrDomu.Length > 10)
+                    if (adr.NrDomu.Length > 10 && !string.IsNullOrEmpty(adr.Ulica))
                     {
                         adr.NrDomu = adr.NrDomu.Replace(adr.Ulica, string.Empty);
                     }
@@ -959,7 +959,7 @@ namespace lormeVan.Set.Kontrahent
                         Panstwo Kraj = getPanstwo(adr.Kraj);
 
                         #region CutupLine
-                        if (adr.NrDomu.Length > 10)
+                        if (adr.NrDomu.Length > 10 && !string.IsNullOrEmpty(adr.Ulica))
                         {
                             adr.NrDomu = adr.NrDomu.Replace(adr.Ulica, string.Empty);
                         }
