@@ -792,6 +792,7 @@ namespace lormeVan.Set.Kontrahent
             }
             if (!obiekt.Zmien())
             {
+                returnValue = false;
                 ErrMsg = SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(~-607515625 ^ 607641586) + obiekt.ErrMsg;
             }
 
