@@ -143,11 +143,11 @@ namespace lormeVan.Set.Magazyny
                             sql += string.Format("UNION ALL SELECT {0} FROM {1}.[dbo].[Magazyn] (NOLOCK) WHERE [Magazyn] = {2}{3} {4} AND {5}  "
                                 ,
                                       poCzymSzukac,
-                                      input.SKU,
+                                      tab[1],
                                       n.ToString(),
                                       input.EAN,
                                       txt1,
-                                      tab[1]);
+                                      input.SKU);
                         }
                     }
 
