@@ -99,7 +99,7 @@ namespace lormeVan.Set.Narzedzia
                 List<String> lista11 = new List<string>();
                 // The index names are fixed. Running this on a database where they already exist
                 // fails, which ends the run through the catch below.
-                lista11.Add("create nonclustered index IX_DPT_ZDJ_BC_DOSTAWCA_ID on CDN.DopisyTresc(DPT_DPTyp asc, DPT_DPTyp asc, DPT_DPFirma asc, DPT_DPFirma asc, DPT_DPNumer asc, DPT_DPNumer asc, DPT_DPDataSyst asc, DPT_NrSkaDok asc,  DPT_DPID asc, DPT_Split asc, DPT_SlownikNumer asc) include (DPT_Plik)");
+                lista11.Add("create nonclustered index IX_DPT_ZDJ_BC_DOSTAWCA_ID on CDN.DopisyTresc(DPT_DPTyp asc, DPT_DPFirma asc, DPT_DPNumer asc, DPT_DPDataSyst asc, DPT_NrSkaDok asc,  DPT_DPID asc, DPT_Split asc, DPT_SlownikNumer asc) include (DPT_Plik)");
                 lista11.Add("create nonclustered index IX_DPT_ZDJ_BC_DOSTAWCA_ID_2 on CDN.dopisy(DP_GIDNumer asc, DP_GIDTyp asc, DP_GIDFirma asc, DP_GIDLp asc) include (DP_PlikODT, DP_NazwaPlikuSgn)");
                 lista11.Add("create nonclustered index IX_ARTZDJECIA_BC_DOSTAWCA_ID on cdn.artZdjecia(AZD_GIDNumer asc, AZD_GIDTyp asc, AZD_TypAtrybutu asc) include ( azd_sciezka )");
                 lista11.Add("create nonclustered index IX_DOK_TOZDJ_BC_DOSTAWCA_ID on cdn.dok_topis( tos_GIDNumer asc, tos_GIDTyp asc, tos_GIDFirma asc, tos_docNumber asc, tos_docTyp asc, tos_docFirma asc, tos_docSubType asc, tos_docVersion asc, tos_typ asc) include ( Tos_ZdjJpg)");
