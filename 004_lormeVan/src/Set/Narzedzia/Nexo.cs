@@ -20,12 +20,12 @@ namespace lormeVan.Set.Narzedzia
                 SqlConnection conn = (SqlConnection)this.Conn;
                 List<string> list_1 = new List<string>();
 
-                list_1.Add("CREATE TABLE [dbo].[Sys_Calbetro_Road] (  [Id] INT NOT NULL IDENTITY(1,1), [Key] VARCHAR(100) NOT NULL,CONSTRAINT [PK_Sys_Calbetro_Drogi_Dostepu] PRIMARY KEY CLUSTERED ([Id] ASC))");
-                list_1.Add("CREATE TABLE [dbo].[Sys_Calbetro_Road_details] ( [IdCalbetro] INT NOT NULL , [KEY] VARCHAR(100) NOT NULL, [Nazwa] VARCHAR(300) NULL, CONSTRAINT [PK_Sys_Calbetro_DrogiDostepu_Drogi] PRIMARY KEY CLUSTERED ([IdCalbetro] ASC) )");
+                list_1.Add("IF OBJECT_ID('[dbo].[Sys_Calbetro_Road]', 'U') IS NULL CREATE TABLE [dbo].[Sys_Calbetro_Road] (  [Id] INT NOT NULL IDENTITY(1,1), [Key] VARCHAR(100) NOT NULL,CONSTRAINT [PK_Sys_Calbetro_Drogi_Dostepu] PRIMARY KEY CLUSTERED ([Id] ASC))");
+                list_1.Add("IF OBJECT_ID('[dbo].[Sys_Calbetro_Road_details]', 'U') IS NULL CREATE TABLE [dbo].[Sys_Calbetro_Road_details] ( [IdCalbetro] INT NOT NULL , [KEY] VARCHAR(100) NOT NULL, [Nazwa] VARCHAR(300) NULL, CONSTRAINT [PK_Sys_Calbetro_DrogiDostepu_Drogi] PRIMARY KEY CLUSTERED ([IdCalbetro] ASC) )");
 
                 List<string> list_2 = new List<string>();
-                list_2.Add("CREATE PROCEDURE [dbo].[sys_id_calbetro_drogidostepu_insert]  @Key VARCHAR(100) AS   BEGIN   INSERT INTO [dbo].[Sys_Calbetro_Road]([Key]) VALUES( @Key );   select max(Id) from [dbo].[Sys_Calbetro_Road]   END   ");
-                list_2.Add("CREATE TRIGGER [dbo].[trg_Sys_CALBETRO_Road_insert] ON [dbo].[Sys_Calbetro_Road] AFTER INSERT AS BEGIN INSERT INTO [dbo].[Sys_Calbetro_Road_details] SELECT Id AS IdCalbetro,[Key],[Key] AS Nazwa FROM inserted  END  ");
+                list_2.Add("IF OBJECT_ID('[dbo].[sys_id_calbetro_drogidostepu_insert]', 'P') IS NULL EXEC('CREATE PROCEDURE [dbo].[sys_id_calbetro_drogidostepu_insert]  @Key VARCHAR(100) AS   BEGIN   INSERT INTO [dbo].[Sys_Calbetro_Road]([Key]) VALUES( @Key );   select max(Id) from [dbo].[Sys_Calbetro_Road]   END   ')");
+                list_2.Add("IF OBJECT_ID('[dbo].[trg_Sys_CALBETRO_Road_insert]', 'TR') IS NULL EXEC('CREATE TRIGGER [dbo].[trg_Sys_CALBETRO_Road_insert] ON [dbo].[Sys_Calbetro_Road] AFTER INSERT AS BEGIN INSERT INTO [dbo].[Sys_Calbetro_Road_details] SELECT Id AS IdCalbetro,[Key],[Key] AS Nazwa FROM inserted  END  ')");
 
                 if (conn.State == System.Data.ConnectionState.Open)
                 {
@@ -69,8 +69,8 @@ namespace lormeVan.Set.Narzedzia
                 if (GetNexoPath(out path))
                 {
                     string sourcePath = string.Empty;
-                    string key1 = @"SOFTWARE\WOW6432Node\InsERT\InsERT Nexo";
-                    string key2 = @"SOFTWARE\InsERT\InsERT Nexo";
+                    string key1 = @"HKEY_LOCAL_MACHINE\SOFTWARE\WOW6432Node\InsERT\InsERT Nexo";
+                    string key2 = @"HKEY_LOCAL_MACHINE\SOFTWARE\InsERT\InsERT Nexo";
                     string ValueName = "Catalog";
                     string defaultValue = String.Empty;
 
@@ -158,6 +158,7 @@ namespace lormeVan.Set.Narzedzia
             catch (System.Exception ex)
             {
                 this.ErrMsg = "Wystąpił błąd systemowy: " + ex.Message;
+                blad = false;
             }
             return blad;
         }
@@ -185,7 +186,7 @@ namespace lormeVan.Set.Narzedzia
         private bool GetNexoPath(out string Path)
         {
 
-            bool blad = true;
+            bool blad = false;
             Path = string.Empty;
             try
             {
