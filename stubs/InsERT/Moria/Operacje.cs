@@ -334,6 +334,7 @@ namespace InsERT.Moria.Dokumenty.Logistyka
     {
         DaneZbioru<DokumentMM> Dane { get; }
         IPrzyjecieMiedzymagazynowe Utworz(Konfiguracja konfiguracja);
+        IPrzyjecieMiedzymagazynowe Znajdz(DokumentMM dokument);
     }
 
     internal partial class PrzyjecieMiedzymagazynoweBO : DokumentBO<DokumentMM>, IPrzyjecieMiedzymagazynowe
@@ -359,6 +360,11 @@ namespace InsERT.Moria.Dokumenty.Logistyka
         public IPrzyjecieMiedzymagazynowe Utworz(Konfiguracja konfiguracja)
         {
             return new PrzyjecieMiedzymagazynoweBO(Uchwyt, new DokumentMM { Konfiguracja = konfiguracja, DataWprowadzenia = DateTime.Now });
+        }
+
+        public IPrzyjecieMiedzymagazynowe Znajdz(DokumentMM dokument)
+        {
+            return dokument == null ? null : new PrzyjecieMiedzymagazynoweBO(Uchwyt, dokument);
         }
     }
 }

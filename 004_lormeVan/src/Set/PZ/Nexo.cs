@@ -263,7 +263,7 @@ namespace lormeVan.Set.PZ
         /// <summary>
         /// Creates goods receipts for the lines, then one transfer per warehouse into the ordering
         /// warehouse. With one2one, there is one receipt per order number. Otherwise there is one
-        /// receipt per distributor, warehouse and currency, whatever the order. If any receipt or
+        /// receipt per distributor, warehouse, currency and document settings, whatever the order. If any receipt or
         /// the transfer fails, every receipt that was saved (Id &gt; 0) is deleted again.
         /// Exceptions end up as one extra failed Message.
         /// </summary>
@@ -280,8 +280,8 @@ namespace lormeVan.Set.PZ
 
                 if (one2one)
                 {
-                    // The group key has more fields than the filter below. Two keys that differ
-                    // only in, for example, price list still select the same set of lines.
+                    // The filter below uses every field of the group key, so each key selects
+                    // only its own lines.
                     foreach (var k in lines.GroupBy(p => new
                     {
                         p.OrderNumber,
@@ -296,9 +296,8 @@ namespace lormeVan.Set.PZ
                         p.Waluta
                     }).Select(g => g.Key).ToList())
                     {
-                        // Takes all lines of this order, distributor, warehouse and currency.
-                        // Those are the only fields the filter uses.
-                        List<Zamowienia.DropShippingOrder> _lins = lines.Where(p => p.OrderNumber == k.OrderNumber && p.Distributor == k.Distributor && p.Warehouse == k.Warehouse && p.Waluta == k.Waluta).ToList();
+                        // Takes the lines that match every field of this key.
+                        List<Zamowienia.DropShippingOrder> _lins = lines.Where(p => p.OrderNumber == k.OrderNumber && p.ShopId == k.ShopId && p.Distributor == k.Distributor && p.DistributoraTaxID == k.DistributoraTaxID && p.DistributorId == k.DistributorId && p.Warehouse == k.Warehouse && p.SkutekMagazynowy == k.SkutekMagazynowy && p.Cennik == k.Cennik && p.CenyNetto == k.CenyNetto && p.Waluta == k.Waluta).ToList();
                         var _line = _lins.FirstOrDefault();
                         Message addpz = AddPrzyjecie(_lins, k.OrderNumber, k.ShopId, $"{k.OrderNumber}/{k.Distributor}", k.DistributoraTaxID, k.DistributorId, k.Warehouse, k.CenyNetto, k.Cennik, k.SkutekMagazynowy, k.Waluta);
 
@@ -321,7 +320,7 @@ namespace lormeVan.Set.PZ
                         p.Waluta
                     }).Select(g => g.Key).ToList())
                     {
-                        List<Zamowienia.DropShippingOrder> _lins = lines.Where(p => p.Distributor == k.Distributor && p.Warehouse == k.Warehouse && p.Waluta == k.Waluta).ToList();
+                        List<Zamowienia.DropShippingOrder> _lins = lines.Where(p => p.Distributor == k.Distributor && p.DistributoraTaxID == k.DistributoraTaxID && p.DistributorId == k.DistributorId && p.Warehouse == k.Warehouse && p.SkutekMagazynowy == k.SkutekMagazynowy && p.Cennik == k.Cennik && p.CenyNetto == k.CenyNetto && p.Waluta == k.Waluta).ToList();
                         var _line = _lins.FirstOrDefault();
                         Message pzDodaj = AddPrzyjecie(_lins, _line.OrderNumber, _line.ShopId, $"{_line.OrderNumber}/{k.Distributor}", k.DistributoraTaxID, k.DistributorId, k.Warehouse, k.CenyNetto, k.Cennik, k.SkutekMagazynowy, k.Waluta);
                         // The single receipt result is copied once per line, so each shop gets an
@@ -351,7 +350,7 @@ namespace lormeVan.Set.PZ
                         // Rolls back the receipts when the transfer fails. The transfer entries
                         // themselves are not in result at this point, because they are added only
                         // on success.
-                        foreach (var removePZ in result.Where(p => p.Id > 0))
+                        foreach (var removePZ in result.Where(p => p.Id > 0).GroupBy(p => p.Id).Select(g => g.First()))
                         {
                             var pz = przyjeciaZewn.Dane.Wszystkie().Where(p => p.Id == removePZ.Id).FirstOrDefault();
                             przyjeciaZewn.Znajdz(pz).Usun();
@@ -362,7 +361,7 @@ namespace lormeVan.Set.PZ
                 {
                     // At least one receipt failed. The ones that did save are deleted so that
                     // nothing half-done stays in the database.
-                    foreach (var removePZ in result.Where(p => p.Id > 0))
+                    foreach (var removePZ in result.Where(p => p.Id > 0).GroupBy(p => p.Id).Select(g => g.First()))
                     {
                         var pz = przyjeciaZewn.Dane.Wszystkie().Where(p => p.Id == removePZ.Id).FirstOrDefault();
                         przyjeciaZewn.Znajdz(pz).Usun();
@@ -402,6 +401,7 @@ namespace lormeVan.Set.PZ
                 var magazynGlowny = lines.FirstOrDefault().OrderWarehouse;
                 asorty = ((InsERT.Moria.Sfera.Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.Asortymenty.IAsortymenty>();
                 var glowny = ((InsERT.Moria.Sfera.Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.ModelOrganizacyjny.IMagazyny>().Dane.Wszystkie().Where(p => p.Id == magazynGlowny).FirstOrDefault();
+                List<int> zapisaneMM = new List<int>();
 
 
                 foreach (var _magMM in lines.GroupBy(p => p.Warehouse).Select(g => g.Key).ToList())
@@ -462,11 +462,22 @@ namespace lormeVan.Set.PZ
                             }
                             result.Msg = errors;
                             result.DocumentType = 4;
+
+                            // Transfers already saved for other warehouses are deleted again, and
+                            // no further warehouse is processed.
+                            var mmy = ((InsERT.Moria.Sfera.Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.Dokumenty.Logistyka.IPrzyjeciaMiedzymagazynowe>();
+                            foreach (var idMM in zapisaneMM)
+                            {
+                                var dokMM = mmy.Dane.Wszystkie().Where(p => p.Id == idMM).FirstOrDefault();
+                                mmy.Znajdz(dokMM).Usun();
+                            }
+                            break;
                         }
                         else
                         {
                             result.Result = true;
                             result.Id = przyjecie.Dane.Id;
+                            zapisaneMM.Add(przyjecie.Dane.Id);
                             result.Msg = przyjecie.Dane.NumerWewnetrzny.PelnaSygnatura;
                             result.DocumentType = 4;
                         }
@@ -925,7 +936,7 @@ namespace lormeVan.Set.PZ
 
                 if (dane.One2One)
                 {
-                    foreach (var k in lines.GroupBy(p => new
+                    foreach (var grupa in lines.GroupBy(p => new
                     {
                         p.OrderNumber,
                         p.ShopId,
@@ -937,9 +948,10 @@ namespace lormeVan.Set.PZ
                         p.Cennik,
                         p.CenyNetto,
                         p.Waluta
-                    }).Select(g => g.Key).ToList())
+                    }).ToList())
                     {
-                        List<Zamowienia.DropShippingOrder> _lins = lines.Where(p => p.OrderNumber == k.OrderNumber && p.Distributor == k.Distributor && p.Warehouse == k.Warehouse && p.Waluta == k.Waluta).ToList();
+                        var k = grupa.Key;
+                        List<Zamowienia.DropShippingOrder> _lins = grupa.ToList();
 
                         // A new GUID per group keeps concurrent or repeated runs from sharing a
                         // file. Only the name, not the full path, is passed to the helper.
@@ -1051,7 +1063,7 @@ namespace lormeVan.Set.PZ
                 }
                 else
                 {
-                    foreach (var k in lines.GroupBy(p => new
+                    foreach (var grupa in lines.GroupBy(p => new
                     {
                         p.Distributor,
                         p.DistributoraTaxID,
@@ -1061,11 +1073,12 @@ namespace lormeVan.Set.PZ
                         p.Cennik,
                         p.CenyNetto,
                         p.Waluta
-                    }).Select(g => g.Key).ToList())
+                    }).ToList())
                     {
-                        // The lines of all orders for this distributor, warehouse and currency go
-                        // to the partner as one document.
-                        List<Zamowienia.DropShippingOrder> _lins = lines.Where(p => p.Distributor == k.Distributor && p.Warehouse == k.Warehouse && p.Waluta == k.Waluta).ToList();
+                        // The lines of all orders for this distributor, warehouse, currency and
+                        // document settings go to the partner as one document.
+                        var k = grupa.Key;
+                        List<Zamowienia.DropShippingOrder> _lins = grupa.ToList();
                         List<Zamowienia.DropShippingOrder> _linsSum = new List<Zamowienia.DropShippingOrder>();
 
                         var tokenWz = Guid.NewGuid();
