@@ -211,10 +211,9 @@ namespace lormeVan.Set.PZ
                     conn.Open();
                     using (System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("dbo.mox_prc_WydajZasobyTowaru", conn))
                     {
-                        // CommandType.Text with a bare procedure name executes the name as a batch
-                        // and adds no parameter list. How the @ parameters reach the procedure is
-                        // defined by server-side code.
-                        cmd.CommandType = CommandType.Text;
+                        // CommandType.StoredProcedure binds the @ parameters below to the
+                        // procedure's own parameters, including the output value.
+                        cmd.CommandType = CommandType.StoredProcedure;
                         cmd.Parameters.Add("@twr_Id", SqlDbType.Int).Value = towarId;
                         cmd.Parameters.Add("@mag_Id", SqlDbType.Int).Value = magazynId;
 
@@ -1274,10 +1273,9 @@ namespace lormeVan.Set.PZ
                     // currency.
                     foreach (var k in lines.GroupBy(a => new { a.OrderNumber, a.ShopId, a.Distributor, a.DistributoraTaxID, a.DistributorId, a.Warehouse, a.SkutekMagazynowy, a.Cennik, a.CenyNetto, a.Waluta }).Select(a => a.Key).ToList())
                     {
-                        // Lines are matched on only four of the grouping keys. Two groups that
-                        // differ only in shop, price list or net flag therefore receive the same
-                        // lines, and each of those groups issues its own document pair.
-                        List<DropShippingOrder> costsLines = lines.Where(a => a.OrderNumber == k.OrderNumber && a.Distributor == k.Distributor && a.Warehouse == k.Warehouse && a.Waluta == k.Waluta).ToList();
+                        // Lines are matched on every grouping key, so each line belongs to
+                        // exactly one group and one document pair.
+                        List<DropShippingOrder> costsLines = lines.Where(a => a.OrderNumber == k.OrderNumber && a.ShopId == k.ShopId && a.Distributor == k.Distributor && a.DistributoraTaxID == k.DistributoraTaxID && a.DistributorId == k.DistributorId && a.Warehouse == k.Warehouse && a.SkutekMagazynowy == k.SkutekMagazynowy && a.Cennik == k.Cennik && a.CenyNetto == k.CenyNetto && a.Waluta == k.Waluta).ToList();
                         Message wzMsg;
                         if (dane.TypeDoc == 2)
                         {
@@ -1319,9 +1317,9 @@ namespace lormeVan.Set.PZ
                     // currency and the remaining keys into one document pair.
                     foreach (var k in lines.GroupBy(a => new { a.Distributor, a.DistributoraTaxID, a.DistributorId, a.Warehouse, a.SkutekMagazynowy, a.Cennik, a.CenyNetto, a.Waluta }).Select(a => a.Key).ToList())
                     {
-                        // As in one-to-one mode, lines are filtered on fewer fields than the
-                        // grouping key, so groups differing only in the other keys overlap.
-                        List<DropShippingOrder> docLines = lines.Where(a => a.Distributor == k.Distributor && a.Warehouse == k.Warehouse && a.Waluta == k.Waluta).ToList();
+                        // As in one-to-one mode, lines are filtered on every field of the
+                        // grouping key, so groups do not overlap.
+                        List<DropShippingOrder> docLines = lines.Where(a => a.Distributor == k.Distributor && a.DistributoraTaxID == k.DistributoraTaxID && a.DistributorId == k.DistributorId && a.Warehouse == k.Warehouse && a.SkutekMagazynowy == k.SkutekMagazynowy && a.Cennik == k.Cennik && a.CenyNetto == k.CenyNetto && a.Waluta == k.Waluta).ToList();
                         List<DropShippingOrder> costsLines = new List<DropShippingOrder>();
                         // Lines with the same SKU are collapsed into the first such line, and the
                         // quantities are added onto that line object. For example, quantities 2
