@@ -195,7 +195,7 @@ namespace lormeVan.Set.Produkty
                             }
                             int je = 1;
                             bool ko = false;
-                            var opis = produkt.Opis;
+                            var opis = produkt.Opis ?? string.Empty;
                             // The model description is capped at 3999 characters. For example, a
                             // 5000-character text keeps characters 0 to 3998.
                             if (opis.Length > 3999)
@@ -335,7 +335,17 @@ namespace lormeVan.Set.Produkty
 
                                         je++;
                                     }
-                                    model.Zapisz();
+                                    if (!model.Zapisz())
+                                    {
+                                        foreach (ITypedDataErrorInfo be in model.Bledy)
+                                        {
+                                            foreach (object err in be.MemberErrors)
+                                            {
+                                                ErrMsg = ErrMsg + "Błąd aktualizacji modelu: " + produkt.Symbol + " - " + ((IGrouping<IDataError, string>)err).Key + Environment.NewLine;
+                                            }
+                                        }
+                                        return false;
+                                    }
                                 }
 
                                 // The model is re-read after saving so that later code, which
@@ -377,10 +387,15 @@ namespace lormeVan.Set.Produkty
                 }
                 else
                 {
-                    // With a known ProgramId, asortymentOld stays null. The partial-update
-                    // branches below use asortymentOld directly, except TylkoOpis, which reloads
-                    // the item by TowarId first.
+                    // With a known ProgramId, asortymentOld is loaded by that id for the
+                    // partial-update branches below, which use asortymentOld directly.
                     TowarId = produkt.ProgramId;
+                    if (Konfiguracja.Typ != TypAktualizacji.Full)
+                    {
+                        Asortyment asPid = asortymenty.Dane.Wszystkie().FirstOrDefault(p => p.Id == this.TowarId);
+                        if (asPid != null)
+                            asortymentOld = asortymenty.Znajdz(asPid);
+                    }
                 }
                 // Only Full mode without variant models creates or fully updates a single item.
                 // All other modes go to the partial-update branches.
@@ -895,7 +910,7 @@ namespace lormeVan.Set.Produkty
                     {
                         if (!flag2)
                         {
-                            // With a ProgramId, asortymentOld was never loaded, so the item is
+                            // If asortymentOld was not loaded, the item is
                             // fetched by TowarId here.
                             if (asortymentOld == null)
                             {
@@ -1035,7 +1050,7 @@ namespace lormeVan.Set.Produkty
                     }
                     else if (TowarId > 0 && Konfiguracja.Typ == TypAktualizacji.TylkoOpisSkrocony)
                     {
-                        // As with TylkoNazwa, this needs asortymentOld from the symbol lookup.
+                        // As with TylkoNazwa, this needs asortymentOld from the symbol or id lookup.
                         asortymentOld.Dane.Opis = produkt.KrotkiOpis;
 
                         if (!asortymentOld.Zapisz())
@@ -1103,9 +1118,9 @@ namespace lormeVan.Set.Produkty
                             this.ErrMsg += string.Format("Brak kodu ean dla produktu {0} {1}", produkt.Symbol, Environment.NewLine);
                         }
 
-                        // This assumes Atrybuty is non-null. Only variants with a non-blank EAN
+                        // A missing attribute list is treated as empty. Only variants with a non-blank EAN
                         // and an existing symbol are touched.
-                        foreach (Atrybut atr in produkt.Atrybuty.Where(p => string.IsNullOrWhiteSpace(p.EAN) == false).ToList())
+                        foreach (Atrybut atr in (produkt.Atrybuty ?? Enumerable.Empty<Atrybut>()).Where(p => string.IsNullOrWhiteSpace(p.EAN) == false).ToList())
                         {
                             str = atr.Symbol;
 
@@ -1385,10 +1400,10 @@ namespace lormeVan.Set.Produkty
                                     });
                                     if (Konfiguracja.CzyAktualizowacNazwa)
                                     {
-                                        // This uses the parent name without the variant suffix. In
+                                        // This uses the parent name with the variant suffix. In
                                         // model mode it is replaced again below by the name built
                                         // from the features.
-                                        asortymenti.Dane.Nazwa = produkt.Nazwa;
+                                        asortymenti.Dane.Nazwa = produktAtr.Nazwa;
                                         if (!string.IsNullOrEmpty(atr.ProductUrl))
                                         {
                                             asortymenti.Dane.StronaWWW = atr.ProductUrl;
