@@ -266,7 +266,10 @@ namespace lormeVan.Set.Produkty
                     IPodmiot noweDospodmiot = Conn.PodajObiektTypu<Podmioty>().UtworzFirme();
                     noweDospodmiot.NadajNumer();
                     noweDospodmiot.Dane.NazwaSkrocona = dos;
-                    noweDospodmiot.Zapisz();
+                    if (!noweDospodmiot.Zapisz())
+                    {
+                        return false;
+                    }
                     // The saved company is read back by short name to get the stored entity. If it
                     // is not found, the supplier stays null.
                     Podmiot odbiorcaWithId = odbiorcyService.Dane.Wszystkie().Where(x => x.NazwaSkrocona == dos).FirstOrDefault();
