@@ -1,6 +1,7 @@
 using System;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Text.RegularExpressions;
 using lormeVan.Get.Query;
 using lormeVan.Set.Produkty;
 using InsERT.Moria.Asortymenty;
@@ -115,6 +116,8 @@ namespace lormeVan.Set.Produkty;
                     }
                 }
 
+                if (podmiot == null) return sukces;
+
                 // Unlike the check above, this comparison is case-sensitive. The supplier is added
                 // and the product saved only when no supplier has exactly this short name.
                 if (jestTowar.Dane.Dostawcy().Where(a => a.Podmiot.NazwaSkrocona == producentS).Count() == 0)
@@ -184,17 +187,19 @@ namespace lormeVan.Set.Produkty;
         }
         else
         {
-            // For example, kategoria 12 gives "NR-12". Matching uses Contains, so a name with
-            // "NR-123" also matches, and the first hit is taken.
+            // For example, kategoria 12 gives "NR-12". A name matches when it contains this text
+            // not followed by a digit, so "NR-123" does not match, and the first hit is taken.
             var kategoriaString = $"NR-{kategoria}";
             var jestCecha = ((Uchwyt)Conn).PodajObiektTypu<ICechyAsortymentu>();
             CechaAsortymentu cecha = null;
 
-            if (jestCecha.Dane.Wszystkie().Where(a => a.Nazwa.Contains(kategoriaString)).Count() > 0)
-                cecha = jestCecha.Dane.Wszystkie().Where(a => a.Nazwa.Contains(kategoriaString)).First();
+            if (jestCecha.Dane.Wszystkie().Where(a => a.Nazwa.Contains(kategoriaString)).AsEnumerable()
+                    .Any(a => PasujeKategoria(a.Nazwa, kategoriaString)))
+                cecha = jestCecha.Dane.Wszystkie().Where(a => a.Nazwa.Contains(kategoriaString)).AsEnumerable()
+                    .First(a => PasujeKategoria(a.Nazwa, kategoriaString));
 
             if (cecha != null)
-                if (jestTowar.Dane.Cechy.Where(a => a.Nazwa.Contains(kategoriaString)).Count() == 0)
+                if (jestTowar.Dane.Cechy.Where(a => PasujeKategoria(a.Nazwa, kategoriaString)).Count() == 0)
                     jestTowar.Dane.Cechy.Add(cecha);
 
             if (!jestTowar.Zapisz())
@@ -207,5 +212,10 @@ namespace lormeVan.Set.Produkty;
         }
 
         return sukces;
+    }
+
+    private static bool PasujeKategoria(string nazwa, string kategoriaString)
+    {
+        return nazwa != null && Regex.IsMatch(nazwa, Regex.Escape(kategoriaString) + @"(?!\d)");
     }
 }
