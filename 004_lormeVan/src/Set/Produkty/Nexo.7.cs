@@ -338,10 +338,10 @@ namespace lormeVan.Set.Produkty
                                         }
 
                                         state.Result = false;
-                                        // A failed save stops the whole loop, and this item's
-                                        // state is never added, so its errors are lost from the
-                                        // result.
-                                        break;
+                                        // A failed save records this item's state with its
+                                        // errors and moves on to the next item.
+                                        istates.Add(state);
+                                        continue;
                                     }
 
                                     state.Result = true;
