@@ -37,7 +37,10 @@ namespace lormeVan.Set.Produkty
                     var produkt = sfAsortyment.Znajdz(asortyment);
                     // The supplier is added before the other fields so it is part of the same
                     // single save.
-                    DodajDostawce((Uchwyt)Conn, produkt, upd.Dostawca, upd.SymbolDostawcy, upd.SymbolDostawcywERP, (decimal) upd.CenaZakupu , WalutaPLN);
+                    if (upd.CenaZakupu != null)
+                    {
+                        DodajDostawce((Uchwyt)Conn, produkt, upd.Dostawca, upd.SymbolDostawcy, upd.SymbolDostawcywERP, (decimal) upd.CenaZakupu , WalutaPLN);
+                    }
 
                     // With updateCena false the purchase price still reaches the supplier entry,
                     // but CenaEwidencyjna is left as it was.
@@ -326,6 +329,7 @@ namespace lormeVan.Set.Produkty
                         else {
                             cenaUpdate = new State() { Message = string.Format("Cena niezmieniona: {0}", p.Dane.Cennik.PoziomCen.Nazwa), Result = true };
                         }
+                        result.Add(cenaUpdate);
 
                     }
 
@@ -398,6 +402,7 @@ namespace lormeVan.Set.Produkty
                                         }
                                     }
                                     _result.Result = false;
+                                    result.Add(_result);
                                     // The first failed save ends the whole pass, so products after
                                     // it keep their old A2S_ID.
                                     break;
@@ -413,6 +418,7 @@ namespace lormeVan.Set.Produkty
                                 _result.Result = false;
                                 _result.Message += "Asortyment " + produkt.Dane.Symbol + " Błąd: " + ex.Message;
                             }
+                            result.Add(_result);
                         }
                     }
                     else
