@@ -221,7 +221,7 @@ namespace lormeVan.Set.Produkty
                     // The product is loaded twice: first as data by Id, then as an editable object
                     // by its symbol, because only the object from Znajdz exposes media documents
                     // and Zapisz.
-                    var TowarIndex = artykuly.Znajdz(towar.Symbol);
+                    using (var TowarIndex = artykuly.Znajdz(towar.Symbol))
                     if (TowarIndex != null)
                         if (TowarIndex.MediaDokumenty().Where(x => x.FormatZdjecia.ToLower() == dane.Format.ToLower()).Count() == 0)
                         {
@@ -265,7 +265,7 @@ namespace lormeVan.Set.Produkty
                 Asortyment towar = artykuly.Dane.Wszystkie().Where(x => x.Id == TowarId).FirstOrDefault();
                 if (towar != null)
                 {
-                    var TowarIndex = artykuly.Znajdz(towar.Symbol);
+                    using (var TowarIndex = artykuly.Znajdz(towar.Symbol))
                     if (TowarIndex != null)
                     {
                         // The media list is copied first so that removing items does not change
