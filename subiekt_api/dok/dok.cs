@@ -90,7 +90,7 @@ namespace subiekt_api.dok
             {
                 Wstaw.K("dok_Id", Dok_Id), Wstaw.K("dok_Typ", Dok_Typ), Wstaw.K("dok_Podtyp", Dok_Podtyp), Wstaw.K("dok_MagId", Dok_MagId),
                 Wstaw.K("dok_NrRoz", Dok_NrRoz), Wstaw.K("dok_NrPelny", Dok_NrPelny), Wstaw.K("dok_NrPelnyOryg", Dok_NrPelnyOryg),
-                Wstaw.K("dok_DataWyst", Dok_DataWyst), Wstaw.K("dok_DataMag", Dok_DataMag), Wstaw.K("dok_TerminRealizacji", Dok_TerminRealizacji),
+                Wstaw.K("dok_DataWyst", Dok_DataWyst), Wstaw.K("dok_DataMag", Dok_DataMag), Wstaw.K("dok_TerminRealizacji", Dok_TerminRealizacji == DateTime.MinValue ? (object)null : Dok_TerminRealizacji),
                 Wstaw.K("dok_PlatnikId", Dok_PlatnikId), Wstaw.K("dok_PlatnikAdreshId", Dok_PlatnikAdreshId),
                 Wstaw.K("dok_OdbiorcaId", Dok_OdbiorcaId), Wstaw.K("dok_OdbiorcaAdreshId", Dok_OdbiorcaAdreshId), Wstaw.K("dok_PlatId", Dok_PlatId),
                 Wstaw.K("dok_Wystawil", Dok_Wystawil), Wstaw.K("dok_Odebral", Dok_Odebral), Wstaw.K("dok_PersonelId", Dok_PersonelId),

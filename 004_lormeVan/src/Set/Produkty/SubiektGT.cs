@@ -259,7 +259,7 @@ namespace lormeVan.Set.Produkty
                 CenaPro.Tc_cenanetto7 = CenaPro.Tc_cenanetto0;
                 CenaPro.Tc_cenanetto8 = CenaPro.Tc_cenanetto0;
                 CenaPro.Tc_cenanetto9 = CenaPro.Tc_cenanetto0;
-                CenaPro.Tc_cenanetto9 = CenaPro.Tc_cenanetto0;
+                CenaPro.Tc_cenanetto10 = CenaPro.Tc_cenanetto0;
             }
 
             // The configured levels are written in order: retail, wholesale, promo, then purchase.
@@ -440,6 +440,8 @@ namespace lormeVan.Set.Produkty
             string Wartosc1 = atr.Wartosc;
             string Wartosc2 = atr.Wartosc2;
             string Wartosc3 = string.Empty;
+            try
+            {
             // Both values filled gives a two-part symbol, for example ABC-12-34, built from the
             // two attribute ids. powtorz = 2 selects the two-fragment search below.
             if (!string.IsNullOrEmpty(Wartosc1) && !string.IsNullOrEmpty(Wartosc2))
@@ -522,7 +524,11 @@ namespace lormeVan.Set.Produkty
                 _dodatkowyOpis2 = string.Format("{0}: {1}", atr.Cecha2, atr.Wartosc2);
             }
 
-            ((SqlConnection)Conn).ChangeDatabase(DatabaseName);
+            }
+            finally
+            {
+                ((SqlConnection)Conn).ChangeDatabase(DatabaseName);
+            }
 
             // An explicit variant symbol of up to 20 characters takes priority: the product is
             // searched by it and it replaces the built symbol. A longer one is ignored.
@@ -664,6 +670,8 @@ namespace lormeVan.Set.Produkty
                 wartosc2 = string.Format("{0}: {1}", atr.Cecha2, atr.Wartosc2);
             }
 
+            try
+            {
             using (SqlCommand cmd = new SqlCommand("dbo.WlasciwoscCecha_Dodaj", (SqlConnection)Conn))
             {
                 cmd.CommandType = CommandType.StoredProcedure;
@@ -691,7 +699,11 @@ namespace lormeVan.Set.Produkty
                 }
             }
 
-            ((SqlConnection)Conn).ChangeDatabase(DatabaseName);
+            }
+            finally
+            {
+                ((SqlConnection)Conn).ChangeDatabase(DatabaseName);
+            }
 
             int Cecha = 0;
             int CechaWariant = 0;
@@ -1191,7 +1203,7 @@ namespace lormeVan.Set.Produkty
                     // with it.
                     Konfiguracja.CzyAktualizowacCeny = true;
                     string symbol = produkt.Symbol;
-                    foreach (var atrybut in produkt.Atrybuty)
+                    foreach (var atrybut in produkt.Atrybuty ?? Enumerable.Empty<Atrybut>())
                     {
                         try
                         {
@@ -1333,7 +1345,7 @@ namespace lormeVan.Set.Produkty
                     }
                     // Each variant's EAN is applied to the product found by the variant's symbol.
                     // Blank EANs are skipped.
-                    foreach (var atrybut in produkt.Atrybuty)
+                    foreach (var atrybut in produkt.Atrybuty ?? Enumerable.Empty<Atrybut>())
                     {
                         string nr = atrybut.Symbol;
                         cecha = prod.znajdzTowar(nr);
@@ -1628,7 +1640,7 @@ namespace lormeVan.Set.Produkty
                                 }
                                 else if (wartoscCechaPW2 != string.Empty)
                                 {
-                                    cechyPW2 = string.Format("'{0}' AS Wlasciwosc2,'{1}' AS Cecha2", TekstSql(warr.Cecha2), TekstSql(warr.Wartosc2));
+                                    cechyPW1 = string.Format("'{0}' AS Wlasciwosc2,'{1}' AS Cecha2", TekstSql(warr.Cecha2), TekstSql(warr.Wartosc2));
                                 }
                                 else
                                 {
@@ -1702,11 +1714,10 @@ namespace lormeVan.Set.Produkty
                                     dokWartosc = dokWartosc + lineDok.Ob_WartBrutto;
                                     dokWartoscNetto = dokWartoscNetto + lineDok.Ob_WartNetto;
 
-                                    // A successful line sets Wynik back to true, so a failure on
-                                    // an earlier line is not carried forward by Wynik alone.
+                                    // A successful line leaves Wynik as it was, so a failure on
+                                    // an earlier line is carried forward.
                                     if (lineDok.Dodaj())
                                     {
-                                        Wynik = true;
                                         LisCount++;
                                     }
                                     else
@@ -1809,7 +1820,6 @@ namespace lormeVan.Set.Produkty
 
                                 if (lineDok.Dodaj())
                                 {
-                                    Wynik = true;
                                     LisCount++;
                                 }
                                 else
@@ -1890,9 +1900,10 @@ namespace lormeVan.Set.Produkty
             }
             catch (Exception ex)
             {
-                // An exception only sets ErrMsg. Leaving the using block disposes the uncommitted
-                // transaction, which rolls it back.
+                // An exception sets ErrMsg and clears Wynik. Leaving the using block disposes the
+                // uncommitted transaction, which rolls it back.
                 ErrMsg = ex.Message;
+                Wynik = false;
             }
             return Wynik;
         }
