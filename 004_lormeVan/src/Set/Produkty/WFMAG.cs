@@ -84,6 +84,7 @@ namespace lormeVan.Set.Produkty
         {
             using (WaproDataContext ctx = new WaproDataContext((SqlConnection)Conn))
             {
+                ctx.Transaction = (SqlTransaction)Trans;
                 try
                 {
                     // FirstOrDefault returns null when no ARTYKUL8 row has this id, so the
