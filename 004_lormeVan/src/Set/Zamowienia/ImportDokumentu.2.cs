@@ -62,7 +62,7 @@ namespace lormeVan.Set.Zamowienia
                 {
                     case 12:
                     case 15:
-                        result = false;
+                        result = _symbol == "ks.globalfee" || _symbol == "VIRTUAL_PRODUCT" || _symbol == "SERVICES_FACVAT";
                         break;
                     // Index 15 is the last character of a 16-character symbol. The compared
                     // literal has a different length, so these branches cannot return true.
@@ -124,7 +124,7 @@ namespace lormeVan.Set.Zamowienia
                         }
                         result = false;
                         break;
-                    case 17:
+                    case 19:
                         if (_symbol == "PREZENTS_CERTIFICAT")
                         {
                             result = true;
