@@ -271,7 +271,7 @@ namespace lormeVan.Set.Zamowienia
                             zDok.F_Nazwa = adrGlowny.Nazwa;
                             zDok.F_NIP = adrGlowny.NIP;
 
-                            adresKlienta = zDok.Adresy.Cast<calbetro.Core.web.adres>().Where(w => w.Typ == 0).FirstOrDefault();
+                            adresKlienta = zDok.Adresy.Cast<calbetro.Core.web.adres>().Where(w => w.Typ == 0).FirstOrDefault() ?? (calbetro.Core.web.adres)zDok.Adresy[1];
 
                             adresKlienta.Imie = string.Empty;
                             adresKlienta.Nazwisko = string.Empty;
@@ -294,7 +294,7 @@ namespace lormeVan.Set.Zamowienia
                     {
                         int grupaId = Klient.GetIdGrupy(zDok.Dok_Grupa);
 
-                        if (grupaId < 0)
+                        if (grupaId > 0)
                         {
                             grupa = grupaId;
                         }
@@ -825,7 +825,7 @@ namespace lormeVan.Set.Zamowienia
 
                 if (zDok.Dok_Zaplacono != zDok.Suma)
                 {
-                    uwagiZam.DodajElement(calbetro.Core.UwagiItem.poleWlasne_KwotaPozostala, zDok.Dok_Zaplacono.ToString());
+                    uwagiZam.DodajElement(calbetro.Core.UwagiItem.poleWlasne_KwotaPozostala, (zDok.Suma - zDok.Dok_Zaplacono).ToString());
                 }
 
                 uwagi = uwagiZam.Stworz(d.IdUstawienia, d.UwagiWithoutNewLine, false, false);
@@ -1181,7 +1181,7 @@ namespace lormeVan.Set.Zamowienia
                     // Delivery lines get their symbol from the configured template, where the
                     // shipping and payment ids are substituted. Without a template, the symbol is
                     // mapped from the shipping text, VAT and optionally the payment.
-                    if (linia.Symbol.ToLower().Contains("transport") || linia.Symbol.ToLower().Contains("dzien.SKU"))
+                    if (linia.Symbol.ToLower().Contains("transport") || linia.Symbol.ToLower().Contains("dzien.sku"))
                     {
                         towar.IsDelivery = true;
 
