@@ -70,6 +70,7 @@ namespace lormeVan.Set.Zamowienia
             // The text after the last dot is the virtual item id and the rest is the base symbol.
             // For example, "ABC.DEF.12" gives base "ABC.DEF" and id 12.
             string[] split = Linia.Symbol.Split('.');
+            if (split.Length < 2) return znaleziono;
             string lastElement = split[split.Length - 1];
             newSymbol = Linia.Symbol.Substring(0, Linia.Symbol.Length - lastElement.Length - 1);
             // A suffix that is not numeric leaves the id at 0.
@@ -236,7 +237,7 @@ namespace lormeVan.Set.Zamowienia
                     // so this sum can drift from the target by a few cents.
                     wartoscPoRabacie += Math.Round(produkt.CenaBrutto * (1 - (this.CzyUsluga(produkt) ? 0 : rabatProcent) / 100), 2) * produkt.Ilosc;
                 }
-                decimal krok = 0; decimal.TryParse("0.1", out krok);
+                decimal krok = 0; decimal.TryParse("0.1", System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out krok);
                 // The percentage is raised in steps of 0.1 until the discounted sum drops below
                 // the target, so the difference left over is always positive after the loop.
                 while (zDok.WartoscPoRabacieBrutto <= wartoscPoRabacie)
