@@ -79,7 +79,7 @@ namespace lormeVan.Set.Zamowienia
 				{
 					lCont.Transaction = lTrans;
 					calbetro.Context.kontrahenci lKontrahenci;
-					if (CzyNIPemail)
+					if (CzyNIPemail && !string.IsNullOrEmpty(NIP))
 					{
 						// NIPs are compared after stripping the "NL", "EE" and "CI" substrings and
 						// spaces on both sides, so "NL 123" and "123" find the same customer.
