@@ -192,7 +192,7 @@ namespace lormeVan.Set.Zamowienia
 	CAST(ISNULL(((ZP.ZM_IloscZrealizowana + 
 	(
 		SELECT
-			SUM(ZWP_IloscPrzyjeta) 
+			ISNULL(SUM(ZWP_IloscPrzyjeta),0) 
 		FROM
 			CDN.ZamNrHistoria
 			inner join cdn.PozZamNrHistoria on ZMH_Id=ZWP_ZMHId
