@@ -422,12 +422,12 @@ namespace lormeVan.Set.Zamowienia
 
             if (dane.CzyAktualizowac && dok.Dok_Id > 0)
             {
-                var status = dok.SprawdzStatus(dane.Id);
-                var exista = dok.SprawdzStatusEx(dane.Id);
+                var status = dok.SprawdzStatus(dok.Dok_Id);
+                var exista = dok.SprawdzStatusEx(dok.Dok_Id);
                 // An update goes ahead only for status 6 or 7 and when SprawdzStatusEx reports
                 // nothing. Otherwise the order is treated as belonging to another branch, with
                 // EventID 1.
-                if (status != 6 && status != 7 || dok.SprawdzStatusEx(dane.Id) > 0)
+                if (status != 6 && status != 7 || dok.SprawdzStatusEx(dok.Dok_Id) > 0)
                 {
                     state = false;
                     EventID = 1;
@@ -448,7 +448,7 @@ namespace lormeVan.Set.Zamowienia
                         RezGlSubType = i.RezGlSubType,
                         RezGlSubTypeGr = i.RezGlSubTypeGr
                     }).ToList();
-                    if (!dok.UsunPozycje(dane.Id, dane.CzyRezerwujemy, dane.UstawieniaLinia.poCzymSzykacProduktu, ref removeItems))
+                    if (!dok.UsunPozycje(dok.Dok_Id, dane.CzyRezerwujemy, dane.UstawieniaLinia.poCzymSzykacProduktu, ref removeItems))
                     {
                         state = false;
                         ErrMsg = $"Błąd usuwania pozycji :{dok.ErrMsg}";
