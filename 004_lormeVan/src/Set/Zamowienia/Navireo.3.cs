@@ -127,12 +127,17 @@ foreach (ZestawProdukt ChildItem in zp)
 {
     decimal ChildQuantity = ChildItem.Ilosc * linia.Ilosc;
     decimal cenaPojed = 1;
+    if (ChildQuantity == 0)
+    {
+        lp++;
+        continue;
+    }
     if (ProportionCalculation)
     {
-        decimal Sumbrutto = zp.Sum(x => x.CenaBrutto);
+        decimal Sumbrutto = zp.Sum(x => x.CenaBrutto * x.Ilosc);
         if (waluta != "PLN" && jakiKursSubiekt.Kurs != 1)
         {
-            Sumbrutto = zp.Sum(x => PrzeliczNaWalute(x.CenaBrutto, jakiKursSubiekt.Kurs, jakiKursSubiekt.WalutaLiczbaJednostek));
+            Sumbrutto = zp.Sum(x => PrzeliczNaWalute(x.CenaBrutto, jakiKursSubiekt.Kurs, jakiKursSubiekt.WalutaLiczbaJednostek) * x.Ilosc);
             cenaPojed = PrzeliczNaWalute(ChildItem.CenaBrutto, jakiKursSubiekt.Kurs, jakiKursSubiekt.WalutaLiczbaJednostek) * ChildItem.Ilosc / Sumbrutto;
         }
         else
@@ -270,8 +275,9 @@ foreach (ZestawProdukt ChildItem in zp)
 // The per-line correction divides by the last line's quantity and rounds, so a cent can still be
 // left over. For example, a remainder of 0.01 over quantity 3 gives 0.0033, which rounds to 0.00.
 // The leftover goes onto a line with quantity 1. If there is none, one unit is split off the first
-// line into a new line that carries the leftover.
-if (razem != Math.Round(Sum, 2))
+// line with more than one unit into a new line that carries the leftover. When every line holds
+// less than one unit, the leftover is not placed.
+if (razem != Math.Round(Sum, 2) && zestawy.Any(x => x.Ilosc >= 1))
 {
     Linia lnr = zestawy.Where(x => x.Ilosc == 1).FirstOrDefault();
     if (lnr != null)
@@ -281,8 +287,9 @@ if (razem != Math.Round(Sum, 2))
     }
     else
     {
-        Linia h0 = zestawy.FirstOrDefault();
+        Linia h0 = zestawy.First(x => x.Ilosc > 1);
         h0.Ilosc -= 1;
+        h0.Wartosc = Math.Round(h0.CenaNetto * h0.Ilosc, 4);
         decimal bruttoNewPos = h0.CenaBrutto + (razem - Sum);
         Linia NewPos = new Linia
         {
@@ -315,7 +322,7 @@ if (razem != Math.Round(Sum, 2))
             VatS = h0.VatS,
             VatW = h0.VatW,
             Warehouse = h0.Warehouse,
-            Wartosc = bruttoNewPos,
+            Wartosc = Math.Round(bruttoNewPos / (1 + h0.VatW), 2),
             WspolczynnikRotacji = h0.WspolczynnikRotacji,
             Zestaw = h0.Zestaw
         };
