@@ -24,7 +24,8 @@ namespace lormeVan.Set.Zamowienia
             if (!itm.CzyUsluga && !string.IsNullOrEmpty(Ustawienia.PrefixProdukt))
             {
                 itm.Symbol = $"{Ustawienia.PrefixProdukt}{itm.Symbol}";
-                cechaSymbol = $"{Ustawienia.PrefixProdukt}{cechaSymbol}";
+                if (!string.IsNullOrEmpty(cechaSymbol))
+                    cechaSymbol = $"{Ustawienia.PrefixProdukt}{cechaSymbol}";
             }
             bool wynik = true;
             string symbol = string.Empty;
@@ -201,10 +202,10 @@ namespace lormeVan.Set.Zamowienia
             int towarint = sys.znajdzTowar(prod.Tw_symbol, (System.Data.SqlClient.SqlConnection)Conn,
                 (System.Data.SqlClient.SqlTransaction)Trans);
 
-            // Dodaj runs before the other checks are tested, so the insert is attempted even when
+            // Dodaj runs only after the other checks pass, so no insert is attempted when
             // towarint already points at an existing product. The success path needs both a
             // successful insert and no product found under this symbol.
-            if (prod.Dodaj() && towarint < 1 && towarint != prod.Tw_id)
+            if (towarint < 1 && towarint != prod.Tw_id && prod.Dodaj())
             {
                 //insert success
                 towar = prod.Tw_id;
@@ -494,10 +495,9 @@ namespace lormeVan.Set.Zamowienia
                 // first attribute is empty.
                 if (atr.Nazwa2 != string.Empty && atr.Wartosc2 != string.Empty)
                 {
-                    // The "{": "}" piece plus the space after it gives two spaces after the colon,
-                    // unlike atrybut1. Lookups that compare against atrybut2 depend on this exact
-                    // text.
-                    atrybut2 = $"{atr.Nazwa2}{": "} {atr.Wartosc2}";
+                    // This uses the same "Nazwa: Wartosc" form as atrybut1. Lookups that compare
+                    // against atrybut2 depend on this exact text.
+                    atrybut2 = $"{atr.Nazwa2}: {atr.Wartosc2}";
                     atrnr = 2;
                     wartAtr2 = atr.Wartosc2;
                     nazwaAtr2 = atr.Nazwa2;
