@@ -293,7 +293,7 @@ namespace lormeVan.Set.Zamowienia
                                     }
                                     else
                                     {
-                                        opisJednorazowej = string.Format("{0}{2}{1}{2}{3}", itm.Symbol.Trim(), itm.Nazwa.Trim(), itm.Opis.Trim(), '\n');
+                                        opisJednorazowej = string.Format("{0}{3}{1}{3}{2}{3}", itm.Symbol.Trim(), itm.Nazwa.Trim(), itm.Opis.Trim(), '\n');
                                     }
                                 }
 
