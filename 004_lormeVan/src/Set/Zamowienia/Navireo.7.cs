@@ -114,12 +114,11 @@ namespace lormeVan.Set.Zamowienia
                                             {
                                                 TwSprzedaz it = new TwSprzedaz();
                                                 it.adrh_Nazwa = row.Field<string>("adrh_Nazwa");
-                                                // Cena and CenaNetto are read as nullable double and
-                                                // converted, while the other money columns are read
-                                                // as decimal; the column types of the result must
+                                                // Cena, CenaNetto and the other money columns are
+                                                // read as decimal; the column types of the result must
                                                 // match these Field<T> calls or the cast throws.
-                                                it.Cena = (decimal)(row.Field<double?>("Cena") ?? 0);
-                                                it.CenaNetto = (decimal)(row.Field<double?>("CenaNetto") ?? 0);
+                                                it.Cena = row.Field<decimal?>("Cena") ?? 0;
+                                                it.CenaNetto = row.Field<decimal?>("CenaNetto") ?? 0;
                                                 // These two columns and dok_DataWyst, dok_Id and
                                                 // dok_IloscMag are read as non-nullable, so a NULL
                                                 // in any of them throws and lands in the catch block
@@ -326,14 +325,9 @@ namespace lormeVan.Set.Zamowienia
                         Ilosc = _magazyny[mag].Count > 0 ? _magazyny[mag].First().Ilosc : 0
                     };
                     var RezultatMM = WykonajMM(Ustawienia.Ustawienia, _data, mag, numerZamowienia);
-                    if (RezultatMM.result)
-                    {
-                        // _check holds only the result of the last warehouse processed, so an
-                        // earlier failure followed by a success returns true, while ErrMsg still
-                        // holds the earlier error.
-                        _check = true;
-                    }
-                    else
+                    // Only a failure changes _check, so one failed transfer makes the result
+                    // false whatever follows, and ErrMsg holds the last failure's error.
+                    if (!RezultatMM.result)
                     {
                         _check = false;
                         ErrMsg = RezultatMM.error;
