@@ -109,7 +109,7 @@ namespace lormeVan.Set.Zamowienia
                                     if (n.Contains("PZ") && np[i + 1] == "dla")
                                     {
                                         message.Msg = np[i + 2];
-                                        SuDokument wczytany = navireoConnection.SuDokumentyManager.Wczytaj(string.Format("PZ 2/2023/N", message.Msg));
+                                        SuDokument wczytany = navireoConnection.SuDokumentyManager.Wczytaj(string.Format("{0}", message.Msg));
 
                                         // A loaded document turns the failure back into success
                                         // and returns its id. Otherwise the raw error text is
