@@ -96,7 +96,7 @@ namespace lormeVan.Set.Zamowienia
 
             try
             {
-                using (SqlCommand cmd = new SqlCommand("SELECT kategoria FROM tw_DodKategorie WHERE id_kategorii = @IdKategorii", (SqlConnection)Conn))
+                using (SqlCommand cmd = new SqlCommand("SELECT id_kategorii FROM tw_DodKategorie WHERE id_kategorii = @IdKategorii", (SqlConnection)Conn))
                 {
                     cmd.Transaction = (SqlTransaction)Trans;
                     cmd.Parameters.Add("@IdKategorii", SqlDbType.Int).Value = KategoriaId;
@@ -268,8 +268,8 @@ namespace lormeVan.Set.Zamowienia
                                     SqlCommand cmdCena = new SqlCommand("SELECT TOP 1 CenaZakuNetto FROM [dbo].[tw__Towar] (NOLOCK) WHERE tw_Symbol = @symbol AND tw_Aktywny = 1", (SqlConnection)Conn);
                                     cmdCena.Parameters.Add("@symbol", SqlDbType.NVarChar, 50).Value = symbol ?? string.Empty;
                                     string cenaTekst = cmdCena.ExecuteScalar().ToString();
-                                    decimal.TryParse(cenaZakupuNetto.ToString(), out kwota);
                                     decimal.TryParse(cenaTekst, out cenaZakupuNetto);
+                                    decimal.TryParse(cenaZakupuNetto.ToString(), out kwota);
                                     if (cenaZakupuNetto > 0m)
                                     {
                                         pozycjaId = sfApi.DodajPozycje(dokId, symbol, linia.Ilosc, new decimal?(kwota), new decimal?(linia.WartoscNetto), null, null, null, null, null);
@@ -330,6 +330,7 @@ namespace lormeVan.Set.Zamowienia
                                     returns.Error = "Nie udało się rozliczyć pozycji dokumentu";
                                 }
                                 dodanoPozycje = false;
+                                source.SetResult(returns);
                                 return;
                             }
                             returns.Success = false;
@@ -419,6 +420,7 @@ namespace lormeVan.Set.Zamowienia
                                             {
                                                 returns.Success = false;
                                                 returns.Error = "Nie udało się utworzyć Zwiazanego dokumentu: " + message.Error;
+                                                source.SetResult(returns);
                                                 return;
                                             }
                                             ZapisPlatnosc(Faktury.Navireo.GetAdvId(), "FkRodzajBon", zaplata.Nazwa);
@@ -465,6 +467,7 @@ namespace lormeVan.Set.Zamowienia
                 }
                 catch (Exception ex)
                 {
+                    returns = returns ?? new lormeVan.Set.Faktury.Message();
                     returns.Success = false;
                     returns.Error = "Wystapil wyjatek ex: " + ex.Message + " dla: " + returns.Error;
                     source.SetResult(returns);
