@@ -161,6 +161,7 @@ namespace lormeVan.Set.Zamowienia
                                 pwDocument.Dane.Uwagi =
                                     $"Utworzono automatycznie na podstawie pozycji zamówienie od klienta wymagających montażu kompletów z dokumentu magazynowego nr: {nrRw}.";
 
+                                var iloscKompletow = TowaryDoPW.Where(t => zamDodane.Contains(t.SklepId)).GroupBy(t => t.Towar.Id).ToDictionary(g => g.Key, g => g.Sum(t => t.Ilosc));
                                 TowarDoPW tnPW = TowaryDoPW.Dequeue();
                                 do
                                 {
@@ -178,9 +179,9 @@ namespace lormeVan.Set.Zamowienia
                                             // The summed component value is split per unit, e.g.
                                             // 50 over quantity 2 gives 25. If two lines of the
                                             // same bundle exist, each line divides the shared
-                                            // total by only its own quantity.
-                                            item.Cena.NettoPrzedRabatem = komplet.PrzedRabatem / tnPW.Ilosc;
-                                            item.Cena.NettoPoRabacie = komplet.PoRabacie / tnPW.Ilosc;
+                                            // total by the bundle's combined quantity.
+                                            item.Cena.NettoPrzedRabatem = komplet.PrzedRabatem / iloscKompletow[tnPW.Towar.Id];
+                                            item.Cena.NettoPoRabacie = komplet.PoRabacie / iloscKompletow[tnPW.Towar.Id];
                                         }
                                     }
                                     if (TowaryDoPW.Count > 0)
