@@ -191,10 +191,10 @@ namespace lormeVan.Set.Zamowienia
 
             var lStany = CheckStanMagazyn(lProdukty, lMagazyny);
             // The current warehouse is kept only if it has a stock row for every non-service
-            // product; a missing row counts as a miss, and a zero stock still counts as held
-            // because the test is Stan >= 0. With no physical products, zero rows match a count of
+            // product; a missing row counts as a miss, and a zero stock counts as a miss too
+            // because the test is Stan > 0. With no physical products, zero rows match a count of
             // zero, so the current warehouse is kept.
-            if (lStany.Where(p=>p.Magazyn == Magazyn && p.Stan >=0).Count() == lProdukty.Count)
+            if (lStany.Where(p=>p.Magazyn == Magazyn && p.Stan >0).Count() == lProdukty.Count)
             {
                 result = Magazyn;
             }
@@ -204,7 +204,7 @@ namespace lormeVan.Set.Zamowienia
                 // full match wins; if none matches, the incoming warehouse is returned unchanged.
                 foreach (int nowyMag in lMagazyny.Where(p => p != result))
                 {
-                    if (lStany.Where(p => p.Magazyn == nowyMag && p.Stan >= 0).Count() == lProdukty.Count)
+                    if (lStany.Where(p => p.Magazyn == nowyMag && p.Stan > 0).Count() == lProdukty.Count)
                     {
                         result = nowyMag;
                         break;
