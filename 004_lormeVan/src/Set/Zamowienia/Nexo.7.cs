@@ -313,9 +313,8 @@ namespace lormeVan.Set.Zamowienia
                                         }
                                         nexoAttribute1 = cechyASORD.Dane.Wszystkie().Where(x => x.Nazwa.ToLower() == _asortyment.Atrybut.Wartosc.ToLower()).FirstOrDefault();
                                     }
-                                    // The property SKU is the separator followed by the parent
-                                    // symbol, so both main attributes share the same SKU, e.g.
-                                    // "-ABC".
+                                    // The first property SKU is the separator followed by the
+                                    // parent symbol, e.g. "-ABC"; the second one gets "2-ABC".
                                     symbol = string.Format("{0}{1}{2}", string.Empty, Ustawienia.separatorAtrybutu, symbolRodzica);
                                     // A property name is added only once; a repeated name keeps
                                     // its first value.
@@ -336,7 +335,7 @@ namespace lormeVan.Set.Zamowienia
                                             nexoAttribute2 = cechyASORD.Dane.Wszystkie().Where(x => x.Nazwa.ToLower() == _asortyment.Atrybut.Wartosc2.ToLower()).FirstOrDefault();
                                         }
 
-                                        symbol = string.Format("{0}{1}{2}", string.Empty, Ustawienia.separatorAtrybutu, symbolRodzica);
+                                        symbol = string.Format("{0}{1}{2}", 2, Ustawienia.separatorAtrybutu, symbolRodzica);
                                         if (list.Where(x => x.Name == _asortyment.Atrybut.Nazwa2).FirstOrDefault() == null)
                                             list.Add(new AddWlasciwosc() { Name = _asortyment.Atrybut.Nazwa2, SKU = symbol, CechaNexo = new List<InsERT.Moria.ModelDanych.CechaAsortymentu>() { nexoAttribute2 } });
                                        
