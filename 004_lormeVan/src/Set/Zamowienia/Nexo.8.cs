@@ -23,7 +23,7 @@ namespace lormeVan.Set.Zamowienia
         private bool InsertRozmiary(int LP, bool czyCecha, int towar, calbetro.Core.ERP.Dokumenty.Atrybuty atr, Opcje.Linia Ustawienia, calbetro.Core.ERP.Dokumenty.Linia itm)
         {
             ErrMsg = string.Empty;
-            bool Success = false;
+            bool Success = czyCecha;
             if (czyCecha)
             {
                 // Header text used only in error messages, e.g. Nazwa "Rozmiar" and Wartosc "42"
