@@ -229,11 +229,9 @@ namespace lormeVan.Set.Zamowienia
                 else
                 {
                     var connFactory = ((Uchwyt)Conn).PodajObiektTypu<IDbConnectionFactory>();
-                    // Only the parameters @flagaW, @DostawaTekst and @PlatnoscTekst appear in this
-                    // text. The {4} and {5} placeholders are never passed through string.Format,
-                    // so they reach the server exactly as written, and the Status and Sklep
-                    // parameters are added but never referenced.
-                    string sqlp = @"if object_id('tempdb..#FLAGAW') is not null Drop Table #FLAGAW SELECT @flagaW flagaW INTO #FLAGAW EXEC Skrypty_IdodajFlage_Optidrive @id_typu = {4}, @en = {5}, @dostawa_tekst = @DostawaTekst, @platnosc_tekst = @PlatnoscTekst, @kolor = null, @waga = 0, @pojemnosc = 0, @iloscSku = 0, @flagaW = @flagaW OUTPUT
+                    // This text references the parameters @Status, @Sklep, @DostawaTekst,
+                    // @PlatnoscTekst and @flagaW, all of which are added to the command below.
+                    string sqlp = @"if object_id('tempdb..#FLAGAW') is not null Drop Table #FLAGAW SELECT @flagaW flagaW INTO #FLAGAW EXEC Skrypty_IdodajFlage_Optidrive @id_typu = @Status, @en = @Sklep, @dostawa_tekst = @DostawaTekst, @platnosc_tekst = @PlatnoscTekst, @kolor = null, @waga = 0, @pojemnosc = 0, @iloscSku = 0, @flagaW = @flagaW OUTPUT
 SELECT flagaW FROM #FLAGAW";
 
                     // The command is given its own concurrent connection that enlists in the
