@@ -81,7 +81,7 @@ namespace lormeVan.Set.Zamowienia
             calbetro.Core.ERP.Dokumenty.Linia znaleziona = null;
             if (pasujace.Count == 1)
             {
-              znaleziona = pasujace.FirstOrDefault<calbetro.Core.ERP.Dokumenty.Linia>();
+              znaleziona = pasujace.Where<calbetro.Core.ERP.Dokumenty.Linia>((System.Func<calbetro.Core.ERP.Dokumenty.Linia, bool>) (x => !x.IsUpdated)).FirstOrDefault<calbetro.Core.ERP.Dokumenty.Linia>();
             }
             else
             {
@@ -230,9 +230,9 @@ namespace lormeVan.Set.Zamowienia
                 return false;
               }
             }
-            if (Ustawienia.PobierzZamiennik)
+            if (Ustawienia.PobierzZamiennik && asortyment1 != null)
             {
-              // With PobierzZamiennik on, asortyment1 must be non-null here. The replacement is
+              // A replacement is looked up only for a found product. The replacement is
               // the product in the same substitute group with the most stock available in the
               // selected warehouse.
               StanMagazynowy stanMagazynowy = ((IEnumerable<StanMagazynowy>) asortyment1.StanyMagazynowe).Where<StanMagazynowy>((System.Func<StanMagazynowy, bool>) (x => x.Magazyn.Id == Ustawienia.Magazyn)).FirstOrDefault<StanMagazynowy>();
