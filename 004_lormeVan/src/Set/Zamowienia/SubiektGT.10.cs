@@ -59,8 +59,8 @@ namespace lormeVan.Set.Zamowienia
                             if (towarId > 0)
                             {
                                 // With the option off, every product found is checked; with it on,
-                                // only when the query above returned 1.
-                                if (!Ustawienia.MontazKompletowPodKonfig || towarIdKomplet == 1)
+                                // only when the query above found the product.
+                                if (!Ustawienia.MontazKompletowPodKonfig || towarIdKomplet == towarId)
                                 {
                                     InsERT.Towar komplet = subiekt.Towary.Wczytaj(towarId);
                                     decimal num = PobierzStan(komplet.Identyfikator, Ustawienia.Magazyn);
