@@ -117,7 +117,7 @@ namespace lormeVan.Set.Zamowienia
                                             var op = ceny.Where(a => a.Komplet == twPW.Towar).FirstOrDefault();
                                             if (op != null)
                                                 if (op.Suma > 0)
-                                                    poz.CenaBruttoPrzedRabatem = Math.Round(op.Suma / twPW.Ilosc, 2);
+                                                    poz.CenaNettoPrzedRabatem = Math.Round(op.Suma / twPW.Ilosc, 2);
                                         }
                                         if (TowaryDoPW.Count > 0)
                                             twPW = TowaryDoPW.Dequeue();
