@@ -98,7 +98,7 @@ namespace lormeVan.Set.Zamowienia
                             VatS = linia.VatS,
                             VatW = linia.VatW,
                             Warehouse = linia.Warehouse,
-                            Wartosc = Math.Round(linia.CenaBrutto * reszta, 2),
+                            Wartosc = Math.Round(linia.CenaBrutto * ilosc, 2),
                             WspolczynnikRotacji = linia.WspolczynnikRotacji,
                             Zestaw = linia.Zestaw,
                             Waga = linia.Waga,
@@ -261,6 +261,12 @@ namespace lormeVan.Set.Zamowienia
                     {
                         var rozkls_ilosc = l.Ilosc * linia.Ilosc;
                         decimal jm = 1;
+
+                        if (rozkls_ilosc == 0)
+                        {
+                            KoncowaIloscLinii++;
+                            continue;
+                        }
 
                         if (moznaPrzeliczycWProporcjiProduktu)
                         {
@@ -425,7 +431,7 @@ namespace lormeVan.Set.Zamowienia
                         var wieksza = ListaLokalnychLinii.Where(a => a.Ilosc > 1).FirstOrDefault();
                         if (wieksza != null)
                         {
-                            wieksza.CenaBrutto = wieksza.CenaBrutto + (suma - wartoscPozycji1);
+                            wieksza.CenaBrutto = wieksza.CenaBrutto + (suma - wartoscPozycji1) / wieksza.Ilosc;
                             Linie2.AddRange(ListaLokalnychLinii);
                         }
                         else
