@@ -25,10 +25,11 @@ namespace lormeVan.Set.Zamowienia
 
             if (!itm.CzyUsluga && !string.IsNullOrEmpty(Ustawienia.PrefixProdukt))
             {
-                // The prefix goes on both itm.Symbol and cechaSymbol, so later lookups and kod
+                // The prefix goes on itm.Symbol and on a non-empty cechaSymbol, so later lookups and kod
                 // towaru use the prefixed form. Services never get the prefix.
                 itm.Symbol = string.Format("{0}{1}", Ustawienia.PrefixProdukt, itm.Symbol);
-                cechaSymbol = string.Format("{0}{1}", Ustawienia.PrefixProdukt, cechaSymbol);
+                if (cechaSymbol != string.Empty)
+                    cechaSymbol = string.Format("{0}{1}", Ustawienia.PrefixProdukt, cechaSymbol);
             }
 
             bool CzyOK = true;
@@ -59,7 +60,7 @@ namespace lormeVan.Set.Zamowienia
                         if (atr.Dodaj(string.Format("{0}:{1}", itm.Atrybut.Nazwa.Trim(), itm.Atrybut.Wartosc.Trim()), out at1) &&
                             atr.Dodaj(string.Format("{0}:{1}", itm.Atrybut.Nazwa2.Trim(), itm.Atrybut.Wartosc2.Trim()), out at2))
                         {
-                            cecha_opis = string.Format("{0}{1}{2}{1}", pomoc.CheckSymbol(itm.Symbol, Ustawienia.separatorAtrybutu), at1, at2, Ustawienia.separatorAtrybutu);
+                            cecha_opis = string.Format("{0}{3}{1}{3}{2}{3}", pomoc.CheckSymbol(itm.Symbol, Ustawienia.separatorAtrybutu), at1, at2, Ustawienia.separatorAtrybutu);
                             atrybut = string.Format("{0} {1}, {2} {3}", itm.Atrybut.Nazwa, itm.Atrybut.Wartosc, itm.Atrybut.Nazwa2, itm.Atrybut.Wartosc2);
                         }
                         else
@@ -217,10 +218,9 @@ namespace lormeVan.Set.Zamowienia
                     CzyOK = false;
                 }
                 // The purchase gross price is the net purchase price times (1 + Vat), rounded to 2
-                // places. For example, 10.00 with Vat 0.23 gives 12.30. InsertCeny's parameters
-                // are named the other way round: cenaZakB receives the net value and cenaZakN the
-                // gross one.
-                if (CzyOK && !InsertCeny(LP, p.Tw_id, Ustawienia.Waluta, itm.CenaNetto, itm.CenaBrutto, itm.CenaZakupu, Math.Round(itm.CenaZakupu * (decimal)(1 + itm.Vat), 2)))
+                // places. For example, 10.00 with Vat 0.23 gives 12.30. InsertCeny receives the
+                // gross value as cenaZakB and the net value as cenaZakN.
+                if (CzyOK && !InsertCeny(LP, p.Tw_id, Ustawienia.Waluta, itm.CenaNetto, itm.CenaBrutto, Math.Round(itm.CenaZakupu * (decimal)(1 + itm.Vat), 2), itm.CenaZakupu))
                 {
                     CzyOK = false;
                 }
