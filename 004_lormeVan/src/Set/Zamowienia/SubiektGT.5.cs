@@ -376,8 +376,12 @@ namespace lormeVan.Set.Zamowienia
 									// With a LEO price, the discount is the percentage gap to the
 									// line price. For example, net 100.00 with LEO 80.00 gives a
 									// discount of 20.0000.
-									OrderLines.Ob_Rabat = Math.Round((OrderLines.Ob_CenaNetto - _leoprice) / OrderLines.Ob_CenaNetto * 100M, 4);
+									if (OrderLines.Ob_CenaNetto != 0)
+									{
+										OrderLines.Ob_Rabat = Math.Round((OrderLines.Ob_CenaNetto - _leoprice) / OrderLines.Ob_CenaNetto * 100M, 4);
+									}
 									_value = Math.Round(OrderLines.Ob_CenaNetto * OrderLines.Ob_Ilosc, 2);
+									_value = Math.Round(_value - ((_value * OrderLines.Ob_Rabat) / 100), 2);
 									_valueBrutto = _value * (1.0M + (_proc / 100M));
 								}
 
@@ -386,8 +390,11 @@ namespace lormeVan.Set.Zamowienia
 									OrderLines.Ob_CenaBrutto = Math.Round(line.CenaBrutto, 2);
 									OrderLines.Ob_CenaNetto = Math.Round(line.CenaBrutto / (1.0M + (_proc / 100M)), 2);
 									OrderLines.Ob_CenaWaluta = OrderLines.Ob_CenaBrutto;
-									OrderLines.Ob_Rabat = Math.Round((OrderLines.Ob_CenaBrutto - _leoprice) / OrderLines.Ob_CenaBrutto * 100M, 4);
-									_valueBrutto = Math.Round(OrderLines.Ob_CenaBrutto * OrderLines.Ob_Ilosc, 2);
+									if (OrderLines.Ob_CenaBrutto != 0)
+									{
+										OrderLines.Ob_Rabat = Math.Round((OrderLines.Ob_CenaBrutto - _leoprice) / OrderLines.Ob_CenaBrutto * 100M, 4);
+									}
+									_valueBrutto = Math.Round(OrderLines.Ob_CenaBrutto * (1 - OrderLines.Ob_Rabat / 100M), 2) * OrderLines.Ob_Ilosc;
 									_value = Math.Round(_valueBrutto / (1.0M + (_proc / 100M)), 2);
 								}
 
