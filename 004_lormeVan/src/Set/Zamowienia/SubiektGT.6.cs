@@ -49,8 +49,14 @@ namespace lormeVan.Set.Zamowienia
                             AND st_MagId = jdma_MagId
                          ), 0) AS pa
                         ,st_MagId
+                        ,tw_Id
+                        ,tw_IdVatSp
+                        ,tc_CenaNetto0
+                        ,vat_Stawka
                     FROM tw__Towar
                     LEFT JOIN tw_Stan ON tw_Id = st_TowId
+                    LEFT JOIN tw_Cena ON tc_IdTowar = tw_Id
+                    LEFT JOIN sl_StawkaVAT ON vat_Id = tw_IdVatSp
                     WHERE {0} = {{0}}
                     ORDER BY st_MagId 
                 ", string.IsNullOrEmpty(poleSymbol) ? "tw_Symbol" : poleSymbol);
@@ -129,7 +135,7 @@ namespace lormeVan.Set.Zamowienia
                             {
                                 czyMM = true;
 
-                                erpDokument.pozostalo -= (st_stan - st_stanRez);
+                                erpDokument.pozostalo -= Math.Max(0m, st_stan - st_stanRez);
                             }
                         }
 
@@ -197,6 +203,7 @@ namespace lormeVan.Set.Zamowienia
                                     Magazyn = magazyn,
                                     Towar = Towar,
                                     VAT = VAT,
+                                    VATStawka = vat_Stawka,
                                     Cena = tc_CenaNetto0,
                                     Ilosc = 0,
                                     Numer = (Ustawienia.OneToOne) ? erpDokument.NumerZam : "",
@@ -314,16 +321,16 @@ namespace lormeVan.Set.Zamowienia
                             lin.Mm_OdIlosc = pozycja.Ilosc;
                             lin.Mm_Jm = "szt";
                             lin.Mm_CenaNetto = netto;
-                            // pozycja.VAT is an int, so VAT / 100 uses integer division. For
-                            // example, 23 / 100 is 0.
-                            lin.Mm_CenaBrutto = Math.Round((decimal)netto * (decimal)(1 + pozycja.VAT / 100), 2);
+                            // The rate pozycja.VATStawka is divided by 100m, not the VAT id. For
+                            // example, 23 / 100m is 0.23.
+                            lin.Mm_CenaBrutto = Math.Round((decimal)netto * (decimal)(1 + pozycja.VATStawka / 100m), 2);
                             // The line value is netto × quantity with no rounding. Only the gross
                             // values are rounded to 2 places.
                             lin.Mm_WartNetto = (decimal)netto * pozycja.Ilosc; // suma liczona bez zaokrąglenia
-                            lin.Mm_WartBrutto = Math.Round((decimal)lin.Mm_WartNetto * (decimal)(1 + pozycja.VAT / 100), 2);
+                            lin.Mm_WartBrutto = Math.Round((decimal)lin.Mm_WartNetto * (decimal)(1 + pozycja.VATStawka / 100m), 2);
                             lin.Mm_WartVat = lin.Mm_WartBrutto - lin.Mm_WartNetto;
                             lin.Mm_VatId = 3;
-                            lin.Mm_VatProc = pozycja.VAT;
+                            lin.Mm_VatProc = pozycja.VATStawka;
 
                             var producingResult = subiekt_api.sys.AddLinieMM_(mm, lin, pozycja, (SqlConnection)Conn, (SqlTransaction)Trans);
                             if (!producingResult.CzyPoprawny)
@@ -558,12 +565,12 @@ namespace lormeVan.Set.Zamowienia
             decimal ret = 0;
             try
             {
-                // The command text names a stored procedure but CommandType is Text. Any exception
+                // The command text names a stored procedure and runs it as one. Any exception
                 // leaves the result at 0.
                 using (SqlCommand cmd = new SqlCommand("SPtw_GetStan", (SqlConnection)Conn))
                 {
                     {
-                        cmd.CommandType = CommandType.Text;
+                        cmd.CommandType = CommandType.StoredProcedure;
                         cmd.Transaction = (SqlTransaction)Trans;
                         cmd.Parameters.Add("@tw_Id", SqlDbType.Int).Value = towarId;
                         cmd.Parameters.Add("@st_MagId", SqlDbType.Int).Value = magazynId;
@@ -661,9 +668,9 @@ WHERE pzam.dok_IdNideal IN (
                     var newErr = ErrMsg;
                     var newRes = true;
 
-                    // The bodies run concurrently and write to the shared ErrMsg, newErr and
-                    // newRes without synchronisation.
-                    Parallel.ForEach(items, pww =>
+                    // The bodies run one at a time because they write to the shared ErrMsg,
+                    // newErr and newRes.
+                    Parallel.ForEach(items, new ParallelOptions { MaxDegreeOfParallelism = 1 }, pww =>
                     {
                         ErrMsg = "";
                         if ((string.IsNullOrEmpty(pww.BundleType.code) && pww.BundleType.bundleType != BundleType.SetOrPack)
