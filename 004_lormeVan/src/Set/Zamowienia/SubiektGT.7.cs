@@ -40,7 +40,7 @@ namespace lormeVan.Set.Zamowienia {
                     // query runs outside Trans, unlike the commands further down.
                     using (calbetro.Context.dcDataContext _dc = new calbetro.Context.dcDataContext(((SqlConnection)Conn).ConnectionString))
                     {
-                        string SQL = "exec emo_uRotation @IdTowaru";
+                        string SQL = "exec emo_uRotation {0}";
 
                         foreach (ProductRotation p in _dc.ExecuteQuery<ProductRotation>(SQL, TowarId).ToList())
                         {
@@ -191,9 +191,9 @@ namespace lormeVan.Set.Zamowienia {
                                                 }
                                             }
                                         }
-                                        // The move date defaults to now when no matching movement
+                                        // The move date defaults to now when no movement
                                         // row is found.
-                                        var ostatniRuch = RuchMagazynowy.Where(a => a.dok_id == TowarId).OrderByDescending(a => a.mr_data).FirstOrDefault();
+                                        var ostatniRuch = RuchMagazynowy.OrderByDescending(a => a.mr_data).FirstOrDefault();
                                         if (ostatniRuch != null) _data = ostatniRuch.mr_data;
 
                                         calbetro.Core.ERP.Dokumenty.WspolczynnikRotacji rotacja = new calbetro.Core.ERP.Dokumenty.WspolczynnikRotacji();
@@ -274,6 +274,8 @@ namespace lormeVan.Set.Zamowienia {
 
             Thread thread = new Thread(new ThreadStart(() =>
             {
+                try
+                {
                 if (_magazyny.Count > 0)
                 {
                     int _magazynZrodlowyId = 0;
@@ -286,9 +288,9 @@ namespace lormeVan.Set.Zamowienia {
                         using (dcDataContext _dc = new dcDataContext(((SqlConnection)Conn).ConnectionString))
                         {
                             int magazynsubiektIdZrodlowy = Ustawienia.KolejnoscMagazynow.Where(m => m.Magazyn == _magazyn.Key).Select(m => m.Magazyn).FirstOrDefault();
-                            // Only the first source warehouse is stored, and the comparison below
-                            // uses that stored id for every group.
-                            if (_magazynZrodlowyId == 0) _magazynZrodlowyId = magazynsubiektIdZrodlowy;
+                            // The source warehouse of the current group is stored for the
+                            // comparison below.
+                            _magazynZrodlowyId = magazynsubiektIdZrodlowy;
 
                             // No transfer is issued when the source is the target warehouse
                             // itself.
@@ -317,6 +319,12 @@ namespace lormeVan.Set.Zamowienia {
                         ErrMsg = _dc.flow_dokuumentPrzesuniecia(numerZamowienia, magazynDocelowy);
                     }
                 }
+                }
+                catch (Exception e)
+                {
+                    ErrMsg = e.Message;
+                    _check = false;
+                }
 
             }));
 
@@ -333,8 +341,8 @@ namespace lormeVan.Set.Zamowienia {
             }
 
 
-            // Always true once past the checks above; results of the procedures are reported only
-            // through ErrMsg.
+            // True once past the checks above unless a procedure call throws; results of the
+            // procedures are reported through ErrMsg.
             return _check;
         }
         #endregion
