@@ -266,6 +266,10 @@ namespace lormeVan.Set.Zamowienia
             {
                 ErrMsg = string.Format("Nr zamówienia: {0}, błąd: {1}", dane.NrPelnyOryg, ex.Message);
                 zwrot = false;
+                if (subiekt != null)
+                {
+                    try { subiekt.Zakoncz(); } catch (Exception) { }
+                }
             }
 
             if (subiekt != null) Marshal.ReleaseComObject(subiekt);
