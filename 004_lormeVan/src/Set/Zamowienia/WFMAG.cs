@@ -557,7 +557,7 @@ namespace lormeVan.Set.Zamowienia
                     msg = @"SELECT pk.SKLADNIK_ID AS ID_ARTUKULU, tw.TPM_PRODUKT_7 AS SKU, pk.ILOSC AS Qty, pk.TYP AS Typ
                                         FROM TOWARY_PRODUKT pk
                                         JOIN TOWAR tw ON tw.ID_TOWARU = pk.SKLADNIK_ID
-                                        WHERE pk.ID_TOWARU = (SELECT oz.ID_TOWARU FROM ZAMOWIENIE_POZYCJA oz WHERE oz.ID_DOKUMENTU_HANDLOWEGO = {0}) AND pk.TYP = 2";
+                                        WHERE pk.ID_TOWARU IN (SELECT oz.ID_TOWARU FROM ZAMOWIENIE_POZYCJA oz WHERE oz.ID_DOKUMENTU_HANDLOWEGO = {0}) AND pk.TYP = 2";
                     skladniki = db.ExecuteQuery<SetItems>(msg, dane.Id).ToList();
                     msg = @"SELECT oz.ID_ARTYKULU AS ID_ARTYKULU_PROD
                                         , oz.ID_TOWARU AS ID_ARTYKULU
@@ -736,6 +736,7 @@ namespace lormeVan.Set.Zamowienia
             catch (Exception ec)
             {
                 ErrMsg = "Exception : " + ec.Message;
+                result = false;
             }
             return result;
         }
@@ -777,7 +778,7 @@ namespace lormeVan.Set.Zamowienia
                     List<Stany> stany = null;
                     // The order-based procedure takes only the order id. The per-item batch takes
                     // the whole parameter array, including the unused warehouse at index 0.
-                    if (sprawdGeneralne && rezerwacja)
+                    if (sprawdGeneralne)
                     {
                         stany = db.ExecuteQuery<Stany>(sqlGetStany, zamowienieId).ToList();
                     }
@@ -889,7 +890,7 @@ namespace lormeVan.Set.Zamowienia
                             var polef = SetField(field, "{1}");
                             if (!String.IsNullOrEmpty(dane.Ustawienia.NumerPrzesylki))
                             {
-                                var sqlAtr = String.Format("UPDATE DOKUMENT_MAGAZYNOWY SET {0}, DATA_MOD = dbo.[JL_SYS_Date](getdate()) where SYMBOL = {{0}} AND TYP_KONTRAHENTA <> 'M' {1}", polef, CheckField(field));
+                                var sqlAtr = String.Format("UPDATE DOKUMENT_MAGAZYNOWY SET {0}, DATA_MOD = dbo.[JL_SYS_Date](getdate()) where SYMBOL = {{0}} AND TYP_KONTRAHENTA <> 'M'", polef);
                                 // Zero affected rows means no document with that symbol exists in
                                 // the current company.
                                 if (db.ExecuteCommand(sqlAtr, dane.NrPelnyOryg, dane.Ustawienia.NumerPrzesylki) > 0)
@@ -939,6 +940,8 @@ namespace lormeVan.Set.Zamowienia
 
                         int dataWystawieniaKursu = GetDataKursu(dane.DataWyst);
                         decimal? kursWaluty = GetKursy(sqlConn.ConnectionString, dane.Waluta, dataWystawieniaKursu);
+                        if (kursWaluty == 0)
+                            kursWaluty = null;
                         int zamowienie = 0;
                         decimal waproVersion = erp_api.wapro.sys.ZnajdzWersje(sqlConn, sqlTrans);
                         // For a new order, the customer order number is looked up in this firm and
@@ -1160,10 +1163,9 @@ namespace lormeVan.Set.Zamowienia
                                 }
                             }
                             List<CheckTowar> towary = new List<CheckTowar>();
-                            // The per-item list is filled only for the non-reserving, always-check
-                            // case. In every other case KompletacjaZamowienia reads the stock by
-                            // order id.
-                            if (!dane.CzyRezerwujemy && dane.KompletacjaZawsze)
+                            // The per-item list is filled only for the always-check case. In every
+                            // other case KompletacjaZamowienia reads the stock by order id.
+                            if (dane.KompletacjaZawsze)
                             {
                                 towary = db.ExecuteQuery<CheckTowar>("SELECT ID_TOWARU AS Towar, ILOSC AS Qty, SYMBOL as SKU FROM ZAMOWIENIE_POZYCJA WHERE ID_DOKUMENTU_HANDLOWEGO = {0}", zamowienie).ToList();
                             }
@@ -1570,6 +1572,7 @@ namespace lormeVan.Set.Zamowienia
                 cmd.Parameters.Add("@wsp_nazwa", SqlDbType.NVarChar, 50).Value = cecha.Wartosc;
                 cmd.Parameters.Add("@idUstawien", SqlDbType.Int).Value = idUstawien;
                 cmd.Parameters.Add("@idTowar", SqlDbType.BigInt).Value = null;
+                cmd.Parameters.Add("@id", SqlDbType.Int);
                 cmd.Parameters["@id"].Direction = ParameterDirection.Output;
                 cmd.ExecuteNonQuery();
                 result = calbetro.Core.Helpers.IntHelper.ParseString(cmd.Parameters["@id"].Value.ToString());
@@ -1836,7 +1839,7 @@ namespace lormeVan.Set.Zamowienia
                                     EAN = line.EAN,
                                     erpId = inventory.ID,
                                     Id = line.Id,
-                                    Ilosc = restQty,
+                                    Ilosc = inventory.Qty,
                                     JM = line.JM,
                                     JMs = line.JMs,
                                     Nazwa = line.Nazwa,
@@ -1851,7 +1854,7 @@ namespace lormeVan.Set.Zamowienia
                                     VatS = line.VatS,
                                     VatW = line.VatW,
                                     Warehouse = line.Warehouse,
-                                    Wartosc = restQty * line.CenaNetto,
+                                    Wartosc = inventory.Qty * line.CenaNetto,
                                     WspolczynnikRotacji = line.WspolczynnikRotacji,
                                     Zestaw = line.Zestaw
                                 };
