@@ -122,7 +122,7 @@ namespace lormeVan.Set.Zamowienia.Zestaw
 
                 // FillDT returns an empty table on any error. In that case the flag stays false
                 // and this filter is not added.
-                var sdt1 = FillDT("Lokalizacja", "SELECT isnull(SLOWNIK_PODR_ATRYBUTY.wart1, 0) as WART1 FROM Nexo.InsOpt.dbo.SLOWNIK_PODR_ATRYBUTY(NOLOCK) WHERE ATRYBUT = 'LICZBA' and ID_POZ_SLOWNIKA_P in (SELECT dbo.XL_Lokalizacje.LK_START FROM dbo.XL_Lokalizacje(NOLOCK)  INNER JOIN dbo.SLOWNIK_PODSET_POZ(NOLOCK)  ON dbo.XL_Lokalizacje.LK_NAZWA = dbo.SLOWNIK_PODSET_POZ.NAZWA INNER JOIN dbo.SLOWNIK_PODR_ATRYBUTY(NOLOCK) ON SLOWNIK_PODSET_POZ.ID_POZ_SLOWNIKA_P = SLOWNIK_PODR_ATRYBUTY.ID_POZ_SLOWNIKA_P WHERE SLOWNIK_PODR_ATRYBUTY.ATRYBUT = 'MAGAZYN'), AND dbo.XL_Lokalizacje.LK_KONIEC like Nexo.InsOpt.dbo.SLOWNIK_PODR_ATRYBUTY.WART1 + '%'");
+                var sdt1 = FillDT("Lokalizacja", "SELECT isnull(SLOWNIK_PODR_ATRYBUTY.wart1, 0) as WART1 FROM Nexo.InsOpt.dbo.SLOWNIK_PODR_ATRYBUTY(NOLOCK) WHERE ATRYBUT = 'LICZBA' and ID_POZ_SLOWNIKA_P in (SELECT dbo.XL_Lokalizacje.LK_START FROM dbo.XL_Lokalizacje(NOLOCK)  INNER JOIN dbo.SLOWNIK_PODSET_POZ(NOLOCK)  ON dbo.XL_Lokalizacje.LK_NAZWA = dbo.SLOWNIK_PODSET_POZ.NAZWA INNER JOIN dbo.SLOWNIK_PODR_ATRYBUTY(NOLOCK) ON SLOWNIK_PODSET_POZ.ID_POZ_SLOWNIKA_P = SLOWNIK_PODR_ATRYBUTY.ID_POZ_SLOWNIKA_P WHERE SLOWNIK_PODR_ATRYBUTY.ATRYBUT = 'MAGAZYN') AND dbo.XL_Lokalizacje.LK_KONIEC like Nexo.InsOpt.dbo.SLOWNIK_PODR_ATRYBUTY.WART1 + '%'");
                 int it = 0;
                 foreach (var ro in sdt1.Rows.OfType<DataRow>())
                 {
@@ -135,7 +135,7 @@ namespace lormeVan.Set.Zamowienia.Zestaw
                     }
                 }
 
-                var sdt2 = FillDT("Lokalizacja", "SELECT isnull(SLOWNIK_PODR_ATRYBUTY.wart2, 0) as WART2 FROM Nexo.InsOpt.dbo.SLOWNIK_PODR_ATRYBUTY(NOLOCK) WHERE ATRYBUT = 'LICZBA' and ID_POZ_SLOWNIKA_P in (SELECT dbo.XL_Lokalizacje.LK_START FROM dbo.XL_Lokalizacje(NOLOCK)  INNER JOIN dbo.SLOWNIK_PODSET_POZ(NOLOCK)  ON dbo.XL_Lokalizacje.LK_NAZWA = dbo.SLOWNIK_PODSET_POZ.NAZWA INNER JOIN dbo.SLOWNIK_PODR_ATRYBUTY(NOLOCK) ON SLOWNIK_PODSET_POZ.ID_POZ_SLOWNIKA_P = SLOWNIK_PODR_ATRYBUTY.ID_POZ_SLOWNIKA_P WHERE SLOWNIK_PODR_ATRYBUTY.ATRYBUT = 'MAGAZYN'), AND dbo.XL_Lokalizacje.LK_KONIEC like Nexo.InsOpt.dbo.SLOWNIK_PODR_ATRYBUTY.WART2 + '%'");
+                var sdt2 = FillDT("Lokalizacja", "SELECT isnull(SLOWNIK_PODR_ATRYBUTY.wart2, 0) as WART2 FROM Nexo.InsOpt.dbo.SLOWNIK_PODR_ATRYBUTY(NOLOCK) WHERE ATRYBUT = 'LICZBA' and ID_POZ_SLOWNIKA_P in (SELECT dbo.XL_Lokalizacje.LK_START FROM dbo.XL_Lokalizacje(NOLOCK)  INNER JOIN dbo.SLOWNIK_PODSET_POZ(NOLOCK)  ON dbo.XL_Lokalizacje.LK_NAZWA = dbo.SLOWNIK_PODSET_POZ.NAZWA INNER JOIN dbo.SLOWNIK_PODR_ATRYBUTY(NOLOCK) ON SLOWNIK_PODSET_POZ.ID_POZ_SLOWNIKA_P = SLOWNIK_PODR_ATRYBUTY.ID_POZ_SLOWNIKA_P WHERE SLOWNIK_PODR_ATRYBUTY.ATRYBUT = 'MAGAZYN') AND dbo.XL_Lokalizacje.LK_KONIEC like Nexo.InsOpt.dbo.SLOWNIK_PODR_ATRYBUTY.WART2 + '%'");
                 it = 0;
                 foreach (var ro in sdt2.Rows.OfType<DataRow>())
                 {
