@@ -45,7 +45,7 @@ namespace lormeVan.Set.Zamowienia.Zestaw
                 // the prices stay as they were.
                 if (zp.CenaNetto == 0)
                 {
-                    if (!zp.AllowPriceZero.HasValue || !(zp.AllowPriceZero.HasValue))
+                    if (!zp.AllowPriceZero.HasValue || !(zp.AllowPriceZero.Value))
                     {
                         try
                         {
