@@ -128,7 +128,8 @@ namespace lormeVan.Set.Zamowienia.Zestaw
                             tCenaVAT = 0;
                             decimal.TryParse(tDReader["fm_ilosc"].ToString(), out fmTowarIlosc);
                             decimal.TryParse(tDReader["fm_pcena"].ToString(), out tCenaNetto);
-                            decimal.TryParse(tDReader["cena_brutto"].ToString(), out tCenaBrutto);
+                            if (tDataTable.Columns.Contains("cena_brutto"))
+                                decimal.TryParse(tDReader["cena_brutto"].ToString(), out tCenaBrutto);
                             decimal.TryParse(tDReader["ST_VATZ"].ToString(), out tCenaVAT);
                             if (tCenaBrutto == 0)
                             {
@@ -145,7 +146,7 @@ namespace lormeVan.Set.Zamowienia.Zestaw
                                 VAT = tCenaVAT,
                                 Symbol = tDReader["ST_Kod"].ToString(),
                                 Nazwa = tDReader["Nazwa"].ToString(),
-                                VATNazwa = tDReader["vat_nazwa"].ToString(),
+                                VATNazwa = tDataTable.Columns.Contains("vat_nazwa") ? tDReader["vat_nazwa"].ToString() : string.Empty,
                                 EAN = tDReader["EAN"].ToString(),
                                 JM = tDReader["JM"].ToString()
                             });
