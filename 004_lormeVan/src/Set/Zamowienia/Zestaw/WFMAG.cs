@@ -103,7 +103,8 @@ namespace lormeVan.Set.Zamowienia.Zestaw
                             // Null or unparsable values leave the net price and VAT at 0. TryParse
                             // uses the current culture, so the decimal separator must match.
                             decimal.TryParse(dt.Rows[i]["TW_Cena"].ToString(), out cn);
-                            decimal.TryParse(dt.Rows[i]["TW_PODcena"].ToString(), out bp);
+                            if (dt.Columns.Contains("TW_PODcena"))
+                                decimal.TryParse(dt.Rows[i]["TW_PODcena"].ToString(), out bp);
                             decimal.TryParse(dt.Rows[i]["TW_VAT"].ToString(), out vat);
                             // The gross price is derived only when none was read. Net 100 at 23%
                             // gives 123.00, and 10.99 at 8% gives 11.8692, which rounds to 11.87.
