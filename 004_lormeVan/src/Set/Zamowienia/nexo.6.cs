@@ -119,6 +119,8 @@ namespace lormeVan.Set.Zamowienia
                                         // percentage; null selects the other split mode.
                                         List<ZestawProdukt> zestaw = Zestaw.GetComponent(Ustawienia.poCzymSzykacProduktu, asortId, Ustawienia.BreakTheKitByPercentage ? (decimal?)cenaNetto : null);
                                         int pozycji = zestaw.Count;
+                                        decimal[] cenyNettoSkladnikow = zestaw.Select(z => z.CenaNetto).ToArray();
+                                        int idxSkladnika = 0;
                                         if(zestaw.Count == 0)
                                         {
                                             if (Cennik==0)
@@ -190,6 +192,7 @@ namespace lormeVan.Set.Zamowienia
                                                     cenaNetto_ = Math.Round(cenaNetto_ * KursN.LiczbaJednostek / KursN.Kurs, (int)walutaNbp.Precyzja, MidpointRounding.AwayFromZero);
                                             }
 
+                                            cenyNettoSkladnikow[idxSkladnika++] = cenaNetto_;
                                             decimal zestawVAT = s.VAT;
                                             if (Ustawienia.VATzZestawu)
                                             {
@@ -221,6 +224,11 @@ namespace lormeVan.Set.Zamowienia
                                         {
                                             //Obliczanie bazowe na całej pozycji, ewentualnie na przeliczonej ilości z zestawu
                                             decimal ilosc_ = x.Ilosc * Linia.Ilosc;
+                                            if (ilosc_ == decimal.Zero)
+                                            {
+                                                e++;
+                                                continue;
+                                            }
                                             decimal procentwKomplecie = 1;
                                             if (WszyskieProdyktyMajaOkreslonaSprzedaz)
                                             {
@@ -279,7 +287,7 @@ namespace lormeVan.Set.Zamowienia
                                                     liniaP.Rabat = Linia.Rabat;
                                                 }
 
-                                                decimal cenaNettoSkladnika = zp.CenaNetto;
+                                                decimal cenaNettoSkladnika = cenyNettoSkladnikow[e - 1];
                                                 decimal cenaBrutto_ = zp.CenaBrutto;
                                                 if (cenaBrutto_ == decimal.Zero)
                                                 {
@@ -383,6 +391,11 @@ namespace lormeVan.Set.Zamowienia
                                                     cena = (Math.Round(x.CenaBrutto * (1 - (Linia.Rabat / 100)), 2) + (cenaBruttoWydatku - sumaExport));
                                                 }
                                                 x.Ilosc = x.Ilosc - 1;
+                                                x.Wartosc = Math.Round(x.CenaNetto * x.Ilosc, 4);
+                                                if (x.Ilosc == decimal.Zero)
+                                                {
+                                                    reszty.Remove(x);
+                                                }
                                                 Linia linia = new Linia()
                                                 {
                                                     EAN = x.EAN,
