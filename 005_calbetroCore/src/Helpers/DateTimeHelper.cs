@@ -36,16 +36,19 @@ namespace calbetro.Core.Helpers
 
         public static int DateTimeToUnixTimestamp(DateTime dateTime)
         {
-            // Treats the input as UTC whatever its Kind; the result is cut to whole seconds and
-            // overflows int after 2038.
+            // Local input is converted to UTC first; any other Kind is treated as UTC. The result is
+            // cut to whole seconds and overflows int after 2038.
+            if (dateTime.Kind == DateTimeKind.Local)
+            {
+                dateTime = dateTime.ToUniversalTime();
+            }
             return (int)dateTime.Subtract(new DateTime(1970, 1, 1)).TotalSeconds;
         }
 
         public static DateTime UnixTimestampToDateTime(int timestamp)
         {
             System.DateTime dtDateTime = new System.DateTime(1970, 1, 1, 0, 0, 0, 0, System.DateTimeKind.Utc);
-            // Returned as local time, so converting back with DateTimeToUnixTimestamp shifts it by
-            // the UTC offset.
+            // Returned as local time; DateTimeToUnixTimestamp converts it back to UTC.
             dtDateTime = dtDateTime.AddSeconds(timestamp).ToLocalTime();
 
             return dtDateTime;
