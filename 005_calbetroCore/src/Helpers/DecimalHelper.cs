@@ -1,3 +1,5 @@
+using System.Globalization;
+
 namespace calbetro.Core.Helpers
 {
     public static class DecimalHelper
@@ -8,10 +10,9 @@ namespace calbetro.Core.Helpers
 
             if (str != null)
             {
-                // Dots become commas so that "1.5" parses as 1,5 under a culture with a decimal
-                // comma; under a culture with a dot separator this same replacement can make
-                // parsing fail or give a different value.
-                decimal.TryParse(str.Replace('.', ','), out result);
+                // Commas become dots and the text is parsed with the invariant culture, so that
+                // "1.5" and "1,5" both parse as 1.5 whatever the current culture is.
+                decimal.TryParse(str.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out result);
             }
 
             return result;
@@ -25,7 +26,7 @@ namespace calbetro.Core.Helpers
             {
                 // The same replacement is applied as in the single-argument overload; on failure
                 // valueOnFail is returned.
-                if (!decimal.TryParse(str.Replace('.', ','), out result))
+                if (!decimal.TryParse(str.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out result))
                 {
                     result = valueOnFail;
                 }
