@@ -141,10 +141,10 @@ namespace calbetro.Core.Helpers
                             cmd.Parameters.Add("@data_czas", System.Data.SqlDbType.DateTime).Value = DateTime.Now;
                             cmd.Parameters.Add("@idUstawienia", System.Data.SqlDbType.Int).Value = IdUstawienia;
 
-                            // This task is neither awaited nor observed, so errors from it never
-                            // reach the catch below, and the using block can dispose the command
-                            // before it finishes.
-                            cmd.ExecuteNonQueryAsync();
+                            // This task is waited for here, so errors from it reach the catch
+                            // below, and the using block disposes the command only after it
+                            // finishes.
+                            cmd.ExecuteNonQueryAsync().GetAwaiter().GetResult();
                         }
                     }
                     catch (Exception ex)
