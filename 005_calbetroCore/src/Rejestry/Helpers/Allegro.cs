@@ -81,7 +81,7 @@ namespace calbetro.Core.Rejestry.Helpers
                 DBName = "AllegroSzablon",
                 Koduj = false,
                 WithOutTrim = false,
-                TypeValue = "STR"
+                TypeValue = "INT"
             },
             new HelpersRejestry.MapRegistry {
                 Name = "ReplacePN",
@@ -633,6 +633,7 @@ namespace calbetro.Core.Rejestry.Helpers
 
         // B. create public normal interfaces here
         //
+        public bool Koduj { get; set; }
         public int Szablon { get; set; }
         public string Miasto { get; set; }
         public string KodPocztowy { get; set; }
