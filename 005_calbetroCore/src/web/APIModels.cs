@@ -300,11 +300,10 @@ namespace calbetro.Core.web
             {
                 return dokumenty;
             }
-            // The setter appends the assigned object to the existing list instead of replacing it,
-            // so assigning twice leaves both values in the list.
+            // The setter replaces the existing list with the assigned one.
             set
             {
-                dokumenty.Add(value);
+                dokumenty = value;
             }
 
         }
