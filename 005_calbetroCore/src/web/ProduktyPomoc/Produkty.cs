@@ -339,6 +339,7 @@ namespace calbetro.Core.web.ProduktyPomoc
             _EAN = string.Empty;
             _Producent = calbetro.Core.emoImplementation.SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(1060095140);
             _Dostawca = string.Empty;
+            _Kategoria = _Kategoria2 = _Kategoria3 = _Kategoria4 = _Kategoria5 = _PKWIU = string.Empty;
             _Aktywny = _StanDostepnosci = string.Empty;
             // All prices, the quantity and the VAT rate start at 0. StawkaVAT is not in this chain
             // and keeps the decimal default of 0 as well.
