@@ -7,6 +7,7 @@ using System.Security.AccessControl;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
+using System.Globalization;
 using Newtonsoft.Json;
 
 namespace calbetro.Core.web {
@@ -830,7 +831,7 @@ namespace calbetro.Core.web {
             }
 
             set {
-                this.suma = Convert.ToDecimal(value.ToString().Replace(",", "."));
+                this.suma = Convert.ToDecimal(value.ToString(CultureInfo.InvariantCulture).Replace(",", "."), CultureInfo.InvariantCulture);
             }
         }
 
@@ -937,7 +938,7 @@ namespace calbetro.Core.web {
             }
 
             set {
-                this.kurs = Convert.ToDecimal(value.ToString().Replace(",", "."));
+                this.kurs = Convert.ToDecimal(value.ToString(CultureInfo.InvariantCulture).Replace(",", "."), CultureInfo.InvariantCulture);
             }
         }
 
@@ -1314,7 +1315,7 @@ namespace calbetro.Core.web {
             }
 
             set {
-                this.adresy.Add(value);
+                this.adresy = value;
             }
         }
 
@@ -1332,7 +1333,7 @@ namespace calbetro.Core.web {
             }
 
             set {
-                this.linie.Add(value);
+                this.linie = value;
             }
         }
 
@@ -1614,11 +1615,11 @@ namespace calbetro.Core.web {
         [XmlElement("ebay_nick")]
         public string Ebay_nick {
             get {
-                return this.allegro_nick;
+                return this.ebay_nick;
             }
 
             set {
-                this.allegro_nick = value;
+                this.ebay_nick = value;
             }
         }
 
@@ -1788,7 +1789,7 @@ namespace calbetro.Core.web {
 
             set
             {
-                this.kosztydostawy =  Convert.ToDecimal(value.ToString().Replace(",", "."));
+                this.kosztydostawy = value.HasValue ? Convert.ToDecimal(value.Value.ToString(CultureInfo.InvariantCulture).Replace(",", "."), CultureInfo.InvariantCulture) : (decimal?)null;
             }
         }
 
