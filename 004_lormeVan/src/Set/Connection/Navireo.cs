@@ -142,12 +142,13 @@ namespace lormeVan.Set.Connection
 		}
 
 		/// <summary>
-		/// Assumes Open already created sqlConn. The shared Wejcie.ConnStat is not cleared here, so
+		/// Closes sqlConn when Open created it. The shared Wejcie.ConnStat is not cleared here, so
 		/// a later Open with reuse enabled can still pick it up.
 		/// </summary>
 		public void Dispose()
 		{
-			Dane.sqlConn.Close();
+			if (Dane.sqlConn != null)
+				Dane.sqlConn.Close();
 			Dane.sqlConn = null;
 			_mp = null;
 			danePol = null;
