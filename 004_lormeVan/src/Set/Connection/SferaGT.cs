@@ -90,12 +90,12 @@ namespace lormeVan.Set.Connection
         }
 
         /// <summary>
-        /// Dane.sqlConn is closed without a null check, so this throws if Open never created the
-        /// helper connection.
+        /// Dane.sqlConn is closed only when Open created the helper connection.
         /// </summary>
         public void Dispose()
         {
-            Dane.sqlConn.Close();
+            if (Dane.sqlConn != null)
+                Dane.sqlConn.Close();
             Dane.sqlConn = null;
             mp = null;
             danePolaczenia = null;
