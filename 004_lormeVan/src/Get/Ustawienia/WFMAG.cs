@@ -472,9 +472,9 @@ namespace lormeVan.Get.Ustawienia
         {
             this.ErrMsg = string.Empty;
             DataTable dt = new DataTable(dataTable);
+            string ch = string.Empty;
             try
             {
-                string ch = string.Empty;
                 if (baza != null && baza != string.Empty)
                 {
                     ch = this.Conn.Database;
@@ -497,8 +497,6 @@ namespace lormeVan.Get.Ustawienia
                     // which would drop a database switch made above.
                     da.Fill(dt);
                 }
-                // As in Wykonaj, an exception leaves the connection on baza because this restore
-                // step is skipped.
                 if (baza != null && baza != string.Empty)
                 {
                     this.Conn.ChangeDatabase(ch);
@@ -507,6 +505,17 @@ namespace lormeVan.Get.Ustawienia
             catch (Exception e)
             {
                 this.ErrMsg = e.Message;
+                // After an exception the original database is restored here.
+                if (ch != string.Empty)
+                {
+                    try
+                    {
+                        this.Conn.ChangeDatabase(ch);
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
             }
             return dt;
         }
