@@ -49,9 +49,9 @@ namespace lormeVan.Set.PZ
             {
                 wlt = ((InsERT.Moria.Sfera.Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.Waluty.IWaluty>();
 
-                // The check is case-sensitive, so "eur" is not in the list and ends up as PLN. The
-                // ToUpper below only matters for symbols that are already listed.
-                if (mojeWaluty.Contains(waluta))
+                // The check ignores case, and the lookup below compares against the upper-case
+                // symbol, so "eur" and "EUR" are both looked up.
+                if (mojeWaluty.Contains(waluta, StringComparer.OrdinalIgnoreCase))
                 {
                     // FirstOrDefault can still give null if a listed symbol has no record in the
                     // database. The document then gets a null currency, not PLN.
