@@ -122,7 +122,7 @@ namespace lormeVan.Set.Zamowienia
                                 // Only the free part of the main warehouse is taken off the
                                 // remainder. With 6 free and pozostalo 8, the remaining 2 are
                                 // sourced from other warehouses.
-                                p.pozostalo -= st_Stan - st_stanRez;
+                                p.pozostalo -= Math.Max(0m, st_Stan - st_stanRez);
                             }
                         }
 
