@@ -440,6 +440,9 @@ namespace lormeVan.Set.Zamowienia
                             // This runs only when no local line has quantity above 1. It takes one
                             // unit off the first line and re-adds it below at the corrected price.
                             dxt.Ilosc = dxt.Ilosc - 1;
+                            dxt.Wartosc = Math.Round(dxt.CenaNetto * dxt.Ilosc, 4);
+                            if (dxt.Ilosc == 0)
+                                ListaLokalnychLinii.Remove(dxt);
                             decimal wwrz = dxt.CenaBrutto + (suma - wartoscPozycji1);
 
                             Linia a = new Linia()
