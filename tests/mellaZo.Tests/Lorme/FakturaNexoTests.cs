@@ -56,6 +56,23 @@ namespace mellaZo.Tests.Lorme
         }
 
         [Fact]
+        public void Invoice_with_a_smaller_quantity_trims_its_goods_issue_instead_of_deleting_it()
+        {
+            DokumentWZ wz = new DokumentWZ { Id = 9, Magazyn = magazyn, Podmiot = uchwyt.Zbior<Podmiot>().Single() };
+            wz.Pozycje.Add(new PozycjaDokumentu { AsortymentAktualny = kubek, Ilosc = 2m });
+            uchwyt.Zbior<DokumentWZ>().Add(wz);
+            Invoice faktura = Faktura("KUBEK");
+            faktura.IsAdditionalType = 9;
+            faktura.CurrentWZ = 9;
+            faktura.Lines[0].Qty = 1m;
+
+            Message wynik = Faktury().AddInvoice(faktura);
+
+            Assert.True(wynik.Result, wynik.Msg);
+            Assert.Equal(1m, uchwyt.Zbior<DokumentWZ>().Single().Pozycje.Single().Ilosc);
+        }
+
+        [Fact]
         public void Unknown_product_stops_the_invoice_when_products_must_exist()
         {
             Invoice faktura = Faktura("TALERZ");

@@ -33,5 +33,21 @@ namespace mellaZo.Tests.Lorme
             Assert.Equal(zapisany.Sygnatura.PelnaSygnatura, znaleziony.Symbol);
             Assert.Equal(0, kontrahenci.GetKontrahent("1111111111", "", SearchType.Brak, "", "", "", true).Id);
         }
+
+        [Fact]
+        public void Address_with_a_long_house_number_and_no_street_is_added()
+        {
+            Uchwyt uchwyt = new Uchwyt();
+            uchwyt.Zbior<Panstwo>().Add(new Panstwo { Id = 1, Nazwa = "Polska", KodPanstwaUE = "PL", CzlonekUE = true });
+            iKontrahent kontrahenci = Fabryka.GetKlient(2);
+            kontrahenci.Conn = uchwyt;
+            Dane firma = Firma("525-000-00-00");
+            Assert.True(kontrahenci.Dodaj(firma), kontrahenci.ErrMsg);
+            Adres adres = new Adres { Nazwa = "Magazyn", Ulica = "", NrDomu = "Zabudowa 12 hala C", NrLokalu = "", KodPocztowy = "00-001", Miasto = "Kłudno", Kraj = "PL" };
+
+            Assert.True(kontrahenci.DodajAdres(firma.Id, adres, lormeVan.Set.Kontrahent.TypAdresu.dostawy), kontrahenci.ErrMsg);
+
+            Assert.Equal(" Zabudowa 12 hala C", uchwyt.Zbior<Podmiot>().Single().DomyslnyAdresDostaw.Linia1);
+        }
     }
 }

@@ -126,6 +126,25 @@ namespace mellaZo.Tests.Lorme
         }
 
         [Fact]
+        public void Update_without_removing_lines_matches_one_shop_line_to_one_position()
+        {
+            Dane dane = Zamowienie();
+            dane.Linie.Add(new Linia { Symbol = "KUBEK", Nazwa = "Kubek", JMs = "szt", Ilosc = 1m, CenaBrutto = 12.30m, VatS = "23", VatW = 23m });
+            Assert.True(Zamowienia().Dodaj(dane, null));
+            IZamowienia zamowienia = Zamowienia();
+            Dane zmiana = Zamowienie();
+            zmiana.Id = dane.Id;
+            zmiana.CzyAktualizowac = true;
+            zmiana.OrdersOnlyUpdateWithoutRemoveLines = true;
+
+            Assert.True(zamowienia.Dodaj(zmiana, null), zamowienia.ErrMsg);
+
+            DokumentZK zk = uchwyt.Zbior<DokumentZK>().Single();
+            Assert.Equal(2m, zk.Pozycje.Single().Ilosc);
+            Assert.Equal(24.60m, zk.PlatnosciDokumentow.Single().KwotaPlatnosci);
+        }
+
+        [Fact]
         public void Unknown_product_stops_the_order_when_new_products_are_blocked()
         {
             IZamowienia zamowienia = Zamowienia();

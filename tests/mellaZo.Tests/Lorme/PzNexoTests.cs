@@ -57,6 +57,18 @@ namespace mellaZo.Tests.Lorme
         }
 
         [Fact]
+        public void Lines_of_one_order_with_two_price_lists_are_received_once()
+        {
+            DropShippingOrder druga = Linia("ZK 1", 3m, "5250000000");
+            druga.Cennik = 2;
+
+            List<Message> wynik = Pz().AddPZ(new List<DropShippingOrder> { Linia("ZK 1", 2m, "5250000000"), druga }, true);
+
+            Assert.All(wynik, m => Assert.True(m.Result, m.Msg));
+            Assert.Equal(5m, uchwyt.Zbior<DokumentPZ>().SelectMany(d => d.Pozycje).Sum(p => p.Ilosc));
+        }
+
+        [Fact]
         public void Unknown_supplier_fails_and_keeps_no_receipt()
         {
             List<Message> wynik = Pz().AddPZ(new List<DropShippingOrder> { Linia("ZK 1", 2m, "5250000000"), Linia("ZK 2", 1m, "0000000000") }, true);

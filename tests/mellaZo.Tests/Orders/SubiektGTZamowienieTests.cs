@@ -67,6 +67,17 @@ namespace mellaZo.Tests.Orders
                 Assert.False(zamowienia.Dodaj(dane, null));
                 Assert.Equal(12, zamowienia.EventID);
                 Assert.Equal(1, Convert.ToInt32(Jedno(c, t, "SELECT COUNT(*) FROM dok__Dokument WHERE dok_NrPelnyOryg = @w", "WEB-" + symbol)));
+
+                // A kit sent with the order is written as its components; a component of quantity 0 is left out.
+                dane.NrPelnyOryg = "WEB-K-" + symbol;
+                dane.UstawieniaLinia.rozbijKomplet = true;
+                dane.UstawieniaLinia.wykluczeniaRozbijania = string.Empty;
+                calbetro.Core.web.ZestawProdukt kubek = new calbetro.Core.web.ZestawProdukt { Symbol = symbol, Nazwa = "Kubek", JM = "szt", Ilosc = 2m, CenaNetto = 10m, CenaBrutto = 12.30m, VAT = 23m, VATNazwa = "23" };
+                calbetro.Core.web.ZestawProdukt brak = new calbetro.Core.web.ZestawProdukt { Symbol = "BRAK", Nazwa = "Brak", JM = "szt", Ilosc = 0m, CenaNetto = 1m, CenaBrutto = 1.23m, VAT = 23m, VATNazwa = "23" };
+                dane.Linie = new List<Linia> { new Linia { Symbol = "K" + symbol, Nazwa = "Komplet", JMs = "szt", Ilosc = 1m, CenaBrutto = 24.60m, VatS = "23", VatW = 23m,
+                    Zestaw = new List<calbetro.Core.web.Zestaw> { new calbetro.Core.web.Zestaw { Produkty = new[] { kubek, brak } } } } };
+                Assert.True(zamowienia.Dodaj(dane, null), zamowienia.ErrMsg);
+                Assert.Equal(2m, Convert.ToDecimal(Jedno(c, t, "SELECT ob_Ilosc FROM dok_Pozycja WHERE ob_DokHanId = @w", dane.Id)));
                 t.Rollback();
             }
         }
