@@ -1146,7 +1146,7 @@ namespace mellaZo.objekty.Interface
                     _zdjecie = null;
                 }
 
-                if (config.obrazek.Aktualizuj != 0 || config.obrazek.Aktualizuj == 1 || (config.obrazek.Aktualizuj == 2 && Produkt.Nowy))
+                if (config.obrazek.Aktualizuj == 1 || (config.obrazek.Aktualizuj == 2 && Produkt.Nowy))
                 {
                     if (_aZdjecia && dtZdjecia != null)
                     {
