@@ -692,8 +692,8 @@ namespace lormeVan.Get.Produkty
         // Allegro
         public string Allegro(DaneAllegro dane)
         {
-            string _naz = dane.ProduktSuffix;
-            string _naz1 = dane.NazwaProduktu;
+            string _naz = dane.ProduktSuffix?.Replace("'", "''");
+            string _naz1 = dane.NazwaProduktu?.Replace("'", "''");
             string _nazPelna = string.Empty;
             string _stan = dane.Stan;
             bool _promo = dane.CzyPromocje;
