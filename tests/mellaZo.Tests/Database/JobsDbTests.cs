@@ -63,7 +63,7 @@ namespace mellaZo.Tests.Database
                 "VALUES ({0}, {0}, 0, 0, 0, 'PLN', 'PLN', 'PLN', 'PLN', 'PLN', 'PLN', 'PLN', 'PLN', 'PLN', 'PLN', 'PLN', 'PLN')", id));
 
             string emo = DatabaseFixture.Baza("emo");
-            calbetro.Core.Rejestry.Helpers.Produkty zapis = new calbetro.Core.Rejestry.Helpers.Produkty(emo, "mellaZo", 1) { SklepCenaDetal = "1" };
+            calbetro.Core.Rejestry.Helpers.Produkty zapis = new calbetro.Core.Rejestry.Helpers.Produkty(emo, "mellaZo", 1) { SklepCenaDetal = "1", SklepCenaNetto3 = "3", PrzeliczBruttoNaNetto = true };
             zapis.Save();
 
             // The ERP connection as lormeVan's Set.Connection builds it (security info kept), so the
@@ -91,7 +91,7 @@ namespace mellaZo.Tests.Database
                     uProdukty = new calbetro.Core.Rejestry.Helpers.Produkty(emo, "mellaZo", 1),
                     config = config
                 };
-                ProductModelView produkt = new ProductModelView { Symbol = "JDB" + id, Nazwa = "Kubek", Dostepnosc = 5, CenaSprzedazy = 100, VAT = 23, SklepStatus = string.Empty };
+                ProductModelView produkt = new ProductModelView { Symbol = "JDB" + id, Nazwa = "Kubek", Dostepnosc = 5, CenaSprzedazy = 100, Netto3 = 50, VAT = 23, SklepStatus = string.Empty };
                 akt.Aktualizuj(produkt, "JobsDb", string.Empty, new List<int?>(), new List<Warianty>());
 
                 Assert.False(akt.Error, akt.errMsg);
@@ -100,6 +100,8 @@ namespace mellaZo.Tests.Database
                 object Jedno(string sql) => new SqlCommand(string.Format(sql, id), c).ExecuteScalar();
                 Assert.Equal(5m, Convert.ToDecimal(Jedno("SELECT st_Stan FROM tw_Stan WHERE st_TowId = {0} AND st_MagId = 4700")));
                 Assert.Equal(123m, Convert.ToDecimal(Jedno("SELECT tc_CenaBrutto1 FROM tw_Cena WHERE tc_IdTowar = {0}")));
+                // Gross to net recalculation gives level 3 back its net price, not the net divided by VAT once more.
+                Assert.Equal(50m, Convert.ToDecimal(Jedno("SELECT tc_CenaNetto3 FROM tw_Cena WHERE tc_IdTowar = {0}")));
 
                 // Not remembered and not found by its symbol: a quick update only logs it, no error.
                 akt.idPamietane = 0;

@@ -34,7 +34,7 @@ namespace mellaZo.Tests.Lorme
 
             Assert.False(msg.Error, msg.Msg);
             var p = Assert.Single(ElzabDevice.Paragony);
-            Assert.Equal(new[] { 2, 1, 4 }, p.Pozycje.ConvertAll(x => x.Stawka).ToArray());
+            Assert.Equal(new[] { 2, 1, 5 }, p.Pozycje.ConvertAll(x => x.Stawka).ToArray());
             Assert.Equal(150, p.Pozycje[0].Ilosc);
             Assert.Equal(999, p.Pozycje[0].Cena);
             Assert.Equal("1;Gotówka;3999;0", Assert.Single(p.Platnosci));

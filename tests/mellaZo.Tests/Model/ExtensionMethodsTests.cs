@@ -44,6 +44,10 @@ namespace mellaZo.Tests.Model
             var w = Wejscie(25, 23);
             w.ustalona = 99;
             Assert.Equal(99m, 100m.GetNettoHurt(w, 2));
+            // No category margin at level 3: the price band's level-3 margin applies.
+            var b = Wejscie(25, 23);
+            b.xMarze[0].mar_Marza3 = 30;
+            Assert.Equal(130m, 100m.GetNettoHurt(b, 3));
         }
 
         static List<dystrybutor_status> Statusy() => new List<dystrybutor_status>
