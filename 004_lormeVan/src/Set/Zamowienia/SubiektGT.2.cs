@@ -421,13 +421,13 @@ namespace lormeVan.Set.Zamowienia
             // DodawaniePozycjiDoZamowienia, so both steps work on the same list.
             if (dane.CzyAktualizowac && dok.Dok_Id > 0) // aktualizacja nagłówka - linie ukasować i dodać nowe 
             {
-                STATUS_ZAMOWIENIE statusZamowienia = (STATUS_ZAMOWIENIE)dok.SprawdzStatus(dane.Id);
-                dok.SprawdzStatusEx(dane.Id);
+                STATUS_ZAMOWIENIE statusZamowienia = (STATUS_ZAMOWIENIE)dok.SprawdzStatus(dok.Dok_Id);
+                dok.SprawdzStatusEx(dok.Dok_Id);
                 // An update is allowed only when the stored order is "to realise" or "realised"
                 // and the extended status check returns 0. Any other state stops the update and
                 // nothing is written.
                 if (statusZamowienia != STATUS_ZAMOWIENIE.DO_REALIZACJI && statusZamowienia != STATUS_ZAMOWIENIE.ZREALIZOWANE ||
-                    dok.SprawdzStatusEx(dane.Id) > 0)
+                    dok.SprawdzStatusEx(dok.Dok_Id) > 0)
                 {
                     status = false;
                     ErrMsg = "Nie można zaaktualizować zamówienia o numerze zewn.: " + dane.NrPelnyOryg;
@@ -443,7 +443,7 @@ namespace lormeVan.Set.Zamowienia
                             Symbol = p.Symbol
                         }).ToList();
 
-                        if (!dok.UsunPozycje(dane.Id, dane.CzyRezerwujemy, dane.UstawieniaLinia.poCzymSzykacProduktu, ref removeItems))
+                        if (!dok.UsunPozycje(dok.Dok_Id, dane.CzyRezerwujemy, dane.UstawieniaLinia.poCzymSzykacProduktu, ref removeItems))
                         {
                             status = false;
                             ErrMsg = "Błąd przy usuwaniu pozycji zamówienia: " + dok.ErrMsg;
