@@ -201,10 +201,9 @@ namespace lormeVan.Set.Zamowienia
             // Counts existing products with this symbol. The check runs before Dodaj, inside the
             // same transaction, so the new row is not counted.
             int cnt = sys.znajdzTowar(p.Tw_symbol, (SqlConnection)Conn, (SqlTransaction)Trans);
-            // p.Dodaj() runs first and always, even when the symbol already exists. In that case
-            // cnt > 0 sends control to the duplicate branch, and the inserted row is left to the
-            // transaction owner.
-            if (p.Dodaj() && cnt < 1 && cnt != p.Tw_id)
+            // p.Dodaj() runs only when the symbol does not exist yet. Otherwise cnt > 0 sends
+            // control to the duplicate branch and no row is inserted.
+            if (cnt < 1 && cnt != p.Tw_id && p.Dodaj())
             {
                 towar = p.Tw_id;
 
