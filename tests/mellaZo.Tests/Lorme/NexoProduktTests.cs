@@ -41,5 +41,33 @@ namespace mellaZo.Tests.Lorme
             Assert.Equal(60m, kubek.CenaEwidencyjna);
             Assert.Equal(200m, Assert.Single(kubek.PozycjeCennika).CenaNetto);
         }
+
+        [Fact]
+        public void Name_only_update_of_a_product_known_by_its_erp_id_renames_it()
+        {
+            Uchwyt uchwyt = new Uchwyt();
+            Asortyment kubek = new Asortyment { Id = 7, Symbol = "KUBEK", Nazwa = "Kubek" };
+            uchwyt.Zbior<Asortyment>().Add(kubek);
+            Nexo nexo = new Nexo { Conn = uchwyt, Konfiguracja = new Ustawienia { Typ = TypAktualizacji.TylkoNazwa } };
+            Produkt p = new Produkt { ProgramId = 7, Symbol = "KUBEK", Nazwa = "Kubek duży", JM = "szt", StawkaVAT = 23, Ceny = new Cena() };
+
+            Assert.True(nexo.Dodaj(p), nexo.ErrMsg);
+            Assert.Equal("Kubek duży", kubek.Nazwa);
+        }
+
+        [Fact]
+        public void Category_update_attaches_the_feature_of_exactly_that_category_number()
+        {
+            Uchwyt uchwyt = new Uchwyt();
+            Asortyment kubek = new Asortyment { Id = 7, Symbol = "KUBEK", Nazwa = "Kubek" };
+            uchwyt.Zbior<Asortyment>().Add(kubek);
+            uchwyt.Zbior<CechaAsortymentu>().Add(new CechaAsortymentu { Id = 1, Nazwa = "NR-123 Talerze" });
+            uchwyt.Zbior<CechaAsortymentu>().Add(new CechaAsortymentu { Id = 2, Nazwa = "NR-12 Kubki" });
+            Nexo nexo = new Nexo { Conn = uchwyt, Konfiguracja = new Ustawienia { Typ = TypAktualizacji.TylkoKategorie } };
+            Produkt p = new Produkt { Symbol = "KUBEK", Nazwa = "Kubek", JM = "szt", StawkaVAT = 23, Ceny = new Cena(), Kategoria = 12 };
+
+            Assert.True(nexo.Dodaj(p), nexo.ErrMsg);
+            Assert.Equal("NR-12 Kubki", Assert.Single(kubek.Cechy).Nazwa);
+        }
     }
 }

@@ -40,6 +40,7 @@ namespace mellaZo.Tests.Lorme
                 Assert.True(id > 0);
                 Assert.Equal(symbol, gt.SzukajEAN("5900000000017", 1).Symbol);
                 Assert.Equal(123m, Convert.ToDecimal(Jedno(c, t, "SELECT tc_CenaBrutto1 FROM tw_Cena JOIN tw__Towar ON tw_Id = tc_IdTowar WHERE tw_Symbol = @s", symbol)));
+                Assert.Equal(100m, Convert.ToDecimal(Jedno(c, t, "SELECT tc_CenaNetto10 FROM tw_Cena JOIN tw__Towar ON tw_Id = tc_IdTowar WHERE tw_Symbol = @s", symbol)));
                 Assert.Equal(Convert.ToInt32(Jedno(c, t, "SELECT COUNT(*) FROM sl_Magazyn", symbol)),
                     Convert.ToInt32(Jedno(c, t, "SELECT COUNT(*) FROM tw_Stan JOIN tw__Towar ON tw_Id = st_TowId WHERE tw_Symbol = @s", symbol)));
 
