@@ -223,9 +223,9 @@ namespace erp_api.wapro.produkt
                 {
                     dc.Transaction = trans;
 
-                    // Matches any catalogue index that contains the symbol followed by '-', not
-                    // only indexes that start with it. Each row is saved as soon as it is zeroed.
-                    foreach (var z in dc.ARTYKULs.Where(p => p.INDEKS_KATALOGOWY.Contains(this.Tw_symbol + "-")))
+                    // Matches catalogue indexes that start with the symbol followed by '-'. Each
+                    // row is saved as soon as it is zeroed.
+                    foreach (var z in dc.ARTYKULs.Where(p => p.INDEKS_KATALOGOWY.StartsWith(this.Tw_symbol + "-")))
                     {
                         z.STAN = 0;
                         dc.SubmitChanges();
