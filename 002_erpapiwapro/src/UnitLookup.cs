@@ -106,7 +106,7 @@ namespace erp_api.wapro
                     // The next id is the highest ID_KONTRAHENTA plus one, so a highest id of 41
                     // gives 42. On an empty table First() throws, and the catch returns 1; any
                     // other error also returns 1.
-                    id = waproBase.KONTRAHENTs.OrderByDescending(p => p.ID_KONTRAHENTA).Select(p => p.ID_KONTRAHENTA + 1).First();
+                    id = waproBase.ExecuteQuery<decimal>(@"SELECT TOP 1 ID_KONTRAHENTA + 1 FROM dbo.KONTRAHENT WITH (UPDLOCK, HOLDLOCK) ORDER BY ID_KONTRAHENTA DESC").First();
                 }
 
                 return (Int32)id;
@@ -125,7 +125,7 @@ namespace erp_api.wapro
                     waproBase.Transaction = _trans;
 
                     // Same rule as IdentityKh, applied to ID_KONTAKTU.
-                    id = waproBase.KONTAKTs.OrderByDescending(p => p.ID_KONTAKTU).Select(p => p.ID_KONTAKTU + 1).First();
+                    id = waproBase.ExecuteQuery<decimal>(@"SELECT TOP 1 ID_KONTAKTU + 1 FROM dbo.KONTAKT WITH (UPDLOCK, HOLDLOCK) ORDER BY ID_KONTAKTU DESC").First();
                 }
 
                 return (Int32)id;
@@ -145,7 +145,7 @@ namespace erp_api.wapro
                     waproBase.Transaction = _trans;
 
                     // Same rule as IdentityKh, applied to ID_ZAMOWIENIA.
-                    id = waproBase.ZAMOWIENIEs.OrderByDescending(p => p.ID_ZAMOWIENIA).Select(p => p.ID_ZAMOWIENIA + 1).First();
+                    id = waproBase.ExecuteQuery<decimal>(@"SELECT TOP 1 ID_ZAMOWIENIA + 1 FROM dbo.ZAMOWIENIE WITH (UPDLOCK, HOLDLOCK) ORDER BY ID_ZAMOWIENIA DESC").First();
                 }
 
                 return (int)id;
@@ -183,7 +183,7 @@ namespace erp_api.wapro
                 {
                     waproBase.Transaction = _trans;
                     // Same rule as IdentityKh, applied to ID_ARTYKULU.
-                    id = waproBase.ARTYKULs.OrderByDescending(p => p.ID_ARTYKULU).Select(p => p.ID_ARTYKULU + 1).First();
+                    id = waproBase.ExecuteQuery<decimal>(@"SELECT TOP 1 ID_ARTYKULU + 1 FROM dbo.ARTYKUL WITH (UPDLOCK, HOLDLOCK) ORDER BY ID_ARTYKULU DESC").First();
                 }
 
                 return (Int32)id;
