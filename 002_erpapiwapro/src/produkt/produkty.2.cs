@@ -167,12 +167,12 @@ namespace erp_api.wapro.produkt
                                 //dla kazdego magazynu sprawdzic czy juz jest taki artykul, jezeli nie ma to utworzyc nowy
                                 if (db.ARTYKUL84s.Where(x => x.INDEKS_KATALOGOWY == Tw_symbol && x.ID_MAGAZYNU == mag_id).Count() == 0)
                                 {
-                                    // The copy is keyed Tw_id + 1 and has a fresh GUID. All other
+                                    // The copy has a new IdentityTw id and a fresh GUID. All other
                                     // field values match the first insert, including the split
                                     // names and prices.
                                     var artykul2 = new ARTYKUL84
                                     {
-                                        ID_ARTYKULU = Tw_id + 1,
+                                        ID_ARTYKULU = sys.IdentityTw(conn, trans),
                                         ID_MAGAZYNU = mag.ID_MAGAZYNU,
                                         ID_ARTYKULU_PROD = tw_IdProd,
                                         ID_KATEGORII = tw_IdKategorii,
@@ -334,12 +334,12 @@ namespace erp_api.wapro.produkt
                                 //dla kazdego magazynu sprawdzic czy juz jest taki artykul, jezeli nie ma to utworzyc nowy
                                 if (db.ARTYKULs.Where(x => x.INDEKS_KATALOGOWY == Tw_symbol && x.ID_MAGAZYNU == mag_id).Count() == 0)
                                 {
-                                    // The copy uses key Tw_id + 1 and a new GUID. Field values
+                                    // The copy uses an IdentityTw key and a new GUID. Field values
                                     // otherwise match the ARTYKUL8 record, without the columns
                                     // this layout lacks.
                                     var artykul2 = new ARTYKUL
                                     {
-                                        ID_ARTYKULU = Tw_id + 1,
+                                        ID_ARTYKULU = sys.IdentityTw(conn, trans),
                                         ID_MAGAZYNU = mag.ID_MAGAZYNU,
                                         ID_ARTYKULU_PROD = tw_IdProd,
                                         ID_KATEGORII = tw_IdKategorii,
