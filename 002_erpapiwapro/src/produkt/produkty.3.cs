@@ -165,8 +165,8 @@ namespace erp_api.wapro.produkt
                     wdc.ARTYKUL8s.InsertOnSubmit(artykul);
                     wdc.SubmitChanges();
 
-                    // Reads back the id after SubmitChanges. Copies into the second warehouse are
-                    // then given this value plus one as their explicit id.
+                    // Reads back the id after SubmitChanges. Copies into the second warehouse get
+                    // a new id from IdentityTw.
                     Tw_id = (int)artykul.ID_ARTYKULU;
 
                     // The copy step runs only when KopiujNaMagazyn is set. magazynDrugi is ignored
@@ -193,7 +193,7 @@ namespace erp_api.wapro.produkt
                                 {
                                     ARTYKUL8 artykulM = new ARTYKUL8
                                     {
-                                        ID_ARTYKULU = Tw_id + 1,
+                                        ID_ARTYKULU = sys.IdentityTw(conn, trans),
                                         ID_MAGAZYNU = item.ID_MAGAZYNU,
                                         ID_ARTYKULU_PROD = tw_IdProd,
                                         ID_KATEGORII = tw_IdKategorii,
@@ -280,7 +280,7 @@ namespace erp_api.wapro.produkt
                                     {
                                         ARTYKUL artykulM = new ARTYKUL
                                         {
-                                            ID_ARTYKULU = Tw_id + 1,
+                                            ID_ARTYKULU = sys.IdentityTw(conn, trans),
                                             ID_MAGAZYNU = item.ID_MAGAZYNU,
                                             ID_ARTYKULU_PROD = tw_IdProd,
                                             ID_KATEGORII = tw_IdKategorii,
