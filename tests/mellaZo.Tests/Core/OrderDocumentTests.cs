@@ -1,5 +1,7 @@
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Xml.Serialization;
 using calbetro.Core.web;
 using Newtonsoft.Json;
@@ -48,6 +50,28 @@ namespace mellaZo.Tests.CalbetroCore
             Assert.Equal(2, linia.Ilosc);
             Assert.Equal(0.23m, linia.VatW);
             Assert.Equal("czerwony", linia.Cechy.Cast<dok_cecha>().Single().Wartosc);
+        }
+
+        [Fact]
+        public void AmountsAndNicksAreKeptAsSetUnderPolishSettings()
+        {
+            CultureInfo poprzednia = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pl-PL");
+            try
+            {
+                dok d = new dok { Suma = 246.50m, Kurs = 4.2875m, KosztyDostawy = 15.99m, Allegro_nick = "kupujacy_pl", Ebay_nick = "buyer_uk" };
+                Assert.Equal(246.50m, d.Suma);
+                Assert.Equal(4.2875m, d.Kurs);
+                Assert.Equal(15.99m, d.KosztyDostawy);
+                d.KosztyDostawy = null;
+                Assert.Null(d.KosztyDostawy);
+                Assert.Equal("kupujacy_pl", d.Allegro_nick);
+                Assert.Equal("buyer_uk", d.Ebay_nick);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = poprzednia;
+            }
         }
 
         [Fact]

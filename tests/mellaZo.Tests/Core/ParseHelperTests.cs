@@ -34,5 +34,22 @@ namespace mellaZo.Tests.CalbetroCore
                 Thread.CurrentThread.CurrentCulture = poprzednia;
             }
         }
+
+        [Fact]
+        public void DecimalTextsParseTheSameUnderADotCulture()
+        {
+            CultureInfo poprzednia = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                Assert.Equal(12.5m, DecimalHelper.ParseString("12.5"));
+                Assert.Equal(12.5m, DecimalHelper.ParseString("12,5"));
+                Assert.Equal(12.5m, DecimalHelper.ParseString("12.5", 7m));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = poprzednia;
+            }
+        }
     }
 }

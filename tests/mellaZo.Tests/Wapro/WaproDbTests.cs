@@ -41,6 +41,25 @@ namespace mellaZo.Tests.Wapro
         }
 
         [DatabaseFact]
+        public void Renaming_to_a_short_name_clears_the_second_part_of_the_old_name()
+        {
+            using (var c = new SqlConnection(DatabaseFixture.Baza("WAPRO_Demo")))
+            {
+                c.Open();
+                SqlTransaction t = c.BeginTransaction();
+                produkty p = Dodaj(c, t);
+                Assert.True(p.MellaZoZmienNazweProduktu("Zestaw srub M8", 1, 501), p.ErrMsg);
+                using (SqlDataReader r = new SqlCommand("SELECT NAZWA, NAZWA2 FROM dbo.ARTYKUL WHERE ID_ARTYKULU = 501", c, t).ExecuteReader())
+                {
+                    Assert.True(r.Read());
+                    Assert.Equal("Zestaw srub M8", r.GetString(0));
+                    Assert.Equal(string.Empty, r.GetString(1));
+                }
+                t.Rollback();
+            }
+        }
+
+        [DatabaseFact]
         public void Article_is_found_by_its_EAN_and_symbol_in_its_warehouse_only()
         {
             using (var c = new SqlConnection(DatabaseFixture.Baza("WAPRO_Demo")))
