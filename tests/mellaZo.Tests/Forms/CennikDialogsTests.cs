@@ -68,12 +68,14 @@ namespace mellaZo.Tests.Forms
                     Assert.True(File.Exists(plik));
                     File.Delete(plik);
 
-                    // Deleting asks (answered "Yes"), removes it and reloads the list.
+                    // Deleting asks (answered "Yes"), removes it, its parameters too, and reloads the list.
+                    DatabaseFixture.Wykonaj("emo", "INSERT INTO parametry (par_Nazwa, par_Sklep) VALUES ('" + nazwa + "', 1); INSERT INTO parametry_Wartosci (parw_Parametr, parw_Wartosc, parw_JM, parw_Typ, parw_Dystrybutor) SELECT par_Id, 'czarny', '', 'T', " + id + " FROM parametry WHERE par_Nazwa = '" + nazwa + "'");
                     Wywolaj(f, "usuwanieDystrybutoraToolStripMenuItem_Click", null, EventArgs.Empty);
                     Czekaj(f, "bwUsuwanie");
                     Czekaj(f, "bWload");
                     Assert.DoesNotContain(grid.Rows, r => nazwa.Equals(r.Cells["Nazwa"].Value));
                     Assert.Equal(0, Liczba("emo", "SELECT COUNT(*) FROM sl_dystrybutor WHERE dyst_Id = " + id));
+                    Assert.Equal(0, Liczba("emo", "SELECT COUNT(*) FROM parametry WHERE par_Nazwa = '" + nazwa + "'"));
                 }
             });
         }

@@ -67,6 +67,11 @@ namespace mellaZo.Tests.Forms
                 List<string> raport = dialogi.Raporty.Single();
                 Assert.Equal(new[] { "Elektronika", "Telefony" }, raport.Select(r => r.Split(':')[0]));
                 Assert.All(raport, r => Assert.StartsWith("Kategoria ", r.Split(':')[1].Trim()));
+
+                // "Zmień marżę dla wszystkich" closed without a value leaves the margins as they are.
+                Wykonaj("UPDATE kategorie SET kat_Marza = 25 WHERE kat_Sklep = 1");
+                typeof(a2c_kategoria).GetMethod("zmieńMarżeDlaWszystkichToolStripMenuItem_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+                Assert.Empty(Wiersze("emo", "SELECT kat_Id FROM kategorie WHERE kat_Sklep = 1 AND kat_Marza <> 25"));
                 f.Close();
             }
 

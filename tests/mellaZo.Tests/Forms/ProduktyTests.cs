@@ -205,6 +205,24 @@ namespace mellaZo.Tests.Forms
             finally { Koniec(); }
         }
 
+        /// <summary>A size with its own price is priced with its product's margin: P12C's 50%, as the product itself, not its category's 25%.</summary>
+        [DatabaseFact]
+        public void ASizesOwnPriceTakesItsProductsMargin()
+        {
+            try
+            {
+                using (Main m = Start(out int[] tw))
+                {
+                    DatabaseFixture.Wykonaj("emo", "INSERT INTO produkty_Rozmiary (pr_Produkt, pr_Kolor, pr_Rozmiar, pr_Ilosc, pr_Cena) SELECT p_Id, 'niebieski', 'M', 1, 20 FROM produkty WHERE p_PN = 'P12C'");
+                    a2c_produkty f = new a2c_produkty(Main.GetConnStr(), Main.GetConnStr(emoToolKit.objekty.help.Konfiguracja.emoDB), false) { Sklep = Main.SklepId, uProdukty = m.uProdukty, uUstawienia = m.uUstawienia };
+                    f.GetUstawienia();
+                    f.GetDane(null);
+                    Assert.Equal(30.00m, f.xProdukty.Single(p => p.SymbolRodzica == "P12C").CenaSprzedazy);
+                }
+            }
+            finally { Koniec(); }
+        }
+
         static IEnumerable<Control> Kontrolki(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Kontrolki(k)));
 
         /// <summary>Rozmiary, Zdjęcia and Parametry of the chosen row: each dialog is titled with its product's name and lists its rows.</summary>
