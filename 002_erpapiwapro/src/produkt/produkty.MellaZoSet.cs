@@ -394,7 +394,7 @@ namespace erp_api.wapro.produkt
             bool ret = true;
             try
             {
-                // The id comes from UnitLookup inside the same transaction. A value of zero or
+                // The id comes from sys inside the same transaction. A value of zero or
                 // less is treated as failure and nothing is inserted.
                 int Id_artykulu = sys.IdentityTw(
                     this.conn,
