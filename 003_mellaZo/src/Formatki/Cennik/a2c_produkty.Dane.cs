@@ -31,7 +31,7 @@ namespace mellaZo.Formatki.Cennik
 
         /// <summary>
         /// The next column position for the grid description (getField); the counter is the
-        /// form's static order field. (The same property stands in a2c_produkty.4, which is left
+        /// form's static order field. (The same property stands in a2c_produkty.OldGrouping, which is left
         /// out of the build.)
         /// </summary>
         private static int Order { get { return order++; } }
