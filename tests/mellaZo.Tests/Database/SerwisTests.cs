@@ -13,7 +13,7 @@ using Xunit;
 namespace mellaZo.Tests.Database
 {
     /// <summary>
-    /// Serwis (issue 16): Kopia, Odtworzenie and Kompaktowanie bazy danych, each form made as Main's
+    /// Serwis: Kopia, Odtworzenie and Kompaktowanie bazy danych, each form made as Main's
     /// menu makes it and run by its button: a backup file written, a row changed, the restore brings
     /// it back, the shrink runs.
     /// </summary>

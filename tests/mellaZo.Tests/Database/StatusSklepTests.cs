@@ -12,7 +12,7 @@ using Xunit;
 namespace mellaZo.Tests.Database
 {
     /// <summary>
-    /// The shop status window (Dystrybutorzy > status, issue 14) writes an edited "Od" cell as text
+    /// The shop status window (Dystrybutorzy > status) writes an edited "Od" cell as text
     /// into the int column dyss_Od; SQL Server converts it, and refuses text that is no number.
     /// </summary>
     [Collection("Database")]

@@ -19,7 +19,7 @@ using Xunit;
 namespace mellaZo.Tests.Forms
 {
     /// <summary>
-    /// The Cennik dialogs of issue 14, each made as Main makes it, on the program's connection to the
+    /// The Cennik dialogs, each made as Main makes it, on the program's connection to the
     /// SQL Server stand-in. A timer answers the message boxes: "Yes" where asked, else closes them.
     /// </summary>
     [Collection("Database")]

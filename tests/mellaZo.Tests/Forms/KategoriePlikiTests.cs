@@ -23,7 +23,7 @@ using Xunit;
 namespace mellaZo.Tests.Forms
 {
     /// <summary>
-    /// Cennik > Kategorie and Cennik > Pliki (issue 13), their forms made as Main makes them behind
+    /// Cennik > Kategorie and Cennik > Pliki, their forms made as Main makes them behind
     /// the licence check, on a Subiekt GT shop of a first-run database.
     /// </summary>
     [Collection("Database")]

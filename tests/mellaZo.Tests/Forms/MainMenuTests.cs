@@ -16,7 +16,7 @@ using Xunit;
 namespace mellaZo.Tests.Forms
 {
     /// <summary>
-    /// Each form the main window opens from its menu opens (issue 8), on the database a first run
+    /// Each form the main window opens from its menu opens, on the database a first run
     /// makes. Left out: Kategorie, Pliki and Produkty (behind the licence check, which refuses with a
     /// MessageBox), Połączenie (dbConfig), Dokumenty (an OpenFileDialog), DropShipping's Zamówienia
     /// (behind the licence's rights, else a MessageBox) and Pomoc (the help viewer).

@@ -19,7 +19,7 @@ using Xunit;
 namespace mellaZo.Tests.Forms
 {
     /// <summary>
-    /// Cennik > Produkty (issue 12) on a database a first run makes and the demo Subiekt GT: two
+    /// Cennik > Produkty on a database a first run makes and the demo Subiekt GT: two
     /// categories (a margin on one, a price band on the other), a distributor, five products
     /// (three linked to Subiekt GT goods, one without a category, one without a price). The form
     /// is made as Main makes it once its licence check has passed.

@@ -16,7 +16,7 @@ using Xunit;
 namespace mellaZo.Tests.Forms
 {
     /// <summary>
-    /// Issues 15 and 19 through the main window's menu, on the program's database: Automat > Zadania
+    /// Through the main window's menu, on the program's database: Automat > Zadania
     /// saves a task whose command lines Main.OdpalParametry reads back into the chosen unattended runs
     /// on the task's shop (which stop at the licence check); Sklep > Ustawienia lists a Subiekt GT shop's price levels;
     /// O programie > Wersja shows the database version.

@@ -7,7 +7,7 @@ using Xunit;
 namespace mellaZo.Tests.Lorme
 {
     // Opening a connection (Open) reaches SQL Server first: those tests wait for the SQL Server
-    // stand-in (issue 9).
+    // stand-in.
     public class ConnectionTests
     {
         [Fact]
