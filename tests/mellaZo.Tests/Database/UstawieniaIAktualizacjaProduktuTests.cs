@@ -11,12 +11,12 @@ using Xunit;
 
 namespace mellaZo.Tests.Database
 {
-    /// <summary>Jobs of 004's settings reader and 003's product update on the demo Subiekt GT database.</summary>
+    /// <summary>004's settings reader and 003's product update on the demo Subiekt GT database.</summary>
     [Collection("Database")]
-    public class JobsDbTests
+    public class UstawieniaIAktualizacjaProduktuTests
     {
         private readonly DatabaseFixture fx;
-        public JobsDbTests(DatabaseFixture fx) { this.fx = fx; }
+        public UstawieniaIAktualizacjaProduktuTests(DatabaseFixture fx) { this.fx = fx; }
 
         /// <summary>
         /// As Main's price-settings menu does: the program number picks the settings reader, which
