@@ -268,7 +268,7 @@ CREATE TABLE ModelDanychContainer.Asortymenty (
     Nazwa nvarchar(50) NOT NULL
 )
 GO
--- ==== lormeD (issue 5): what 004's Set.Produkty.SubiektGT and subiekt_api's product, price, stock and
+-- ==== Subiekt GT products and PW: what 004's Set.Produkty.SubiektGT and subiekt_api's product, price, stock and
 -- ==== goods-received (PW) members use in the Subiekt GT database
 USE Subiekt_Demo
 ALTER TABLE dbo.sl_StawkaVAT ADD vat_Symbol varchar(5) NULL
@@ -356,9 +356,9 @@ CREATE TABLE dbo.WlasciwoscPowiazaniaTa (
     model_id int NOT NULL,
     towar_id int NOT NULL
 )
--- ==== end lormeD
+-- ==== end Subiekt GT products and PW
 GO
--- ==== orders (issue 6): what 004's Set.Zamowienia.SubiektGT order writer and the subiekt_api members it
+-- ==== orders: what 004's Set.Zamowienia.SubiektGT order writer and the subiekt_api members it
 -- ==== calls use in the Subiekt GT database (order header columns, address history)
 USE Subiekt_Demo
 ALTER TABLE dbo.dok__Dokument ADD dok_MscWyst varchar(40) NULL, dok_Podtytul varchar(50) NULL, dok_PlatTermin datetime NULL,
@@ -409,7 +409,7 @@ CREATE TABLE dbo.pw_Dane (
     pwd_Tekst04 varchar(255) NULL
 )
 -- ==== end orders
--- ==== waproDb (issue 3): the article columns 002's WaproDataContext maps on dbo.ARTYKUL (LINQ to SQL
+-- ==== WAPRO articles: the article columns 002's WaproDataContext maps on dbo.ARTYKUL (LINQ to SQL
 -- ==== writes every mapped column on insert), for produkty.Dodaj and the sys article searches
 USE WAPRO_Demo
 ALTER TABLE dbo.ARTYKUL ADD ID_ARTYKULU_PROD numeric(18, 0) NULL, ID_KATEGORII numeric(18, 0) NULL, ID_CENY_DOM numeric(18, 0) NULL,
@@ -432,8 +432,8 @@ ALTER TABLE dbo.ARTYKUL ADD ID_ARTYKULU_PROD numeric(18, 0) NULL, ID_KATEGORII n
     POLE1 varchar(100) NULL, POLE2 varchar(100) NULL, POLE3 varchar(100) NULL, POLE4 varchar(100) NULL, POLE5 varchar(100) NULL,
     POLE6 varchar(100) NULL, POLE7 varchar(100) NULL, POLE8 varchar(100) NULL, POLE9 varchar(100) NULL, POLE10 varchar(100) NULL
 GO
--- ==== end waproDb
--- ==== jobsDb (issues 5, 7): the price levels 004's Get.Ustawienia.SubiektGT reads (CDN.TwrCeny) and the
+-- ==== end WAPRO articles
+-- ==== Subiekt GT price levels and product columns: the price levels 004's Get.Ustawienia.SubiektGT reads (CDN.TwrCeny) and the
 -- ==== tw__Towar and tw_Cena columns 003's GT model maps (EF selects them all when ASubiekt reads a product)
 USE Subiekt_Demo
 GO
@@ -456,8 +456,8 @@ ALTER TABLE dbo.tw__Towar ADD tw_IdOpakowanie int NULL, tw_StanMin money NULL, t
 ALTER TABLE dbo.tw_Cena ADD tc_WalutaId varchar(3) NULL, tc_IdWalutaKurs int NULL, tc_WalutaKurs money NULL,
     tc_CenaNettoWaluta money NULL, tc_CenaNettoWaluta2 money NULL, tc_CenaWalutaNarzut money NULL, tc_PodstawaKC int NULL,
     tc_DataKursuWaluty datetime NULL, tc_BankKursuWaluty int NULL
--- ==== end jobsDb
--- ==== libraries (issue 16): the later article layouts erp_api reads and writes (ARTYKUL8 adds PRG_ILOSC and
+-- ==== end Subiekt GT price levels and product columns
+-- ==== WAPRO article layouts and contractors: the later article layouts erp_api reads and writes (ARTYKUL8 adds PRG_ILOSC and
 -- ==== PRG_LOJAL, ARTYKUL84 also INDEKS_PRODUCENTA and KOD_CN) as views of the one article table, so an
 -- ==== article written through any layout is found through every other; the contractors (KONTRAHENT); the
 -- ==== article header texts AWapro writes ([@TOWARY_TK])
@@ -511,8 +511,8 @@ CREATE TABLE dbo.[@TOWARY_TK] (
     twt_naglowek nvarchar(max) NULL
 )
 GO
--- ==== end libraries
--- ==== categories (issue 13): the ERP category and feature lists Cennik > Kategorie (003 a2c_kategoria) reads for a
+-- ==== end WAPRO article layouts and contractors
+-- ==== categories: the ERP category and feature lists Cennik > Kategorie (003 a2c_kategoria) reads for a
 -- ==== WAPRO shop (CDN.VenCategory, CDN.Cechy) and a nexo shop (kh__Kryterium of the group 'Kategorie')
 USE WAPRO_Demo
 GO
@@ -547,7 +547,7 @@ CREATE TABLE dbo.kh__Kryterium (
 GO
 -- ==== end categories
 GO
--- ==== cennik (issue 14): the products 003's distributor report (a2c_dystrybutorzy ExportPliku) reads on
+-- ==== cennik: the products 003's distributor report (a2c_dystrybutorzy ExportPliku) reads on
 -- ==== the ERP connection
 USE Subiekt_Demo
 CREATE TABLE dbo.products (
