@@ -67,12 +67,12 @@ namespace lormeVan.Set.Faktury
                             }
                             _firma_.Dane.PodatnikUE = isUe;
                             _firma_.Dane.PanstwoRejestracji = lormeVan.Set.Zamowienia.Nexo.getKraj(d.Country, (Uchwyt)Conn);
-                            // This overwrites the NIP set at line 55 and also removes "N/A" and
+                            // This overwrites the NIP set above and also removes "N/A" and
                             // surrounding whitespace.
                             _firma_.Dane.NIP = d.TAXID.Replace("PL", string.Empty).Replace("N/A", string.Empty).Trim();
                             _firma_.Dane.Telefon = d.Phone;
                             // The first save gives the company an Id, which the address needs (see
-                            // line 98). If it fails, the errors from every field are appended to
+                            // PodmiotAdresuPodstawowego below). If it fails, the errors from every field are appended to
                             // Msg and nothing more is created.
                             if (!_firma_.Zapisz()) {
                                 result.Msg += string.Format("Błąd podczas zapisywania firmy po NIP {0}", d.TAXID);
@@ -87,7 +87,7 @@ namespace lormeVan.Set.Faktury
                             IRodzajeKontaktu _rk = ((Uchwyt)Conn).PodajObiektTypu<IRodzajeKontaktu>();
                             var email = new Kontakt();
                             // Both the e-mail and phone contacts are marked primary. The person
-                            // lookup at line 121 depends on that flag.
+                            // lookup of the no-tax-ID branch depends on that flag.
                             _firma_.Dane.Kontakty.Add(email);
                             email.Wartosc = d.Email;
                             email.Podstawowy = true;
@@ -152,7 +152,7 @@ namespace lormeVan.Set.Faktury
                         ).FirstOrDefault();
                     }
                     // The last lookup uses the signature, which here is always the padded "NEXO"
-                    // form built at line 33.
+                    // form built at the start.
                     if (_firma == null) {
                         _firma = firma.Dane.Wszystkie().Where(p =>
                         p.Typ == (int)ETypPodmiotu.Osoba
@@ -182,8 +182,8 @@ namespace lormeVan.Set.Faktury
                             _firma_.Dane.Sygnatura.PelnaSygnatura = SKU;
                             _firma_.Dane.Osoba.Imie = firstName;
                             _firma_.Dane.Osoba.Nazwisko = lastName;
-                            // This first save assigns the person's Id, which the address link at
-                            // line 189 needs.
+                            // This first save assigns the person's Id, which the address link
+                            // (PodmiotAdresuPodstawowego) needs.
                             if (!_firma_.Zapisz()) {
                                 ErrMsg = string.Format("Błąd podczas zapisywania klienta {0}", _firma_.Dane.NazwaSkrocona);
                                 result.Result = false;
