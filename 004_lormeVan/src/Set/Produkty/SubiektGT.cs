@@ -2086,7 +2086,7 @@ namespace lormeVan.Set.Produkty
                     Wynik = true;
                     break;
                 default:
-                    Wynik = subiekt_api.sys.znajdzRodzajTowaru(poCzymSzukac, symbol, (SqlConnection)Conn, (SqlTransaction)Trans) == 2;
+                    Wynik = subiekt_api.sys.znajdzRodzajTowaru(poCzymSzukac, symbol, (SqlConnection)Conn, (SqlTransaction)Trans) == (int)subiekt_api.RodzajTowaru.Usluga;
                     break;
             }
             return Wynik;
