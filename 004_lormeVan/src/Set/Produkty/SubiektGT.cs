@@ -793,7 +793,7 @@ namespace lormeVan.Set.Produkty
             int idk = (int)kontr.KodKontrahentaPrepare(Nazwa);
             if (idk > 0)
             {
-                if (subiekt_api.sys.znajdzAdresGl(idk, 2, (SqlConnection)Conn, (SqlTransaction)Trans) < 1)
+                if (subiekt_api.sys.znajdzAdresGl(idk, (int)subiekt_api.Erp.TypAdresu.Faktury, (SqlConnection)Conn, (SqlTransaction)Trans) < 1)
                 {
                     subiekt_api.kontr.Adres adr = new subiekt_api.kontr.Adres();
                     adr.Conn = (SqlConnection)Conn;
@@ -802,14 +802,14 @@ namespace lormeVan.Set.Produkty
                     adr.Adr_IdObiektu = idk;
                     adr.Adr_Nazwa = kontr.Kh_Symbol = Nazwa;
                     adr.Adr_NazwaPelna = adr.Adr_Nazwa;
-                    adr.Adr_TypAdresu = 2;
+                    adr.Adr_TypAdresu = (int)subiekt_api.Erp.TypAdresu.Faktury;
                     if (!adr.Dodaj())
                     {
                         ErrMsg = adr.ErrMsg;
                     }
                     adr = null;
                 }
-                if (subiekt_api.sys.znajdzAdresGl(idk, 11, (SqlConnection)Conn, (SqlTransaction)Trans) < 1)
+                if (subiekt_api.sys.znajdzAdresGl(idk, (int)subiekt_api.Erp.TypAdresu.Dostawy, (SqlConnection)Conn, (SqlTransaction)Trans) < 1)
                 {
                     subiekt_api.kontr.Adres adr = new subiekt_api.kontr.Adres();
                     adr.Conn = (SqlConnection)Conn;
@@ -818,7 +818,7 @@ namespace lormeVan.Set.Produkty
                     adr.Adr_IdObiektu = idk;
                     adr.Adr_Nazwa = kontr.Kh_Symbol = Nazwa;
                     adr.Adr_NazwaPelna = adr.Adr_Nazwa;
-                    adr.Adr_TypAdresu = 11;
+                    adr.Adr_TypAdresu = (int)subiekt_api.Erp.TypAdresu.Dostawy;
                     if (!adr.Dodaj())
                     {
                         ErrMsg = adr.ErrMsg;
@@ -829,7 +829,7 @@ namespace lormeVan.Set.Produkty
             else
             {
                 kontr.Kh_Symbol = Nazwa;
-                kontr.Kh_Rodzaj = 0;
+                kontr.Kh_Rodzaj = (int)subiekt_api.Erp.TypKontr.Kontrahent;
                 kontr.Kh_Id = subiekt_api.sys.Identity("sl_Kontrahent", (SqlConnection)Conn, (SqlTransaction)Trans);
                 if (!kontr.Dodaj())
                 {
@@ -846,7 +846,7 @@ namespace lormeVan.Set.Produkty
                 adr.Adr_IdObiektu = kontr.Kh_Id;
                 adr.Adr_Nazwa = Nazwa;
                 adr.Adr_NazwaPelna = adr.Adr_Nazwa;
-                adr.Adr_TypAdresu = 1;
+                adr.Adr_TypAdresu = (int)subiekt_api.Erp.TypAdresu.Podstawowy;
                 if (!adr.Dodaj())
                 {
                     ErrMsg = adr.ErrMsg;
@@ -859,7 +859,7 @@ namespace lormeVan.Set.Produkty
                 adr.Adr_IdObiektu = kontr.Kh_Id;
                 adr.Adr_Nazwa = Nazwa;
                 adr.Adr_NazwaPelna = adr.Adr_Nazwa;
-                adr.Adr_TypAdresu = 2;
+                adr.Adr_TypAdresu = (int)subiekt_api.Erp.TypAdresu.Faktury;
                 if (!adr.Dodaj())
                 {
                     ErrMsg = adr.ErrMsg;
@@ -872,7 +872,7 @@ namespace lormeVan.Set.Produkty
                 adr.Adr_IdObiektu = kontr.Kh_Id;
                 adr.Adr_Nazwa = Nazwa;
                 adr.Adr_NazwaPelna = adr.Adr_Nazwa;
-                adr.Adr_TypAdresu = 11;
+                adr.Adr_TypAdresu = (int)subiekt_api.Erp.TypAdresu.Dostawy;
                 if (!adr.Dodaj())
                 {
                     ErrMsg = adr.ErrMsg;
