@@ -224,9 +224,9 @@ namespace lormeVan.Set.Kontrahent
 
             if (typ == TypAdresu.glowny)
             {
-                addr.Id = subiekt_api.sys.znajdzAdres(kontrahent, 1, (SqlConnection)Conn, (SqlTransaction)Trans);
-                addr.Kraj = subiekt_api.sys.znajdzAdresKraj(kontrahent, 1, (SqlConnection)Conn, (SqlTransaction)Trans);
-                subiekt_api.sys.Adres tmpAdr = subiekt_api.sys.znajdzCalyAdres(kontrahent, 1, (SqlConnection)Conn, (SqlTransaction)Trans);
+                addr.Id = subiekt_api.sys.znajdzAdres(kontrahent, (int)Erp.TypAdresu.Podstawowy, (SqlConnection)Conn, (SqlTransaction)Trans);
+                addr.Kraj = subiekt_api.sys.znajdzAdresKraj(kontrahent, (int)Erp.TypAdresu.Podstawowy, (SqlConnection)Conn, (SqlTransaction)Trans);
+                subiekt_api.sys.Adres tmpAdr = subiekt_api.sys.znajdzCalyAdres(kontrahent, (int)Erp.TypAdresu.Podstawowy, (SqlConnection)Conn, (SqlTransaction)Trans);
                 addr.NrDomu = tmpAdr.NrDomu;
                 addr.NIP = tmpAdr.NIP;
                 addr.Ulica = tmpAdr.Ulica;
@@ -241,9 +241,9 @@ namespace lormeVan.Set.Kontrahent
             }
             else if (typ == TypAdresu.dostawy)
             {
-                addr.Id = subiekt_api.sys.znajdzAdres2(kontrahent, 11, (SqlConnection)Conn, (SqlTransaction)Trans);
-                addr.Kraj = subiekt_api.sys.znajdzAdresKraj(kontrahent, 11, (SqlConnection)Conn, (SqlTransaction)Trans);
-                subiekt_api.sys.Adres tmpAdr = subiekt_api.sys.znajdzCalyAdres(kontrahent, 11, (SqlConnection)Conn, (SqlTransaction)Trans);
+                addr.Id = subiekt_api.sys.znajdzAdres2(kontrahent, (int)Erp.TypAdresu.Dostawy, (SqlConnection)Conn, (SqlTransaction)Trans);
+                addr.Kraj = subiekt_api.sys.znajdzAdresKraj(kontrahent, (int)Erp.TypAdresu.Dostawy, (SqlConnection)Conn, (SqlTransaction)Trans);
+                subiekt_api.sys.Adres tmpAdr = subiekt_api.sys.znajdzCalyAdres(kontrahent, (int)Erp.TypAdresu.Dostawy, (SqlConnection)Conn, (SqlTransaction)Trans);
                 addr.NrDomu = tmpAdr.NrDomu;
                 addr.NIP = tmpAdr.NIP;
                 addr.Ulica = tmpAdr.Ulica;
@@ -396,11 +396,11 @@ namespace lormeVan.Set.Kontrahent
             kontr.Kh_Cena = d.CennikKontrahenta;
             if (d.DostawcaOdbiorca || d.Symbol == SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-120428972 >> 4 ^ -7516603))
             {
-                kontr.Kh_Rodzaj = 0;
+                kontr.Kh_Rodzaj = (int)Erp.TypKontr.Kontrahent;
             }
             else
             {
-                kontr.Kh_Rodzaj = 2;
+                kontr.Kh_Rodzaj = (int)Erp.TypKontr.Odbiorca;
             }
             // With auto numbering the generated or given symbol wins. Without it, a company is
             // keyed by its NIP and a private person by the symbol from the data. So two companies
@@ -474,17 +474,17 @@ namespace lormeVan.Set.Kontrahent
         /// </summary>
         private int GetTypAdresu(TypAdresu typ)
         {
-            int typ_adresu = 1;// glowny
+            int typ_adresu = (int)Erp.TypAdresu.Podstawowy;// glowny
             switch (typ)
             {
                 case TypAdresu.glowny:
-                    typ_adresu = 1;
+                    typ_adresu = (int)Erp.TypAdresu.Podstawowy;
                     break;
                 case TypAdresu.korepondencyjny:
-                    typ_adresu = 2;
+                    typ_adresu = (int)Erp.TypAdresu.Faktury;
                     break;
                 case TypAdresu.dostawy:
-                    typ_adresu = 11;
+                    typ_adresu = (int)Erp.TypAdresu.Dostawy;
                     break;
             }
             return typ_adresu;
@@ -579,7 +579,7 @@ namespace lormeVan.Set.Kontrahent
                 // 2). If none exists, an empty one is added through the same method. Called with
                 // the mailing type, the nested call does not come back into this branch, so the
                 // recursion stops after one level.
-                if (typ == TypAdresu.glowny && sys.znajdzAdres(kontrahent, 2, (SqlConnection)Conn, (SqlTransaction)Trans) <= 0)
+                if (typ == TypAdresu.glowny && sys.znajdzAdres(kontrahent, (int)Erp.TypAdresu.Faktury, (SqlConnection)Conn, (SqlTransaction)Trans) <= 0)
                 {
                     if (!DodajAdres(kontrahent, new Adres() { KodPocztowy = string.Empty, Kraj = string.Empty, Symbol = string.Empty, Miasto = string.Empty, Nazwa = string.Empty, NIP = string.Empty, NrDomu = string.Empty, NrLokalu = string.Empty, PelnaNazwa = string.Empty, Telefon = string.Empty, Ulica = string.Empty }, TypAdresu.korepondencyjny))
                     {
@@ -590,7 +590,7 @@ namespace lormeVan.Set.Kontrahent
                 // In the same way, a delivery address (type 11) is created, empty, when saving a
                 // main address finds none. Both follow-up inserts run in the shared transaction,
                 // so a failure here leaves the main address row pending with the caller.
-                if (typ == TypAdresu.glowny && sys.znajdzAdres(kontrahent, 11, (SqlConnection)Conn, (SqlTransaction)Trans) <= 0)
+                if (typ == TypAdresu.glowny && sys.znajdzAdres(kontrahent, (int)Erp.TypAdresu.Dostawy, (SqlConnection)Conn, (SqlTransaction)Trans) <= 0)
                 {
                     if (!DodajAdres(kontrahent, new Adres() { KodPocztowy = string.Empty, Kraj = string.Empty, Symbol = string.Empty, Miasto = string.Empty, Nazwa = string.Empty, NIP = string.Empty, NrDomu = string.Empty, NrLokalu = string.Empty, PelnaNazwa = string.Empty, Telefon = string.Empty, Ulica = string.Empty }, TypAdresu.dostawy))
                     {
@@ -720,7 +720,7 @@ namespace lormeVan.Set.Kontrahent
             }
             else
             {
-                if (typ == TypAdresu.glowny && sys.znajdzAdres(kontrahent, 2, (SqlConnection)Conn, (SqlTransaction)Trans) <= 0)
+                if (typ == TypAdresu.glowny && sys.znajdzAdres(kontrahent, (int)Erp.TypAdresu.Faktury, (SqlConnection)Conn, (SqlTransaction)Trans) <= 0)
                 {
                     if (!DodajAdres(kontrahent, new Adres() { KodPocztowy = string.Empty, Kraj = string.Empty, Symbol = string.Empty, Miasto = string.Empty, Nazwa = string.Empty, NIP = string.Empty, NrDomu = string.Empty, NrLokalu = string.Empty, PelnaNazwa = string.Empty, Telefon = string.Empty, Ulica = string.Empty }, TypAdresu.korepondencyjny))
                     {
@@ -728,7 +728,7 @@ namespace lormeVan.Set.Kontrahent
                         ErrMsg = SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(395150159 ^ 395291089) + obiekt.ErrMsg;
                     }
                 }
-                if (typ == TypAdresu.glowny && sys.znajdzAdres(kontrahent, 11, (SqlConnection)Conn, (SqlTransaction)Trans) <= 0)
+                if (typ == TypAdresu.glowny && sys.znajdzAdres(kontrahent, (int)Erp.TypAdresu.Dostawy, (SqlConnection)Conn, (SqlTransaction)Trans) <= 0)
                 {
                     if (!DodajAdres(kontrahent, new Adres() { KodPocztowy = string.Empty, Kraj = string.Empty, Symbol = string.Empty, Miasto = string.Empty, Nazwa = string.Empty, NIP = string.Empty, NrDomu = string.Empty, NrLokalu = string.Empty, PelnaNazwa = string.Empty, Telefon = string.Empty, Ulica = string.Empty }, TypAdresu.dostawy))
                     {
