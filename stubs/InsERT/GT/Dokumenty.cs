@@ -155,7 +155,7 @@ namespace InsERT
 
         public int Identyfikator { get; set; }
         /// <summary>1 goods, 2 service.</summary>
-        public int Rodzaj { get; set; } = 1;
+        public int Rodzaj { get; set; } = (int)TowarRodzajEnum.gtaTowarRodzajTowar;
         public string Symbol { get; set; }
         public string Nazwa { get; set; }
         public string Opis { get; set; }
@@ -305,13 +305,13 @@ namespace InsERT
         /// <summary>New goods, kept once saved.</summary>
         public Towar DodajTowar()
         {
-            return new Towar { Dane = program.Sprawdz(), Rodzaj = 1 };
+            return new Towar { Dane = program.Sprawdz(), Rodzaj = (int)TowarRodzajEnum.gtaTowarRodzajTowar };
         }
 
         /// <summary>A new service, kept once saved.</summary>
         public Towar DodajUsluge()
         {
-            return new Towar { Dane = program.Sprawdz(), Rodzaj = 2 };
+            return new Towar { Dane = program.Sprawdz(), Rodzaj = (int)TowarRodzajEnum.gtaTowarRodzajUsluga };
         }
     }
 
