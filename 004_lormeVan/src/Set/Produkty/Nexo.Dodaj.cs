@@ -29,11 +29,11 @@ namespace lormeVan.Set.Produkty
             // Zero means "item not resolved yet". The later branches test TowarId > 0 to decide
             // whether an existing item may be updated.
             TowarId = 0;
-            // flag2 marks the variant-model path (MultiWarianty with attributes). It is set before
+            // czyModelWariantowy marks the variant-model path (MultiWarianty with attributes). It is set before
             // any model work, so even a failed model attempt keeps the simple-item creation below
             // from running.
-            var flag2 = false;
-            string str = string.Empty;
+            var czyModelWariantowy = false;
+            string symbolAtrybutu = string.Empty;
             var itemNew = false;
 
             // Reset on every call. The variant loop appends one AtrybutSKU per saved variant, so
@@ -56,7 +56,7 @@ namespace lormeVan.Set.Produkty
             IAsortyment asort = null;
             IModele modele = null;
             IAsortyment asortymentOld = null;
-            GrupaAsortymentu gAsortymenut = null;
+            GrupaAsortymentu grupaAsortymentu = null;
 
 
             IModel model = null;
@@ -81,10 +81,10 @@ namespace lormeVan.Set.Produkty
                 // sends.
                 waluta = getWaluta("pln", (Uchwyt)Conn);
                 jm = GetJM(produkt.JM, (Uchwyt)Conn);
-                // A group id of 0 or less means no group. gAsortymenut then stays null and the
+                // A group id of 0 or less means no group. grupaAsortymentu then stays null and the
                 // group assignments below are skipped.
                 if (produkt.GrupaId > 0)
-                    gAsortymenut = GetGrupa(produkt.GrupaId, (Uchwyt)Conn);
+                    grupaAsortymentu = GetGrupa(produkt.GrupaId, (Uchwyt)Conn);
                 // ProgramId > 0 means the shop already knows the ERP id, so the symbol and EAN
                 // lookups are skipped and that id is used directly.
                 if (produkt.ProgramId <= 0)
@@ -97,7 +97,7 @@ namespace lormeVan.Set.Produkty
                     {
                         try
                         {
-                            flag2 = true;
+                            czyModelWariantowy = true;
                             modele = ((Uchwyt)Conn).PodajObiektTypu<IModele>();
                             // The existing model is found by its full signature equal to the
                             // product symbol. Renaming the symbol on either side therefore creates
@@ -399,7 +399,7 @@ namespace lormeVan.Set.Produkty
                 }
                 // Only Full mode without variant models creates or fully updates a single item.
                 // All other modes go to the partial-update branches.
-                if (!flag2 && Konfiguracja.Typ == TypAktualizacji.Full)
+                if (!czyModelWariantowy && Konfiguracja.Typ == TypAktualizacji.Full)
                 {
                     if (TowarId <= 0 && asortymentOld == null)
                     {
@@ -437,9 +437,9 @@ namespace lormeVan.Set.Produkty
                             }
 
                             asort.Dane.SklepInternetowy = true;
-                            if (gAsortymenut != null)
+                            if (grupaAsortymentu != null)
                             {
-                                asort.Dane.Grupa = gAsortymenut;
+                                asort.Dane.Grupa = grupaAsortymentu;
                             }
                             // Kind is chosen in this order: set (komplet) beats service, and
                             // service beats goods.
@@ -627,9 +627,9 @@ namespace lormeVan.Set.Produkty
 
                         using (IAsortyment asortymenti = asortymenty.Znajdz(produkt.Symbol))
                         {
-                            if (gAsortymenut != null)
+                            if (grupaAsortymentu != null)
                             {
-                                asortymenti.Dane.Grupa = gAsortymenut;
+                                asortymenti.Dane.Grupa = grupaAsortymentu;
                             }
                             // CechaId > 0 attaches one ERP feature through the attribute helper.
                             // No transaction is passed.
@@ -906,9 +906,9 @@ namespace lormeVan.Set.Produkty
                             }
                         }
                     }
-                    else if ((TowarId > 0 || flag2) && Konfiguracja.Typ == TypAktualizacji.TylkoOpis)
+                    else if ((TowarId > 0 || czyModelWariantowy) && Konfiguracja.Typ == TypAktualizacji.TylkoOpis)
                     {
-                        if (!flag2)
+                        if (!czyModelWariantowy)
                         {
                             // If asortymentOld was not loaded, the item is
                             // fetched by TowarId here.
@@ -933,7 +933,7 @@ namespace lormeVan.Set.Produkty
                         }
                         // Variant items are updated only if their symbol exists in the ERP.
                         // Unknown symbols are skipped without an error.
-                        if (flag2 || (produkt.Atrybuty != null && this.Konfiguracja.CzyAtrybut && string.IsNullOrEmpty(this.Konfiguracja.SeperatorAtrybutu) == false))
+                        if (czyModelWariantowy || (produkt.Atrybuty != null && this.Konfiguracja.CzyAtrybut && string.IsNullOrEmpty(this.Konfiguracja.SeperatorAtrybutu) == false))
                         {
                             foreach (Atrybut atr in produkt.Atrybuty)
                             {
@@ -1122,9 +1122,9 @@ namespace lormeVan.Set.Produkty
                         // and an existing symbol are touched.
                         foreach (Atrybut atr in (produkt.Atrybuty ?? Enumerable.Empty<Atrybut>()).Where(p => string.IsNullOrWhiteSpace(p.EAN) == false).ToList())
                         {
-                            str = atr.Symbol;
+                            symbolAtrybutu = atr.Symbol;
 
-                            asortymentOld = asortymenty.Znajdz(str);
+                            asortymentOld = asortymenty.Znajdz(symbolAtrybutu);
                             if (asortymentOld != null)
                             {
 
@@ -1198,7 +1198,7 @@ namespace lormeVan.Set.Produkty
 
                         }
                     }
-                    else if (!flag2)
+                    else if (!czyModelWariantowy)
                     {
                         this.ErrMsg = string.Format("Nie znaleziono produktu {0}", produkt.Symbol);
                         flag = false;
@@ -1210,7 +1210,7 @@ namespace lormeVan.Set.Produkty
                 // saving.
                 if (Konfiguracja.Typ == TypAktualizacji.Full)
                 {
-                    if (flag2 || (produkt.Atrybuty != null && this.Konfiguracja.CzyAtrybut && string.IsNullOrEmpty(this.Konfiguracja.SeperatorAtrybutu) == false))
+                    if (czyModelWariantowy || (produkt.Atrybuty != null && this.Konfiguracja.CzyAtrybut && string.IsNullOrEmpty(this.Konfiguracja.SeperatorAtrybutu) == false))
                     {
                         var tempsku = produkt.Symbol;
                         foreach (Atrybut atr in produkt.Atrybuty)
@@ -1413,9 +1413,9 @@ namespace lormeVan.Set.Produkty
                                     {
                                         asortymenti.Dane.Opis = produkt.KrotkiOpis;
                                     }
-                                    if (gAsortymenut != null)
+                                    if (grupaAsortymentu != null)
                                     {
-                                        asortymenti.Dane.Grupa = gAsortymenut;
+                                        asortymenti.Dane.Grupa = grupaAsortymentu;
                                     }
                                     if (produkt.CechaId > 0)
                                     {
@@ -1503,7 +1503,7 @@ namespace lormeVan.Set.Produkty
                                     string errttmsg = string.Empty;
                                     // Without variant models, sizes come from DodajRozmiar, and
                                     // its message replaces ErrMsg on failure.
-                                    if (flag && asortymenti != null && !flag2)
+                                    if (flag && asortymenti != null && !czyModelWariantowy)
                                     {
                                         if (!DodajRozmiar(asortymenti, atr, Konfiguracja.IdUstawienia, (Uchwyt)Conn, Konfiguracja.ConnString, ref errttmsg))
                                         {
@@ -1515,7 +1515,7 @@ namespace lormeVan.Set.Produkty
                                     // With variant models, the variant is linked to the model and
                                     // its features are set per property from lwc. The name becomes
                                     // the parent name plus the concatenated suffixes.
-                                    if (flag && asortymenti != null && flag2 && mod != null)
+                                    if (flag && asortymenti != null && czyModelWariantowy && mod != null)
                                     {
                                         asortymenti.Dane.Model = mod;
                                         string tempNazwa = string.Empty;
