@@ -17,7 +17,7 @@ namespace lormeVan.Set.Produkty
     {
         /// <summary>
         /// Synchronises one shop product into the ERP assortment. Returns true only if no step set
-        /// flag to false. Error texts accumulate in ErrMsg, though some paths overwrite it instead
+        /// wynik to false. Error texts accumulate in ErrMsg, though some paths overwrite it instead
         /// of appending. TowarId is left holding the resolved item id, or 0.
         /// </summary>
         public bool Dodaj(Produkt produkt)
@@ -25,7 +25,7 @@ namespace lormeVan.Set.Produkty
             // Reset per call because the error branches below append with += and would otherwise
             // carry text over from the previous product.
             this.ErrMsg = string.Empty;
-            var flag = true;
+            var wynik = true;
             // Zero means "item not resolved yet". The later branches test TowarId > 0 to decide
             // whether an existing item may be updated.
             TowarId = 0;
@@ -238,7 +238,7 @@ namespace lormeVan.Set.Produkty
                                         foreach (object err in be.MemberErrors)
                                         {
                                             ErrMsg = ErrMsg + "Błąd aktualizacji modelu: " + produkt.Symbol + " - " + ((IGrouping<IDataError, string>)err).Key + Environment.NewLine;
-                                            flag = false;
+                                            wynik = false;
                                         }
                                     }
                                 }
@@ -263,7 +263,7 @@ namespace lormeVan.Set.Produkty
                                         foreach (object err in be.MemberErrors)
                                         {
                                             ErrMsg = ErrMsg + "Błąd nowego modelu: " + produkt.Symbol + " - " + ((IGrouping<IDataError, string>)err).Key + Environment.NewLine;
-                                            flag = false;
+                                            wynik = false;
                                         }
                                     }
                                 }
@@ -465,7 +465,7 @@ namespace lormeVan.Set.Produkty
                                     foreach (object err2 in be2.MemberErrors)
                                     {
                                         this.ErrMsg += string.Format("Błąd dodania asortymentu: {0} - {1} {2}", produkt.Symbol, ((IGrouping<IDataError, string>)err2).Key, Environment.NewLine);
-                                        flag = false;
+                                        wynik = false;
                                     }
                                 }
                             }
@@ -773,12 +773,12 @@ namespace lormeVan.Set.Produkty
                         // so a later failure does not undo earlier saves.
                         using (var asortymenti = asortymenty.Znajdz(produkt.Symbol))
                         {
-                            // When adding the supplier fails, the item is not saved here and flag
+                            // When adding the supplier fails, the item is not saved here and wynik
                             // turns false. That in turn skips the category step and the prices
                             // below.
                             if ((this.Konfiguracja.CzyAktualizowacProdukty || itemNew) && produkt.Dostawca != string.Empty && !DodajDostawce((Uchwyt)Conn, asortymenti, produkt.Dostawca, produkt.SymbolDostawcy, produkt.SymbolDostawcywERP, produkt.Ceny.Zakupu, waluta))
                             {
-                                flag = false;
+                                wynik = false;
                             }
                             else
                             {
@@ -789,7 +789,7 @@ namespace lormeVan.Set.Produkty
                         {
                             if ((this.Konfiguracja.CzyAktualizowacProdukty || itemNew) && produkt.Producent != string.Empty && !this.DodajProducenta(asortymenti, produkt.Producent))
                             {
-                                flag = false;
+                                wynik = false;
                             }
                             else
                             {
@@ -798,12 +798,12 @@ namespace lormeVan.Set.Produkty
 
                             // The category is set only while nothing has failed so far, and only
                             // for a positive category id.
-                            if (flag && (this.Konfiguracja.CzyAktualizowacProdukty || itemNew) && produkt.Kategoria > 0 && !this.DodajKategorie(asortymenti, produkt.Kategoria, Konfiguracja.IdProgramu, Konfiguracja.IdUstawienia, Konfiguracja.CzyNowyAlgorymKategorii))
+                            if (wynik && (this.Konfiguracja.CzyAktualizowacProdukty || itemNew) && produkt.Kategoria > 0 && !this.DodajKategorie(asortymenti, produkt.Kategoria, Konfiguracja.IdProgramu, Konfiguracja.IdUstawienia, Konfiguracja.CzyNowyAlgorymKategorii))
                             {
-                                flag = false;
+                                wynik = false;
 
                             }
-                            if (flag)
+                            if (wynik)
                             {
                                 if (!asortymenti.Zapisz())
                                 {
@@ -821,7 +821,7 @@ namespace lormeVan.Set.Produkty
                                     foreach (var item in Rozszerzenia.WypiszBledy(asortymenti))
                                         this.ErrMsg += item;
 
-                                    flag = false;
+                                    wynik = false;
                                 }
 
                             }
@@ -845,7 +845,7 @@ namespace lormeVan.Set.Produkty
                                 }
                             }
                             #endregion
-                            if (flag)
+                            if (wynik)
                             {
                                 if (this.Konfiguracja.CzyAktualizowacCeny || itemNew)
                                 {
@@ -854,7 +854,7 @@ namespace lormeVan.Set.Produkty
                                     // true in both reachable cases.
                                     if (!this.DodajCeny(asortymenti, produkt.Ceny, produkt.Symbol, itemNew ? true : this.Konfiguracja.CzyAktualizowacCeny, customfield))
                                     {
-                                        flag = false;
+                                        wynik = false;
                                     }
                                 }
 
@@ -874,7 +874,7 @@ namespace lormeVan.Set.Produkty
                                 ErrMsg = ErrMsg + "Błąd aktualizacji produktu: " + produkt.Symbol + " - " + ((IGrouping<IDataError, string>)err4).Key;
                             }
                         }
-                        flag = false;
+                        wynik = false;
                     }
                 }
                 else
@@ -902,7 +902,7 @@ namespace lormeVan.Set.Produkty
                             // symbol.
                             if (!DodajCeny(asortymenti, produkt.Ceny, produkt.Symbol, true, customfield))
                             {
-                                flag = false;
+                                wynik = false;
                             }
                         }
                     }
@@ -927,7 +927,7 @@ namespace lormeVan.Set.Produkty
                                         this.ErrMsg += string.Format("Błąd aktualizacji produktu: {0} - {1} {2}", produkt.Symbol, ((IGrouping<IDataError, string>)err5).Key, Environment.NewLine);
                                     }
                                 }
-                                flag = false;
+                                wynik = false;
 
                             }
                         }
@@ -1041,7 +1041,7 @@ namespace lormeVan.Set.Produkty
                                                     this.ErrMsg += string.Format("Błąd aktualizacji Atrybutu: {0} - {1} {2}", produkt.Symbol, ((IGrouping<IDataError, string>)err6).Key, Environment.NewLine);
                                                 }
                                             }
-                                            flag = false;
+                                            wynik = false;
                                         }
                                     }
                                 }
@@ -1062,7 +1062,7 @@ namespace lormeVan.Set.Produkty
                                     this.ErrMsg += string.Format("Błąd aktualizacji produktu: {0} - {1} {2}", produkt.Symbol, ((IGrouping<IDataError, string>)err7).Key, Environment.NewLine);
                                 }
                             }
-                            flag = false;
+                            wynik = false;
 
                         }
                     }
@@ -1071,7 +1071,7 @@ namespace lormeVan.Set.Produkty
                         JednostkaMiaryAsortymentu jednostkaMiaryAsortymentu = null;
                         KodKreskowy kodKreskowy = null;
                         bool update = false;
-                        // A blank EAN is reported but does not set flag to false, and the variant
+                        // A blank EAN is reported but does not set wynik to false, and the variant
                         // EANs are still processed.
                         if (string.IsNullOrWhiteSpace(produkt.EAN) == false)
                         {
@@ -1109,7 +1109,7 @@ namespace lormeVan.Set.Produkty
                                             this.ErrMsg += string.Format("Błąd aktualizacji produktu: {0} - {1} {2}", produkt.Symbol, ((IGrouping<IDataError, string>)err8).Key, Environment.NewLine);
                                         }
                                     }
-                                    flag = false;
+                                    wynik = false;
                                 }
                             }
                         }
@@ -1162,7 +1162,7 @@ namespace lormeVan.Set.Produkty
                                                 this.ErrMsg += string.Format("Błąd aktualizacji produktu: {0} - {1} {2}", atr.EAN, ((IGrouping<IDataError, string>)err9).Key, Environment.NewLine);
                                             }
                                         }
-                                        flag = false;
+                                        wynik = false;
                                     }
                                 }
                             }
@@ -1184,7 +1184,7 @@ namespace lormeVan.Set.Produkty
                                     this.ErrMsg += string.Format("Błąd aktualizacji produktu: {0} - {1} {2}", produkt.Symbol, ((IGrouping<IDataError, string>)err10).Key, Environment.NewLine);
                                 }
                             }
-                            flag = false;
+                            wynik = false;
                         }
 
                     }
@@ -1194,19 +1194,19 @@ namespace lormeVan.Set.Produkty
                         {
                             // This replaces ErrMsg with a generic message instead of appending.
                             this.ErrMsg = "*** Nieokreślony błąd";
-                            flag = false;
+                            wynik = false;
 
                         }
                     }
                     else if (!czyModelWariantowy)
                     {
                         this.ErrMsg = string.Format("Nie znaleziono produktu {0}", produkt.Symbol);
-                        flag = false;
+                        wynik = false;
                     }
                 }
 
                 // In Full mode each attribute becomes its own variant item, after the parent step.
-                // This runs even if the parent step failed, but each variant checks flag before
+                // This runs even if the parent step failed, but each variant checks wynik before
                 // saving.
                 if (Konfiguracja.Typ == TypAktualizacji.Full)
                 {
@@ -1302,7 +1302,7 @@ namespace lormeVan.Set.Produkty
 
                             // Variants with symbols over 64 characters are skipped without an
                             // error message, as are all variants after an earlier failure.
-                            if (flag && produktAtr.Symbol.Length <= 64 && this.DodajProdukt(asortymenty, jm, ref id, produktAtr, ref itemNew))
+                            if (wynik && produktAtr.Symbol.Length <= 64 && this.DodajProdukt(asortymenty, jm, ref id, produktAtr, ref itemNew))
                             {
                                 if (Konfiguracja.UpdateA2S)
                                 {
@@ -1479,7 +1479,7 @@ namespace lormeVan.Set.Produkty
                                             // carry over.
                                             if (!DodajDostawce((Uchwyt)Conn, asortymenti, produkt.Dostawca, string.Empty, produkt.SymbolDostawcywERP, produkt.Ceny.Zakupu, waluta))
                                             {
-                                                flag = false;
+                                                wynik = false;
                                             }
                                         }
 
@@ -1490,24 +1490,24 @@ namespace lormeVan.Set.Produkty
                                         {
                                             if (!this.DodajProducenta(asortymenti, produktAtr.Producent))
                                             {
-                                                flag = false;
+                                                wynik = false;
                                             }
                                         }
 
                                     }
-                                    if (flag && (this.Konfiguracja.CzyAktualizowacProdukty || itemNew) && produktAtr.Kategoria > 0 && !this.DodajKategorie(asortymenti, produktAtr.Kategoria, Konfiguracja.IdProgramu, Konfiguracja.IdUstawienia, Konfiguracja.CzyNowyAlgorymKategorii))
+                                    if (wynik && (this.Konfiguracja.CzyAktualizowacProdukty || itemNew) && produktAtr.Kategoria > 0 && !this.DodajKategorie(asortymenti, produktAtr.Kategoria, Konfiguracja.IdProgramu, Konfiguracja.IdUstawienia, Konfiguracja.CzyNowyAlgorymKategorii))
                                     {
-                                        flag = false;
+                                        wynik = false;
 
                                     }
                                     string errttmsg = string.Empty;
                                     // Without variant models, sizes come from DodajRozmiar, and
                                     // its message replaces ErrMsg on failure.
-                                    if (flag && asortymenti != null && !czyModelWariantowy)
+                                    if (wynik && asortymenti != null && !czyModelWariantowy)
                                     {
                                         if (!DodajRozmiar(asortymenti, atr, Konfiguracja.IdUstawienia, (Uchwyt)Conn, Konfiguracja.ConnString, ref errttmsg))
                                         {
-                                            flag = false;
+                                            wynik = false;
                                             this.ErrMsg = errttmsg;
                                         }
                                     }
@@ -1515,7 +1515,7 @@ namespace lormeVan.Set.Produkty
                                     // With variant models, the variant is linked to the model and
                                     // its features are set per property from lwc. The name becomes
                                     // the parent name plus the concatenated suffixes.
-                                    if (flag && asortymenti != null && czyModelWariantowy && mod != null)
+                                    if (wynik && asortymenti != null && czyModelWariantowy && mod != null)
                                     {
                                         asortymenti.Dane.Model = mod;
                                         string tempNazwa = string.Empty;
@@ -1606,7 +1606,7 @@ namespace lormeVan.Set.Produkty
                                         }
                                     }
                                     #endregion
-                                    if (flag)
+                                    if (wynik)
                                     {
                                         if (this.Konfiguracja.CzyAktualizowacCeny || itemNew)
                                         {
@@ -1615,7 +1615,7 @@ namespace lormeVan.Set.Produkty
                                             // positive.
                                             if (!DodajCeny(asortymenti, produktAtr.Ceny, produktAtr.Symbol, itemNew ? true : this.Konfiguracja.CzyAktualizowacCeny, customfield))
                                             {
-                                                flag = false;
+                                                wynik = false;
                                             }
                                         }
                                     }
@@ -1634,7 +1634,7 @@ namespace lormeVan.Set.Produkty
                 // Any unexpected exception replaces the collected messages with this single
                 // message and returns false. Changes already saved stay saved.
                 ErrMsg = string.Format("Błąd produktu {0} - {1} {2}", produkt.Symbol, ex.Message, Environment.NewLine);
-                flag = false;
+                wynik = false;
             }
             finally
             {
@@ -1644,7 +1644,7 @@ namespace lormeVan.Set.Produkty
                 jm = null;
                 asortymentOld = null;
             }
-            return flag;
+            return wynik;
         }
     }
 }
