@@ -86,34 +86,33 @@ namespace lormeVan.Set.Faktury
 		/// </summary>
 		public static string getIP(int comValue)
 		{
-			int num = comValue;
 			string result = string.Empty;
-			int num2 = 16777216;
-			int num3 = 65536;
-			int num4 = 256;
-			int num5 = 0;
-			int num6 = 0;
-			int num7 = 0;
-			int num8 = 0;
+			int mnoznik1 = 16777216;
+			int mnoznik2 = 65536;
+			int mnoznik3 = 256;
+			int oktet1 = 0;
+			int oktet2 = 0;
+			int oktet3 = 0;
+			int oktet4 = 0;
 			// Integer division in C# rounds toward zero. A negative input therefore yields parts
 			// that are zero or negative, and these are shifted back into the 0..255 range further
 			// down.
-			bool flag = comValue < 0;
-			num5 = num / num2;
-			int num9 = num - num5 * num2;
-			num6 = num9 / num3;
-			int num10 = num9 - num6 * num3;
-			num7 = num10 / num4;
-			num8 = num10 - num7 * num4;
-			if (!flag)
+			bool ujemna = comValue < 0;
+			oktet1 = comValue / mnoznik1;
+			int reszta1 = comValue - oktet1 * mnoznik1;
+			oktet2 = reszta1 / mnoznik2;
+			int reszta2 = reszta1 - oktet2 * mnoznik2;
+			oktet3 = reszta2 / mnoznik3;
+			oktet4 = reszta2 - oktet3 * mnoznik3;
+			if (!ujemna)
 			{
-				result = string.Format("{0}.{1}.{2}.{3}", num5, num6, num7, num8);
+				result = string.Format("{0}.{1}.{2}.{3}", oktet1, oktet2, oktet3, oktet4);
 			}
 			else
 			{
 				// This mirrors two's complement. For -1 every part is 0 except the last, which is
 				// -1, giving 255.255.255.255.
-				result = $"{255 + num5}.{255 + num6}.{255 + num7}.{256 + num8}";
+				result = $"{255 + oktet1}.{255 + oktet2}.{255 + oktet3}.{256 + oktet4}";
 			}
 			return result;
 		}
