@@ -12,7 +12,7 @@ namespace erp_api.wapro.produkt
         /// </summary>
         public bool Zmien(bool bezCenyZakupu = false)
         {
-            var num = true;
+            var wynik = true;
             try
             {
                 using WaproDataContext waproDataContext = new WaproDataContext(conn);
@@ -92,21 +92,21 @@ namespace erp_api.wapro.produkt
                 }
                 else
                 {
-                    num = false;
+                    wynik = false;
                     ErrMsg = StringDecoder.StringTable.Decode(unchecked(2095458588 - -1490711677) ^ -708794445) + Tw_id;
                 }
                 waproDataContext.ExecuteCommand(StringDecoder.StringTable.Decode(-71868776 ^ -71863646));
             }
             catch (Exception ex)
             {
-                num = false;
+                wynik = false;
                 ErrMsg = ex.Message;
             }
             // The fallback runs only when the first pass failed. It resets the flag, so the result
             // reflects the second pass alone.
-            if (!num)
+            if (!wynik)
             {
-                num = true;
+                wynik = true;
                 try
                 {
                     using WaproDataContext waproDataContext2 = new WaproDataContext(conn);
@@ -175,24 +175,24 @@ namespace erp_api.wapro.produkt
                     }
                     else
                     {
-                        num = false;
+                        wynik = false;
                         ErrMsg = StringDecoder.StringTable.Decode(957939554 ^ 957924680) + Tw_id;
                     }
                     waproDataContext2.ExecuteCommand(StringDecoder.StringTable.Decode(unchecked(-1969409683 + -2017406322) ^ 308162497));
                 }
                 catch (Exception ex2)
                 {
-                    num = false;
+                    wynik = false;
                     ErrMsg = ex2.Message;
                 }
                 // An error left over from the first pass is cleared only when the fallback
                 // succeeds. After a first-pass success, ErrMsg is not touched.
-                if (num)
+                if (wynik)
                 {
                     ErrMsg = string.Empty;
                 }
             }
-            return num;
+            return wynik;
         }
 
         /// <summary>
@@ -223,7 +223,7 @@ namespace erp_api.wapro.produkt
         /// </summary>
         public override bool ZmienOpis()
         {
-            var num = true;
+            var wynik = true;
             try
             {
                 using WaproDataContext waproDataContext = new WaproDataContext(conn);
@@ -231,15 +231,15 @@ namespace erp_api.wapro.produkt
                 waproDataContext.ExecuteCommand(StringDecoder.StringTable.Decode(-413324177 ^ -413333601));
                 waproDataContext.ARTYKUL8s.Single(arty => arty.ID_ARTYKULU == Tw_id).OPIS = Tw_charakter;
                 waproDataContext.SubmitChanges();
-                num = true;
+                wynik = true;
                 waproDataContext.ExecuteCommand(StringDecoder.StringTable.Decode(1153934298 >> 4 ^ 72111623));
             }
             catch (Exception ex)
             {
-                num = false;
+                wynik = false;
                 ErrMsg = ex.Message;
             }
-            return num;
+            return wynik;
         }
 
         /// <summary>
