@@ -20,35 +20,35 @@ namespace erp_api.wapro.produkt
                 // This command runs on the shared transaction before the update. Its partner runs
                 // only after SubmitChanges and is skipped if anything throws on the way.
                 waproDataContext.ExecuteCommand(StringDecoder.StringTable.Decode(unchecked(-1700397129 + 2044608945) ^ 344222360));
-                var text = string.Empty;
-                var text2 = string.Empty;
+                var nazwa = string.Empty;
+                var nazwa2 = string.Empty;
                 // Names over 40 characters are split at a word boundary. The first 40 characters
                 // are split on spaces and the last piece is dropped, since it may be a cut word.
-                // Those pieces go to text. Every word of the full name from that index on goes to
-                // text2. For example, if the first 40 characters split into 5 pieces, words 0 to 3
+                // Those pieces go to nazwa. Every word of the full name from that index on goes to
+                // nazwa2. For example, if the first 40 characters split into 5 pieces, words 0 to 3
                 // go to NAZWA and words 4 onward go to NAZWA2. A name of 40 characters or fewer
                 // stays whole in NAZWA, and NAZWA2 is empty.
                 if (Tw_nazwa.Length > 40)
                 {
-                    var num2 = 0;
-                    var array = Tw_nazwa.Substring(0, 40).Split(' ');
-                    var array2 = Tw_nazwa.Split(' ');
-                    for (var i = 0; i < array.Length - 1; i++)
+                    var liczbaSlow = 0;
+                    var slowaDo40 = Tw_nazwa.Substring(0, 40).Split(' ');
+                    var slowa = Tw_nazwa.Split(' ');
+                    for (var i = 0; i < slowaDo40.Length - 1; i++)
                     {
-                        text += string.Format(StringDecoder.StringTable.Decode(1913665599 ^ 1913651565), array[i]);
-                        num2++;
+                        nazwa += string.Format(StringDecoder.StringTable.Decode(1913665599 ^ 1913651565), slowaDo40[i]);
+                        liczbaSlow++;
                     }
-                    for (var j = 0; j < array2.Length; j++)
+                    for (var j = 0; j < slowa.Length; j++)
                     {
-                        if (j >= num2)
+                        if (j >= liczbaSlow)
                         {
-                            text2 += string.Format(StringDecoder.StringTable.Decode(1957240084 >> 6 ^ 30580006), array2[j]);
+                            nazwa2 += string.Format(StringDecoder.StringTable.Decode(1957240084 >> 6 ^ 30580006), slowa[j]);
                         }
                     }
                 }
                 else
                 {
-                    text = Tw_nazwa;
+                    nazwa = Tw_nazwa;
                 }
                 var aRTYKUL = waproDataContext.ARTYKUL8s.Single(arty => arty.ID_ARTYKULU == Tw_id);
                 if (aRTYKUL != null)
@@ -67,8 +67,8 @@ namespace erp_api.wapro.produkt
                     }
                     aRTYKUL.ID_CENY_DOM = tw_IdCenyDom;
                     aRTYKUL.ID_JEDNOSTKI = unitId;
-                    aRTYKUL.NAZWA = text;
-                    aRTYKUL.NAZWA2 = text2;
+                    aRTYKUL.NAZWA = nazwa;
+                    aRTYKUL.NAZWA2 = nazwa2;
                     // NAZWA_ORYG and NAZWA_INTRASTAT always get the full, unsplit name.
                     aRTYKUL.NAZWA_ORYG = Tw_nazwa;
                     aRTYKUL.VAT_ZAKUPU = Tw_idvatzak.ToString();
@@ -112,29 +112,29 @@ namespace erp_api.wapro.produkt
                     using WaproDataContext waproDataContext2 = new WaproDataContext(conn);
                     waproDataContext2.Transaction = trans;
                     waproDataContext2.ExecuteCommand(StringDecoder.StringTable.Decode(-499548079 ^ -499536991));
-                    var text3 = string.Empty;
-                    var text4 = string.Empty;
+                    var nazwa = string.Empty;
+                    var nazwa2 = string.Empty;
                     if (Tw_nazwa.Length > 40)
                     {
-                        var num3 = 0;
-                        var array3 = Tw_nazwa.Substring(0, 40).Split(' ');
-                        var array4 = Tw_nazwa.Split(' ');
-                        for (var k = 0; k < array3.Length - 1; k++)
+                        var liczbaSlow = 0;
+                        var slowaDo40 = Tw_nazwa.Substring(0, 40).Split(' ');
+                        var slowa = Tw_nazwa.Split(' ');
+                        for (var k = 0; k < slowaDo40.Length - 1; k++)
                         {
-                            text3 += string.Format(StringDecoder.StringTable.Decode(~2064522744 ^ -2064524459), array3[k]);
-                            num3++;
+                            nazwa += string.Format(StringDecoder.StringTable.Decode(~2064522744 ^ -2064524459), slowaDo40[k]);
+                            liczbaSlow++;
                         }
-                        for (var l = 0; l < array4.Length; l++)
+                        for (var l = 0; l < slowa.Length; l++)
                         {
-                            if (l >= num3)
+                            if (l >= liczbaSlow)
                             {
-                                text4 += string.Format(StringDecoder.StringTable.Decode(1520361735 << 6 ^ -1481082734), array4[l]);
+                                nazwa2 += string.Format(StringDecoder.StringTable.Decode(1520361735 << 6 ^ -1481082734), slowa[l]);
                             }
                         }
                     }
                     else
                     {
-                        text3 = Tw_nazwa;
+                        nazwa = Tw_nazwa;
                     }
                     // The fallback targets ARTYKULs. Unlike the first pass, it also writes
                     // KOD_KRESKOWY and always writes the purchase prices, whatever bezCenyZakupu
@@ -154,8 +154,8 @@ namespace erp_api.wapro.produkt
                         }
                         aRTYKUL3.ID_CENY_DOM = tw_IdCenyDom;
                         aRTYKUL3.ID_JEDNOSTKI = unitId;
-                        aRTYKUL3.NAZWA = text3;
-                        aRTYKUL3.NAZWA2 = text4;
+                        aRTYKUL3.NAZWA = nazwa;
+                        aRTYKUL3.NAZWA2 = nazwa2;
                         aRTYKUL3.NAZWA_ORYG = Tw_nazwa;
                         aRTYKUL3.VAT_ZAKUPU = Tw_idvatzak.ToString();
                         aRTYKUL3.VAT_SPRZEDAZY = Tw_idvatsp.ToString();
