@@ -201,20 +201,20 @@ namespace erp_api.wapro.produkt
         /// </summary>
         public override bool ZmienSklep()
         {
-            var aKTYWNY_DLA_SYS_ZEW = true;
+            var wynik = true;
             try
             {
                 using WaproDataContext waproDataContext = new WaproDataContext(conn);
                 waproDataContext.ARTYKUL8s.Single(arty => arty.ID_ARTYKULU == Tw_id).AKTYWNY_DLA_SYS_ZEW = (Tw_sklepinternet ? Convert.ToByte(StringDecoder.StringTable.Decode(597857244 >> 5 ^ 18689562)) : Convert.ToByte(StringDecoder.StringTable.Decode(2077301918 >> 4 ^ 129837241)));
                 waproDataContext.SubmitChanges();
-                aKTYWNY_DLA_SYS_ZEW = true;
+                wynik = true;
             }
             catch (Exception ex)
             {
-                aKTYWNY_DLA_SYS_ZEW = false;
+                wynik = false;
                 ErrMsg = ex.Message;
             }
-            return aKTYWNY_DLA_SYS_ZEW;
+            return wynik;
         }
 
         /// <summary>
