@@ -37,27 +37,27 @@ namespace erp_api.wapro.produkt
                     if (Tw_nazwa.Length > 40)
 					{
 						int il = 0;
-						// A word cut at the 40-character boundary ends up last in array1, which is
+						// A word cut at the 40-character boundary ends up last in slowaDo40, which is
 						// why the loop below skips the final element.
-						string[] array1 = Tw_nazwa.Substring(0, 40).Split(' ');
-                        string[] array2 = Tw_nazwa.Split(' ');
+						string[] slowaDo40 = Tw_nazwa.Substring(0, 40).Split(' ');
+                        string[] slowa = Tw_nazwa.Split(' ');
 
                         // Example: if the first 40 characters split into 6 pieces, words 0 to 4 go
                         // to NAZWA and il becomes 5. If there is no space in the first 40
                         // characters, NAZWA stays empty.
-                        for (int i = 0; i < array1.Length - 1; i++)
+                        for (int i = 0; i < slowaDo40.Length - 1; i++)
 						{
-							_nazwa += string.Format(Const.nazwa, array1[i]);
+							_nazwa += string.Format(Const.nazwa, slowaDo40[i]);
 							il++;
 						}
 
 						// NAZWA2 takes the words of the full name from index il onward, so the cut
 						// word appears there whole.
-						for (int j = 0; j < array2.Length; j++)
+						for (int j = 0; j < slowa.Length; j++)
 						{
 							if (j >= il)
 							{
-								_nazwa2 += string.Format(Const.nazwa, array2[j]);
+								_nazwa2 += string.Format(Const.nazwa, slowa[j]);
 							}
 						}
 					}
