@@ -109,41 +109,41 @@ namespace erp_api.wapro.produkt
                     SQLcontext.Transaction = this.trans;
                     SQLcontext.ExecuteCommand("SET ARITHABORT ON");
                     strSql = string.Format("SELECT * FROM ARTYKUL WHERE ID_ARTYKULU = {0} AND ID_MAGAZYNU = {1}", _IdProduktu, _magazynID);
-                    foreach (var obj in SQLcontext.ExecuteQuery<ARTYKUL8>(strSql).ToList())
+                    foreach (var artykul in SQLcontext.ExecuteQuery<ARTYKUL8>(strSql).ToList())
                     {
                         // An unknown field name matches no case, so nothing changes and the method
                         // still returns true. No matching row also returns true.
                         switch (pole.ToLower())
                         {
                             case "pole1":
-                                obj.POLE1 = wartosc;
+                                artykul.POLE1 = wartosc;
                                 break;
                             case "pole2":
-                                obj.POLE2 = wartosc;
+                                artykul.POLE2 = wartosc;
                                 break;
                             case "pole3":
-                                obj.POLE3 = wartosc;
+                                artykul.POLE3 = wartosc;
                                 break;
                             case "pole4":
-                                obj.POLE4 = wartosc;
+                                artykul.POLE4 = wartosc;
                                 break;
                             case "pole5":
-                                obj.POLE5 = wartosc;
+                                artykul.POLE5 = wartosc;
                                 break;
                             case "pole6":
-                                obj.POLE6 = wartosc;
+                                artykul.POLE6 = wartosc;
                                 break;
                             case "pole7":
-                                obj.POLE7 = wartosc;
+                                artykul.POLE7 = wartosc;
                                 break;
                             case "pole8":
-                                obj.POLE8 = wartosc;
+                                artykul.POLE8 = wartosc;
                                 break;
                             case "pole9":
-                                obj.POLE9 = wartosc;
+                                artykul.POLE9 = wartosc;
                                 break;
                             case "pole10":
-                                obj.POLE10 = wartosc;
+                                artykul.POLE10 = wartosc;
                                 break;
                         }
                     }
