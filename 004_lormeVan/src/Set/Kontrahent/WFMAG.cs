@@ -204,25 +204,25 @@ namespace lormeVan.Set.Kontrahent
             // when none is bound; only bound fields get the fixed values.
             if (d.Ustawienia.CustomerField == true)
             {
-                string test1 = erp_api.wapro.sys.CheckCustomerField("płeć", "Kh_Pole1", (System.Data.SqlClient.SqlConnection)Conn, (System.Data.SqlClient.SqlTransaction)Trans);
-                if (!String.IsNullOrEmpty(test1))
+                string polePlec = erp_api.wapro.sys.CheckCustomerField("płeć", "Kh_Pole1", (System.Data.SqlClient.SqlConnection)Conn, (System.Data.SqlClient.SqlTransaction)Trans);
+                if (!String.IsNullOrEmpty(polePlec))
                 {
-                    SetField(test1, "M", klient);
+                    SetField(polePlec, "M", klient);
                 }
-                string test2 = erp_api.wapro.sys.CheckCustomerField("accountUUID", "Kh_Pole1", (System.Data.SqlClient.SqlConnection)Conn, (System.Data.SqlClient.SqlTransaction)Trans);
-                if (!String.IsNullOrEmpty(test2))
+                string poleAccountUUID = erp_api.wapro.sys.CheckCustomerField("accountUUID", "Kh_Pole1", (System.Data.SqlClient.SqlConnection)Conn, (System.Data.SqlClient.SqlTransaction)Trans);
+                if (!String.IsNullOrEmpty(poleAccountUUID))
                 {
-                    SetField(test2, "TAK", klient);
+                    SetField(poleAccountUUID, "TAK", klient);
                 }
-                string test3 = erp_api.wapro.sys.CheckCustomerField("phoneId", "Kh_Pole1", (System.Data.SqlClient.SqlConnection)Conn, (System.Data.SqlClient.SqlTransaction)Trans);
-                if (!String.IsNullOrEmpty(test3))
+                string polePhoneId = erp_api.wapro.sys.CheckCustomerField("phoneId", "Kh_Pole1", (System.Data.SqlClient.SqlConnection)Conn, (System.Data.SqlClient.SqlTransaction)Trans);
+                if (!String.IsNullOrEmpty(polePhoneId))
                 {
-                    SetField(test3, "NIE", klient);
+                    SetField(polePhoneId, "NIE", klient);
                 }
-                string test4 = erp_api.wapro.sys.CheckCustomerField("WWWID", "Kh_Pole1", (System.Data.SqlClient.SqlConnection)Conn, (System.Data.SqlClient.SqlTransaction)Trans);
-                if (!String.IsNullOrEmpty(test4))
+                string poleWWWID = erp_api.wapro.sys.CheckCustomerField("WWWID", "Kh_Pole1", (System.Data.SqlClient.SqlConnection)Conn, (System.Data.SqlClient.SqlTransaction)Trans);
+                if (!String.IsNullOrEmpty(poleWWWID))
                 {
-                    SetField(test4, "MAG/", klient);
+                    SetField(poleWWWID, "MAG/", klient);
                 }
             }
             if (d.Ustawienia.Pracownik > 0)
