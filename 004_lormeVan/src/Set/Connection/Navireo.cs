@@ -307,7 +307,7 @@ namespace lormeVan.Set.Connection
 		/// </summary>
 		private void RemoveAllLog(string ConnStr)
 		{
-			string text = string.Empty;
+			string bledy = string.Empty;
 			try
 			{
 				int spid = 0;
@@ -334,7 +334,7 @@ namespace lormeVan.Set.Connection
 								}
 								catch (Exception ex)
 								{
-									text = text + " " + ex.Message;
+									bledy = bledy + " " + ex.Message;
 								}
 								try
 								{
@@ -344,7 +344,7 @@ namespace lormeVan.Set.Connection
 								}
 								catch (Exception ex2)
 								{
-									text = text + " " + ex2.Message;
+									bledy = bledy + " " + ex2.Message;
 								}
 							}
 						}
@@ -353,7 +353,7 @@ namespace lormeVan.Set.Connection
 			}
 			catch (Exception ex3)
 			{
-				text = text + " " + ex3.Message;
+				bledy = bledy + " " + ex3.Message;
 			}
 		}
 
@@ -363,7 +363,7 @@ namespace lormeVan.Set.Connection
 		/// </summary>
 		private void RemoveLog(string ConnStr)
 		{
-			string text = string.Empty;
+			string bledy = string.Empty;
 			try
 			{
 				string query = "SELECT  spid   FROM sysprocesses  WHERE DB_NAME(dbid) = 'InsERT GT_Emo' and hostname = HOST_NAME() and last_batch < DATEADD(mi, -60, GETDATE()) order by spid ";
@@ -377,14 +377,14 @@ namespace lormeVan.Set.Connection
 						}
 						catch (Exception ex)
 						{
-							text = text + " " + ex.Message;
+							bledy = bledy + " " + ex.Message;
 						}
 					}
 				}
 			}
 			catch (Exception ex2)
 			{
-				text = text + " " + ex2.Message;
+				bledy = bledy + " " + ex2.Message;
 			}
 		}
 
