@@ -83,9 +83,9 @@ namespace lormeVan.Get.Ustawienia
         /// </summary>
         public DataTable LadowanieEmoStan()
         {
-            lormeVan.Get.Query.WFMAG obj = new lormeVan.Get.Query.WFMAG();
+            lormeVan.Get.Query.WFMAG zapytania = new lormeVan.Get.Query.WFMAG();
             string table = EncryptedStrings.Decrypt(1916786195 ^ 1916047413);
-            string query = obj.emoStan();
+            string query = zapytania.emoStan();
             string baza = null;
             // A null baza keeps the connection on its current database. The same holds for every
             // loader that passes null here.
@@ -140,9 +140,9 @@ namespace lormeVan.Get.Ustawienia
 
         public DataTable LadowaniePanstwa()
         {
-            lormeVan.Get.Query.WFMAG obj = new lormeVan.Get.Query.WFMAG();
+            lormeVan.Get.Query.WFMAG zapytania = new lormeVan.Get.Query.WFMAG();
             string table = EncryptedStrings.Decrypt(~-1446824641 ^ 1446480896);
-            string query = obj.Panstwa();
+            string query = zapytania.Panstwa();
             string baza = null;
             DataTable table1 = this.FillDT(table, query, null, baza, CommandType.Text);
             return table1;
@@ -150,9 +150,9 @@ namespace lormeVan.Get.Ustawienia
 
         public DataTable LadowanieStawkaVAT()
         {
-            lormeVan.Get.Query.WFMAG obj = new lormeVan.Get.Query.WFMAG();
+            lormeVan.Get.Query.WFMAG zapytania = new lormeVan.Get.Query.WFMAG();
             string table = EncryptedStrings.Decrypt(unchecked (1307574423 - -1315319263) ^ -1671600026);
-            string query = obj.StawkaVAT();
+            string query = zapytania.StawkaVAT();
             string baza = null;
             DataTable table1 = this.FillDT(table, query, null, baza, CommandType.Text);
             return table1;
@@ -160,9 +160,9 @@ namespace lormeVan.Get.Ustawienia
 
         public DataTable LadowanieStawkaVAT2()
         {
-            lormeVan.Get.Query.WFMAG obj = new lormeVan.Get.Query.WFMAG();
+            lormeVan.Get.Query.WFMAG zapytania = new lormeVan.Get.Query.WFMAG();
             string table = EncryptedStrings.Decrypt(unchecked (973940519 + 1887839859) ^ -1432876124);
-            string query = obj.StawkaVAT2();
+            string query = zapytania.StawkaVAT2();
             string baza = null;
             DataTable table1 = this.FillDT(table, query, null, baza, CommandType.Text);
             return table1;
