@@ -86,47 +86,37 @@ namespace lormeVan.Get.Ustawienia
             lormeVan.Get.Query.WFMAG zapytania = new lormeVan.Get.Query.WFMAG();
             string table = EncryptedStrings.Decrypt(1916786195 ^ 1916047413);
             string query = zapytania.emoStan();
-            string baza = null;
             // A null baza keeps the connection on its current database. The same holds for every
             // loader that passes null here.
-            DataTable table1 = this.FillDT(table, query, null, baza, CommandType.Text);
-            return table1;
+            return this.FillDT(table, query, null, null, CommandType.Text);
         }
 
         public DataTable LadowanieTransakcji()
         {
             string table = EncryptedStrings.Decrypt(-1193642854 ^ -1194247150);
             string query = EncryptedStrings.Decrypt(-1175911101 ^ -1176137341);
-            string baza = null;
-            DataTable table1 = this.FillDT(table, query, null, baza, CommandType.Text);
-            return table1;
+            return this.FillDT(table, query, null, null, CommandType.Text);
         }
 
         public DataTable LadowanieDodatkoweTypy()
         {
             string table = EncryptedStrings.Decrypt(-1741646346 << 2 ^ 1623793312);
             string query = EncryptedStrings.Decrypt(-1986658494 ^ -1986086936);
-            string baza = null;
-            DataTable table1 = this.FillDT(table, query, null, baza, CommandType.Text);
-            return table1;
+            return this.FillDT(table, query, null, null, CommandType.Text);
         }
 
         public DataTable LadowanieGrupyTw()
         {
             string table = EncryptedStrings.Decrypt(1043704522 ^ 1044308194);
             string query = EncryptedStrings.Decrypt(unchecked (2136905656 + -725466770) ^ 1412190004);
-            string baza = null;
-            DataTable table1 = this.FillDT(table, query, null, baza, CommandType.Text);
-            return table1;
+            return this.FillDT(table, query, null, null, CommandType.Text);
         }
 
         public DataTable LadowanieKontroliRezerwacji()
         {
             string table = EncryptedStrings.Decrypt(-473407370 ^ -1392035796 ^ 1321475778);
             string query = EncryptedStrings.Decrypt(395150159 ^ 394708249);
-            string baza = null;
-            DataTable table1 = this.FillDT(table, query, null, baza, CommandType.Text);
-            return table1;
+            return this.FillDT(table, query, null, null, CommandType.Text);
         }
 
         /// <summary>
@@ -143,9 +133,7 @@ namespace lormeVan.Get.Ustawienia
             lormeVan.Get.Query.WFMAG zapytania = new lormeVan.Get.Query.WFMAG();
             string table = EncryptedStrings.Decrypt(~-1446824641 ^ 1446480896);
             string query = zapytania.Panstwa();
-            string baza = null;
-            DataTable table1 = this.FillDT(table, query, null, baza, CommandType.Text);
-            return table1;
+            return this.FillDT(table, query, null, null, CommandType.Text);
         }
 
         public DataTable LadowanieStawkaVAT()
@@ -153,9 +141,7 @@ namespace lormeVan.Get.Ustawienia
             lormeVan.Get.Query.WFMAG zapytania = new lormeVan.Get.Query.WFMAG();
             string table = EncryptedStrings.Decrypt(unchecked (1307574423 - -1315319263) ^ -1671600026);
             string query = zapytania.StawkaVAT();
-            string baza = null;
-            DataTable table1 = this.FillDT(table, query, null, baza, CommandType.Text);
-            return table1;
+            return this.FillDT(table, query, null, null, CommandType.Text);
         }
 
         public DataTable LadowanieStawkaVAT2()
@@ -163,9 +149,7 @@ namespace lormeVan.Get.Ustawienia
             lormeVan.Get.Query.WFMAG zapytania = new lormeVan.Get.Query.WFMAG();
             string table = EncryptedStrings.Decrypt(unchecked (973940519 + 1887839859) ^ -1432876124);
             string query = zapytania.StawkaVAT2();
-            string baza = null;
-            DataTable table1 = this.FillDT(table, query, null, baza, CommandType.Text);
-            return table1;
+            return this.FillDT(table, query, null, null, CommandType.Text);
         }
 
         /// <summary>
@@ -175,9 +159,7 @@ namespace lormeVan.Get.Ustawienia
         public DataTable LadowanieWalut(string dataTable)
         {
             string query = EncryptedStrings.Decrypt(-329344878 >> 3 ^ -41429674);
-            string baza = null;
-            DataTable table = this.FillDT(dataTable, query, null, baza, CommandType.Text);
-            return table;
+            return this.FillDT(dataTable, query, null, null, CommandType.Text);
         }
 
         /// <summary>
@@ -186,18 +168,14 @@ namespace lormeVan.Get.Ustawienia
         public DataTable LadowanieRaportow(string dataTable)
         {
             string query = EncryptedStrings.Decrypt(2017798302 ^ 2018062042);
-            string baza = null;
-            DataTable table = this.FillDT(dataTable, query, null, baza, CommandType.Text);
-            return table;
+            return this.FillDT(dataTable, query, null, null, CommandType.Text);
         }
 
         public DataTable LadowanieUrzadzenFiskalnych()
         {
             string table = EncryptedStrings.Decrypt(unchecked (-1344055055 + 855401912) ^ -489364085);
             string query = EncryptedStrings.Decrypt(769601008 ^ 768850852);
-            string baza = null;
-            DataTable table1 = this.FillDT(table, query, null, baza, CommandType.Text);
-            return table1;
+            return this.FillDT(table, query, null, null, CommandType.Text);
         }
 
 
@@ -303,9 +281,7 @@ namespace lormeVan.Get.Ustawienia
             // Two Replace calls rewrite the decrypted query text before it runs. The final SQL is
             // therefore not the stored string as it stands.
             string query = EncryptedStrings.Decrypt(-537439291 ^ -537125575).Replace(EncryptedStrings.Decrypt(1916786195 ^ 1916793853), EncryptedStrings.Decrypt(122449299 ^ 122105023)).Replace(EncryptedStrings.Decrypt(1639758973 ^ 1638933417), EncryptedStrings.Decrypt(~-1805489156 ^ 1804678161));
-            string baza = null;
-            DataTable table1 = this.FillDT(table, query, param, baza, CommandType.Text);
-            return table1;
+            return this.FillDT(table, query, param, null, CommandType.Text);
         }
 
         public DataTable LadowanieCzasuRealizacji()
@@ -407,9 +383,7 @@ namespace lormeVan.Get.Ustawienia
         public DataTable LadowaniePoziomowCen(string dataTable, bool cena_zakupu = false, bool IsProductPrice = true)
         {
             string query = string.Format(EncryptedStrings.Decrypt(-959448550 ^ -960275916), this.IdFirmy, cena_zakupu ? EncryptedStrings.Decrypt(-667878001 ^ -667132203) : string.Empty);
-            string baza = null;
-            DataTable table = this.FillDT(dataTable, query, null, baza, CommandType.Text);
-            return table;
+            return this.FillDT(dataTable, query, null, null, CommandType.Text);
         }
 
         public DataTable LadowaniePracownikow(string dataTable)
@@ -438,9 +412,7 @@ namespace lormeVan.Get.Ustawienia
         public DataTable LadowanieSymboluProduktu(bool @extension = false)
         {
             string query = EncryptedStrings.Decrypt(unchecked (1307574423 - -1315319263) ^ -1671787076);
-            string baza = null;
-            DataTable table = this.FillDT(EncryptedStrings.Decrypt(~2107430142 ^ -2107089201), query, null, baza, CommandType.Text);
-            return table;
+            return this.FillDT(EncryptedStrings.Decrypt(~2107430142 ^ -2107089201), query, null, null, CommandType.Text);
         }
 
         public DataTable LadowanieUstawien()
@@ -541,17 +513,14 @@ namespace lormeVan.Get.Ustawienia
             // The settings id is appended to the end of the SQL text, so the stored fragment must
             // end where an integer value belongs.
             string sql = EncryptedStrings.Decrypt(-1175911101 ^ -1176133021) + IdUstawienia.ToString();
-            DataTable dt = FillDT(EncryptedStrings.Decrypt(-1227146261 >> 2 ^ -306369250), sql, null, null, CommandType.Text);
-            return dt;
+            return FillDT(EncryptedStrings.Decrypt(-1227146261 >> 2 ^ -306369250), sql, null, null, CommandType.Text);
         }
 
 
         public DataTable LadowanieWzorcowWydrukow()
         {
             string query = EncryptedStrings.Decrypt(769601008 ^ 768836982);
-            string baza = null;
-            DataTable table = this.FillDT(EncryptedStrings.Decrypt(unchecked (-305852862 + 1663477481) ^ 1356877913), query, null, baza, CommandType.Text);
-            return table;
+            return this.FillDT(EncryptedStrings.Decrypt(unchecked (-305852862 + 1663477481) ^ 1356877913), query, null, null, CommandType.Text);
         }
 
         /// <summary>
@@ -561,9 +530,7 @@ namespace lormeVan.Get.Ustawienia
         public DataTable LadowanieWalut()
         {
             string query = EncryptedStrings.Decrypt(1563249018 << 2 ^ 1958316336);
-            string baza = null;
-            DataTable table = this.FillDT(EncryptedStrings.Decrypt(unchecked (-163359016 - 623118260) ^ -787175326), query, null, baza, CommandType.Text);
-            return table;
+            return this.FillDT(EncryptedStrings.Decrypt(unchecked (-163359016 - 623118260) ^ -787175326), query, null, null, CommandType.Text);
         }
 
 
