@@ -272,7 +272,7 @@ namespace lormeVan.Get.Ustawienia
             List<SqlParameter> param = new List<SqlParameter>();
             param.Add(new SqlParameter()
             {
-                Value = (object) this.IdUstawienia,
+                Value = this.IdUstawienia,
                 Direction = ParameterDirection.Input,
                 SqlDbType = SqlDbType.Int,
                 ParameterName = EncryptedStrings.Decrypt(130381744 ^ 67834825 ^ 63860655)
