@@ -238,7 +238,7 @@ namespace erp_api.wapro
         {
             // Callers get Id 0 with an empty Symbol when no product matches, and Id -1 when the
             // lookup fails.
-            SearchSKU obj = new SearchSKU() { Id = 0, Symbol = String.Empty };
+            SearchSKU wynik = new SearchSKU() { Id = 0, Symbol = String.Empty };
 
             try
             {
@@ -257,8 +257,8 @@ namespace erp_api.wapro
 
                         if (pos != null)
                         {
-                            obj.Id = (int)pos.ID_ARTYKULU;
-                            obj.Symbol = pos.INDEKS_KATALOGOWY;
+                            wynik.Id = (int)pos.ID_ARTYKULU;
+                            wynik.Symbol = pos.INDEKS_KATALOGOWY;
                         }
                     }
                     else
@@ -267,20 +267,20 @@ namespace erp_api.wapro
 
                         if (tw != null)
                         {
-                            obj.Id = (int)tw.ID_ARTYKULU;
-                            obj.Symbol = tw.INDEKS_KATALOGOWY;
+                            wynik.Id = (int)tw.ID_ARTYKULU;
+                            wynik.Symbol = tw.INDEKS_KATALOGOWY;
                         }
                     }
 
-                    return obj;
+                    return wynik;
                 }
             }
             catch
             {
-                obj.Id = -1;
+                wynik.Id = -1;
             }
 
-            return obj;
+            return wynik;
         }
     }
 }
