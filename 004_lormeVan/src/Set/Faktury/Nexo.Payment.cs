@@ -82,10 +82,10 @@ namespace lormeVan.Set.Faktury
                 // received.
                 foreach (var platnoscPrzedplata in mDok.PlatnosciDokumentow.Where((a) => a.PozycjaHarmonogramuRozrachunku.TerminPlatnosci is InsERT.Moria.Rozrachunki.TerminPlatnosciPrzedplata).ToList())
                 {
-                    var test = dok.Platnosci.DodajPrzedplate(platnoscPrzedplata.PozycjaHarmonogramuRozrachunku, platnoscPrzedplata.KwotaPlatnosci);
+                    var przedplata = dok.Platnosci.DodajPrzedplate(platnoscPrzedplata.PozycjaHarmonogramuRozrachunku, platnoscPrzedplata.KwotaPlatnosci);
                     if (doc.Currency != "PLN")
                     {
-                        PrzepiszPlatnoscZKursem(platnoscPrzedplata, test, parametryWalut.WalutaSystemowa);
+                        PrzepiszPlatnoscZKursem(platnoscPrzedplata, przedplata, parametryWalut.WalutaSystemowa);
                     }
                 }
                 // A non-prepayment with no day term is copied as immediate and one with a day term as
