@@ -63,10 +63,10 @@ public class FirstRun : Form
 			sqlConnection.Open();
 			if (sqlConnection.State == ConnectionState.Open)
 			{
-				string[] array = MakeString.Replace(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-1105621902 ^ -1105620162), SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(~1136412716 ^ -1136416633)).Split(new char[1] { '#' });
-				foreach (string text in array)
+				string[] polecenia = MakeString.Replace(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-1105621902 ^ -1105620162), SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(~1136412716 ^ -1136416633)).Split(new char[1] { '#' });
+				foreach (string polecenie in polecenia)
 				{
-					using SqlCommand sqlCommand = new SqlCommand(text, sqlConnection);
+					using SqlCommand sqlCommand = new SqlCommand(polecenie, sqlConnection);
 					sqlCommand.ExecuteNonQuery();
 					Thread.Sleep(100);
 				}
