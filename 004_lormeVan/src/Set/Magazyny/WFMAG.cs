@@ -90,11 +90,11 @@ namespace lormeVan.Set.Magazyny
 
         private int GetNumber(string dbName)
         {
-            int num = 0;
+            int suma = 0;
 
-            foreach (char t in dbName.ToCharArray()) num += Convert.ToInt32(t);
+            foreach (char t in dbName.ToCharArray()) suma += Convert.ToInt32(t);
 
-            return num;
+            return suma;
         }
 
         public CheckMagazyn GetMagazyn(MagazynInput input)
