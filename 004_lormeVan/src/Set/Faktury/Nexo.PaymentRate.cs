@@ -60,31 +60,16 @@ namespace lormeVan.Set.Faktury
         }
         private KategoriaDokumentu GetKategoria(int KategoriaId)
         {
-            KategoriaDokumentu temp = null;
-            KategoriaDokumentu kategoriaDokumentu = null;
-            KategoriaDokumentu result;
-
             try
             {
                 // All categories are loaded and filtered in memory; no match returns null.
-                kategoriaDokumentu = ((InsERT.Mox.ObiektyBiznesowe.IObiektyBiznesowe<KategoriaDokumentu, InsERT.Moria.Dokumenty.Logistyka.IKategorieDokumentowDane>)((Uchwyt)this.Conn).PodajObiektTypu<InsERT.Moria.Dokumenty.Logistyka.IKategorieDokumentow>()).Dane.Wszystkie(new string[0]).Where((KategoriaDokumentu x) => x.Id == KategoriaId).FirstOrDefault<KategoriaDokumentu>();
-                bool flag = kategoriaDokumentu != null;
-                if (flag)
-                {
-                    temp = kategoriaDokumentu;
-                }
+                return ((InsERT.Mox.ObiektyBiznesowe.IObiektyBiznesowe<KategoriaDokumentu, InsERT.Moria.Dokumenty.Logistyka.IKategorieDokumentowDane>)((Uchwyt)this.Conn).PodajObiektTypu<InsERT.Moria.Dokumenty.Logistyka.IKategorieDokumentow>()).Dane.Wszystkie(new string[0]).Where((KategoriaDokumentu x) => x.Id == KategoriaId).FirstOrDefault<KategoriaDokumentu>();
             }
             catch (Exception ex)
             {
-                temp = null;
                 ErrMsg = ex.Message;
+                return null;
             }
-            finally
-            {
-                kategoriaDokumentu = null;
-            }
-            result = temp;
-            return result;
         }
     }
 }
