@@ -138,33 +138,33 @@ namespace lormeVan.Set.Zamowienia
 
 		private int GetKategoria(string Kategoria)
 		{
-			int num;
+			int wynik;
 			try
 			{
 				using (SqlCommand sqlCommand = new SqlCommand("SELECT TOP 1 tw_Id FROM [dbo].[tw_Kategoria] WHERE tw_Nazwa=@Kategoria", (SqlConnection)this.Conn))
 				{
 					sqlCommand.Transaction = (SqlTransaction)this.Trans;
 					sqlCommand.Parameters.Add("@Kategoria", SqlDbType.NVarChar, 50).Value = Kategoria;
-					int num1 = 0;
+					int znalezioneId = 0;
 					// When no row matches, ExecuteScalar yields null and the ToString call throws.
 					// The catch returns 0 and records the message in ErrMsg.
-					int.TryParse(sqlCommand.ExecuteScalar().ToString(), out num1);
-					if (num1 > 0)
+					int.TryParse(sqlCommand.ExecuteScalar().ToString(), out znalezioneId);
+					if (znalezioneId > 0)
 					{
-						num = num1;
+						wynik = znalezioneId;
 					}
 					else
 					{
-						num = 0;
+						wynik = 0;
 					}
 				}
 			}
 			catch (Exception exception)
 			{
 				this.ErrMsg = exception.Message;
-				num = 0;
+				wynik = 0;
 			}
-			return num;
+			return wynik;
 		}
 
 		public bool ZmienNumerPrzesylki(SetPaczka dane, out string numer)
@@ -176,43 +176,43 @@ namespace lormeVan.Set.Zamowienia
 
 		private int GetKategoriaId(int KategoriaId)
 		{
-			int num;
+			int wynik;
 			try
 			{
 				using (SqlCommand sqlCommand = new SqlCommand("SELECT TOP 1 tw_Id FROM [dbo].[tw_Kategoria] WHERE tw_Id=@KategoriaId", (SqlConnection)this.Conn))
 				{
 					sqlCommand.Transaction = (SqlTransaction)this.Trans;
 					sqlCommand.Parameters.Add("@KategoriaId", SqlDbType.Int).Value = KategoriaId;
-					int num1 = 0;
-					int.TryParse(sqlCommand.ExecuteScalar().ToString(), out num1);
-					if (num1 > 0)
+					int znalezioneId = 0;
+					int.TryParse(sqlCommand.ExecuteScalar().ToString(), out znalezioneId);
+					if (znalezioneId > 0)
 					{
-						num = num1;
+						wynik = znalezioneId;
 					}
 					else
 					{
-						num = 0;
+						wynik = 0;
 					}
 				}
 			}
 			catch (Exception exception)
 			{
 				this.ErrMsg = exception.Message;
-				num = 0;
+				wynik = 0;
 			}
-			return num;
+			return wynik;
 		}
 
 		private SubiektGT.DaneDoKursu GetKurs(string Waluta, DateTime data, int IdProgramu)
 		{
 			SubiektGT.DaneDoKursu daneDoKursu = new SubiektGT.DaneDoKursu();
-			decimal num;
-			num = 0M;
-			int num1 = 0;
-			int num2 = 1;
+			decimal kurs;
+			kurs = 0M;
+			int idBanku = 0;
+			int liczbaJednostek = 1;
 			try
 			{
-				foreach (string str in new string[2]
+				foreach (string zapytanie in new string[2]
 				{
 					SubiektGT.ZapytanieKursu(ConfigurationManager.GetWartosc(IdProgramu, "tryb_pobierania_kursow_sql")),
 					SubiektGT.ZapytanieKursu(ConfigurationManager.GetWartosc(IdProgramu, "tryb_pobierania_kursow_sql_subgt"))
@@ -224,7 +224,7 @@ namespace lormeVan.Set.Zamowienia
 					{
 						continue;
 					}
-					SqlCommand sqlCommand = new SqlCommand(str, (SqlConnection)this.Conn);
+					SqlCommand sqlCommand = new SqlCommand(zapytanie, (SqlConnection)this.Conn);
 					try
 					{
 						sqlCommand.Parameters.Add("@Data", SqlDbType.Date).Value = data;
@@ -239,20 +239,20 @@ namespace lormeVan.Set.Zamowienia
 								sqlDataAdapter.Fill(dataTable);
 								foreach (DataRow row in dataTable.Rows)
 								{
-									decimal.TryParse(row["Kurs"].ToString(), out num);
+									decimal.TryParse(row["Kurs"].ToString(), out kurs);
 									DateTime.TryParse(row["Data"].ToString(), out var dateTime);
-									int.TryParse(row["IdBanku"].ToString(), out num1);
+									int.TryParse(row["IdBanku"].ToString(), out idBanku);
 									// If WalutaLiczbaJednostek doesn't parse, TryParse leaves it
 									// at 0, not the starting value of 1.
-									int.TryParse(row["WalutaLiczbaJednostek"].ToString(), out num2);
-									if (!(num > 0M))
+									int.TryParse(row["WalutaLiczbaJednostek"].ToString(), out liczbaJednostek);
+									if (!(kurs > 0M))
 									{
 										continue;
 									}
-									daneDoKursu.Kurs = num;
+									daneDoKursu.Kurs = kurs;
 									daneDoKursu.Data = dateTime;
-									daneDoKursu.IdBanku = num1;
-									daneDoKursu.WalutaLiczbaJednostek = num2;
+									daneDoKursu.IdBanku = idBanku;
+									daneDoKursu.WalutaLiczbaJednostek = liczbaJednostek;
 								}
 							}
 							finally
@@ -297,7 +297,7 @@ namespace lormeVan.Set.Zamowienia
 
 		private bool ZapisPlatnosc(int dokId, string pole, string platnoscTekst)
 		{
-			bool flag = true;
+			bool wynik = true;
 			subiekt_api.Pola.pw_Dane pwDane = new subiekt_api.Pola.pw_Dane
 			{
 				Conn = (SqlConnection)this.Conn,
@@ -310,10 +310,10 @@ namespace lormeVan.Set.Zamowienia
 			;
 			if (!pwDane.Dodaj())
 			{
-				flag = false;
+				wynik = false;
 				this.ErrMsg = "Wystąpił błąd podczas zapisu pola dodatkowego: " + pwDane.ErrMsg;
 			}
-			return flag;
+			return wynik;
 		}
 
 		public lormeVan.Set.Faktury.Message AddPZ(int warehousePZ, bool obliczNetto, int cenaId, string waluta)
@@ -342,37 +342,37 @@ namespace lormeVan.Set.Zamowienia
 			SubiektGT.CompleteOrder completeOrder = new SubiektGT.CompleteOrder();
 			try
 			{
-				bool flag = true;
+				bool poZamowieniu = true;
 				// The main query runs through LINQ to SQL ExecuteQuery, so @Id and @Today are
 				// assumed to be passed positionally; the prepared arguments are zamowienieId and
 				// today's short date string.
-				string str = "SELECT ts_TowId 'Item', ts_MagId 'Warehouse', ts_Stan 'Stock', tr_IloscZarezerw 'Reservation',tw_Symbol 'SKU', tw_Rodzaj 'Type', tw_CenaZakMag 'PurchasePrice', tr_Ilosc 'Qty' FROM tw_Stan INNER JOIN tw_Towar ON tw_id = ts_TowId INNER JOIN tw_towarmag ON tm_twid = tw_id AND tm_magId = ts_MagID LEFT JOIN tw_Rezerwacja ON ts_TowId = tr_TowId AND tr_RelDokTyp = 1028 AND tr_RelDokId=@Id WHERE ts_MagId = (SELECT rm_MagID FROM dbo.Rezerwacja_Towary WHERE rt_Id =@Id AND ts_Data<=@Today ) AND ts_TowId IN (SELECT rt_TowId FROM dbo.Rezerwacja_Towary WHERE rt_Id = @Id)";
+				string zapytanie = "SELECT ts_TowId 'Item', ts_MagId 'Warehouse', ts_Stan 'Stock', tr_IloscZarezerw 'Reservation',tw_Symbol 'SKU', tw_Rodzaj 'Type', tw_CenaZakMag 'PurchasePrice', tr_Ilosc 'Qty' FROM tw_Stan INNER JOIN tw_Towar ON tw_id = ts_TowId INNER JOIN tw_towarmag ON tm_twid = tw_id AND tm_magId = ts_MagID LEFT JOIN tw_Rezerwacja ON ts_TowId = tr_TowId AND tr_RelDokTyp = 1028 AND tr_RelDokId=@Id WHERE ts_MagId = (SELECT rm_MagID FROM dbo.Rezerwacja_Towary WHERE rt_Id =@Id AND ts_Data<=@Today ) AND ts_TowId IN (SELECT rt_TowId FROM dbo.Rezerwacja_Towary WHERE rt_Id = @Id)";
 				// With no order id, one SELECT per requested item is built and joined by UNION.
 				// The doubled braces leave a literal {0} for the warehouse, which ExecuteQuery
 				// fills from orderWareHouse. The item id and quantity are formatted straight into
 				// the SQL text.
 				if (zamowienieId == 0)
 				{
-					flag = false;
-					str = string.Empty;
+					poZamowieniu = false;
+					zapytanie = string.Empty;
 					foreach (SubiektGT.CheckTowar towar in towary)
 					{
-						if (!string.IsNullOrEmpty(str))
+						if (!string.IsNullOrEmpty(zapytanie))
 						{
-							str = string.Concat(str, " UNION ");
+							zapytanie = string.Concat(zapytanie, " UNION ");
 						}
-						str = string.Concat(str, string.Format("SELECT ts_TowId, {{0}} as ts_MagId, ts_Stan, tr_IloscZarezerw, tw_Symbol, tw_Rodzaj, tw_CenaZakMag, {1} FROM tw_Stan INNER JOIN tw_Towar ON tw_id = ts_TowId INNER JOIN tw_towarmag ON tm_twid = tw_id AND tm_magId = ts_MagID LEFT JOIN tw_Rezerwacja ON ts_TowId = tr_TowId AND tr_RelDokTyp = 1028 AND tr_RelDokId=@Id  WHERE ts_MagId = @Id2 AND ts_TowId = {0} AND ts_Data<=@Today", towar.Towar, towar.Qty));
+						zapytanie = string.Concat(zapytanie, string.Format("SELECT ts_TowId, {{0}} as ts_MagId, ts_Stan, tr_IloscZarezerw, tw_Symbol, tw_Rodzaj, tw_CenaZakMag, {1} FROM tw_Stan INNER JOIN tw_Towar ON tw_id = ts_TowId INNER JOIN tw_towarmag ON tm_twid = tw_id AND tm_magId = ts_MagID LEFT JOIN tw_Rezerwacja ON ts_TowId = tr_TowId AND tr_RelDokTyp = 1028 AND tr_RelDokId=@Id  WHERE ts_MagId = @Id2 AND ts_TowId = {0} AND ts_Data<=@Today", towar.Towar, towar.Qty));
 					}
 				}
-				using (dcDataContext dcDatum = new dcDataContext(Conn))
+				using (dcDataContext dc = new dcDataContext(Conn))
 				{
-					dcDatum.Transaction = (System.Data.Common.DbTransaction)Trans;
-					List<SubiektGT.Stany> list = (flag ? dcDatum.ExecuteQuery<SubiektGT.Stany>(str, new object[]
+					dc.Transaction = (System.Data.Common.DbTransaction)Trans;
+					List<SubiektGT.Stany> list = (poZamowieniu ? dc.ExecuteQuery<SubiektGT.Stany>(zapytanie, new object[]
 					{
 						zamowienieId,
 						DateTime.Now.ToShortDateString()
 					})
-					.ToList<SubiektGT.Stany>() : dcDatum.ExecuteQuery<SubiektGT.Stany>(str, new object[]
+					.ToList<SubiektGT.Stany>() : dc.ExecuteQuery<SubiektGT.Stany>(zapytanie, new object[]
 					{
 						orderWareHouse,
 						DateTime.Now.ToShortDateString()
@@ -419,7 +419,7 @@ namespace lormeVan.Set.Zamowienia
 						{
 							// The shortfall is the missing quantity. For example, 2 available and
 							// 5 ordered gives 3.
-							decimal num = Math.Abs(currentQty - stany.Qty);
+							decimal brakujaca = Math.Abs(currentQty - stany.Qty);
 							// A drop-shipping line is added only when the item matches an order
 							// line and that line's SKU matches a distributor. Shortfalls with no
 							// match lower Complete and nothing else.
@@ -436,7 +436,7 @@ namespace lormeVan.Set.Zamowienia
 									OrderWarehouse = orderWareHouse,
 									SKU = stany.SKU,
 									Warehouse = receiptWarehouse,
-									Qty = num
+									Qty = brakujaca
 								}
 								);
 							}
@@ -460,7 +460,7 @@ namespace lormeVan.Set.Zamowienia
 
 		private bool ZapiszFlage(int dokId, int status, int sklep, int personelId, string PlatnoscTekst, string DostawaTekst, int flaga, string komentarz)
 		{
-			bool flag = true;
+			bool wynik = true;
 			try
 			{
 				// A positive flaga sets a colour flag directly and requires an operator. The
@@ -469,7 +469,7 @@ namespace lormeVan.Set.Zamowienia
 				{
 					if (personelId == 0)
 					{
-						flag = false;
+						wynik = false;
 						this.ErrMsg = "Ustawiono komentarz flagi bez przypisania operatora";
 					}
 					else
@@ -502,15 +502,15 @@ namespace lormeVan.Set.Zamowienia
 						sqlCommand1.Parameters["@IdKosztu"].Direction = ParameterDirection.InputOutput;
 						sqlCommand1.Parameters["@IdKosztu"].Value = 0;
 						sqlCommand1.ExecuteNonQuery();
-						int num = 0;
-						int.TryParse(sqlCommand1.Parameters["@IdKosztu"].Value.ToString(), out num);
+						int kolorFlagi = 0;
+						int.TryParse(sqlCommand1.Parameters["@IdKosztu"].Value.ToString(), out kolorFlagi);
 						// With no colour returned, the call fails only when personelId is exactly
 						// 0. A negative id returns success without setting a flag.
-						if (num <= 0 || personelId <= 0)
+						if (kolorFlagi <= 0 || personelId <= 0)
 						{
 							if (personelId == 0)
 							{
-								flag = false;
+								wynik = false;
 								this.ErrMsg = "Flaga zamowienia nie zostala ustawiona, uzytkownik nie istnieje.";
 							}
 						}
@@ -523,7 +523,7 @@ namespace lormeVan.Set.Zamowienia
 								sqlCommand2.Parameters.Add("@IdPulpitu", SqlDbType.Int).Value = 8;
 								sqlCommand2.Parameters.Add("@IdUzytkownika", SqlDbType.Int).Value = personelId;
 								sqlCommand2.Parameters.Add("@IdObiektu", SqlDbType.Int).Value = dokId;
-								sqlCommand2.Parameters.Add("@KolorFlagi", SqlDbType.Int).Value = num;
+								sqlCommand2.Parameters.Add("@KolorFlagi", SqlDbType.Int).Value = kolorFlagi;
 								sqlCommand2.Parameters.Add("@Komentarz", SqlDbType.NVarChar, 50).Value = komentarz;
 								sqlCommand2.ExecuteNonQuery();
 							}
@@ -533,74 +533,74 @@ namespace lormeVan.Set.Zamowienia
 			}
 			catch (Exception exception1)
 			{
-				flag = false;
+				wynik = false;
 				this.ErrMsg = exception1.Message;
 			}
-			return flag;
+			return wynik;
 		}
 
 		private int PodmienMagazyn(int Magazyn, List<Linia> linie, string JakieMagazyny, Opcje.Linia Ustawienia, int MagazynAktualny)
 		{
-			int num = Magazyn;
-			List<int> nums = this.WczytajIdTowarow(linie, Ustawienia);
-			List<int> nums1 = this.WczytajAktywneMagazyny(JakieMagazyny);
-			List<subiekt_api.sys.Stany> stanies = subiekt_api.sys.CheckStanMagazyn(nums, nums1, (SqlConnection)this.Conn, (SqlTransaction)this.Trans, Ustawienia.UwzglednijRezerwacjePrzyPodmianie);
+			int nowyMagazyn = Magazyn;
+			List<int> towaryId = this.WczytajIdTowarow(linie, Ustawienia);
+			List<int> magazynyId = this.WczytajAktywneMagazyny(JakieMagazyny);
+			List<subiekt_api.sys.Stany> stany = subiekt_api.sys.CheckStanMagazyn(towaryId, magazynyId, (SqlConnection)this.Conn, (SqlTransaction)this.Trans, Ustawienia.UwzglednijRezerwacjePrzyPodmianie);
 			// When the requested warehouse is the current one, that warehouse is checked.
 			// Otherwise the current warehouse is checked, and the search still skips Magazyn as
 			// the default.
 			if (Magazyn == MagazynAktualny)
 			{
-				if (!this.CzyProduktySaDostepneNaMagazynie(stanies, Magazyn, nums))
+				if (!this.CzyProduktySaDostepneNaMagazynie(stany, Magazyn, towaryId))
 				{
-					num = this.WyszukajMagazynZDostepnymiProduktami(nums1, nums, Magazyn, stanies);
+					nowyMagazyn = this.WyszukajMagazynZDostepnymiProduktami(magazynyId, towaryId, Magazyn, stany);
 				}
 			}
-			else if (!this.CzyProduktySaDostepneNaMagazynie(stanies, MagazynAktualny, nums))
+			else if (!this.CzyProduktySaDostepneNaMagazynie(stany, MagazynAktualny, towaryId))
 			{
-				num = this.WyszukajMagazynZDostepnymiProduktami(nums1, nums, Magazyn, stanies);
+				nowyMagazyn = this.WyszukajMagazynZDostepnymiProduktami(magazynyId, towaryId, Magazyn, stany);
 			}
-			return num;
+			return nowyMagazyn;
 		}
 
 		private List<int> WczytajAktywneMagazyny(string listaMagazynowStr)
 		{
-			List<int> nums = new List<int>();
+			List<int> magazynyId = new List<int>();
 			// Entries that are empty, non-numeric or not positive are ignored. For example,
 			// "3,,x,0,5" gives [3, 5].
-			string[] strArrays = listaMagazynowStr.Split(new char[] { ',' });
-			for (int i = 0; i < (int)strArrays.Length; i++)
+			string[] magazyny = listaMagazynowStr.Split(new char[] { ',' });
+			for (int i = 0; i < (int)magazyny.Length; i++)
 			{
-				string str = strArrays[i];
-				int num = 0;
-				int.TryParse(str, out num);
-				if (num > 0)
+				string m = magazyny[i];
+				int id = 0;
+				int.TryParse(m, out id);
+				if (id > 0)
 				{
-					nums.Add(num);
+					magazynyId.Add(id);
 				}
 			}
-			return nums;
+			return magazynyId;
 		}
 
 		private List<int> WczytajIdTowarow(IEnumerable<Linia> linieZamowienia, Opcje.Linia ustawienia)
 		{
-			List<int> nums = new List<int>();
-			foreach (Linia linieZamowienium in linieZamowienia)
+			List<int> towaryId = new List<int>();
+			foreach (Linia linia in linieZamowienia)
 			{
 				// Products that can't be resolved (id <= 0) and services are left out, so they
 				// never block the choice of warehouse.
-				int num = this.SzukajSymbolu(1, linieZamowienium, ustawienia, out var flag, out var str);
-				if (num <= 0)
+				int towarId = this.SzukajSymbolu(1, linia, ustawienia, out var flag, out var str);
+				if (towarId <= 0)
 				{
 					continue;
 				}
-				string str1 = subiekt_api.sys.znajdzSymbolTowarupoId(ustawienia.poCzymSzykacProduktu, num, (SqlConnection)this.Conn, (SqlTransaction)this.Trans);
-				if (CzyUsluga(str1))
+				string symbol = subiekt_api.sys.znajdzSymbolTowarupoId(ustawienia.poCzymSzykacProduktu, towarId, (SqlConnection)this.Conn, (SqlTransaction)this.Trans);
+				if (CzyUsluga(symbol))
 				{
 					continue;
 				}
-				nums.Add(num);
+				towaryId.Add(towarId);
 			}
-			return nums;
+			return towaryId;
 		}
 
 		private bool CzyProduktySaDostepneNaMagazynie(IEnumerable<subiekt_api.sys.Stany> stany, int magazynId, IEnumerable<int> idTowarow)
@@ -613,17 +613,17 @@ namespace lormeVan.Set.Zamowienia
 
 		private int WyszukajMagazynZDostepnymiProduktami(IEnumerable<int> magazynyId, IEnumerable<int> towaryId, int domyslnyMagazyn, IEnumerable<subiekt_api.sys.Stany> stanyMagazynowe)
 		{
-			int num = domyslnyMagazyn;
-			foreach (int num1 in this.PrzygotujMagazynyKolejnosc(magazynyId, domyslnyMagazyn))
+			int wynik = domyslnyMagazyn;
+			foreach (int magazyn in this.PrzygotujMagazynyKolejnosc(magazynyId, domyslnyMagazyn))
 			{
-				if (!this.CzyProduktySaDostepneNaMagazynie(stanyMagazynowe, num1, towaryId))
+				if (!this.CzyProduktySaDostepneNaMagazynie(stanyMagazynowe, magazyn, towaryId))
 				{
 					continue;
 				}
-				num = num1;
+				wynik = magazyn;
 				break;
 			}
-			return num;
+			return wynik;
 		}
 
 		private IEnumerable<int> PrzygotujMagazynyKolejnosc(IEnumerable<int> magazynyId, int domyslnyMagazyn)
@@ -640,45 +640,45 @@ namespace lormeVan.Set.Zamowienia
 
 		public bool IsCompleted(int ID, string Numer)
 		{
-			bool flag = false;
+			bool zrealizowane = false;
 			subiekt_api.dok.dokument dokument = new subiekt_api.dok.dokument()
 			{
 				Conn = (SqlConnection)this.Conn,
 				Trans = (SqlTransaction)this.Trans
 			}
 			;
-			int num = dokument.SprawdzStatus(ID);
+			int status = dokument.SprawdzStatus(ID);
 			dokument.SprawdzStatusEx(ID);
 			// The order counts as fulfilled when the document exists and either its status is
 			// other than 6 and 7, or SprawdzStatusEx reports a positive value.
-			if (dokument.Exists(ID) > 0 && (num != 6 && num != 7 || dokument.SprawdzStatusEx(ID) > 0))
+			if (dokument.Exists(ID) > 0 && (status != 6 && status != 7 || dokument.SprawdzStatusEx(ID) > 0))
 			{
-				flag = true;
+				zrealizowane = true;
 				this.ErrMsg = "Zamówienie zostało zrealizowane na podstawie dokumentu:" + Numer;
 				// EventID 1 tells the caller the order was already fulfilled, and ErrMsg names the
 				// document.
 				this.EventID = 1;
 			}
-			return flag;
+			return zrealizowane;
 		}
 
 		public bool Dodaj(Dane dane, lormeVan.Set.Kontrahent.Adres adrDostawy)
 		{
 			this.ErrMsg = string.Empty;
-			bool flag = true;
+			bool wynik = true;
 			if (!dane.RemoveOrder)
 			{
-				flag = this.MakeOrder(dane, adrDostawy);
+				wynik = this.MakeOrder(dane, adrDostawy);
 				// MakeRW is applied only when stock isn't required, kompletacja is on, or
 				// MakeOrder set an event. Otherwise the order is rejected with EventID 27.
 				if (!dane.WithoutStockOnWarehouse || dane.Kompletacja || this.EventID != 0)
 				{
-					if (dane.MakeRW & flag)
+					if (dane.MakeRW & wynik)
 					{
 						// AddRW always fails for this system, so this branch ends with EventID 10.
-						flag = this.AddRW(dane.Id, dane.NrPelnyOryg);
+						wynik = this.AddRW(dane.Id, dane.NrPelnyOryg);
 						dane.IsUpdateShopStatus = false;
-						if (!flag)
+						if (!wynik)
 						{
 							this.EventID = 10;
 						}
@@ -692,14 +692,14 @@ namespace lormeVan.Set.Zamowienia
 				{
 					this.EventID = 27;
 					this.ErrMsg = string.Format("Brak stanu magazynowego na wskazanym magazynie dla produktów z zamówienia {0}.", dane.NrShop);
-					flag = false;
+					wynik = false;
 				}
 			}
 			else
 			{
-				flag = this.RemoveOrder(dane, adrDostawy);
+				wynik = this.RemoveOrder(dane, adrDostawy);
 				dane.IsUpdateShopStatus = true;
-				if (flag)
+				if (wynik)
 				{
 					this.EventID = 7;
 				}
@@ -708,7 +708,7 @@ namespace lormeVan.Set.Zamowienia
 					this.EventID = 8;
 				}
 			}
-			return flag;
+			return wynik;
 		}
 
 		private bool RemoveOrder(Dane dane, lormeVan.Set.Kontrahent.Adres adrDostawy)
