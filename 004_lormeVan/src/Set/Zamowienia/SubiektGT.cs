@@ -402,13 +402,13 @@ namespace lormeVan.Set.Zamowienia
 						// Negative availability is clamped to zero. For example, stock 3 with 5
 						// reserved gives 0, not -2.
 						decimal currentQty = stany.CurrentQty - reservation;
-						if (currentQty < new decimal(0))
+						if (currentQty < decimal.Zero)
 						{
-							currentQty = new decimal(0);
+							currentQty = decimal.Zero;
 						}
 						// One item short marks the whole order incomplete. Complete is never set
 						// back to true inside this loop.
-						if (currentQty == new decimal(0) || currentQty < stany.Qty)
+						if (currentQty == decimal.Zero || currentQty < stany.Qty)
 						{
 							if (completeOrder.Complete)
 							{
@@ -651,7 +651,7 @@ namespace lormeVan.Set.Zamowienia
 			dokument.SprawdzStatusEx(ID);
 			// The order counts as fulfilled when the document exists and either its status is
 			// other than 6 and 7, or SprawdzStatusEx reports a positive value.
-			if (dokument.Exists(ID) > 0 && (status != 6 && status != 7 || dokument.SprawdzStatusEx(ID) > 0))
+			if (dokument.Exists(ID) > 0 && (status != (int)STATUS_ZAMOWIENIE.DO_REALIZACJI && status != (int)STATUS_ZAMOWIENIE.ZREALIZOWANE || dokument.SprawdzStatusEx(ID) > 0))
 			{
 				zrealizowane = true;
 				this.ErrMsg = "Zamówienie zostało zrealizowane na podstawie dokumentu:" + Numer;
