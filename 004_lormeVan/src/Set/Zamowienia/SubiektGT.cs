@@ -206,8 +206,7 @@ namespace lormeVan.Set.Zamowienia
 		private SubiektGT.DaneDoKursu GetKurs(string Waluta, DateTime data, int IdProgramu)
 		{
 			SubiektGT.DaneDoKursu daneDoKursu = new SubiektGT.DaneDoKursu();
-			decimal kurs;
-			kurs = 0M;
+			decimal kurs = 0M;
 			int idBanku = 0;
 			int liczbaJednostek = 1;
 			try
@@ -432,7 +431,7 @@ namespace lormeVan.Set.Zamowienia
 									DistributoraTaxID = distributorSearch.TaxID,
 									PurchasePrice = (xLine.CenaZakupu == decimal.Zero ? stany.PurchasePrice : xLine.CenaZakupu),
 									Item = stany.Item,
-									OrderNumber = (receiptOne2One ? orderNumber : orderNumber),
+									OrderNumber = orderNumber,
 									OrderWarehouse = orderWareHouse,
 									SKU = stany.SKU,
 									Warehouse = receiptWarehouse,
@@ -568,7 +567,7 @@ namespace lormeVan.Set.Zamowienia
 			// Entries that are empty, non-numeric or not positive are ignored. For example,
 			// "3,,x,0,5" gives [3, 5].
 			string[] magazyny = listaMagazynowStr.Split(new char[] { ',' });
-			for (int i = 0; i < (int)magazyny.Length; i++)
+			for (int i = 0; i < magazyny.Length; i++)
 			{
 				string m = magazyny[i];
 				int id = 0;
@@ -588,7 +587,7 @@ namespace lormeVan.Set.Zamowienia
 			{
 				// Products that can't be resolved (id <= 0) and services are left out, so they
 				// never block the choice of warehouse.
-				int towarId = this.SzukajSymbolu(1, linia, ustawienia, out var flag, out var str);
+				int towarId = this.SzukajSymbolu(1, linia, ustawienia, out _, out _);
 				if (towarId <= 0)
 				{
 					continue;
