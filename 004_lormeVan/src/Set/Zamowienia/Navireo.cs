@@ -74,11 +74,11 @@ namespace lormeVan.Set.Zamowienia
                 {
                     cmd.Transaction = (SqlTransaction)Trans;
                     cmd.Parameters.Add("@kategoria", SqlDbType.NVarChar, 50).Value = Kategoria;
-                    int tmp = 0;
-                    int.TryParse(cmd.ExecuteScalar().ToString(), out tmp);
-                    if (tmp > 0)
+                    int idKategorii = 0;
+                    int.TryParse(cmd.ExecuteScalar().ToString(), out idKategorii);
+                    if (idKategorii > 0)
                     {
-                        zwrot = tmp;
+                        zwrot = idKategorii;
                     }
                 }
             }
@@ -100,11 +100,11 @@ namespace lormeVan.Set.Zamowienia
                 {
                     cmd.Transaction = (SqlTransaction)Trans;
                     cmd.Parameters.Add("@IdKategorii", SqlDbType.Int).Value = KategoriaId;
-                    int tmp = 0;
-                    int.TryParse(cmd.ExecuteScalar().ToString(), out tmp);
-                    if (tmp > 0)
+                    int idKategorii = 0;
+                    int.TryParse(cmd.ExecuteScalar().ToString(), out idKategorii);
+                    if (idKategorii > 0)
                     {
-                        zwrot = tmp;
+                        zwrot = idKategorii;
                     }
                 }
             }
@@ -668,11 +668,11 @@ namespace lormeVan.Set.Zamowienia
             var magazyny = listaMagazynowStr.Split(',');
             foreach (var m in magazyny)
             {
-                int tmp = 0;
-                int.TryParse(m, out tmp);
-                if (tmp > 0)
+                int id = 0;
+                int.TryParse(m, out id);
+                if (id > 0)
                 {
-                    magazynyId.Add(tmp);
+                    magazynyId.Add(id);
                 }
             }
             return magazynyId;
