@@ -427,7 +427,7 @@ namespace lormeVan.Set.Zamowienia
                 // An update goes ahead only for status 6 or 7 and when SprawdzStatusEx reports
                 // nothing. Otherwise the order is treated as belonging to another branch, with
                 // EventID 1.
-                if (status != 6 && status != 7 || dok.SprawdzStatusEx(dok.Dok_Id) > 0)
+                if (status != (int)STATUS_ZAMOWIENIE.DO_REALIZACJI && status != (int)STATUS_ZAMOWIENIE.ZREALIZOWANE || dok.SprawdzStatusEx(dok.Dok_Id) > 0)
                 {
                     state = false;
                     EventID = 1;

@@ -851,7 +851,7 @@ namespace lormeVan.Set.Zamowienia
             int status = myDok.SprawdzStatus(ID);
             var tmp = myDok.SprawdzStatusEx(ID);
 
-            if ((status != 6 && status != 7) || myDok.SprawdzStatusEx(ID) > 0)
+            if ((status != (int)STATUS_ZAMOWIENIE.DO_REALIZACJI && status != (int)STATUS_ZAMOWIENIE.ZREALIZOWANE) || myDok.SprawdzStatusEx(ID) > 0)
             {
                 zwrot = true;
                 ErrMsg = "Zamówienie nie jest zrealizowane Nr: " + Numer;
