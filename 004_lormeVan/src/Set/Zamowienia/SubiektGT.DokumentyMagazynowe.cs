@@ -35,9 +35,9 @@ namespace lormeVan.Set.Zamowienia
                     {
                         foreach (Linia linia in linie)
                         {
-                            bool flag = false;
-                            string towar = string.Empty;
-                            int towarId = SzukajSymbolu(1, linia, Ustawienia, out flag, out towar);
+                            bool czyCecha = false;
+                            string cechaSymbol = string.Empty;
+                            int towarId = SzukajSymbolu(1, linia, Ustawienia, out czyCecha, out cechaSymbol);
                             int towarIdKomplet = 0;
                             using (SqlCommand komm = new SqlCommand(string.Format("SELECT tw.tw_Id FROM tw__Towar tw " +
                                                                               "LEFT JOIN dbo.tw_Przelicznik przel ON tw.tw_Id = przel.tw_Id " +
@@ -63,17 +63,17 @@ namespace lormeVan.Set.Zamowienia
                                 if (!Ustawienia.MontazKompletowPodKonfig || towarIdKomplet == towarId)
                                 {
                                     InsERT.Towar komplet = subiekt.Towary.Wczytaj(towarId);
-                                    decimal num = PobierzStan(komplet.Identyfikator, Ustawienia.Magazyn);
+                                    decimal stanKompletu = PobierzStan(komplet.Identyfikator, Ustawienia.Magazyn);
                                     // Only an active product of kind 8 with no stock left in the
                                     // chosen warehouse is assembled.
-                                    if (komplet.Rodzaj == 8 && komplet.Aktywny && num <= 0m)
+                                    if (komplet.Rodzaj == 8 && komplet.Aktywny && stanKompletu <= 0m)
                                     {
-                                        bool flag2 = true;
+                                        bool skladnikiDostepne = true;
                                         List<TowarDoRW> list = new List<TowarDoRW>();
                                         // Components are indexed from 1 up to Liczba inclusive.
-                                        for (int num2 = 1; num2 <= komplet.Skladniki.Liczba; num2++)
+                                        for (int nr = 1; nr <= komplet.Skladniki.Liczba; nr++)
                                         {
-                                            InsERT.TwSkladnik skladnik = komplet.Skladniki.Wczytaj(num2);
+                                            InsERT.TwSkladnik skladnik = komplet.Skladniki.Wczytaj(nr);
                                             TowarDoRW item = new TowarDoRW();
                                             // Component need is per-set quantity times line
                                             // quantity, e.g. 2 per set for 3 sets gives 6.
@@ -81,27 +81,27 @@ namespace lormeVan.Set.Zamowienia
                                             item.Towar = skladnik.TowarId;
                                             item.Komplet = komplet.Identyfikator;
                                             item.SklepId = dokumentSklepId;
-                                            decimal num3 = PobierzMNozny(skladnik.TowarId, Ustawienia.Magazyn, (SqlConnection)Conn, (SqlTransaction)Trans);
+                                            decimal stanDostepny = PobierzMNozny(skladnik.TowarId, Ustawienia.Magazyn, (SqlConnection)Conn, (SqlTransaction)Trans);
                                             // Quantities already queued for this component by
                                             // earlier lines or calls are subtracted, so stock is
                                             // not promised twice. E.g. stock 10 with 6 queued
                                             // leaves 4, which is too little for a need of 5.
-                                            decimal num4 = Enumerable.Sum(Enumerable.Where<TowarDoRW>(TowaryDoRW, (TowarDoRW a) => a.Towar == skladnik.TowarId), (TowarDoRW a) => a.Ilosc);
-                                            InsERT.Towar towar2 = subiekt.Towary.Wczytaj(skladnik.TowarId);
-                                            bool flag3 = !towar2.Aktywny || num3 - num4 < item.Ilosc;
-                                            if (flag3)
+                                            decimal wKolejce = Enumerable.Sum(Enumerable.Where<TowarDoRW>(TowaryDoRW, (TowarDoRW a) => a.Towar == skladnik.TowarId), (TowarDoRW a) => a.Ilosc);
+                                            InsERT.Towar towarSkladnika = subiekt.Towary.Wczytaj(skladnik.TowarId);
+                                            bool brakSkladnika = !towarSkladnika.Aktywny || stanDostepny - wKolejce < item.Ilosc;
+                                            if (brakSkladnika)
                                             {
                                                 // One inactive or short component rejects the whole
                                                 // set; components already collected in list are
                                                 // dropped.
-                                                flag2 = false;
+                                                skladnikiDostepne = false;
                                                 break;
                                             }
                                             list.Add(item);
                                         }
                                         // All or nothing: components are queued for issue and the
                                         // set for assembly only when every component passed.
-                                        if (flag2)
+                                        if (skladnikiDostepne)
                                         {
                                             foreach (TowarDoRW item2 in list)
                                             {
