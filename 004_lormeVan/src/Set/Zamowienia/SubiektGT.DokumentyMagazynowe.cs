@@ -81,7 +81,7 @@ namespace lormeVan.Set.Zamowienia
                                             item.Towar = skladnik.TowarId;
                                             item.Komplet = komplet.Identyfikator;
                                             item.SklepId = dokumentSklepId;
-                                            decimal stanDostepny = PobierzMNozny(skladnik.TowarId, Ustawienia.Magazyn, (SqlConnection)Conn, (SqlTransaction)Trans);
+                                            decimal stanDostepny = PobierzStanDostepny(skladnik.TowarId, Ustawienia.Magazyn, (SqlConnection)Conn, (SqlTransaction)Trans);
                                             // Quantities already queued for this component by
                                             // earlier lines or calls are subtracted, so stock is
                                             // not promised twice. E.g. stock 10 with 6 queued

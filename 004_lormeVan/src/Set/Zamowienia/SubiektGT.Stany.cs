@@ -15,7 +15,7 @@ namespace lormeVan.Set.Zamowienia
         /// Stock of product <paramref name="towarId"/> in warehouse <paramref name="magazyn"/> that can still be issued:
         /// the stock less what is reserved (st_Stan - st_StanRez); 0 when it has none.
         /// </summary>
-        private static decimal PobierzMNozny(int towarId, int magazyn, SqlConnection conn, SqlTransaction trans)
+        private static decimal PobierzStanDostepny(int towarId, int magazyn, SqlConnection conn, SqlTransaction trans)
         {
             return OdczytajStan("SELECT st_Stan - ISNULL(st_StanRez, 0) FROM tw_Stan WHERE st_TowId = @towar AND st_MagId = @mag", towarId, magazyn, conn, trans);
         }
