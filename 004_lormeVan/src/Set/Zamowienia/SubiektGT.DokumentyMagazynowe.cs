@@ -66,7 +66,7 @@ namespace lormeVan.Set.Zamowienia
                                     decimal stanKompletu = PobierzStan(komplet.Identyfikator, Ustawienia.Magazyn);
                                     // Only an active product of kind 8 with no stock left in the
                                     // chosen warehouse is assembled.
-                                    if (komplet.Rodzaj == 8 && komplet.Aktywny && stanKompletu <= 0m)
+                                    if (komplet.Rodzaj == (int)InsERT.TowarRodzajEnum.gtaTowarRodzajKomplet && komplet.Aktywny && stanKompletu <= 0m)
                                     {
                                         bool skladnikiDostepne = true;
                                         List<TowarDoRW> list = new List<TowarDoRW>();
