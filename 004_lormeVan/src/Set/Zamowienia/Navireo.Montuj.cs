@@ -51,7 +51,7 @@ namespace lormeVan.Set.Zamowienia
                             if (!Ustawienia.MontazKompletowPodKonfig || Konfigurowalny == 1)
                             {
                                 var towar = (InsERT.Towar)Navireo.TowaryManager.Wczytaj(whereOperator);
-                                if (towar.Rodzaj == 8 && towar.Aktywny)
+                                if (towar.Rodzaj == (int)TowarRodzajEnum.gtaTowarRodzajKomplet && towar.Aktywny)
                                 {
                                     var towaryDozap = true;
                                     var towaryDoRW = new List<TowarDoRW>();
