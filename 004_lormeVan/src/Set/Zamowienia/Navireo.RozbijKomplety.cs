@@ -32,12 +32,12 @@ namespace lormeVan.Set.Zamowienia
                 }
                 bool czyZbList = false;
                 string sym = string.Empty;
-                int rTyp = SzukajSymbolu(1, linia, Ustawienia, out czyZbList, out sym);
-                int zzz = subiekt_api.sys.znajdzRodzajTowaru(rTyp, (SqlConnection)Conn, (SqlTransaction)Trans);
+                int towarId = SzukajSymbolu(1, linia, Ustawienia, out czyZbList, out sym);
+                int rodzajTowaru = subiekt_api.sys.znajdzRodzajTowaru(towarId, (SqlConnection)Conn, (SqlTransaction)Trans);
                 // A line is split when KompletPlus is on and it has bundle data. It is also split
-                // when its symbol was found (rTyp > 0), the product type is 8 or it has bundle
+                // when its symbol was found (towarId > 0), the product type is 8 or it has bundle
                 // data, and CheckWyjatkiWykluczenia accepts its name against the exclusion list.
-                if ((Ustawienia.KompletPlus && (linia.Zestaw.Count > 0)) || (((zzz == 8 || linia.Zestaw.Count > 0) && rTyp > 0) && pomoc.CheckWyjatkiWykluczenia(linia.Nazwa, Wyjatki)))
+                if ((Ustawienia.KompletPlus && (linia.Zestaw.Count > 0)) || (((rodzajTowaru == 8 || linia.Zestaw.Count > 0) && towarId > 0) && pomoc.CheckWyjatkiWykluczenia(linia.Nazwa, Wyjatki)))
                 {
                     linia.CzyKomplet = true;
                     // The original bundle line stays in the input list marked Pomin, while its
@@ -64,7 +64,7 @@ namespace lormeVan.Set.Zamowienia
                     c.BreakTheKitByPrice = Ustawienia.BreakTheKitByPrice;
                     c.Cennik = cennik;
 
-                    List<ZestawProdukt> zp = c.GetComponent(Ustawienia.poCzymSzykacProduktu, rTyp);
+                    List<ZestawProdukt> zp = c.GetComponent(Ustawienia.poCzymSzykacProduktu, towarId);
                     if (zp.Count == 0)
                     {
                         ErrMsg = string.Format("Zestaw - {0} - nie zawiera żadnych produktów!", linia.Symbol);
