@@ -37,7 +37,7 @@ namespace lormeVan.Set.Zamowienia
                 // A line is split when KompletPlus is on and it has bundle data. It is also split
                 // when its symbol was found (towarId > 0), the product type is 8 or it has bundle
                 // data, and CheckWyjatkiWykluczenia accepts its name against the exclusion list.
-                if ((Ustawienia.KompletPlus && (linia.Zestaw.Count > 0)) || (((rodzajTowaru == 8 || linia.Zestaw.Count > 0) && towarId > 0) && pomoc.CheckWyjatkiWykluczenia(linia.Nazwa, Wyjatki)))
+                if ((Ustawienia.KompletPlus && (linia.Zestaw.Count > 0)) || (((rodzajTowaru == (int)subiekt_api.RodzajTowaru.Komplet || linia.Zestaw.Count > 0) && towarId > 0) && pomoc.CheckWyjatkiWykluczenia(linia.Nazwa, Wyjatki)))
                 {
                     linia.CzyKomplet = true;
                     // The original bundle line stays in the input list marked Pomin, while its
@@ -367,7 +367,7 @@ else
                     Czy = true;
                     break;
                 default:
-                    Czy = subiekt_api.sys.znajdzRodzajTowaru(_symbol,(SqlConnection)Conn, (SqlTransaction)Trans) == 2; 
+                    Czy = subiekt_api.sys.znajdzRodzajTowaru(_symbol,(SqlConnection)Conn, (SqlTransaction)Trans) == (int)subiekt_api.RodzajTowaru.Usluga; 
                     break;
             }
             return Czy;
@@ -388,7 +388,7 @@ else
             if (ret > 0)
             {
                 subiekt_api.kontr.Adres aa;
-                if (subiekt_api.sys.znajdzAdresGl(ret, 2, (SqlConnection)Conn, (SqlTransaction)Trans) < 1)
+                if (subiekt_api.sys.znajdzAdresGl(ret, (int)subiekt_api.Erp.TypAdresu.Faktury, (SqlConnection)Conn, (SqlTransaction)Trans) < 1)
                 {
                     aa = new subiekt_api.kontr.Adres();
                     aa.Conn = (SqlConnection)Conn;
@@ -399,7 +399,7 @@ else
                     aa.Adr_IdObiektu = (int)ret;
                     aa.Adr_Nazwa = k.Kh_Symbol = Nazwa;
                     aa.Adr_NazwaPelna = aa.Adr_Nazwa;
-                    aa.Adr_TypAdresu = 2; //Adres główny
+                    aa.Adr_TypAdresu = (int)subiekt_api.Erp.TypAdresu.Faktury; //Adres główny
                     if (!aa.Dodaj())
                     {
                         ErrMsg = aa.ErrMsg;
@@ -407,7 +407,7 @@ else
                     aa = null;
                 }
 
-                if (subiekt_api.sys.znajdzAdresGl(ret, 11, (SqlConnection)Conn, (SqlTransaction)Trans) < 1)
+                if (subiekt_api.sys.znajdzAdresGl(ret, (int)subiekt_api.Erp.TypAdresu.Dostawy, (SqlConnection)Conn, (SqlTransaction)Trans) < 1)
                 {
                     aa = new subiekt_api.kontr.Adres();
                     aa.Conn = (SqlConnection)Conn;
@@ -416,7 +416,7 @@ else
                     aa.Adr_IdObiektu = (int)ret;
                     aa.Adr_Nazwa = k.Kh_Symbol = Nazwa;
                     aa.Adr_NazwaPelna = aa.Adr_Nazwa;
-                    aa.Adr_TypAdresu = 11; //Adres magazynowa
+                    aa.Adr_TypAdresu = (int)subiekt_api.Erp.TypAdresu.Dostawy; //Adres magazynowa
                     if (!aa.Dodaj())
                     {
                         ErrMsg = aa.ErrMsg;
@@ -427,7 +427,7 @@ else
             else
             {
                 k.Kh_Symbol = Nazwa;
-                k.Kh_Rodzaj = 0;
+                k.Kh_Rodzaj = (int)subiekt_api.Erp.TypKontr.Kontrahent;
                 k.Kh_Id = (int)subiekt_api.sys.Identity("kh_Kontrahent", (SqlConnection)Conn, (SqlTransaction)Trans);
                 // If Dodaj fails, ret keeps the lookup result, and each later failure overwrites
                 // ErrMsg.
@@ -446,7 +446,7 @@ else
                 a.Adr_IdObiektu = (int)k.Kh_Id;
                 a.Adr_Nazwa = Nazwa;
                 a.Adr_NazwaPelna = a.Adr_Nazwa;
-                a.Adr_TypAdresu = 1; //Adres siedziby firmy
+                a.Adr_TypAdresu = (int)subiekt_api.Erp.TypAdresu.Podstawowy; //Adres siedziby firmy
                 if (!a.Dodaj())
                 {
                     ErrMsg = a.ErrMsg;
@@ -460,7 +460,7 @@ else
                 a.Adr_IdObiektu = (int)k.Kh_Id;
                 a.Adr_Nazwa = Nazwa;
                 a.Adr_NazwaPelna = a.Adr_Nazwa;
-                a.Adr_TypAdresu = 2; //Adres główny
+                a.Adr_TypAdresu = (int)subiekt_api.Erp.TypAdresu.Faktury; //Adres główny
                 if (!a.Dodaj())
                 {
                     ErrMsg = a.ErrMsg;
@@ -474,7 +474,7 @@ else
                 a.Adr_IdObiektu = (int)k.Kh_Id;
                 a.Adr_Nazwa = Nazwa;
                 a.Adr_NazwaPelna = a.Adr_Nazwa;
-                a.Adr_TypAdresu = 11; //Adres magazynowa
+                a.Adr_TypAdresu = (int)subiekt_api.Erp.TypAdresu.Dostawy; //Adres magazynowa
                 if (!a.Dodaj())
                 {
                     ErrMsg = a.ErrMsg;
