@@ -294,7 +294,7 @@ namespace lormeVan.Set.Zamowienia
             var kontrahent =
                 sys.znajdzKontrahenta(Konfiguracja.NIP, (SqlConnection) Conn, (SqlTransaction) Trans);
             var akontrahent =
-                sys.znajdzAdres(kontrahent, 1, (SqlConnection) Conn, (SqlTransaction) Trans);
+                sys.znajdzAdres(kontrahent, (int)Erp.TypAdresu.Podstawowy, (SqlConnection) Conn, (SqlTransaction) Trans);
             dokument.Dok_PlatnikId = kontrahent;
             // The address history record is what the document keeps, so the payer's address stays
             // fixed even if the contractor's address later changes.

@@ -108,7 +108,7 @@ namespace lormeVan.Set.Zamowienia
             // The supplier is matched by tax number; payer and recipient both point at this one
             // contractor and its address snapshot.
             int idKontrahenta = subiekt_api.sys.znajdzKontrahenta(Konfiguracja.NIP, (SqlConnection)Conn, (SqlTransaction)Trans);
-            int idSiedzyby = subiekt_api.sys.znajdzAdres(idKontrahenta, 1, (SqlConnection)Conn, (SqlTransaction)Trans);
+            int idSiedzyby = subiekt_api.sys.znajdzAdres(idKontrahenta, (int)subiekt_api.Erp.TypAdresu.Podstawowy, (SqlConnection)Conn, (SqlTransaction)Trans);
 
             d.Dok_PlatnikId = idKontrahenta;
             d.Dok_PlatnikAdreshId = subiekt_api.sys.znajdzAdresHistoria(idSiedzyby, (SqlConnection)Conn, (SqlTransaction)Trans);

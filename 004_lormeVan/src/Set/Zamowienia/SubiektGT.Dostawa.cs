@@ -422,7 +422,7 @@ namespace lormeVan.Set.Zamowienia
             dokument.Dok_DataMag = DateTime.Now;
             int idKontrahenta = subiekt_api.sys.znajdzKontrahenta(Konfiguracja.NIP, (SqlConnection)Conn, (SqlTransaction)Trans);
 
-            int idAdresuObj = subiekt_api.sys.znajdzAdres(idKontrahenta, 1, (SqlConnection)Conn, (SqlTransaction)Trans);
+            int idAdresuObj = subiekt_api.sys.znajdzAdres(idKontrahenta, (int)Erp.TypAdresu.Podstawowy, (SqlConnection)Conn, (SqlTransaction)Trans);
             dokument.Dok_PlatnikId = idKontrahenta;
             dokument.Dok_PlatnikAdreshId = subiekt_api.sys.znajdzAdresHistoria(idAdresuObj, (SqlConnection)Conn, (SqlTransaction)Trans);
 
