@@ -41,8 +41,8 @@ namespace lormeVan.Set.Zamowienia
     {
       wyjscie = new Wartosci();
       this.ErrMsg = string.Empty;
-      bool flag1 = true;
-      int num1 = 1;
+      bool wynik = true;
+      int lp = 1;
       this.NoweLinie = new List<calbetro.Core.ERP.Dokumenty.Linia>();
       if (Ustawienia.rozbijKomplet)
       {
@@ -179,7 +179,7 @@ namespace lormeVan.Set.Zamowienia
           {
             bool nadajSykbol = false;
             string nadajOpis = string.Empty;
-            Asortyment asortyment1 = this.SzukajSymbolu(num1, linia, asortymenty, Ustawienia, out nadajSykbol, out nadajOpis);
+            Asortyment asortyment1 = this.SzukajSymbolu(lp, linia, asortymenty, Ustawienia, out nadajSykbol, out nadajOpis);
             StawkaVat stawkaVat = (StawkaVat) null;
             // The product's own sales VAT rate is used when the product is found and either the
             // setting asks for it or the shop sent no numeric rate. A shipping line whose symbol
@@ -220,7 +220,7 @@ namespace lormeVan.Set.Zamowienia
             {
               if (!Ustawienia.niedodawajProZam)
               {
-                if (!this.DodajProdukt(num1, stawkaVat, nadajSykbol, nadajOpis, linia, Ustawienia, out asortyment1))
+                if (!this.DodajProdukt(lp, stawkaVat, nadajSykbol, nadajOpis, linia, Ustawienia, out asortyment1))
                   return false;
               }
               else if (Ustawienia.blokujNowyProdukt)
@@ -253,37 +253,37 @@ namespace lormeVan.Set.Zamowienia
             // missing product, or if a product was found.
             if (linia.CzyUslugaJednorazowa || (Ustawienia.UslugaJednorazowaJezeliNieMa && asortyment1 == null || asortyment1 != null))
             {
-              Decimal num2 = 0.0M;
-              Decimal num3 = 0.0M;
-              Decimal num4 = 0.0M;
-              Decimal num5 = 0.0M;
+              Decimal nettoPrzedRabatem = 0.0M;
+              Decimal bruttoPrzedRabatem = 0.0M;
+              Decimal nettoPoRabacie = 0.0M;
+              Decimal bruttoPoRabacie = 0.0M;
               if (Ustawienia.CzyBrutto)
               {
-                num3 = Math.Round(linia.CenaBrutto, 2);
+                bruttoPrzedRabatem = Math.Round(linia.CenaBrutto, 2);
                 // stawkaVat must be set for this line; a null rate throws and is reported through
                 // the per-line catch.
-                num2 = Math.Round(num3 / (1M + stawkaVat.Stawka), 2);
+                nettoPrzedRabatem = Math.Round(bruttoPrzedRabatem / (1M + stawkaVat.Stawka), 2);
               }
               else
               {
-                num2 = Math.Round(linia.CenaNetto, 2);
-                num3 = Math.Round(num2 * (1M + stawkaVat.Stawka), 2);
+                nettoPrzedRabatem = Math.Round(linia.CenaNetto, 2);
+                bruttoPrzedRabatem = Math.Round(nettoPrzedRabatem * (1M + stawkaVat.Stawka), 2);
               }
               if (Ustawienia.RabatUst)
                 linia.Rabat = this.GetRabatKontrahenata(Ustawienia.Kontrahent);
               if (linia.Rabat > 0.0M)
               {
-                num4 = Math.Round(num2 - num2 * linia.Rabat / 100M, 2);
-                num5 = Math.Round(num3 - num3 * linia.Rabat / 100M, 2);
+                nettoPoRabacie = Math.Round(nettoPrzedRabatem - nettoPrzedRabatem * linia.Rabat / 100M, 2);
+                bruttoPoRabacie = Math.Round(bruttoPrzedRabatem - bruttoPrzedRabatem * linia.Rabat / 100M, 2);
               }
               else
               {
-                num4 = num2;
-                num5 = num3;
+                nettoPoRabacie = nettoPrzedRabatem;
+                bruttoPoRabacie = bruttoPrzedRabatem;
               }
-              wyjscie.Vat += Math.Round((num5 - num4) * linia.Ilosc, 2);
-              wyjscie.Netto += Math.Round(num4 * linia.Ilosc, 2);
-              wyjscie.Brutto += Math.Round(num5 * linia.Ilosc, 2);
+              wyjscie.Vat += Math.Round((bruttoPoRabacie - nettoPoRabacie) * linia.Ilosc, 2);
+              wyjscie.Netto += Math.Round(nettoPoRabacie * linia.Ilosc, 2);
+              wyjscie.Brutto += Math.Round(bruttoPoRabacie * linia.Ilosc, 2);
               PozycjaDokumentu pozycjaDokumentu = null;
               if (linia.CzyUslugaJednorazowa || Ustawienia.UslugaJednorazowaJezeliNieMa && asortyment1 == null)
               {
@@ -362,13 +362,13 @@ namespace lormeVan.Set.Zamowienia
               // other side from it.
               if (Ustawienia.CzyBrutto)
               {
-                pozycjaDokumentu.Cena.BruttoPrzedRabatem = num3;
-                pozycjaDokumentu.Cena.BruttoPoRabacie = num5;
+                pozycjaDokumentu.Cena.BruttoPrzedRabatem = bruttoPrzedRabatem;
+                pozycjaDokumentu.Cena.BruttoPoRabacie = bruttoPoRabacie;
               }
               else
               {
-                pozycjaDokumentu.Cena.NettoPrzedRabatem = num2;
-                pozycjaDokumentu.Cena.NettoPoRabacie = num4;
+                pozycjaDokumentu.Cena.NettoPrzedRabatem = nettoPrzedRabatem;
+                pozycjaDokumentu.Cena.NettoPoRabacie = nettoPoRabacie;
               }
               // One-off services get no reservation because they have no product in stock.
               if (rezerwacja && asortyment1 != null)
@@ -394,7 +394,7 @@ namespace lormeVan.Set.Zamowienia
       {
         // An unexpected error outside the per-line handler still runs the kit bookkeeping below
         // before returning false.
-        flag1 = false;
+        wynik = false;
         this.ErrMsg = ex.Message;
       }
       // Original kit lines that left no component or matching line in NoweLinie are added back
@@ -412,7 +412,7 @@ namespace lormeVan.Set.Zamowienia
           }
         }
       }
-      return flag1;
+      return wynik;
     }
   }
 }
