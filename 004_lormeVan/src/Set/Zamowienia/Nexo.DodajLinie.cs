@@ -171,7 +171,7 @@ namespace lormeVan.Set.Zamowienia
           // Any incoming line whose symbol belongs to an inactive product aborts the whole import.
           if (nieaktywne.Where<Asortyment>((System.Func<Asortyment, bool>) (x => x.Symbol == linia.Symbol)).FirstOrDefault<Asortyment>() != null)
           {
-            this.ErrMsg = string.Format("Asortyment o symbolu: {0} jest nieaktywny!", (object) linia.Symbol);
+            this.ErrMsg = string.Format("Asortyment o symbolu: {0} jest nieaktywny!", linia.Symbol);
             this.EventID = 16;
             return false;
           }
@@ -226,7 +226,7 @@ namespace lormeVan.Set.Zamowienia
               else if (Ustawienia.blokujNowyProdukt)
               {
                 this.EventID = 5;
-                this.ErrMsg = string.Format("Brak asortymentu o symbolu: {0} w bazie danych lub nieaktywny!", (object) linia.Symbol);
+                this.ErrMsg = string.Format("Brak asortymentu o symbolu: {0} w bazie danych lub nieaktywny!", linia.Symbol);
                 return false;
               }
             }
@@ -292,7 +292,7 @@ namespace lormeVan.Set.Zamowienia
                 InsERT.Moria.ModelDanych.JednostkaMiary jm = Set.Produkty.Nexo.GetJM(linia.JMs, (Uchwyt) this.Conn);
                 if (jm == null)
                 {
-                  this.ErrMsg = string.Format("Brak jednostki {0} {1} w subiekćie.", (object) linia.Symbol, (object) linia.JMs);
+                  this.ErrMsg = string.Format("Brak jednostki {0} {1} w subiekćie.", linia.Symbol, linia.JMs);
                   this.EventID = 17;
                   return false;
                 }
@@ -315,12 +315,12 @@ namespace lormeVan.Set.Zamowienia
                   if (asortymentu == null)
                   {
                     InsERT.Moria.ModelDanych.JednostkaMiaryAsortymentu firstOrDefault = ((IEnumerable<InsERT.Moria.ModelDanych.JednostkaMiaryAsortymentu>) asortyment1.JednostkiMiar).FirstOrDefault<InsERT.Moria.ModelDanych.JednostkaMiaryAsortymentu>();
-                    this.ErrMsg = firstOrDefault == null || firstOrDefault.JednostkaMiary == null ? string.Format("Brak jednostki {0} {1} do asortymentu - {0}", (object) linia.Symbol, (object) linia.JMs) : string.Format("Brak jednostki {0} {1} do asortymentu. Dodano: {2} {3} - {0}", new object[4]
+                    this.ErrMsg = firstOrDefault == null || firstOrDefault.JednostkaMiary == null ? string.Format("Brak jednostki {0} {1} do asortymentu - {0}", linia.Symbol, linia.JMs) : string.Format("Brak jednostki {0} {1} do asortymentu. Dodano: {2} {3} - {0}", new object[4]
                     {
-                      (object) linia.Symbol,
-                      (object) linia.JMs,
-                      firstOrDefault != null ? (object) firstOrDefault.JednostkaMiary.Symbol : (object) "",
-                      (object) (firstOrDefault != null ? firstOrDefault.JednostkaMiary.Nazwa : "")
+                      linia.Symbol,
+                      linia.JMs,
+                      firstOrDefault != null ? firstOrDefault.JednostkaMiary.Symbol : "",
+                      firstOrDefault != null ? firstOrDefault.JednostkaMiary.Nazwa : ""
                     });
                     this.EventID = 17;
                     return false;
@@ -378,14 +378,14 @@ namespace lormeVan.Set.Zamowienia
             {
               // This branch is reached only if no product was found and none was created, for
               // example with a one-off service allowed, no product and no creation setting.
-              this.ErrMsg = string.Format("Brak asortymentu o symbolu: {0} w bazie danych lub nieaktywny!", (object) linia.Symbol);
+              this.ErrMsg = string.Format("Brak asortymentu o symbolu: {0} w bazie danych lub nieaktywny!", linia.Symbol);
               this.EventID = 18;
               return false;
             }
           }
           catch (Exception ex)
           {
-            this.ErrMsg = string.Format("Błąd dodawania pozycji {0}: {1}", (object) linia.Symbol, (object) ex.Message);
+            this.ErrMsg = string.Format("Błąd dodawania pozycji {0}: {1}", linia.Symbol, ex.Message);
             return false;
           }
         }
