@@ -152,12 +152,12 @@ namespace lormeVan.Set.Zamowienia
                 bool CannotBreakTheKit;
                 var Symbol = string.Empty;
                 int erpId = SzukajSymbolu(1, linia, Ustawienia, out CannotBreakTheKit, out Symbol);
-                var kwaTowar = subiekt_api.sys.znajdzRodzajTowaru(erpId, (SqlConnection)Conn, (SqlTransaction)Trans);
+                var rodzajTowaru = subiekt_api.sys.znajdzRodzajTowaru(erpId, (SqlConnection)Conn, (SqlTransaction)Trans);
 
                 // Kit is broken up when it carries kit XML (with KompletPlus, or on its own), or
                 // when the ERP product is a Komplet, KompletPlusBlock is off, and the name is not
                 // on the exclusion list.
-                if (Ustawienia.KompletPlus && linia.Zestaw.Count > 0 || (linia.Zestaw.Count > 0 || !Ustawienia.KompletPlusBlock && kwaTowar == (int)RodzajTowaru.Komplet && erpId > 0 && pomoc.CheckWyjatkiWykluczenia(linia.Nazwa, wykluczeniaRozbijania)))
+                if (Ustawienia.KompletPlus && linia.Zestaw.Count > 0 || (linia.Zestaw.Count > 0 || !Ustawienia.KompletPlusBlock && rodzajTowaru == (int)RodzajTowaru.Komplet && erpId > 0 && pomoc.CheckWyjatkiWykluczenia(linia.Nazwa, wykluczeniaRozbijania)))
                 {
                     linia.CzyKomplet = true;
                     linia.Pomin = true;
