@@ -606,9 +606,9 @@ namespace lormeVan.Set.Zamowienia
                         int prodId = (db.ExecuteQuery<int>("Exec IDENTITY_GET_NEXT_VALUE 'ZLECENIE_PROD'", dane.FirmaId, dane.Magazyn, date, dane.Ustawienia.DaneW2S.UzytkownikId)).ToList().FirstOrDefault();
                         foreach (var zestaw in zestawy)
                         {
-                            int tmp = (db.ExecuteQuery<Int32>("Exec IDENTITY_GET_NEXT_VALUE 'ZLECENIE_PROC'")).ToList().FirstOrDefault();
+                            int idProcesu = (db.ExecuteQuery<Int32>("Exec IDENTITY_GET_NEXT_VALUE 'ZLECENIE_PROC'")).ToList().FirstOrDefault();
                             db.ExecuteQuery<Int32>("Exec dbo.JL_WdrozenieProdukcja_F {0}, {1}, {2}, {3}, {4}, {5}, {6}",
-                                prodId, zestaw.ID_ARTYKULU_PROD, zestaw.ID_WARIANTU, zestaw.JM, zestaw.Przelicznik, zestaw.Qty, tmp).ToList();
+                                prodId, zestaw.ID_ARTYKULU_PROD, zestaw.ID_WARIANTU, zestaw.JM, zestaw.Przelicznik, zestaw.Qty, idProcesu).ToList();
 
                         }
                         db.ExecuteQuery<Int32>("Exec dbo.JL_PROS_WdrozenieProdukcja {0}, {1}", dane.Ustawienia.DaneW2S.UzytkownikId, prodId).ToList();
@@ -2027,21 +2027,21 @@ namespace lormeVan.Set.Zamowienia
                     {
                         if (dane.Ustawienia.DaneW2S.PrzeliczajNaGlownaJednostke)
                         {
-                            var temp = erp_api.wapro.sys.znajdzDomyslnaJednostkeSprzedazy(dane.FirmaId, idTowaru, dane.Ustawienia.DomyslnaJednostka, sqlConn, sqlTrans);
-                            var temp2 = erp_api.wapro.sys.znajdzDomyslnaJednostkeSprzedazy(dane.FirmaId, idTowaru, sqlConn, sqlTrans);
-                            if (temp != null && temp2 != null)
+                            var jednostkaDomyslna = erp_api.wapro.sys.znajdzDomyslnaJednostkeSprzedazy(dane.FirmaId, idTowaru, dane.Ustawienia.DomyslnaJednostka, sqlConn, sqlTrans);
+                            var jednostkaGlowna = erp_api.wapro.sys.znajdzDomyslnaJednostkeSprzedazy(dane.FirmaId, idTowaru, sqlConn, sqlTrans);
+                            if (jednostkaDomyslna != null && jednostkaGlowna != null)
                             {
-                                if (!String.IsNullOrEmpty(temp.SKROT))
+                                if (!String.IsNullOrEmpty(jednostkaDomyslna.SKROT))
                                 {
-                                    if (lineP.JMs.ToLower() == temp.SKROT.ToLower())
+                                    if (lineP.JMs.ToLower() == jednostkaDomyslna.SKROT.ToLower())
                                     {
-                                        lineP.JMs = temp2.SKROT;
+                                        lineP.JMs = jednostkaGlowna.SKROT;
                                         // Converting to the main unit multiplies the quantity and
                                         // divides both prices by the same factor, so the line
                                         // value stays the same.
-                                        lineP.Ilosc = lineP.Ilosc * temp.PRZELICZNIK.Value;
-                                        lineP.CenaBrutto = lineP.CenaBrutto / temp.PRZELICZNIK.Value;
-                                        lineP.CenaNetto = lineP.CenaNetto / temp.PRZELICZNIK.Value;
+                                        lineP.Ilosc = lineP.Ilosc * jednostkaDomyslna.PRZELICZNIK.Value;
+                                        lineP.CenaBrutto = lineP.CenaBrutto / jednostkaDomyslna.PRZELICZNIK.Value;
+                                        lineP.CenaNetto = lineP.CenaNetto / jednostkaDomyslna.PRZELICZNIK.Value;
                                     }
                                 }
                             }
@@ -2050,12 +2050,12 @@ namespace lormeVan.Set.Zamowienia
                         {
                             if (dane.UstawieniaLinia.CzyJednostkaSubiekta)
                             {
-                                var temp2 = erp_api.wapro.sys.znajdzDomyslnaJednostkeSprzedazy(dane.FirmaId, idTowaru, "podstawowa", sqlConn, sqlTrans);
-                                if (temp2 != null)
+                                var jednostkaSprzedazy = erp_api.wapro.sys.znajdzDomyslnaJednostkeSprzedazy(dane.FirmaId, idTowaru, "podstawowa", sqlConn, sqlTrans);
+                                if (jednostkaSprzedazy != null)
                                 {
-                                    if (!String.IsNullOrEmpty(temp2.SKROT))
+                                    if (!String.IsNullOrEmpty(jednostkaSprzedazy.SKROT))
                                     {
-                                        lineP.JMs = temp2.SKROT;
+                                        lineP.JMs = jednostkaSprzedazy.SKROT;
                                     }
                                 }
                             }
