@@ -103,19 +103,19 @@ namespace lormeVan.Set.Zamowienia
                                 switch (pole.Typ)
                                 {
                                     case TypSkalarnyZaawansowanegoPolaWlasnego.Tekst:
-                                        string temp = p.Wartosc;
+                                        string wartosc = p.Wartosc;
                                         // Text values are cut to their first 4000 characters, so a
                                         // 5000-character value is stored as characters 0 to 3999.
                                         // A null value is passed through unchanged.
-                                        if (temp != null && temp.Length > 4000) temp = p.Wartosc.Substring(0, 4000);
-                                        accessor.UstawWartoscTypuTekst(pole.Nazwa,  temp);
+                                        if (wartosc != null && wartosc.Length > 4000) wartosc = p.Wartosc.Substring(0, 4000);
+                                        accessor.UstawWartoscTypuTekst(pole.Nazwa,  wartosc);
                                         break;
                                     case TypSkalarnyZaawansowanegoPolaWlasnego.TekstowyKlasyfikator:
-                                        string temp2 = p.Wartosc;
+                                        string wartoscKlasyfikatora = p.Wartosc;
                                         // Text classifier values are cut to 255 characters instead
                                         // of 4000.
-                                        if (temp2 != null && temp2.Length > 255) temp2 = p.Wartosc.Substring(0, 255);
-                                        accessor.UstawWartoscTypuTekst(pole.Nazwa, temp2);
+                                        if (wartoscKlasyfikatora != null && wartoscKlasyfikatora.Length > 255) wartoscKlasyfikatora = p.Wartosc.Substring(0, 255);
+                                        accessor.UstawWartoscTypuTekst(pole.Nazwa, wartoscKlasyfikatora);
                                         break;
                                     case TypSkalarnyZaawansowanegoPolaWlasnego.DataCzasowy:
                                         DateTime tempDate;
