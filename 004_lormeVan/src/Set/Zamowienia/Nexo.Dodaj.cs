@@ -275,7 +275,7 @@ namespace lormeVan.Set.Zamowienia
             ErrMsg = string.Empty;
             bool done = true;
 
-            InsERT.Moria.ModelDanych.DokumentZK obj = null;
+            InsERT.Moria.ModelDanych.DokumentZK zamowienieZK = null;
             InsERT.Moria.Dokumenty.Logistyka.IStatusyDokumentow C_Statusy = null;
             InsERT.Moria.Dokumenty.Logistyka.IZamowieniaOdKlientow SubiektZO = null;
             InsERT.Moria.Dokumenty.Logistyka.IKonfiguracje iKonf = null;
@@ -291,14 +291,14 @@ namespace lormeVan.Set.Zamowienia
                 // The order is looked up by its ERP id first and then by the shop number stored as
                 // the external number, so an order still deletes when no id was passed.
                 if (dane.Id > 0)
-                        obj = SubiektZO.Dane.Wszystkie().Where(p => p.Id == dane.Id).FirstOrDefault();
+                        zamowienieZK = SubiektZO.Dane.Wszystkie().Where(p => p.Id == dane.Id).FirstOrDefault();
                 
-                if (obj == null)
-                        obj = SubiektZO.Dane.Wszystkie().Where(x => x.NumerZewnetrzny == dane.NrPelnyOryg).FirstOrDefault();
+                if (zamowienieZK == null)
+                        zamowienieZK = SubiektZO.Dane.Wszystkie().Where(x => x.NumerZewnetrzny == dane.NrPelnyOryg).FirstOrDefault();
                 
-                if (obj != null)
+                if (zamowienieZK != null)
                 {
-                    InsERT.Moria.Dokumenty.Logistyka.IZamowienieOdKlienta SubiektZOKO = SubiektZO.Znajdz(obj);
+                    InsERT.Moria.Dokumenty.Logistyka.IZamowienieOdKlienta SubiektZOKO = SubiektZO.Znajdz(zamowienieZK);
                     // The id and internal signature are copied into dane before deletion so the
                     // caller can report which document was removed.
                     dane.Id = SubiektZOKO.Dane.Id;
