@@ -265,7 +265,7 @@ namespace mellaZo.objekty.Interface
                 {
                     // Address types 2 and 11 are added for an existing producer only when they are
                     // missing, so repeated runs do not duplicate them.
-                    if (subiekt_api.sys.znajdzAdresGl(_product.Tw_idproducenta, 2, Conn, sqlTransaction) < 1)
+                    if (subiekt_api.sys.znajdzAdresGl(_product.Tw_idproducenta, (int)subiekt_api.Erp.TypAdresu.Faktury, Conn, sqlTransaction) < 1)
                     {
                         var _adr = new subiekt_api.kontr.Adres();
                         _adr.Conn = Conn;
@@ -276,7 +276,7 @@ namespace mellaZo.objekty.Interface
                         _adr.Adr_IdObiektu = _product.Tw_idproducenta;
                         _adr.Adr_Nazwa = dr.Producent;
                         _adr.Adr_NazwaPelna = _adr.Adr_Nazwa;
-                        _adr.Adr_TypAdresu = 2;
+                        _adr.Adr_TypAdresu = (int)subiekt_api.Erp.TypAdresu.Faktury;
                         if (!result && !_adr.Dodaj())
                         {
                             result = true;
@@ -290,7 +290,7 @@ namespace mellaZo.objekty.Interface
                         _adr = null;
                     }
 
-                    if (subiekt_api.sys.znajdzAdresGl(_product.Tw_idproducenta, 11, Conn, sqlTransaction) < 1)
+                    if (subiekt_api.sys.znajdzAdresGl(_product.Tw_idproducenta, (int)subiekt_api.Erp.TypAdresu.Dostawy, Conn, sqlTransaction) < 1)
                     {
                         var _adr = new subiekt_api.kontr.Adres();
                         _adr.Conn = Conn;
@@ -302,7 +302,7 @@ namespace mellaZo.objekty.Interface
                         _adr.Adr_IdObiektu = _product.Tw_idproducenta;
                         _adr.Adr_Nazwa = dr.Producent;
                         _adr.Adr_NazwaPelna = _adr.Adr_Nazwa;
-                        _adr.Adr_TypAdresu = 11;
+                        _adr.Adr_TypAdresu = (int)subiekt_api.Erp.TypAdresu.Dostawy;
                         if (!result && !_adr.Dodaj())
                         {
                             result = true;
@@ -319,7 +319,7 @@ namespace mellaZo.objekty.Interface
             else
             {
                 _kontrahent.Kh_Symbol = ((dr.Producent.Length > 20) ? dr.Producent.Substring(0, 20) : dr.Producent);
-                _kontrahent.Kh_Rodzaj = 0;
+                _kontrahent.Kh_Rodzaj = (int)subiekt_api.Erp.TypKontr.Kontrahent;
                 _kontrahent.Kh_Id = subiekt_api.sys.Identity(EmuModel.vbT("7: &93!4  \u0012\n\u0013", 12 ^ 119199514),
                     Conn,
                     sqlTransaction);
@@ -354,7 +354,7 @@ namespace mellaZo.objekty.Interface
                 _adr.Adr_IdObiektu = _kontrahent.Kh_Id;
                 _adr.Adr_Nazwa = dr.Producent;
                 _adr.Adr_NazwaPelna = _adr.Adr_Nazwa;
-                _adr.Adr_TypAdresu = 1;
+                _adr.Adr_TypAdresu = (int)subiekt_api.Erp.TypAdresu.Podstawowy;
                 if (!result && !_adr.Dodaj())
                 {
                     result = true;
@@ -378,7 +378,7 @@ namespace mellaZo.objekty.Interface
                 _adr.Adr_IdObiektu = _kontrahent.Kh_Id;
                 _adr.Adr_Nazwa = dr.Producent;
                 _adr.Adr_NazwaPelna = _adr.Adr_Nazwa;
-                _adr.Adr_TypAdresu = 2;
+                _adr.Adr_TypAdresu = (int)subiekt_api.Erp.TypAdresu.Faktury;
                 if (!result && !_adr.Dodaj())
                 {
                     result = true;
@@ -401,7 +401,7 @@ namespace mellaZo.objekty.Interface
                 _adr.Adr_IdObiektu = _kontrahent.Kh_Id;
                 _adr.Adr_Nazwa = dr.Producent;
                 _adr.Adr_NazwaPelna = _adr.Adr_Nazwa;
-                _adr.Adr_TypAdresu = 11;
+                _adr.Adr_TypAdresu = (int)subiekt_api.Erp.TypAdresu.Dostawy;
                 if (!result && !_adr.Dodaj())
                 {
                     result = true;
@@ -433,7 +433,7 @@ namespace mellaZo.objekty.Interface
                 if (num6 > 0)
                 {
                     _product.Tw_idpodstdostawca = Convert.ToInt32(num6);
-                    if (subiekt_api.sys.znajdzAdresGl(_product.Tw_idpodstdostawca, 2, Conn, sqlTransaction) < 1)
+                    if (subiekt_api.sys.znajdzAdresGl(_product.Tw_idpodstdostawca, (int)subiekt_api.Erp.TypAdresu.Faktury, Conn, sqlTransaction) < 1)
                     {
                         var _adr = new subiekt_api.kontr.Adres();
                         _adr.Conn = Conn;
@@ -452,7 +452,7 @@ namespace mellaZo.objekty.Interface
                             _adr.Adr_Nazwa = dr.Dystrybutor;
                         }
                         _adr.Adr_NazwaPelna = _adr.Adr_Nazwa;
-                        _adr.Adr_TypAdresu = 2;
+                        _adr.Adr_TypAdresu = (int)subiekt_api.Erp.TypAdresu.Faktury;
                         if (!result && !_adr.Dodaj())
                         {
                             result = true;
@@ -467,7 +467,7 @@ namespace mellaZo.objekty.Interface
                         _adr = null;
                     }
 
-                    if (subiekt_api.sys.znajdzAdresGl(_product.Tw_idpodstdostawca, 11, Conn, sqlTransaction) < 1)
+                    if (subiekt_api.sys.znajdzAdresGl(_product.Tw_idpodstdostawca, (int)subiekt_api.Erp.TypAdresu.Dostawy, Conn, sqlTransaction) < 1)
                     {
                         var _adr = new subiekt_api.kontr.Adres();
                         _adr.Conn = Conn;
@@ -486,7 +486,7 @@ namespace mellaZo.objekty.Interface
                             _adr.Adr_Nazwa = dr.Dystrybutor;
                         }
                         _adr.Adr_NazwaPelna = _adr.Adr_Nazwa;
-                        _adr.Adr_TypAdresu = 11;
+                        _adr.Adr_TypAdresu = (int)subiekt_api.Erp.TypAdresu.Dostawy;
                         if (!result && !_adr.Dodaj())
                         {
                             result = true;
@@ -511,7 +511,7 @@ namespace mellaZo.objekty.Interface
                 {
                     _kontrahent.Kh_Symbol = dr.Dystrybutor;
                 }
-                _kontrahent.Kh_Rodzaj = 0;
+                _kontrahent.Kh_Rodzaj = (int)subiekt_api.Erp.TypKontr.Kontrahent;
                 _kontrahent.Kh_Id = subiekt_api.sys.Identity(EmuModel.vbT("7: &91!4  \u0012\n\u0013", 9 ^ 119199514),
                     Conn,
                     sqlTransaction);
@@ -550,7 +550,7 @@ namespace mellaZo.objekty.Interface
                     _adr.Adr_Nazwa = dr.Dystrybutor;
                 }
                 _adr.Adr_NazwaPelna = _adr.Adr_Nazwa;
-                _adr.Adr_TypAdresu = 1;
+                _adr.Adr_TypAdresu = (int)subiekt_api.Erp.TypAdresu.Podstawowy;
                 if (!result && !_adr.Dodaj())
                 {
                     result = true;
@@ -580,7 +580,7 @@ namespace mellaZo.objekty.Interface
                     _adr.Adr_Nazwa = dr.Dystrybutor;
                 }
                 _adr.Adr_NazwaPelna = _adr.Adr_Nazwa;
-                _adr.Adr_TypAdresu = 2;
+                _adr.Adr_TypAdresu = (int)subiekt_api.Erp.TypAdresu.Faktury;
                 if (!result && !_adr.Dodaj())
                 {
                     result = true;
@@ -611,7 +611,7 @@ namespace mellaZo.objekty.Interface
                 }
                 _adr.Adr_NazwaPelna = _adr.Adr_Nazwa;
 
-                _adr.Adr_TypAdresu = 11;
+                _adr.Adr_TypAdresu = (int)subiekt_api.Erp.TypAdresu.Dostawy;
                 if (!result && !_adr.Dodaj())
                 {
                     result = true;
