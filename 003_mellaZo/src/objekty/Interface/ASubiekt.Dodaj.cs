@@ -52,8 +52,8 @@ namespace mellaZo.objekty.Interface
             var _product = new subiekt_api.pro.Produkt();
             _product.Conn = Conn;
             _product.Transaction = sqlTransaction;
-            var flag2 = config.ogolne.WyslijDodatkoweKodyDoProduktu;
-            var flag3 = config.ogolne.ProducentTowaruJakoDostawca;
+            var wyslijDodatkoweKody = config.ogolne.WyslijDodatkoweKodyDoProduktu;
+            var producentJakoDostawca = config.ogolne.ProducentTowaruJakoDostawca;
 
             emoToolKit.objekty.Raport.Produkt Produkt = new emoToolKit.objekty.Raport.Produkt();
             Produkt.Nazwa = dr.Nazwa;
@@ -95,7 +95,7 @@ namespace mellaZo.objekty.Interface
             subiekt_api.pro.Stan _stan = new subiekt_api.pro.Stan();
             _stan.Conn = Conn;
             _stan.Transaction = sqlTransaction;
-            int num = 0;
+            int iloscNaMagazynie = 0;
 
             // An existing product is loaded into _product before any field is set. Each assignment
             // below then overwrites only the fields that the flags allow.
@@ -103,11 +103,11 @@ namespace mellaZo.objekty.Interface
             {
                 _stan.St_towid = idProduktu;
                 _stan.St_magid = MagazynId;
-                num = _stan.SprawdzIlosc();
+                iloscNaMagazynie = _stan.SprawdzIlosc();
                 // With price-by-stock enabled, the prices of a product that already has stock in
                 // this warehouse are left untouched for this and later calls, because _aCena is a
                 // field.
-                if (config.ceny.stanCena && num > 0m)
+                if (config.ceny.stanCena && iloscNaMagazynie > 0m)
                 {
                     _aCena = false;
                 }
@@ -149,17 +149,17 @@ namespace mellaZo.objekty.Interface
 
             decimal waga = dr.Waga;
             _product.Tw_masa = waga;
-            decimal num3 = dr.Dostepnosc;
+            decimal dostepnosc = dr.Dostepnosc;
             // An explicit quantity argument takes precedence over the availability reported in the
             // feed.
             if (_iloscProduktu.HasValue)
             {
-                num3 = Convert.ToDecimal(_iloscProduktu);
+                dostepnosc = Convert.ToDecimal(_iloscProduktu);
             }
 
             // The product is published to the online shop only when the shop flag is on and there
             // is stock, or when availability is not checked at all.
-            if ((num3 > 0m || !config.ceny.CzyDostepnosc) && _aSklep)
+            if ((dostepnosc > 0m || !config.ceny.CzyDostepnosc) && _aSklep)
             {
                 _product.Tw_sklepinternet = true;
             }
@@ -170,7 +170,7 @@ namespace mellaZo.objekty.Interface
 
             // When stock is zero, the date custom field is cleared. For a new product idProduktu
             // is still 0 at this point.
-            if (num3 == 0m && _aData)
+            if (dostepnosc == 0m && _aData)
             {
                 _product.ZmienPoleWlasne(idProduktu, _idPola, string.Empty);
             }
@@ -198,29 +198,29 @@ namespace mellaZo.objekty.Interface
             // first 20, so that lookups by name find the same group on the next run.
             if (config.ogolne.ProducentJakoGrupa)
             {
-                string text11 = (dr.Producent.Length > 20) ? dr.Producent.Substring(0, 20) : dr.Producent;
+                string nazwaProducenta = (dr.Producent.Length > 20) ? dr.Producent.Substring(0, 20) : dr.Producent;
                 var _grupa = new subiekt_api.pro.Grupa();
                 _grupa.Conn = Conn;
                 _grupa.Transaction = sqlTransaction;
-                bool flag2_ = false;
+                bool nowaGrupa = false;
 
-                int num2_3 = _grupa.Sprawdz(text11);
-                if (num2_3 > 0)
+                int idGrupy = _grupa.Sprawdz(nazwaProducenta);
+                if (idGrupy > 0)
                 {
-                    _grupa.Grt_id = num2_3;
+                    _grupa.Grt_id = idGrupy;
                 }
                 else
                 {
-                    flag2_ = true;
+                    nowaGrupa = true;
                     _grupa.Grt_id = subiekt_api.sys.Identity(
                         EmuModel.vbT("%ao\u0010+++- 19~tan>=$7hr*o 1*",
                         unchecked(~(1916505499 + 2099585981) ^ -278863004)), 
                         Conn, 
                         sqlTransaction);
                 }
-                _grupa.Grt_nazwa = text11;
+                _grupa.Grt_nazwa = nazwaProducenta;
                 // The group row is inserted only when no group with that name already exists.
-                if (!result & flag2_ && !_grupa.Dodaj())
+                if (!result & nowaGrupa && !_grupa.Dodaj())
                 {
                     result = true;
                     errMsg = _grupa.ErrMsg;
@@ -242,9 +242,9 @@ namespace mellaZo.objekty.Interface
                 _product.Tw_idgrupa = val;
             }
 
-            int num4 = subiekt_api.sys.znajdzVAT(dr.VAT, Conn, sqlTransaction);
-            _product.Tw_idvatsp = num4;
-            _product.Tw_idvatzak = num4;
+            int idVat = subiekt_api.sys.znajdzVAT(dr.VAT, Conn, sqlTransaction);
+            _product.Tw_idvatsp = idVat;
+            _product.Tw_idvatzak = idVat;
 
             if (dr.EAN != string.Empty && config.ogolne.ZmianaEAN2)
             {
@@ -257,10 +257,10 @@ namespace mellaZo.objekty.Interface
             _kontrahent.Prepare();
             // The producer contractor is looked up by the same 20-character truncated name that is
             // used as its symbol when it is created below.
-            long num5 = _kontrahent.KodKontrahentaPrepare((dr.Producent.Length > 20) ? dr.Producent.Substring(0, 20) : dr.Producent);
-            if (num5 > 0)
+            long idProducenta = _kontrahent.KodKontrahentaPrepare((dr.Producent.Length > 20) ? dr.Producent.Substring(0, 20) : dr.Producent);
+            if (idProducenta > 0)
             {
-                _product.Tw_idproducenta = Convert.ToInt32(num5);
+                _product.Tw_idproducenta = Convert.ToInt32(idProducenta);
                 if (_product.Tw_idproducenta > 0)
                 {
                     // Address types 2 and 11 are added for an existing producer only when they are
@@ -415,24 +415,24 @@ namespace mellaZo.objekty.Interface
                 _adr = null;
             }
 
-            long num6 = 0L;
+            long idDostawcy = 0L;
             // The supplier is either the producer or the distributor, depending on configuration.
             // The producer is looked up by the same truncated name as the producer lookup above.
-            if (flag3)
+            if (producentJakoDostawca)
             {
-                num6 = _kontrahent.KodKontrahentaPrepare((dr.Producent.Length > 20) ? dr.Producent.Substring(0, 20) : dr.Producent);
+                idDostawcy = _kontrahent.KodKontrahentaPrepare((dr.Producent.Length > 20) ? dr.Producent.Substring(0, 20) : dr.Producent);
             }
             else
             {
-                num6 = _kontrahent.KodKontrahentaPrepare(dr.Dystrybutor);
+                idDostawcy = _kontrahent.KodKontrahentaPrepare(dr.Dystrybutor);
             }
 
-            if (num6 > 0)
+            if (idDostawcy > 0)
             {
-                _product.Tw_idpodstdostawca = Convert.ToInt32(num6);
-                if (num6 > 0)
+                _product.Tw_idpodstdostawca = Convert.ToInt32(idDostawcy);
+                if (idDostawcy > 0)
                 {
-                    _product.Tw_idpodstdostawca = Convert.ToInt32(num6);
+                    _product.Tw_idpodstdostawca = Convert.ToInt32(idDostawcy);
                     if (subiekt_api.sys.znajdzAdresGl(_product.Tw_idpodstdostawca, (int)subiekt_api.Erp.TypAdresu.Faktury, Conn, sqlTransaction) < 1)
                     {
                         var _adr = new subiekt_api.kontr.Adres();
@@ -443,7 +443,7 @@ namespace mellaZo.objekty.Interface
                             Conn,
                             sqlTransaction);
                         _adr.Adr_IdObiektu = _product.Tw_idpodstdostawca;
-                        if (flag3)
+                        if (producentJakoDostawca)
                         {
                             _adr.Adr_Nazwa = dr.Producent;
                         }
@@ -477,7 +477,7 @@ namespace mellaZo.objekty.Interface
                             Conn,
                             sqlTransaction);
                         _adr.Adr_IdObiektu = _product.Tw_idpodstdostawca;
-                        if (flag3)
+                        if (producentJakoDostawca)
                         {
                             _adr.Adr_Nazwa = dr.Producent;
                         }
@@ -503,7 +503,7 @@ namespace mellaZo.objekty.Interface
             }
             else
             {
-                if (flag3)
+                if (producentJakoDostawca)
                 {
                     _kontrahent.Kh_Symbol = dr.Producent;
                 }
@@ -541,7 +541,7 @@ namespace mellaZo.objekty.Interface
                     Conn,
                     sqlTransaction);
                 _adr.Adr_IdObiektu = _kontrahent.Kh_Id;
-                if (flag3)
+                if (producentJakoDostawca)
                 {
                     _adr.Adr_Nazwa = dr.Producent;
                 }
@@ -571,7 +571,7 @@ namespace mellaZo.objekty.Interface
                     Conn,
                     sqlTransaction);
                 _adr.Adr_IdObiektu = _kontrahent.Kh_Id;
-                if (flag3)
+                if (producentJakoDostawca)
                 {
                     _adr.Adr_Nazwa = dr.Producent;
                 }
@@ -601,7 +601,7 @@ namespace mellaZo.objekty.Interface
                     Conn,
                     sqlTransaction);
                 _adr.Adr_IdObiektu = _kontrahent.Kh_Id;
-                if (flag3)
+                if (producentJakoDostawca)
                 {
                     _adr.Adr_Nazwa = dr.Producent;
                 }
@@ -722,14 +722,14 @@ namespace mellaZo.objekty.Interface
 
                 // Stock is written for the requested warehouse. It is inserted when Sprawdz
                 // returns 0 and updated otherwise.
-                _stan.St_stan = num3;
+                _stan.St_stan = dostepnosc;
                 _stan.St_stanmax = decimal.Zero;
                 _stan.St_stanmin = decimal.Zero;
                 _stan.St_stanrez = decimal.Zero;
                 _stan.St_towid = idProduktu;
                 _stan.St_magid = MagazynId;
-                num = _stan.Sprawdz();
-                if (num == 0)
+                int liczbaStanow = _stan.Sprawdz();
+                if (liczbaStanow == 0)
                 {
                     if (!result && !_stan.Dodaj())
                     {
@@ -757,20 +757,20 @@ namespace mellaZo.objekty.Interface
                 // overwrites existing stock, including the row written just above.
                 DataSet dataSet = new DataSet();
                 dataSet = subiekt_api.slownik.magazyn.Magazyny(Conn, sqlTransaction);
-                int num11 = 0;
+                int idMagazynu = 0;
                 if (dataSet.Tables.Count > 0)
                 {
                     foreach (DataRow row in dataSet.Tables[0].Rows)
                     {
-                        int.TryParse(row[EmuModel.vbT("6 >", 9 ^ 11)].ToString(), out num11);
+                        int.TryParse(row[EmuModel.vbT("6 >", 9 ^ 11)].ToString(), out idMagazynu);
                         _stan.St_stan = decimal.Zero;
                         _stan.St_stanmax = decimal.Zero;
                         _stan.St_stanmin = decimal.Zero;
                         _stan.St_stanrez = decimal.Zero;
                         _stan.St_towid = idProduktu;
-                        _stan.St_magid = num11;
-                        num = _stan.Sprawdz();
-                        if (num == 0 && !result && !_stan.Dodaj())
+                        _stan.St_magid = idMagazynu;
+                        liczbaStanow = _stan.Sprawdz();
+                        if (liczbaStanow == 0 && !result && !_stan.Dodaj())
                         {
                             result = true;
                             errMsg = "Nie udało się dodać stanu produktu:" + _stan.ErrMsg;
@@ -1150,19 +1150,19 @@ namespace mellaZo.objekty.Interface
                 {
                     if (_aZdjecia && dtZdjecia != null)
                     {
-                        foreach (produkty_Zdjecia dtZdjecium in dtZdjecia)
+                        foreach (produkty_Zdjecia zdjecie in dtZdjecia)
                         {
                             // Missing picture files are skipped silently. An exception for one
                             // picture records its message and moves on to the next picture without
                             // failing the product.
-                            if (!File.Exists(dtZdjecium.pz_Plik))
+                            if (!File.Exists(zdjecie.pz_Plik))
                             {
                                 continue;
                             }
                             try
                             {
                                 emoToolKit.objekty.Raport.Obrazki obrazki_ = new emoToolKit.objekty.Raport.Obrazki();
-                                obrazki_.Nazwa = dtZdjecium.pz_Plik;
+                                obrazki_.Nazwa = zdjecie.pz_Plik;
 
                                 subiekt_api.pro.Zdjecie _zdjecie = new subiekt_api.pro.Zdjecie();
                                 _zdjecie.Conn = Conn;
@@ -1170,16 +1170,16 @@ namespace mellaZo.objekty.Interface
                                 // The thumbnail is written to a temp file, and its CRC (truncated
                                 // to 16 bits) is used by Sprawdz to skip pictures that are already
                                 // stored.
-                                string text17 = Path.GetTempFileName().ToString();
+                                string plikMiniatury = Path.GetTempFileName();
                                 _zdjecie.Zd_id = subiekt_api.sys.Identity(EmuModel.vbT("  '!$ - -9!  >+", 1643946937 ^ 1643968823),
                                    Conn, 
                                    sqlTransaction);
                                 _zdjecie.Zd_idtowar = idProduktu;
-                                _zdjecie.Zd_zdjecie = a2c_produkty.makeMiniatura3(dtZdjecium.pz_Plik, config.obrazek.Max, text17);
-                                ushort crc = (ushort)crc32.Crc32.GetFileCRC32(text17);
+                                _zdjecie.Zd_zdjecie = a2c_produkty.makeMiniatura3(zdjecie.pz_Plik, config.obrazek.Max, plikMiniatury);
+                                ushort crc = (ushort)crc32.Crc32.GetFileCRC32(plikMiniatury);
                                 obrazki_.Crc = crc.ToString();
                                 bool glowne = false;
-                                bool.TryParse(dtZdjecium.pz_Domyslne.ToString(), out glowne);
+                                bool.TryParse(zdjecie.pz_Domyslne.ToString(), out glowne);
                                 _zdjecie.Zd_crc = crc;
                                 _zdjecie.Zd_glowne = glowne;
                                 if (!_zdjecie.Sprawdz())
@@ -1205,9 +1205,9 @@ namespace mellaZo.objekty.Interface
                                 Produkt.Obrazki.Add(obrazki_);
                                 // The temp thumbnail is deleted only on the success path. An
                                 // exception before this point leaves the file behind.
-                                if (File.Exists(text17))
+                                if (File.Exists(plikMiniatury))
                                 {
-                                    File.Delete(text17);
+                                    File.Delete(plikMiniatury);
                                 }
                                 _zdjecie = null;
                             }
@@ -1219,63 +1219,63 @@ namespace mellaZo.objekty.Interface
                     }
                 }
 
-                if (flag2)
+                if (wyslijDodatkoweKody)
                 {
-                    string text18 = string.Empty;
-                    string value3 = string.Empty;
-                    text18 = dr.GTU;
+                    string kodGTU = string.Empty;
+                    string numerGTU = string.Empty;
+                    kodGTU = dr.GTU;
                     // The "GTU_" prefix is removed and the leading zero dropped, so "GTU_05"
                     // becomes "5". Any value outside 01 to 13 is stored as empty.
-                    value3 = text18.Replace("GTU_", string.Empty);
-                    switch (value3)
+                    numerGTU = kodGTU.Replace("GTU_", string.Empty);
+                    switch (numerGTU)
                     {
                         case "01":
-                            text18 = "1";
+                            kodGTU = "1";
                             break;
                         case "02":
-                            text18 = "2";
+                            kodGTU = "2";
                             break;
                         case "03":
-                            text18 = "3";
+                            kodGTU = "3";
                             break;
                         case "04":
-                            text18 = "4";
+                            kodGTU = "4";
                             break;
                         case "05":
-                            text18 = "5";
+                            kodGTU = "5";
                             break;
                         case "06":
-                            text18 = "6";
+                            kodGTU = "6";
                             break;
                         case "07":
-                            text18 = "7";
+                            kodGTU = "7";
                             break;
                         case "08":
-                            text18 = "8";
+                            kodGTU = "8";
                             break;
                         case "09":
-                            text18 = "9";
+                            kodGTU = "9";
                             break;
                         case "10":
-                            text18 = "10";
+                            kodGTU = "10";
                             break;
                         case "11":
-                            text18 = "11";
+                            kodGTU = "11";
                             break;
                         case "12":
-                            text18 = "12";
+                            kodGTU = "12";
                             break;
                         case "13":
-                            text18 = "13";
+                            kodGTU = "13";
                             break;
                         default:
-                            text18 = string.Empty;
+                            kodGTU = string.Empty;
                             break;
                     }
 
                     _product.Tw_CN = dr.CN;
                     _product.Tw_pkwiu = dr.PKWiU;
-                    _product.Tw_GTUJPK = text18;
+                    _product.Tw_GTUJPK = kodGTU;
                     if (!_product.MellaZoSetDodatkoweKody(idProduktu, _product.Tw_pkwiu, _product.Tw_GTUJPK, _product.Tw_CN))
                     {
                         result = true;
@@ -1309,10 +1309,10 @@ namespace mellaZo.objekty.Interface
                     }
                     else
                     {
-                        string text19 = fieldSKU.ToLower();
+                        string poleSKU = fieldSKU.ToLower();
                         // Only tw_pole1 to tw_pole8 are supported, compared case-insensitively.
                         // Any other field name is ignored without an error.
-                        switch (text19)
+                        switch (poleSKU)
                         {
                             case "tw_pole1":
                                 dcSubiekt.tw__Towar.Where(tw => tw.tw_Id == idProduktu).UpdateFromQuery(tw => new tw__Towar { tw_Pole1 = checkSKU });
