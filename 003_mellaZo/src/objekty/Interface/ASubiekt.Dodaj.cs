@@ -755,8 +755,7 @@ namespace mellaZo.objekty.Interface
 
                 // Every warehouse is given a zero stock row if it has none. This loop never
                 // overwrites existing stock, including the row written just above.
-                DataSet dataSet = new DataSet();
-                dataSet = subiekt_api.slownik.magazyn.Magazyny(Conn, sqlTransaction);
+                DataSet dataSet = subiekt_api.slownik.magazyn.Magazyny(Conn, sqlTransaction);
                 int idMagazynu = 0;
                 if (dataSet.Tables.Count > 0)
                 {
