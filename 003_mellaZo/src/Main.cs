@@ -388,11 +388,11 @@ namespace mellaZo
         {
             aplikacjeFirma apli = GetAplikacja(SklepId);
             int prog = 0;
-            if (apli.Aplikacja == 1)
+            if (apli.Aplikacja == (int)Formatki.ActivePlatform.SubiektGT)
                 prog = 1;
-            else if (apli.Aplikacja == 2)
+            else if (apli.Aplikacja == (int)Formatki.ActivePlatform.Inny)
                 prog = 3;
-            else if (apli.Aplikacja == 3)
+            else if (apli.Aplikacja == (int)Formatki.ActivePlatform.Nexo)
                 prog = 2;
 
             Formatki.Cennik.a2c_dystrybutorzy form = new Formatki.Cennik.a2c_dystrybutorzy(GetConnStr(Konfiguracja.emoDB))
@@ -688,16 +688,16 @@ namespace mellaZo
                                         switch (row["Aplikacja_Nazwa"].ToString())
                                         {
                                             case "WAPRO":
-                                                apli.Aplikacja = 2;
+                                                apli.Aplikacja = (int)Formatki.ActivePlatform.Inny;
                                                 apli.Firma = _firma;
                                                 break;
 
                                             case "Subiekt Nexo":
-                                                apli.Aplikacja = 3;
+                                                apli.Aplikacja = (int)Formatki.ActivePlatform.Nexo;
                                                 break;
 
                                             default:
-                                                apli.Aplikacja = 1;
+                                                apli.Aplikacja = (int)Formatki.ActivePlatform.SubiektGT;
                                                 break;
                                         }
                                     }
@@ -726,11 +726,11 @@ namespace mellaZo
             {
                 aplikacjeFirma apli = GetAplikacja(SklepId);
                 int prog = 0;
-                if (apli.Aplikacja == 1)
+                if (apli.Aplikacja == (int)Formatki.ActivePlatform.SubiektGT)
                     prog = 1;
-                else if (apli.Aplikacja == 2)
+                else if (apli.Aplikacja == (int)Formatki.ActivePlatform.Inny)
                     prog = 3;
-                else if (apli.Aplikacja == 3)
+                else if (apli.Aplikacja == (int)Formatki.ActivePlatform.Nexo)
                     prog = 2;
 
                 lormeVan.Get.Ustawienia.IUstawienia ust = Fabryka.GetUstawienia(prog);
