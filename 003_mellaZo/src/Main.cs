@@ -448,7 +448,7 @@ namespace mellaZo
                                         int row = 1;
 
                                         int kontrahentId = subiekt_api.sys.znajdzKontrahenta(ksiegowaNIP, conn, trans);
-                                        int kontrahentIdAdres = subiekt_api.sys.znajdzAdres(kontrahentId, 1, conn, trans);
+                                        int kontrahentIdAdres = subiekt_api.sys.znajdzAdres(kontrahentId, (int)subiekt_api.Erp.TypAdresu.Podstawowy, conn, trans);
                                         if (kontrahentId < 1)
                                         {
                                             blad = true;
