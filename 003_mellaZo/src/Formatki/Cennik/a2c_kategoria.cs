@@ -276,7 +276,7 @@ namespace mellaZo.Formatki.Cennik
             try
             {
                 // The feature combo is hidden for ERP type 2 and shown for every other type.
-                if (AplikacjaId.Aplikacja == 2)
+                if (AplikacjaId.Aplikacja == (int)ActivePlatform.Inny)
                 {
                     cbCecha.Visible = false;
                     lbCecha.Visible = false;
@@ -530,12 +530,12 @@ namespace mellaZo.Formatki.Cennik
                     var magazyn = uUstawienia.SubMagazyn;
                     // Subiekt GT's list is the program's own (Slownik_Dostawca); the WAPRO and nexo
                     // category tables are the ERP's, in the ERP connection's database.
-                    string baza = AplikacjaId.Aplikacja == 2 || AplikacjaId.Aplikacja == 3 ? new SqlConnectionStringBuilder(ConnStr).InitialCatalog : Properties.Settings.Default.sqlBaza;
+                    string baza = AplikacjaId.Aplikacja == (int)ActivePlatform.Inny || AplikacjaId.Aplikacja == (int)ActivePlatform.Nexo ? new SqlConnectionStringBuilder(ConnStr).InitialCatalog : Properties.Settings.Default.sqlBaza;
                     var query = GetQueryCategory(baza, AplikacjaId.Aplikacja, AplikacjaId.Firma, magazyn);
                     lCategory = db.Database.SqlQuery<CategoryERP>(query).ToList();
                     // Only for ERP type 2 are the names expanded into full paths, starting from
                     // level-0 entries with a positive id.
-                    if (AplikacjaId.Aplikacja == 2)
+                    if (AplikacjaId.Aplikacja == (int)ActivePlatform.Inny)
                     {
                         foreach (var cat in lCategory.Where(a=> a.Poziom == 0 && a.ID > 0 ))
                         {
@@ -657,7 +657,7 @@ namespace mellaZo.Formatki.Cennik
         /// </summary>
         private void bWLoad_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (AplikacjaId.Aplikacja == 2)
+            if (AplikacjaId.Aplikacja == (int)ActivePlatform.Inny)
             {
                 lbNazwaGrupy.Text = "KATEGORIA WAPRO";
             }

@@ -307,7 +307,7 @@ namespace mellaZo.Formatki.Cennik
 
                 if (produktyZdjeciaDoUsuniecia != null &&
                     produktyZdjeciaDoUsuniecia.Count() > 0 &&
-                    AplikacjaId.Aplikacja == 1)
+                    AplikacjaId.Aplikacja == (int)ActivePlatform.SubiektGT)
                 {
                     ProduktyUsunZdjeciaSubiektGT(produktyZdjeciaDoUsuniecia);
                 }
