@@ -90,7 +90,7 @@ namespace mellaZo.objekty.Interface
 
         public bool Dokladnie(mellaZo.model.ProductModelView dr, string fieldSKU, int MagazynId)
         {
-            bool flag = true;
+            bool wynik = true;
             lormeVan.Set.Produkty.Nexo nexo = new lormeVan.Set.Produkty.Nexo();
             nexo.Conn = this.ConnERP;
 
@@ -312,7 +312,7 @@ namespace mellaZo.objekty.Interface
                     this.idProduktu = nexo.TowarId;
                     nowy = true;
                 }
-                flag = true;
+                wynik = true;
                 if (nexo.lAtrybuty != null && nexo.lAtrybuty.Count > 0)
                 {
                     foreach (lormeVan.Set.Produkty.Nexo.AtrybutSKU atr in nexo.lAtrybuty)
@@ -339,30 +339,30 @@ namespace mellaZo.objekty.Interface
                 {
                     if (this._aZdjecia && this.dtZdjecia != null)
                     {
-                        foreach (produkty_Zdjecia produktusZdjecia in this.dtZdjecia)
+                        foreach (produkty_Zdjecia zdjecie in this.dtZdjecia)
                         {
                             try
                             {
-                                bool flag1 = false;
+                                bool domyslne = false;
                                 // Each picture is scaled into a new temporary file, and its CRC is
                                 // computed from that file, not from the source path.
-                                string str = System.IO.Path.GetTempFileName().ToString();
-                                bool.TryParse(produktusZdjecia.pz_Domyslne.ToString(), out flag1);
-                                ushort num = 0;
-                                byte[] numArray = a2c_produkty.makeMiniatura3(produktusZdjecia.pz_Plik.ToString(),
-                                    this.config.obrazek.Max, str);
+                                string plikMiniatury = System.IO.Path.GetTempFileName().ToString();
+                                bool.TryParse(zdjecie.pz_Domyslne.ToString(), out domyslne);
+                                ushort crc = 0;
+                                byte[] miniatura = a2c_produkty.makeMiniatura3(zdjecie.pz_Plik.ToString(),
+                                    this.config.obrazek.Max, plikMiniatury);
                                 // The 32-bit CRC is cut to its low 16 bits by the ushort cast
                                 // before being stored as CRC.
-                                num = (ushort)crc32.Crc32.GetFileCRC32(str);
+                                crc = (ushort)crc32.Crc32.GetFileCRC32(plikMiniatury);
                                 nexo.DodajZdjecie(this.idProduktu, new lormeVan.Set.Produkty.DaneZdjecia()
                                 {
-                                    CRC = (uint)num,
-                                    Domyslne = flag1,
+                                    CRC = (uint)crc,
+                                    Domyslne = domyslne,
                                     Typ = "PNG",
-                                    Zdjecie = numArray,
-                                    Nazwa = produktusZdjecia.pz_Plik.ToString()
+                                    Zdjecie = miniatura,
+                                    Nazwa = zdjecie.pz_Plik.ToString()
                                 });
-                                System.IO.File.Delete(str);
+                                System.IO.File.Delete(plikMiniatury);
                             }
                             catch (Exception ex)
                             {
@@ -377,9 +377,9 @@ namespace mellaZo.objekty.Interface
                 // On a failed add the product symbol is put in front of the error from Nexo so the
                 // message can be traced to a product.
                 this.errMsg = string.Format("{0} {1}", dr.Symbol, nexo.ErrMsg);
-                flag = false;
+                wynik = false;
             }
-            return flag;
+            return wynik;
         }
 
         public void MetodyWejscia(int MagazynId, List<int?> ProductIds)
@@ -422,7 +422,7 @@ namespace mellaZo.objekty.Interface
         /// </summary>
         public string[] NazwyCen()
         {
-            string[] str = new string[]
+            string[] nazwyCen = new string[]
             {
                 "netto",
                 "netto2",
@@ -437,15 +437,15 @@ namespace mellaZo.objekty.Interface
             };
             try
             {
-                int num = 0;
-                foreach (string str1 in lormeVan.Set.Produkty.Nexo.GetCennik(this.ConnERP))
+                int indeks = 0;
+                foreach (string nazwaCennika in lormeVan.Set.Produkty.Nexo.GetCennik(this.ConnERP))
                 {
-                    if (num >= str.Length)
+                    if (indeks >= nazwyCen.Length)
                     {
                         break;
                     }
-                    str[num] = str1;
-                    num++;
+                    nazwyCen[indeks] = nazwaCennika;
+                    indeks++;
                 }
             }
             catch (Exception ex)
@@ -456,7 +456,7 @@ namespace mellaZo.objekty.Interface
                         System.Diagnostics.EventLogEntryType.Error);
                 }
             }
-            return str;
+            return nazwyCen;
         }
 
         /// <summary>
@@ -465,14 +465,14 @@ namespace mellaZo.objekty.Interface
         /// </summary>
         private bool checkField(List<lormeVan.Set.Produkty.Nexo.State> param, string name)
         {
-            bool flag = true;
+            bool aktualizuj = true;
             lormeVan.Set.Produkty.Nexo.State state =
                 param.Where((lormeVan.Set.Produkty.Nexo.State a) => a.Message == name).FirstOrDefault();
             if (state != null)
             {
-                flag = !state.Result;
+                aktualizuj = !state.Result;
             }
-            return flag;
+            return aktualizuj;
         }
 
         public void ParametryAktualizacji()
@@ -540,7 +540,7 @@ namespace mellaZo.objekty.Interface
         public int SprawdzProdukt(string _pn, string _symbol, string _EAN, string fieldSKU, int MagazynId,
             string symbolDostawcyERP)
         {
-            int num = 0;
+            int idTowaru = 0;
             lormeVan.Set.Produkty.Nexo nexo = new lormeVan.Set.Produkty.Nexo();
             nexo.Conn = this.ConnERP;
 
@@ -548,36 +548,36 @@ namespace mellaZo.objekty.Interface
             // number, EAN (only when one is given), then symbol again.
             if (this.config.ogolne.poSymbolu)
             {
-                num = nexo.Szukaj(_symbol, string.Empty, string.Empty, false);
+                idTowaru = nexo.Szukaj(_symbol, string.Empty, string.Empty, false);
             }
             else if (this.config.ogolne.poPN)
             {
-                num = nexo.Szukaj(_pn, string.Empty, string.Empty, false);
+                idTowaru = nexo.Szukaj(_pn, string.Empty, string.Empty, false);
             }
             else if (!string.IsNullOrWhiteSpace(_EAN) && this.config.ogolne.SprawdzajPoEan)
             {
-                num = nexo.Szukaj(string.Empty, _EAN, string.Empty, true);
+                idTowaru = nexo.Szukaj(string.Empty, _EAN, string.Empty, true);
             }
             else if (this.config.ogolne.PoSymboluPartNumberDoDostawcy)
             {
-                num = nexo.Szukaj( _symbol,string.Empty,  string.Empty, false);
+                idTowaru = nexo.Szukaj( _symbol,string.Empty,  string.Empty, false);
             }
             else
             {
-                num = nexo.Szukaj(_symbol, string.Empty, "", false);
+                idTowaru = nexo.Szukaj(_symbol, string.Empty, "", false);
             }
             // When nothing was found, a second search by part number together with the supplier
             // symbol in the ERP is tried, provided both are given.
-            if (num <= 0 && !string.IsNullOrEmpty(symbolDostawcyERP) && !string.IsNullOrEmpty(_pn))
+            if (idTowaru <= 0 && !string.IsNullOrEmpty(symbolDostawcyERP) && !string.IsNullOrEmpty(_pn))
             {
-                num = nexo.Szukaj( _pn, symbolDostawcyERP, "", false);
+                idTowaru = nexo.Szukaj( _pn, symbolDostawcyERP, "", false);
             }
-            return num;
+            return idTowaru;
         }
 
         public bool Szybko(mellaZo.model.ProductModelView dr, int MagazynId, ChangeFields fields)
         {
-            bool flag = true;
+            bool wynik = true;
             try
             {
                 // A quantity in fields overrides the row's availability.
@@ -678,14 +678,14 @@ namespace mellaZo.objekty.Interface
                         this.errMsg = string.Join("::::", states.Select((lormeVan.Set.Produkty.Nexo.State a) => a.Message));
                     }
                 }
-                flag = !errorOnProducts;
+                wynik = !errorOnProducts;
             }
             catch (Exception ex)
             {
                 this.errMsg = ex.Message;
-                flag = false;
+                wynik = false;
             }
-            return flag;
+            return wynik;
         }
 
         /// <summary>
