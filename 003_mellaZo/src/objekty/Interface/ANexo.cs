@@ -346,7 +346,7 @@ namespace mellaZo.objekty.Interface
                                 bool domyslne = false;
                                 // Each picture is scaled into a new temporary file, and its CRC is
                                 // computed from that file, not from the source path.
-                                string plikMiniatury = System.IO.Path.GetTempFileName().ToString();
+                                string plikMiniatury = System.IO.Path.GetTempFileName();
                                 bool.TryParse(zdjecie.pz_Domyslne.ToString(), out domyslne);
                                 ushort crc = 0;
                                 byte[] miniatura = a2c_produkty.makeMiniatura3(zdjecie.pz_Plik.ToString(),
@@ -356,7 +356,7 @@ namespace mellaZo.objekty.Interface
                                 crc = (ushort)crc32.Crc32.GetFileCRC32(plikMiniatury);
                                 nexo.DodajZdjecie(this.idProduktu, new lormeVan.Set.Produkty.DaneZdjecia()
                                 {
-                                    CRC = (uint)crc,
+                                    CRC = crc,
                                     Domyslne = domyslne,
                                     Typ = "PNG",
                                     Zdjecie = miniatura,
@@ -395,7 +395,7 @@ namespace mellaZo.objekty.Interface
                     {
                         continue;
                     }
-                    this.evLog.WriteEntry((string) message.Message,
+                    this.evLog.WriteEntry(message.Message,
                         System.Diagnostics.EventLogEntryType.Error);
                 }
             }
@@ -409,7 +409,7 @@ namespace mellaZo.objekty.Interface
                     {
                         continue;
                     }
-                    this.evLog.WriteEntry((string) state.Message,
+                    this.evLog.WriteEntry(state.Message,
                         System.Diagnostics.EventLogEntryType.Error);
                 }
             }
@@ -533,7 +533,7 @@ namespace mellaZo.objekty.Interface
                 return 1;
             }
             this.Error = true;
-            this.errMsg = (string) state.Message;
+            this.errMsg = state.Message;
             return 0;
         }
 
@@ -631,7 +631,7 @@ namespace mellaZo.objekty.Interface
                     if (!state.Result)
                     {
                         errorOnProducts = !state.Result;
-                        this.errMsg = (string)state.Message;
+                        this.errMsg = state.Message;
                     }
                 }
 
