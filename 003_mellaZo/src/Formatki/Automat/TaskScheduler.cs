@@ -430,7 +430,7 @@ namespace mellaZo.Formatki.Automat
 
                     // An empty or whitespace-only description is replaced by the fixed default
                     // text.
-                    td.RegistrationInfo.Description = !String.IsNullOrWhiteSpace(tBTaskDescription.Text.ToString()) ? tBTaskDescription.Text.ToString() : textNull;
+                    td.RegistrationInfo.Description = !String.IsNullOrWhiteSpace(tBTaskDescription.Text) ? tBTaskDescription.Text : textNull;
                     td.RegistrationInfo.Source = this.Soft;
                     td.RegistrationInfo.Author = this.Soft;
                     td.RegistrationInfo.Date = DateTime.Now;
@@ -448,7 +448,7 @@ namespace mellaZo.Formatki.Automat
                         return;
                     }
 
-                    timeUnit = cBTimeUnit.Text.ToString();
+                    timeUnit = cBTimeUnit.Text;
                     // Only the time-only picker feeds the start boundary, so the date part is
                     // whatever date that picker's Value holds.
                     DateTime.TryParse(dateTimePickerTimeOnly.Value.ToString(), out timeStartTask);
