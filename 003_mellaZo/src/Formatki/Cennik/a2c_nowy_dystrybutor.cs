@@ -36,41 +36,41 @@ namespace mellaZo.Formatki.Cennik
 
         private bool CheckDystrybutor(string _nazwa)
         {
-            bool flag1 = true;
+            bool nazwaWolna = true;
             try
             {
-                int num1 = 0;
+                int liczba = 0;
                 SqlCommand command1 = new SqlCommand("SELECT COUNT(*) FROM a2PartnerDystrybutorDB WHERE _Nazwa = @nazwa", this.Conn);
                 command1.CommandType = CommandType.Text;
                 command1.Parameters.Add("@nazwa", SqlDbType.NVarChar, 50).Value = _nazwa;
-                // If the scalar does not parse, TryParse leaves num1 at 0, which reads as no
+                // If the scalar does not parse, TryParse leaves liczba at 0, which reads as no
                 // duplicate.
-                int.TryParse(command1.ExecuteScalar().ToString(), out num1);
+                int.TryParse(command1.ExecuteScalar().ToString(), out liczba);
                 // Returns false only when exactly one row has this name; zero rows, or any other
                 // count, lets the insert go ahead.
-                return (num1 != 1);
+                return (liczba != 1);
             }
-            catch (Exception ex1)
+            catch (Exception ex)
             {
-                this.errMsg = ex1.Message;
+                this.errMsg = ex.Message;
             }
             finally
             {
             }
             // Reached only when the query throws; the name is then treated as new and errMsg holds
             // the message.
-            return flag1;
+            return nazwaWolna;
         }
 
         private void butDodajDystrybutora_Click(object sender, EventArgs e)
         {
-            bool flag1 = this.CheckDystrybutor(this.txtNazwaDystrybutora.Text.ToString().Trim());
-            // & binds tighter than &&, so this is link && (name & flag1); flag1 is computed above
+            bool nazwaWolna = this.CheckDystrybutor(this.txtNazwaDystrybutora.Text.ToString().Trim());
+            // & binds tighter than &&, so this is link && (name & nazwaWolna); nazwaWolna is computed above
             // either way, so no check is skipped.
             if (
                 this.txtLink.Text.ToString().Trim() != string.Empty 
                 && this.txtNazwaDystrybutora.Text.ToString().Trim() != string.Empty 
-                & flag1
+                & nazwaWolna
                 )
             {
                 // Cleared here so that only a failure of the insert below decides which message
@@ -90,9 +90,9 @@ namespace mellaZo.Formatki.Cennik
                     command1.Parameters.Add("@branza", SqlDbType.Int).Value = this.cbBranza.SelectedValue;
                     command1.ExecuteNonQuery();
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    this.errMsg = ex1.Message;
+                    this.errMsg = ex.Message;
                 }
                 finally
                 {
@@ -114,7 +114,7 @@ namespace mellaZo.Formatki.Cennik
             {
                 // The duplicate message wins over the empty-field messages when more than one
                 // applies.
-                if (!flag1)
+                if (!nazwaWolna)
                 {
                     MessageBox.Show(this, "Podana dystrybutora już istnieje.", "Formatki.Cennik.Partner.Nowy dystrybutor.Błąd", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
@@ -143,9 +143,9 @@ namespace mellaZo.Formatki.Cennik
                 SqlDataAdapter adapter2 = new SqlDataAdapter(new SqlCommand("SELECT * FROM a2PartnerDystrybutorBranze_getData", this.Conn) { CommandType = CommandType.Text });
                 adapter2.Fill(this.ds, "Branze");
             }
-            catch (Exception ex1)
+            catch (Exception ex)
             {
-                this.errMsg = ex1.Message;
+                this.errMsg = ex.Message;
             }
             finally
             {
