@@ -64,12 +64,12 @@ namespace mellaZo.Formatki.Cennik
 
         private void butDodajDystrybutora_Click(object sender, EventArgs e)
         {
-            bool nazwaWolna = this.CheckDystrybutor(this.txtNazwaDystrybutora.Text.ToString().Trim());
+            bool nazwaWolna = this.CheckDystrybutor(this.txtNazwaDystrybutora.Text.Trim());
             // & binds tighter than &&, so this is link && (name & nazwaWolna); nazwaWolna is computed above
             // either way, so no check is skipped.
             if (
-                this.txtLink.Text.ToString().Trim() != string.Empty 
-                && this.txtNazwaDystrybutora.Text.ToString().Trim() != string.Empty 
+                this.txtLink.Text.Trim() != string.Empty 
+                && this.txtNazwaDystrybutora.Text.Trim() != string.Empty 
                 & nazwaWolna
                 )
             {
@@ -84,9 +84,9 @@ namespace mellaZo.Formatki.Cennik
                     command1.CommandType = CommandType.Text;
                     command1.Parameters.Add("@typ", SqlDbType.Int).Value = this.cbTypPliku.SelectedValue;
                     // 0xff is 255 characters for the link.
-                    command1.Parameters.Add("@link", SqlDbType.NVarChar, 0xff).Value = this.txtLink.Text.ToString().Trim();
-                    command1.Parameters.Add("@nazwa", SqlDbType.NVarChar, 50).Value = this.txtNazwaDystrybutora.Text.ToString().Trim();
-                    command1.Parameters.Add("@dokladne", SqlDbType.Bit).Value = (!string.IsNullOrEmpty(this.txtLink.Text.ToString().Trim()) ? 1 : 0);
+                    command1.Parameters.Add("@link", SqlDbType.NVarChar, 0xff).Value = this.txtLink.Text.Trim();
+                    command1.Parameters.Add("@nazwa", SqlDbType.NVarChar, 50).Value = this.txtNazwaDystrybutora.Text.Trim();
+                    command1.Parameters.Add("@dokladne", SqlDbType.Bit).Value = (!string.IsNullOrEmpty(this.txtLink.Text.Trim()) ? 1 : 0);
                     command1.Parameters.Add("@branza", SqlDbType.Int).Value = this.cbBranza.SelectedValue;
                     command1.ExecuteNonQuery();
                 }
@@ -104,7 +104,7 @@ namespace mellaZo.Formatki.Cennik
                 }
                 else
                 {
-                    MessageBox.Show(this, string.Format("Dodano poprawnie dystrybutorem: {0}", this.txtNazwaDystrybutora.Text.ToString()), "Ekran: Formatki.Cennik.Partner.Nowy dystrybutor", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(this, string.Format("Dodano poprawnie dystrybutorem: {0}", this.txtNazwaDystrybutora.Text), "Ekran: Formatki.Cennik.Partner.Nowy dystrybutor", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.tSSLabel.Text = "Nie rób tego. ;)";
                     // The form closes only after an insert that set no error.
                     base.Close();
@@ -118,7 +118,7 @@ namespace mellaZo.Formatki.Cennik
                 {
                     MessageBox.Show(this, "Podana dystrybutora już istnieje.", "Formatki.Cennik.Partner.Nowy dystrybutor.Błąd", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
-                else if (this.txtLink.Text.ToString().Trim() == string.Empty)
+                else if (this.txtLink.Text.Trim() == string.Empty)
                 {
                     MessageBox.Show(this, "Wypełnij pole z linkiem", "Formatki.Cennik.Partner.Nowy dystrybutor.Błąd", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
