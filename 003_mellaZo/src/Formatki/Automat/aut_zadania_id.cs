@@ -160,25 +160,25 @@ namespace mellaZo.Formatki.Automat
 			dbConnectionConfigurationParameters = null;
 			if (rbBaza.Checked)
 			{
-				int num = 0;
+				int idDystrybutora = 0;
 				if (cbDystrybutor.SelectedValue != null)
 				{
 					// A null or non-numeric value leaves 0, and 0 means the matching switch is
 					// left out below.
-					int.TryParse(cbDystrybutor.SelectedValue.ToString(), out num);
+					int.TryParse(cbDystrybutor.SelectedValue.ToString(), out idDystrybutora);
 				}
-				int num2 = 0;
+				int idPliku = 0;
 				if (cbPliki.SelectedValue != null)
 				{
-					int.TryParse(cbPliki.SelectedValue.ToString(), out num2);
+					int.TryParse(cbPliki.SelectedValue.ToString(), out idPliku);
 				}
-				if (num > 0)
+				if (idDystrybutora > 0)
 				{
-					result += string.Format(" -d={0}", num);
+					result += string.Format(" -d={0}", idDystrybutora);
 				}
-				if (num2 > 0)
+				if (idPliku > 0)
 				{
-					result += string.Format(" -p={0}", num2);
+					result += string.Format(" -p={0}", idPliku);
 				}
 			}
 			else
