@@ -33,16 +33,15 @@ namespace mellaZo.Formatki.Cennik
           List<model.produkty> produktyBezCen = dc.produkties.Where(w => w.p_Sklep == this.sklep).GroupJoin(dc.produkty_Ceny, i => (long?) i.p_Id, o => o.pc_Produkt, (p, c) => new { pro = p, ceny = c.FirstOrDefault() }).Where(w => w.ceny == null).Select(w => w.pro).ToList();
           // Batches of 1000 keep each transaction and each bulk statement bounded. For example,
           // 2500 products give batches of 1000, 1000 and 500.
-          List<List<model.produkty>> source1 = produktyDystrybutora.ChunkBy<model.produkty>(1000);
-          int num1 = 1;
-          DateTime dateTime1 = DateTime.Now;
-          TimeSpan timeSpan1 = DateTime.Now - dateTime1;
-          foreach (List<model.produkty> paczka1 in source1)
+          List<List<model.produkty>> paczki = produktyDystrybutora.ChunkBy<model.produkty>(1000);
+          int nrPaczki = 1;
+          DateTime start = DateTime.Now;
+          TimeSpan czas = DateTime.Now - start;
+          foreach (List<model.produkty> paczka in paczki)
           {
-            List<model.produkty> paczka = paczka1;
             // Each batch commits or rolls back on its own. A failed batch leaves the batches
             // already committed in place, and the loop carries on.
-            DbContextTransaction contextTransaction1 = dc.Database.BeginTransaction();
+            DbContextTransaction transakcja = dc.Database.BeginTransaction();
             try
             {
               // Only this distributor's prices are deleted. Prices from other distributors stay,
@@ -80,28 +79,28 @@ namespace mellaZo.Formatki.Cennik
               dc.BulkDelete<model.produkty_wlasne>(produktyWlasnes);
               dc.BulkDelete<model.produkty_sklep>(list7);
               dc.BulkDelete<model.produkty>(paczka);
-              contextTransaction1.Commit();
+              transakcja.Commit();
             }
             catch (Exception ex)
             {
-              contextTransaction1.Rollback();
+              transakcja.Rollback();
               // Only the last error message is kept, because each failed batch overwrites the one
               // before it.
               this.errMsg = "Błąd produkt:" + ex.Message;
             }
-            timeSpan1 = DateTime.Now - dateTime1;
+            czas = DateTime.Now - start;
             // Only the minutes and seconds of the elapsed time are shown, so runs of an hour or
             // longer wrap around. For example, 65 minutes is reported as 5m.
-            this.bwUsuwanie.ReportProgress(num1, (object) string.Format("Usuwanie:Paczka{0}/{1},Czas:{2}m:{3}s.", (object) num1, (object) source1.Count, (object) timeSpan1.Minutes, (object) timeSpan1.Seconds));
-            ++num1;
+            this.bwUsuwanie.ReportProgress(nrPaczki, (object) string.Format("Usuwanie:Paczka{0}/{1},Czas:{2}m:{3}s.", (object) nrPaczki, (object) paczki.Count, (object) czas.Minutes, (object) czas.Seconds));
+            ++nrPaczki;
           }
-          List<List<model.produkty>> source3 = produktyBezCen.ChunkBy<model.produkty>(1000);
-          DateTime time = DateTime.Now;
-          TimeSpan timeSpan2 = DateTime.Now - time;
-          int num2 = 1;
-          foreach (List<model.produkty> paczka2 in source3)
+          List<List<model.produkty>> paczkiBezCen = produktyBezCen.ChunkBy<model.produkty>(1000);
+          DateTime startBezCen = DateTime.Now;
+          TimeSpan czasBezCen = DateTime.Now - startBezCen;
+          int nrPaczkiBezCen = 1;
+          foreach (List<model.produkty> paczka2 in paczkiBezCen)
           {
-            DbContextTransaction contextTransaction2 = dc.Database.BeginTransaction();
+            DbContextTransaction transakcja = dc.Database.BeginTransaction();
             try
             {
               // In this pass category links are deleted whatever distributor the category belongs
@@ -124,17 +123,17 @@ namespace mellaZo.Formatki.Cennik
               dc.BulkDelete<model.produkty_wlasne>(produktyWlasnes);
               dc.BulkDelete<model.produkty_sklep>(list15);
               dc.BulkDelete<model.produkty>(paczka2);
-              contextTransaction2.Commit();
+              transakcja.Commit();
             }
             catch (Exception ex)
             {
-              contextTransaction2.Rollback();
+              transakcja.Rollback();
               this.errMsg = "Błąd2, " + ex.Message;
             }
-            timeSpan2 = DateTime.Now - time;
+            czasBezCen = DateTime.Now - startBezCen;
             // Progress numbering starts again at 1 for this second pass.
-            this.bwUsuwanie.ReportProgress(num2, (object) string.Format("Dodanie kat.:Paczka{0}/{1},Czas:{2}m:{3}s.", (object) num2, (object) source3.Count, (object) timeSpan2.Minutes, (object) timeSpan2.Seconds));
-            ++num2;
+            this.bwUsuwanie.ReportProgress(nrPaczkiBezCen, (object) string.Format("Dodanie kat.:Paczka{0}/{1},Czas:{2}m:{3}s.", (object) nrPaczkiBezCen, (object) paczkiBezCen.Count, (object) czasBezCen.Minutes, (object) czasBezCen.Seconds));
+            ++nrPaczkiBezCen;
           }
         }
         finally
