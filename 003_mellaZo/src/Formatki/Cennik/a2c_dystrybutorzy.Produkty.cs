@@ -91,7 +91,7 @@ namespace mellaZo.Formatki.Cennik
             czas = DateTime.Now - start;
             // Only the minutes and seconds of the elapsed time are shown, so runs of an hour or
             // longer wrap around. For example, 65 minutes is reported as 5m.
-            this.bwUsuwanie.ReportProgress(nrPaczki, (object) string.Format("Usuwanie:Paczka{0}/{1},Czas:{2}m:{3}s.", (object) nrPaczki, (object) paczki.Count, (object) czas.Minutes, (object) czas.Seconds));
+            this.bwUsuwanie.ReportProgress(nrPaczki, string.Format("Usuwanie:Paczka{0}/{1},Czas:{2}m:{3}s.", nrPaczki, paczki.Count, czas.Minutes, czas.Seconds));
             ++nrPaczki;
           }
           List<List<model.produkty>> paczkiBezCen = produktyBezCen.ChunkBy<model.produkty>(1000);
@@ -132,7 +132,7 @@ namespace mellaZo.Formatki.Cennik
             }
             czasBezCen = DateTime.Now - startBezCen;
             // Progress numbering starts again at 1 for this second pass.
-            this.bwUsuwanie.ReportProgress(nrPaczkiBezCen, (object) string.Format("Dodanie kat.:Paczka{0}/{1},Czas:{2}m:{3}s.", (object) nrPaczkiBezCen, (object) paczkiBezCen.Count, (object) czasBezCen.Minutes, (object) czasBezCen.Seconds));
+            this.bwUsuwanie.ReportProgress(nrPaczkiBezCen, string.Format("Dodanie kat.:Paczka{0}/{1},Czas:{2}m:{3}s.", nrPaczkiBezCen, paczkiBezCen.Count, czasBezCen.Minutes, czasBezCen.Seconds));
             ++nrPaczkiBezCen;
           }
         }
