@@ -23,23 +23,23 @@ namespace mellaZo.Formatki.Cennik
                     // partway.
                     db.Database.CommandTimeout = new int?(0);
                     var query = from p in db.produkty_Ceny
-                                where (int?)p.pc_Dystrybutor == (int?)dystrybutor && (int?)p.produkty.p_Sklep == (int?)sklep
+                                where p.pc_Dystrybutor == dystrybutor && p.produkty.p_Sklep == sklep
                                 select p.produkty;
 
                     var list = query.ToList();
                     var query2 = (from p in db.produkty_Kategoria
-                                  where (int?)p.produkty.p_Sklep == (int?)sklep && (int?)p.kategorie.kat_Dystrybutor == (int?)dystrybutor
+                                  where p.produkty.p_Sklep == sklep && p.kategorie.kat_Dystrybutor == dystrybutor
                                   select p).ToList();
 
                     // The join runs in memory and keeps only links whose product has a price from
                     // this distributor, for example 3 priced products linked to 2 categories each
                     // gives 6 links.
                     var list2 = (from p in list
-                                 join c in query2 on (long?)p.p_Id equals (long?)c.pk_Produkt
+                                 join c in query2 on (long?)p.p_Id equals c.pk_Produkt
                                  select c).ToList();
 
                     var query3 = from p in db.kategories
-                                 where (int?)p.kat_Sklep == (int?)sklep && (int?)p.kat_Dystrybutor == (int?)dystrybutor
+                                 where p.kat_Sklep == sklep && p.kat_Dystrybutor == dystrybutor
                                  select p;
 
                     db.BulkDelete(list2);
