@@ -79,13 +79,11 @@ namespace mellaZo.Formatki.Cennik
                     long? zmianaID = 0L;
                     foreach (produkty_Zdjecia item in zdjecia)
                     {
-                        long? pz_Produkt = item.pz_Produkt;
-                        long? num = zmianaID;
                         // Nullable equality: true when both values are null, or both are set and
                         // equal. The first photo of each run of pz_Produkt becomes the default and
                         // later ones do not. This relies on photos of one product arriving next to
                         // each other, which the query's ordering by product ensures.
-                        if ((pz_Produkt.GetValueOrDefault() == num.GetValueOrDefault()) & (pz_Produkt != null == (num != null)))
+                        if (item.pz_Produkt == zmianaID)
                         {
                             item.pz_Domyslne = false;
                         }
