@@ -106,7 +106,7 @@ namespace mellaZo.Formatki.Cennik
             column = new DataColumn(z2jc63fLkugS1X8Q9N.tE1kD1vbB(unchecked(-1478073709 + -582207295) ^ -2060318332), Type.GetType(z2jc63fLkugS1X8Q9N.tE1kD1vbB(-134987666 ^ -134948640)));
             dt.Columns.Add(column);
             tSSLabel.Text = z2jc63fLkugS1X8Q9N.tE1kD1vbB(-681155760 ^ -681116678);
-            ((Control)this).Text = string.Format(z2jc63fLkugS1X8Q9N.tE1kD1vbB(-1514456967 ^ -1514430331), (object)nazwa);
+            ((Control)this).Text = string.Format(z2jc63fLkugS1X8Q9N.tE1kD1vbB(-1514456967 ^ -1514430331), nazwa);
             // The walk runs off the UI thread. This handler must run only once per form, since
             // RunWorkerAsync throws while the worker is busy.
             bWload.RunWorkerAsync();

@@ -145,7 +145,7 @@ namespace mellaZo.Formatki.Cennik
             tSPBar.Value = e.ProgressPercentage;
             // UserState is dereferenced, so every ReportProgress call for this worker must pass a
             // non-null state.
-            tSSLabel.Text = String.Format("Pobieranie danych: {0}", (object)e.UserState.ToString());
+            tSSLabel.Text = String.Format("Pobieranie danych: {0}", e.UserState.ToString());
         }
 
         #endregion
@@ -258,7 +258,7 @@ namespace mellaZo.Formatki.Cennik
         private void bWslownik_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             tSPBar.Value = e.ProgressPercentage;
-            tSSLabel.Text = String.Format("Sprawdzenie wykluczeń: {0}", (object)e.UserState.ToString());
+            tSSLabel.Text = String.Format("Sprawdzenie wykluczeń: {0}", e.UserState.ToString());
         }
 
         #endregion
@@ -657,7 +657,7 @@ namespace mellaZo.Formatki.Cennik
         /// </summary>
         private void bWusuwanie_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            tSSLabel.Text = String.Format("{0}", (object)e.UserState);
+            tSSLabel.Text = String.Format("{0}", e.UserState);
         }
 
         /// <summary>
