@@ -119,10 +119,10 @@ namespace mellaZo.Formatki.DropShipping
         /// </summary>
         private void dGVraport_Copying(object sender, GridViewClipboardEventArgs e)
         {
-            ((CancelEventArgs)e).Cancel = true;
+            e.Cancel = true;
             if (((GridCellElement)dGVraport.CurrentCell).Value != null)
             {
-                ((ClipboardEventArgs)e).DataObject.SetData(DataFormats.Text, false, (object)((((GridCellElement)dGVraport.CurrentCell).Value)).ToString());
+                e.DataObject.SetData(DataFormats.Text, false, (object)((((GridCellElement)dGVraport.CurrentCell).Value)).ToString());
             }
         }
 
@@ -144,11 +144,11 @@ namespace mellaZo.Formatki.DropShipping
             ((ISupportInitialize)dGVraport).BeginInit();
             ((ISupportInitialize)dGVraport.MasterTemplate).BeginInit();
             ((ISupportInitialize)this).BeginInit();
-            ((Control)(object)this).SuspendLayout();
-            ((Control)(object)dGVraport).Dock = DockStyle.Fill;
+            base.SuspendLayout();
+            dGVraport.Dock = DockStyle.Fill;
             ((RadControl)dGVraport).EnableGestures = false;
-            ((Control)(object)dGVraport).Location = new System.Drawing.Point(0, 0);
-            ((Control)(object)dGVraport).Margin = new System.Windows.Forms.Padding(4);
+            dGVraport.Location = new System.Drawing.Point(0, 0);
+            dGVraport.Margin = new System.Windows.Forms.Padding(4);
             ((GridViewTemplate)dGVraport.MasterTemplate).AllowAddNewRow = false;
             ((GridViewTemplate)dGVraport.MasterTemplate).AllowCellContextMenu = false;
             ((GridViewTemplate)dGVraport.MasterTemplate).AllowColumnHeaderContextMenu = false;
@@ -159,29 +159,29 @@ namespace mellaZo.Formatki.DropShipping
             ((GridViewTemplate)dGVraport.MasterTemplate).AutoSizeColumnsMode = GridViewAutoSizeColumnsMode.Fill;
             ((GridViewTemplate)dGVraport.MasterTemplate).EnableFiltering = true;
             ((GridViewTemplate)dGVraport.MasterTemplate).EnableGrouping = false;
-            ((GridViewTemplate)dGVraport.MasterTemplate).ViewDefinition = (IGridViewDefinition)(object)viewDefinition;
-            ((Control)(object)dGVraport).Name = z2jc63fLkugS1X8Q9N.tE1kD1vbB(unchecked(1285150545 + -308697251) ^ 976480692);
+            ((GridViewTemplate)dGVraport.MasterTemplate).ViewDefinition = viewDefinition;
+            dGVraport.Name = z2jc63fLkugS1X8Q9N.tE1kD1vbB(unchecked(1285150545 + -308697251) ^ 976480692);
             dGVraport.ReadOnly = true;
-            ((Control)(object)dGVraport).Size = new System.Drawing.Size(697, 442);
-            ((Control)(object)dGVraport).TabIndex = 0;
+            dGVraport.Size = new System.Drawing.Size(697, 442);
+            dGVraport.TabIndex = 0;
             ((RadControl)dGVraport).ThemeName = z2jc63fLkugS1X8Q9N.tE1kD1vbB(-1545319806 ^ -2095416845 ^ 553559651);
             dGVraport.Copying += new GridViewClipboardEventHandler(dGVraport_Copying);
-            ((ContainerControl)(object)this).AutoScaleDimensions = new System.Drawing.SizeF(8f, 16f);
-            ((ContainerControl)(object)this).AutoScaleMode = AutoScaleMode.Font;
-            ((Form)(object)this).AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            ((Form)(object)this).ClientSize = new System.Drawing.Size(697, 442);
-            ((Control)(object)this).Controls.Add((Control)(object)dGVraport);
-            ((Form)(object)this).Icon = (System.Drawing.Icon)resources.GetObject(z2jc63fLkugS1X8Q9N.tE1kD1vbB(unchecked(1396512596 - 987359983) ^ 409147467));
-            ((Form)(object)this).Margin = new System.Windows.Forms.Padding(4);
-            ((Control)(object)this).Name = z2jc63fLkugS1X8Q9N.tE1kD1vbB(-1986658494 ^ -1986697102);
+            base.AutoScaleDimensions = new System.Drawing.SizeF(8f, 16f);
+            base.AutoScaleMode = AutoScaleMode.Font;
+            base.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            base.ClientSize = new System.Drawing.Size(697, 442);
+            base.Controls.Add(dGVraport);
+            base.Icon = (System.Drawing.Icon)resources.GetObject(z2jc63fLkugS1X8Q9N.tE1kD1vbB(unchecked(1396512596 - 987359983) ^ 409147467));
+            base.Margin = new System.Windows.Forms.Padding(4);
+            base.Name = z2jc63fLkugS1X8Q9N.tE1kD1vbB(-1986658494 ^ -1986697102);
             base.RootElement.ApplyShapeToControl = true;
-            ((Control)(object)this).Text = z2jc63fLkugS1X8Q9N.tE1kD1vbB(unchecked(-163359016 - 623118260) ^ -786447762);
+            base.Text = z2jc63fLkugS1X8Q9N.tE1kD1vbB(unchecked(-163359016 - 623118260) ^ -786447762);
             base.ThemeName = z2jc63fLkugS1X8Q9N.tE1kD1vbB(-1418645117 ^ -1418615663);
-            ((Form)(object)this).Load += new EventHandler(mellazo_dropshippingRaport_Load);
+            base.Load += new EventHandler(mellazo_dropshippingRaport_Load);
             ((ISupportInitialize)dGVraport.MasterTemplate).EndInit();
             ((ISupportInitialize)dGVraport).EndInit();
             ((ISupportInitialize)this).EndInit();
-            ((Control)(object)this).ResumeLayout(false);
+            base.ResumeLayout(false);
         }
     }
 }
