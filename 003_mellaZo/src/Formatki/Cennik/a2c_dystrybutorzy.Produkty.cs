@@ -67,7 +67,7 @@ namespace mellaZo.Formatki.Cennik
               paczka.ForEach(p => xProductsParameters.AddRange(dc.produkty_Parametr.Where(w => w.pp_Produkt == p.p_Id)));
               List<model.produkty_sklep> list7 = paczka.Join(dc.produkty_sklep.Where(w => w.psk_Dystrybutor == this.dystrybutor && w.psk_Sklep == this.sklep), i => (long?) i.p_Id, o => o.psk_Produkt, (p, o) => new { pro = p, pro_psk = o }).Select(w => w.pro_psk).ToList();
               List<model.produkty_Zdjecia> list9 = paczka.Join(dc.produkty_Zdjecia.Where(w => w.pz_Dystrybutor == this.dystrybutor && w.produkty.p_Sklep == this.sklep), i => (long?) i.p_Id, o => (long?) o.produkty.p_Id, (p, o) => new { pro = p, pro_zdj = o }).Select(w => w.pro_zdj).ToList();
-              // This query is lazy, so it runs only when the bulk delete on line 65 enumerates it.
+              // This query is lazy, so it runs only when the BulkDelete of produktyWlasnes below enumerates it.
               IEnumerable<model.produkty_wlasne> produktyWlasnes = paczka.Join(dc.produkty_wlasne, o => o.p_Id, w => w.pw_Produkt, (p, o) => new { prw = o, pro = p }).Select(w => w.prw);
               // Child rows go first and the product rows last, so that rows referring to a product
               // are gone before the product itself is deleted.
