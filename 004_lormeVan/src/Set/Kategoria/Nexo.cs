@@ -314,11 +314,9 @@ namespace lormeVan.Set.Kategoria
                 string kategoriaString = $"[EMO-{dane.KategoriaSklepowa}";
 
                 var cechaS = ((Uchwyt)Conn).PodajObiektTypu<InsERT.Moria.Asortymenty.ICechyAsortymentu>();
-                CechaAsortymentu cecha = null;
-
-                if (cechaS.Dane.Wszystkie().Where(c => c.Nazwa.Contains(kategoriaString)).AsEnumerable().Where(c => ZawieraKategorie(c.Nazwa, kategoriaString)).Count() > 0)
+                CechaAsortymentu cecha = cechaS.Dane.Wszystkie().Where(c => c.Nazwa.Contains(kategoriaString)).AsEnumerable().FirstOrDefault(c => Produkty.Nexo.PasujeKategoria(c.Nazwa, kategoriaString));
+                if (cecha != null)
                 {
-                    cecha = cechaS.Dane.Wszystkie().Where(c => c.Nazwa.Contains(kategoriaString)).AsEnumerable().Where(c => ZawieraKategorie(c.Nazwa, kategoriaString)).First();
                     CechaId = cecha.Id;
                 }
                 else
@@ -328,21 +326,6 @@ namespace lormeVan.Set.Kategoria
             }
             
             return CechaId;
-        }
-
-        private static bool ZawieraKategorie(string nazwa, string kategoriaString)
-        {
-            int idx = nazwa.IndexOf(kategoriaString, StringComparison.Ordinal);
-            while (idx >= 0)
-            {
-                int koniec = idx + kategoriaString.Length;
-                if (koniec >= nazwa.Length || !char.IsDigit(nazwa[koniec]))
-                {
-                    return true;
-                }
-                idx = nazwa.IndexOf(kategoriaString, idx + 1, StringComparison.Ordinal);
-            }
-            return false;
         }
 
         public bool UsunCecha(int Cecha)

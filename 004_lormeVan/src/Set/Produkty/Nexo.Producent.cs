@@ -191,12 +191,8 @@ namespace lormeVan.Set.Produkty;
             // not followed by a digit, so "NR-123" does not match, and the first hit is taken.
             var kategoriaString = $"NR-{kategoria}";
             var jestCecha = ((Uchwyt)Conn).PodajObiektTypu<ICechyAsortymentu>();
-            CechaAsortymentu cecha = null;
-
-            if (jestCecha.Dane.Wszystkie().Where(a => a.Nazwa.Contains(kategoriaString)).AsEnumerable()
-                    .Any(a => PasujeKategoria(a.Nazwa, kategoriaString)))
-                cecha = jestCecha.Dane.Wszystkie().Where(a => a.Nazwa.Contains(kategoriaString)).AsEnumerable()
-                    .First(a => PasujeKategoria(a.Nazwa, kategoriaString));
+            CechaAsortymentu cecha = jestCecha.Dane.Wszystkie().Where(a => a.Nazwa.Contains(kategoriaString)).AsEnumerable()
+                .FirstOrDefault(a => PasujeKategoria(a.Nazwa, kategoriaString));
 
             if (cecha != null)
                 if (jestTowar.Dane.Cechy.Where(a => PasujeKategoria(a.Nazwa, kategoriaString)).Count() == 0)
@@ -214,7 +210,11 @@ namespace lormeVan.Set.Produkty;
         return sukces;
     }
 
-    private static bool PasujeKategoria(string nazwa, string kategoriaString)
+    /// <summary>
+    /// The name holds the category marker (e.g. "NR-12" or "[EMO-12") not followed by another
+    /// digit, so "NR-123" does not match "NR-12".
+    /// </summary>
+    internal static bool PasujeKategoria(string nazwa, string kategoriaString)
     {
         return nazwa != null && Regex.IsMatch(nazwa, Regex.Escape(kategoriaString) + @"(?!\d)");
     }
