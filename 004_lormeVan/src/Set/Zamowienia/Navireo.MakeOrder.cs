@@ -423,7 +423,6 @@ namespace lormeVan.Set.Zamowienia
             if (dane.CzyAktualizowac && dok.Dok_Id > 0)
             {
                 var status = dok.SprawdzStatus(dok.Dok_Id);
-                dok.SprawdzStatusEx(dok.Dok_Id);
                 // An update goes ahead only for status 6 or 7 and when SprawdzStatusEx reports
                 // nothing. Otherwise the order is treated as belonging to another branch, with
                 // EventID 1.

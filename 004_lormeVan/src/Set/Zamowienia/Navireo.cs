@@ -849,7 +849,6 @@ namespace lormeVan.Set.Zamowienia
             myDok.Conn = (SqlConnection)Conn;
             myDok.Trans = (SqlTransaction)Trans;
             int status = myDok.SprawdzStatus(ID);
-            myDok.SprawdzStatusEx(ID);
 
             if ((status != (int)STATUS_ZAMOWIENIE.DO_REALIZACJI && status != (int)STATUS_ZAMOWIENIE.ZREALIZOWANE) || myDok.SprawdzStatusEx(ID) > 0)
             {

@@ -422,7 +422,6 @@ namespace lormeVan.Set.Zamowienia
             if (dane.CzyAktualizowac && dok.Dok_Id > 0) // aktualizacja nagłówka - linie ukasować i dodać nowe 
             {
                 STATUS_ZAMOWIENIE statusZamowienia = (STATUS_ZAMOWIENIE)dok.SprawdzStatus(dok.Dok_Id);
-                dok.SprawdzStatusEx(dok.Dok_Id);
                 // An update is allowed only when the stored order is "to realise" or "realised"
                 // and the extended status check returns 0. Any other state stops the update and
                 // nothing is written.

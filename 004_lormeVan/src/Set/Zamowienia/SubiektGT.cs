@@ -647,7 +647,6 @@ namespace lormeVan.Set.Zamowienia
 			}
 			;
 			int status = dokument.SprawdzStatus(ID);
-			dokument.SprawdzStatusEx(ID);
 			// The order counts as fulfilled when the document exists and either its status is
 			// other than 6 and 7, or SprawdzStatusEx reports a positive value.
 			if (dokument.Exists(ID) > 0 && (status != (int)STATUS_ZAMOWIENIE.DO_REALIZACJI && status != (int)STATUS_ZAMOWIENIE.ZREALIZOWANE || dokument.SprawdzStatusEx(ID) > 0))
