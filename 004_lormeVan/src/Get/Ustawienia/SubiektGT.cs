@@ -426,21 +426,15 @@ namespace lormeVan.Get.Ustawienia
             catch (Exception ex)
             {
                 ErrMsg = ex.Message;
-            }
-            finally
-            {
-                if (currentBaza != string.Empty && Conn.Database != currentBaza)
+                // After an exception the original database is restored here.
+                if (currentBaza != string.Empty)
                 {
                     try
                     {
                         Conn.ChangeDatabase(currentBaza);
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
-                        if (ErrMsg == string.Empty)
-                        {
-                            ErrMsg = ex.Message;
-                        }
                     }
                 }
             }
