@@ -67,15 +67,8 @@ namespace erp_api.wapro.produkt
                     update.NAZWA = txtNewName;
 
                     // NAZWA2 gets the second part when a split produced one, and is cleared
-                    // when the new name is short.
-                    if (txtNewName2 != string.Empty)
-                    {
-                        update.NAZWA2 = txtNewName2;
-                    }
-                    else
-                    {
-                        update.NAZWA2 = string.Empty;
-                    }
+                    // (txtNewName2 stays empty) when the new name is short.
+                    update.NAZWA2 = txtNewName2;
 
 
                     SQLcontext.SubmitChanges();

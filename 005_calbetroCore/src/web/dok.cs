@@ -7,7 +7,6 @@ using System.Security.AccessControl;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
-using System.Globalization;
 using Newtonsoft.Json;
 
 namespace calbetro.Core.web {
@@ -831,7 +830,7 @@ namespace calbetro.Core.web {
             }
 
             set {
-                this.suma = Convert.ToDecimal(value.ToString(CultureInfo.InvariantCulture).Replace(",", "."), CultureInfo.InvariantCulture);
+                this.suma = value;
             }
         }
 
@@ -938,7 +937,7 @@ namespace calbetro.Core.web {
             }
 
             set {
-                this.kurs = Convert.ToDecimal(value.ToString(CultureInfo.InvariantCulture).Replace(",", "."), CultureInfo.InvariantCulture);
+                this.kurs = value;
             }
         }
 
@@ -1789,7 +1788,7 @@ namespace calbetro.Core.web {
 
             set
             {
-                this.kosztydostawy = value.HasValue ? Convert.ToDecimal(value.Value.ToString(CultureInfo.InvariantCulture).Replace(",", "."), CultureInfo.InvariantCulture) : (decimal?)null;
+                this.kosztydostawy = value;
             }
         }
 

@@ -437,7 +437,7 @@ namespace mellaZo.objekty.Interface
                             s_ct = (tw_Cena)ChangeGivenValue(s_ct, "tc_Narzut" + pcu.ToString(), 0);
                             if (uProdukty.PrzeliczBruttoNaNetto)
                             {
-                                s_ct = (tw_Cena)ChangeGivenValue(s_ct, "tc_CenaNetto" + pcu.ToString(), ConversionHelper.grossToNet((decimal)fields.Netto3 * ((decimal)1.00 + (dr.VAT / 100)), (int)dr.VAT));
+                                s_ct = (tw_Cena)ChangeGivenValue(s_ct, "tc_CenaNetto" + pcu.ToString(), Math.Round(fields.Netto3, 2));
                             }
                         }
 
@@ -449,7 +449,7 @@ namespace mellaZo.objekty.Interface
                             s_ct = (tw_Cena)ChangeGivenValue(s_ct, "tc_Narzut" + pcu.ToString(), 0);
                             if (uProdukty.PrzeliczBruttoNaNetto)
                             {
-                                s_ct = (tw_Cena)ChangeGivenValue(s_ct, "tc_CenaNetto" + pcu.ToString(), ConversionHelper.grossToNet((decimal)fields.Netto4 * ((decimal)1.00 + (dr.VAT / 100)), (int)dr.VAT));
+                                s_ct = (tw_Cena)ChangeGivenValue(s_ct, "tc_CenaNetto" + pcu.ToString(), Math.Round(fields.Netto4, 2));
                             }
                         }
 
@@ -461,7 +461,7 @@ namespace mellaZo.objekty.Interface
                             s_ct = (tw_Cena)ChangeGivenValue(s_ct, "tc_Narzut" + pcu.ToString(), 0);
                             if (uProdukty.PrzeliczBruttoNaNetto)
                             {
-                                s_ct = (tw_Cena)ChangeGivenValue(s_ct, "tc_CenaNetto" + pcu.ToString(), ConversionHelper.grossToNet((decimal)fields.Netto5 * ((decimal)1.00 + (dr.VAT / 100)), (int)dr.VAT));
+                                s_ct = (tw_Cena)ChangeGivenValue(s_ct, "tc_CenaNetto" + pcu.ToString(), Math.Round(fields.Netto5, 2));
                             }
                         }
 
