@@ -415,6 +415,15 @@ FROM dbo.A2C_parametry where sklep_id = {0};", sklep);
 				bWZaznaczWybrane.RunWorkerAsync(true);
 		}
 
+		/// <summary>
+		/// Id and Symbol of the selected rows, read on the grid's thread for the workers.
+		/// </summary>
+		private List<KeyValuePair<int, string>> ZaznaczoneWiersze()
+		{
+			return (List<KeyValuePair<int, string>>)dGProdukty.Invoke(new Func<List<KeyValuePair<int, string>>>(() =>
+				dGProdukty.SelectedRows.Select(r => new KeyValuePair<int, string>((int)r.Cells["Id"].Value, r.Cells["Symbol"].Value.ToString())).ToList()));
+		}
+
 		private void bWZaznaczWybrane_DoWork(object sender, DoWorkEventArgs e)
 		{
 			int licznik = 0;
@@ -423,8 +432,7 @@ FROM dbo.A2C_parametry where sklep_id = {0};", sklep);
 
 			bool? wykonaj = null;
 
-			List<KeyValuePair<int, string>> rows = (List<KeyValuePair<int, string>>)dGProdukty.Invoke(new Func<List<KeyValuePair<int, string>>>(() =>
-				dGProdukty.SelectedRows.Select(r => new KeyValuePair<int, string>((int)r.Cells["Id"].Value, r.Cells["Symbol"].Value.ToString())).ToList()));
+			List<KeyValuePair<int, string>> rows = ZaznaczoneWiersze();
 			licznik = rows.Count();
 
 			// An argument of true marks the rows and false unmarks them. The argument must be a
@@ -486,8 +494,7 @@ FROM dbo.A2C_parametry where sklep_id = {0};", sklep);
 
 			bool? wykonaj = null;
 
-			List<KeyValuePair<int, string>> rows = (List<KeyValuePair<int, string>>)dGProdukty.Invoke(new Func<List<KeyValuePair<int, string>>>(() =>
-				dGProdukty.SelectedRows.Select(r => new KeyValuePair<int, string>((int)r.Cells["Id"].Value, r.Cells["Symbol"].Value.ToString())).ToList()));
+			List<KeyValuePair<int, string>> rows = ZaznaczoneWiersze();
 			licznik = rows.Count();
 
 			if ((bool)e.Argument == true)
