@@ -154,7 +154,6 @@ namespace mellaZo.Formatki.Cennik
 										// Errors here are written to the event log when evLog is
 										// set and shown to the user otherwise. The grid keeps the
 										// new value even if the save failed.
-										if (evLog == null) throw;
 										if (evLog != null)
 										{
 											evLog.WriteEntry(string.Format("{0}{1}{0}{2}",
@@ -163,6 +162,10 @@ namespace mellaZo.Formatki.Cennik
 																		   dg.Rows[e.RowIndex].Cells["ID"].Value.ToString()),
 											EventLogEntryType.Error
 											);
+										}
+										else
+										{
+											throw;
 										}
 									}
 
@@ -209,7 +212,6 @@ namespace mellaZo.Formatki.Cennik
 									}
 									catch (Exception ex)
 									{
-										if (evLog == null) throw;
 										if (evLog != null)
 										{
 											evLog.WriteEntry(string.Format("{0}{1}{0}{2}",
@@ -218,6 +220,10 @@ namespace mellaZo.Formatki.Cennik
 																		   dg.Rows[e.RowIndex].Cells["ID"].Value.ToString()),
 											EventLogEntryType.Error
 											);
+										}
+										else
+										{
+											throw;
 										}
 									}
 
@@ -445,7 +451,6 @@ namespace mellaZo.Formatki.Cennik
 									}
 									catch (Exception ex)
 									{
-										if (evLog == null) throw;
 										if (evLog != null)
 										{
 											evLog.WriteEntry(string.Format("{0}{1}{0}{2}",
@@ -454,6 +459,10 @@ namespace mellaZo.Formatki.Cennik
 																		   dg.Rows[e.RowIndex].Cells["ID"].Value.ToString()),
 											EventLogEntryType.Error
 											);
+										}
+										else
+										{
+											throw;
 										}
 									}
 									break;
