@@ -452,44 +452,6 @@ namespace lormeVan.Set.Zamowienia
         {
             GC.SuppressFinalize(this);
         }
-        private string CheckField(string name)
-        {
-            string result = "";
-            switch (name)
-            {
-                case "Pole1":
-                    result = "NUMERYCZNE_1";
-                    break;
-                case "Pole2":
-                    result = "NUMERYCZNE_2";
-                    break;
-                case "Pole3":
-                    result = "NUMERYCZNE_3";
-                    break;
-                case "Pole4":
-                    result = "NUMERYCZNE_4";
-                    break;
-                case "Pole5":
-                    result = "NUMERYCZNE_5";
-                    break;
-                case "Pole6":
-                    result = "NUMERYCZNE_6";
-                    break;
-                case "Pole7":
-                    result = "NUMERYCZNE_7";
-                    break;
-                case "Pole8":
-                    result = "NUMERYCZNE_8";
-                    break;
-                case "Pole9":
-                    result = "NUMERYCZNE_9";
-                    break;
-                case "PolaP":
-                    result = "PPOLA_T";
-                    break;
-            }
-            return result;
-        }
 
         private string SetField(string name, string value)
         {
