@@ -428,8 +428,7 @@ ORDER BY tt.sysPelnyNumer, tt.dtl_DokPozLp";
         {
             // The leading semicolon ends any statement placed before this text, because a WITH
             // clause must start its own statement in SQL Server. Quantities below pass through
-            // ROUND(x, -6), which rounds to the nearest million, so 1499999 becomes 1000000 and
-            // 400000 becomes 0.
+            // ROUND(x, 6), which keeps six decimal places.
             return @"
 ;WITH towar_all AS
 (SELECT s.of_ofid, s.DM_DMId,s.dmp_IdTowaru,s.dmp_Zaalokowano AS sum_dmp_Wydano                                  
@@ -515,16 +514,16 @@ select roztab.*,Dokumenty.sysTyp,Dokumenty.sysNr,
 	
 from 
 ((SELECT	dok.DM_MagId AS magazyn,
-			ROUND(dok.DM_Ilosc - ISNULL(rerm.of_LinkedItemQty,0),-6) AS dostepne,
-			ROUND(ABS(CASE WHEN men.tw_miara_zerototal = -1 THEN towar.tw_Stan - tw_StanRezerwacji - tw_StanZlecenia - tw_StanMin ELSE 0 END),-6) AS ilosc,
+			ROUND(dok.DM_Ilosc - ISNULL(rerm.of_LinkedItemQty,0),6) AS dostepne,
+			ROUND(ABS(CASE WHEN men.tw_miara_zerototal = -1 THEN towar.tw_Stan - tw_StanRezerwacji - tw_StanZlecenia - tw_StanMin ELSE 0 END),6) AS ilosc,
 			CASE WHEN dok.DM_MagId = (SELECT wym.wartosc FROM db_ini.dbo.ini_wym wym WHERE wym.parametr = N'MG_Kod') 
 				THEN CASE WHEN KonfigAdm.dbo.UBS_IsPaletyModuleEnabled('', 2) = 1 AND KonfigAdm.dbo.UBS_ArePaletsEnabled('', 2, 0) = 1 AND KonfigAdm.dbo.UBS_IsPaletyModuleEnabledForTow('', 2, 0) = 1
-							THEN ROUND(CASE WHEN towar.tw_TypUslugi NOT IN (3, 4, 8) THEN towar.tw_Stan ELSE 0 END,-6)
-						ELSE ROUND(CASE WHEN towar.tw_TypUslugi NOT IN (3, 4, 8) THEN towar.tw_Stan - tw_StanRezerwacji - tw_StanZlecenia ELSE 0 END,-6) END                         
+							THEN ROUND(CASE WHEN towar.tw_TypUslugi NOT IN (3, 4, 8) THEN towar.tw_Stan ELSE 0 END,6)
+						ELSE ROUND(CASE WHEN towar.tw_TypUslugi NOT IN (3, 4, 8) THEN towar.tw_Stan - tw_StanRezerwacji - tw_StanZlecenia ELSE 0 END,6) END                         
 				ELSE ROUND(ABS(CASE WHEN ISNULL(StDok.ro_Shared, 0) = 0 
 									THEN CASE WHEN RTRIM(ISNULL(dok.DM_MagId, N'')) = RTRIM(ISNULL(men.tw_KodMag, N'')) THEN dok.DM_Ilosc
 										ELSE tw_Stan END
-								ELSE tw_Stan END),-6)
+								ELSE tw_Stan END),6)
 			END AS stan
        , ISNULL(roz.TW_KomunikatWMagazynie, '') AS Uwagi
 	   , tw.tw_Symbol AS symbol
