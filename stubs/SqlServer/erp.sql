@@ -564,3 +564,33 @@ CREATE TABLE dbo.products (
     dystrybutor_id int NULL
 )
 -- ==== end cennik
+GO
+-- ==== WFMAG kits: the products, EANs, VAT rates and kit rows 004's Set.Zamowienia.Zestaw.WFMAG reads
+-- ==== when a WFMAG order's kit is split into its components
+USE WAPRO_Demo
+CREATE TABLE CDN.Towary (
+    TW_TwId int NOT NULL PRIMARY KEY,
+    TW_Symbol nvarchar(50) NULL,
+    TW_Nazwa nvarchar(255) NULL,
+    TW_VatSp decimal(5,2) NULL,
+    TW_VatID int NULL,
+    TW_PrzelicznikMag decimal(18,6) NULL,
+    TW_JednMiarSymbol nvarchar(10) NULL,
+    TW_EANKod nvarchar(50) NULL,
+    TW_PodstCena decimal(18,4) NULL
+)
+CREATE TABLE CDN.TwrDostEANy (
+    TD_TwID int NOT NULL
+)
+CREATE TABLE CDN.Vat (
+    VAT_VatId int NOT NULL PRIMARY KEY,
+    VAT_Nazwa nvarchar(20) NULL,
+    VAT_Wartosc decimal(5,2) NULL
+)
+CREATE TABLE CDN.TwrKpl (
+    TK_TwrIDKpl int NOT NULL,
+    TK_Symbol nvarchar(50) NULL,
+    TK_Krotnosc decimal(18,6) NULL,
+    TK_Cena decimal(18,4) NULL
+)
+-- ==== end WFMAG kits
