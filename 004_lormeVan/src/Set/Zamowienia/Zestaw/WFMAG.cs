@@ -48,7 +48,7 @@ namespace lormeVan.Set.Zamowienia.Zestaw
 
         #region Methods
         /// <summary>
-        /// Returns one ZestawProdukt per row found by the caller's filter; returns an empty list
+        /// Returns one ZestawProdukt per row found for the id in zestaw; returns an empty list
         /// when nothing matches. The result is not pre-sized or deduplicated, so a product matched
         /// by several EAN rows appears once per match.
         /// </summary>
@@ -65,14 +65,14 @@ namespace lormeVan.Set.Zamowienia.Zestaw
                     inner join CDN.TwrDostEANy dest ON tw.TW_twId = dest.TD_TwID 
                     inner join cdn.Vat vat on vat.VAT_VatId = tw.TW_VatID 
                     left join cdn.TwrKpl zt on zt.TK_TwrIDKpl = tw.TW_TwId 
-                    where {0} and zt.TK_TwrIDKpl is null 
+                    where tw.TW_TwId = @twid and zt.TK_TwrIDKpl is null 
                     union all 
                     select zt.[TK_Krotnosc] as st_Expl, tw.TW_TwId, zt.TK_Symbol as TW_Symbol, tw.TW_Symbol as TW_TwKod, tw.TW_Nazwa, tw.TW_VatSp, tw.TW_PrzelicznikMag, tw.TW_JednMiarSymbol, tw.TW_EANKod, zt.TK_Cena AS TW_PodstCena, vat.VAT_Nazwa as VATN, vat.VAT_Wartosc as VATW 
                     from CDN.Towary tw 
                     inner join CDN.TwrDostEANy dest ON tw.TW_twId = dest.TD_TwID 
                     inner join cdn.Vat vat on vat.VAT_VatId = tw.TW_VatID 
                     left join cdn.TwrKpl zt on zt.TK_TwrIDKpl = tw.TW_TwId 
-                    where {0}   
+                    where tw.TW_TwId = @twid   
                     and zt.TK_TwrIDKpl is not null ) as T
                     ", poCzymSzukacProduktu);
 
@@ -84,7 +84,7 @@ namespace lormeVan.Set.Zamowienia.Zestaw
                      // transaction's uncommitted changes; Conn and Trans must belong together.
                      command.Transaction = (SqlTransaction)Trans; 
 
-                     // Always added, even when the filter does not mention @twid.
+                     // The kit's id, which both halves of the query filter on.
                      command.Parameters.Add("@twid", SqlDbType.Int).Value = zestaw;
                      using (SqlDataAdapter adapter = new SqlDataAdapter(command))
                      {
@@ -92,10 +92,10 @@ namespace lormeVan.Set.Zamowienia.Zestaw
                    
                         for (int i = 0; i < dt.Rows.Count; ++i)
                         {
-                            // The quantity comes from the storage conversion factor column, not
-                            // from st_Expl. If the value cannot be parsed, it stays 0.
+                            // The quantity comes from st_Expl: 1 for a product, the multiplicity
+                            // for a kit's component. If the value cannot be parsed, it stays 0.
                             decimal ilosc = decimal.Zero;
-                            decimal.TryParse(dt.Rows[i]["TW_Przelicznik"].ToString(), out ilosc);
+                            decimal.TryParse(dt.Rows[i]["st_Expl"].ToString(), out ilosc);
 
                             decimal cn = decimal.Zero;
                             decimal bp = decimal.Zero;
