@@ -218,5 +218,89 @@ namespace mellaZo.Tests.Lorme
             Assert.Same(zapas, mm.DokumentMMW.Magazyn);
             Assert.Equal(2m, mm.Pozycje.Single().Ilosc);
         }
+
+        private Magazyn Zrodlo(int id, string nazwa, decimal dostepna, decimal zarezerwowana = 0m)
+        {
+            Magazyn zrodlo = new Magazyn { Id = id, Symbol = nazwa.ToUpper(), Nazwa = nazwa };
+            uchwyt.Zbior<Magazyn>().Add(zrodlo);
+            kubek.StanyMagazynowe.Add(new StanMagazynowy { Magazyn = zrodlo, Asortyment = kubek, IloscDostepna = dostepna, IloscZarezerwowanaIlosciowo = zarezerwowana });
+            return zrodlo;
+        }
+
+        /// <summary>Moves the order's KUBEK into warehouse 1 from the given warehouses, in that order.</summary>
+        private List<DokumentMM> Przesun(decimal ilosc, lormeVan.Opcje.MM ustawienia, bool zawszeMM, params int[] zrodla)
+        {
+            for (int i = 0; i < zrodla.Length; i++)
+                ustawienia.KolejnoscMagazynow.Add(new ImportDokumentu.WarehouseOrder { Magazyn = zrodla[i], AlwaysMM = true, Order = i + 1 });
+            DokumentMMZamowienia zamowienie = new DokumentMMZamowienia { Naglowek = new Naglowek { Numer = "ZK 1", Magazyn = 1, AllwaysMM = zawszeMM } };
+            zamowienie.Linie.Add(new Linia { Id = 1, Symbol = "KUBEK", Ilosc = ilosc });
+            IZamowienia zamowienia = Zamowienia();
+
+            Assert.True(zamowienia.DodajMM(new List<DokumentMMZamowienia> { zamowienie }, ustawienia), zamowienia.ErrMsg);
+            return uchwyt.Zbior<DokumentMM>().ToList();
+        }
+
+        private static lormeVan.Opcje.MM UstawieniaMM(bool oneToOne = true)
+        {
+            return new lormeVan.Opcje.MM { OneToOne = oneToOne, poCzymSzykacProduktu = "Symbol", separatorAtrybutu = string.Empty };
+        }
+
+        [Fact]
+        public void Only_the_order_warehouse_shortage_is_moved_though_other_warehouses_are_short_too()
+        {
+            kubek.StanyMagazynowe.First().IloscDostepna = 0m;
+            Magazyn zapas = Zrodlo(2, "Zapas", 5m);
+            Zrodlo(3, "Trzeci", 1m);
+
+            DokumentMM mm = Przesun(2m, UstawieniaMM(), false, 2).Single();
+
+            Assert.Same(zapas, mm.DokumentMMW.Magazyn);
+            Assert.Equal(2m, mm.Pozycje.Single().Ilosc);
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void Order_split_across_two_warehouses_gets_one_transfer_from_each_with_its_own_line(bool oneToOne)
+        {
+            kubek.StanyMagazynowe.First().IloscDostepna = 0m;
+            Magazyn zapas = Zrodlo(2, "Zapas", 5m);
+            Magazyn trzeci = Zrodlo(3, "Trzeci", 5m);
+
+            List<DokumentMM> mm = Przesun(7m, UstawieniaMM(oneToOne), false, 2, 3);
+
+            Assert.Equal(2, mm.Count);
+            Assert.Equal(5m, mm.Single(d => d.DokumentMMW.Magazyn == zapas).Pozycje.Single().Ilosc);
+            Assert.Equal(2m, mm.Single(d => d.DokumentMMW.Magazyn == trzeci).Pozycje.Single().Ilosc);
+        }
+
+        [Fact]
+        public void Neither_the_order_warehouse_nor_one_without_free_stock_gives_goods()
+        {
+            kubek.StanyMagazynowe.First().IloscDostepna = 1m;
+            Zrodlo(2, "Zapas", 1m, 3m);
+            Magazyn trzeci = Zrodlo(3, "Trzeci", 5m);
+
+            DokumentMM mm = Przesun(3m, UstawieniaMM(), false, 1, 2, 3).Single();
+
+            Assert.Same(trzeci, mm.DokumentMMW.Magazyn);
+            Assert.Equal(2m, mm.Pozycje.Single().Ilosc);
+        }
+
+        [Fact]
+        public void Forced_transfer_keeps_the_order_warehouse_exclusions_when_it_has_the_goods()
+        {
+            kubek.StanyMagazynowe.First().IloscDostepna = 5m;
+            Zrodlo(2, "Zapas", 5m);
+            Magazyn trzeci = Zrodlo(3, "Trzeci", 5m);
+            Zrodlo(4, "Czwarty", 0m);
+            lormeVan.Opcje.MM ustawienia = UstawieniaMM();
+            ustawienia.KolejnoscMagazynow.Add(new ImportDokumentu.WarehouseOrder { Magazyn = 1, Wykluczenia = "2;4" });
+
+            DokumentMM mm = Przesun(2m, ustawienia, true, 2, 3).Single();
+
+            Assert.Same(trzeci, mm.DokumentMMW.Magazyn);
+            Assert.Equal(2m, mm.Pozycje.Single().Ilosc);
+        }
     }
 }

@@ -131,11 +131,11 @@ namespace lormeVan.Set.Zamowienia
                             CzyRozdzielac = true;
 
 
-                            foreach (var st in stanyFiltrowane)
+                            foreach (var st in stanyFiltrowane.Where(q => (int)q.Magazyn.Id == magazynGlowny))
                             {
-                                // If any filtered warehouse has less free stock than ordered, the
-                                // main warehouse's exclusion settings are dropped, so every
-                                // configured warehouse stays a candidate source.
+                                // If the main warehouse has less free stock than ordered, its
+                                // exclusion settings are dropped, so every configured warehouse
+                                // stays a candidate source.
                                 if ((st.IloscDostepna - st.IloscZarezerwowanaIlosciowo) < _itmMM.ilosc)
                                     magazynGlownyOpcje = null;
                             }
@@ -145,7 +145,7 @@ namespace lormeVan.Set.Zamowienia
                         else
                         {
                             // Wyznaczanie ilosci dostepnych
-                            foreach (var stanMagazynu in stanyFiltrowane)
+                            foreach (var stanMagazynu in stanyFiltrowane.Where(q => (int)q.Magazyn.Id == magazynGlowny))
                             {
                                 // Free stock is available minus quantity-reserved. For example, 10
                                 // available with 4 reserved gives 6, so an order for 8 triggers a
@@ -158,9 +158,8 @@ namespace lormeVan.Set.Zamowienia
                                     /// Nie mozna kupowac produkty o mniej na stanie niz chcemy kupic
                                     if (ilosc_dostepna < 0) ilosc_dostepna = 0;
 
-                                    // Each short warehouse's free stock is subtracted from the
-                                    // remaining quantity, so with several short warehouses the
-                                    // deductions add up.
+                                    // The main warehouse's free stock is subtracted from the
+                                    // remaining quantity; the rest comes from other warehouses.
                                     _itmMM.pozostalo -= ilosc_dostepna;
                                 }
                             }
@@ -193,10 +192,10 @@ namespace lormeVan.Set.Zamowienia
                                 }
                             }
 
-                            // Only warehouses that hold stock for this product, are still allowed
-                            // after exclusions and have autoMM enabled are used. They are visited
-                            // in ascending PriorytetMM order.
-                            foreach (var mag in StanyMagazynu.Where(q => q.Magazyn.Nazwa != "Sklep online" && q.Magazyn.Nazwa != "Sklep Online")
+                            // Only warehouses other than the main one that hold free stock for this
+                            // product, are still allowed after exclusions and have autoMM enabled
+                            // are used. They are visited in ascending PriorytetMM order.
+                            foreach (var mag in StanyMagazynu.Where(q => q.Magazyn.Nazwa != "Sklep online" && q.Magazyn.Nazwa != "Sklep Online" && (int)q.Magazyn.Id != magazynGlowny && q.IloscDostepna - q.IloscZarezerwowanaIlosciowo > 0)
                                 .Join(MagazynyDomyslne, q => (int)q.Magazyn.Id, w => (int)w.Magazyn, (a, b) => new { erp = a, zam = b })
                                 .Where(q => q.zam.AlwaysMM == true)
                                 .OrderBy(q => q.zam.Order).ToList())
@@ -217,7 +216,7 @@ namespace lormeVan.Set.Zamowienia
                                     Ilosc = 0,
                                     VATStawka = vat,
                                     VATSymbol = asortyment.StawkaVatSprzedaz.Symbol,
-                                    Numer = Ustawienia.OneToOne ? _itmMM.NumerZam : $"MM-{DateTime.Now.ToString("yyyy-MM-dd")}",
+                                    Numer = Ustawienia.OneToOne ? _itmMM.NumerZam : "mm",
                                     MagazynGlowny = magazynGlowny
                                 };
 
@@ -245,9 +244,8 @@ namespace lormeVan.Set.Zamowienia
                                 /// chwilowy jest niespelnienia rezerwacja
                                 else
                                 {
-                                    // Partial coverage takes everything free from this warehouse,
-                                    // which may be zero or negative when reservations exceed
-                                    // availability, and moves on to the next priority.
+                                    // Partial coverage takes everything free from this warehouse
+                                    // and moves on to the next priority.
                                     lmm.Ilosc = (dostepna - zarezerwowane);
 
                                     var mag_mm = new mmMagazyn
@@ -285,10 +283,9 @@ namespace lormeVan.Set.Zamowienia
                         foreach (var item in Przedmioty.PobierzMagazyny(magazynGlownieI)) //wszystkie magazyny do przerobienia z aktualnego glownego
                         {
 
-                            // Lines are matched only by number and not by source warehouse, so
-                            // every matching line is added to each document created for that
-                            // number.
-                            var doMM = _liniaMM.Where(q => q.Numer == item.NumerZam).ToList();
+                            // Lines are matched by main warehouse, source warehouse and number,
+                            // so each document gets only the lines taken from its source.
+                            var doMM = _liniaMM.Where(q => q.MagazynGlowny == magazynGlownieI && q.Magazyn == item.mag_Id && q.Numer == item.NumerZam).ToList();
 
                             if (doMM.Count > 0)
                             {
