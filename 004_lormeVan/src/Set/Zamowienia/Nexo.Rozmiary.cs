@@ -16,9 +16,8 @@ namespace lormeVan.Set.Zamowienia
         #region Rozmiary
         /// <summary>
         /// Attaches one or two size attributes to product towar, either as custom-field values or
-        /// as feature links, inside the shared transaction. Returns false when czyCecha is false.
-        /// Some failure paths set ErrMsg but leave the result true, so callers must check ErrMsg as
-        /// well as the return value.
+        /// as feature links, inside the shared transaction. Returns false when czyCecha is false,
+        /// and false with ErrMsg set when a step fails.
         /// </summary>
         private bool InsertRozmiary(int LP, bool czyCecha, int towar, calbetro.Core.ERP.Dokumenty.Atrybuty atr, Opcje.Linia Ustawienia, calbetro.Core.ERP.Dokumenty.Linia itm)
         {
@@ -145,7 +144,7 @@ namespace lormeVan.Set.Zamowienia
                         c.Id = subiekt_api.sys.Identity("Cecha", (SqlConnection)Conn, (SqlTransaction)Trans);
                         if (c.IdCecha > 0 && (!c.SprawdzPrepare()) && (!c.DodajPrepare()))
                         {
-                            Success = true;
+                            Success = false;
                             ErrMsg = $"Pozycja Lp: {itm.Nazwa} Sym: {itm.Symbol}. Nieudana próba przypisania Rozmiaru. Naglowek:{naglowek} Cat:{catid}";
                         }
                     }
@@ -172,7 +171,7 @@ namespace lormeVan.Set.Zamowienia
                             if (c.IdCecha > 0 && (!c.SprawdzPrepare()) && (!c.DodajPrepare()))
                             {
                                 ErrMsg = $"Pozycja Lp: {itm.Nazwa} Sym: {itm.Symbol}. Przypisanie cechy jako Rozmiaru nie powiodło się. Spróbuj odświeżyć cechy za pomocą przycisku w prawym górnym rogu okna. Naglowek2:{naglowek2} Cat1:{catid1}";
-                                Success = true;
+                                Success = false;
                             }
                         }
                         else
@@ -203,7 +202,7 @@ namespace lormeVan.Set.Zamowienia
                             c.Id = subiekt_api.sys.Identity("Cecha", (SqlConnection)Conn, (SqlTransaction)Trans);
                             if (c.IdCecha > 0 && (!c.SprawdzPrepare()) && (!c.DodajPrepare()))
                             {
-                                Success = true;
+                                Success = false;
                                 ErrMsg = $"Pozycja Lp: {itm.Nazwa} Sym: {itm.Symbol}. Nieudana próba przypisania Rozmiaru. Naglowek2:{naglowek2} Cat1:{catid1}";
                             }
                         }
