@@ -104,6 +104,8 @@ namespace lormeVan.Set.Magazyny
             try
             {
                 string sql = string.Empty;
+                string sku = input.SKU == null ? null : input.SKU.Replace("'", "''");
+                string ean = input.EAN == null ? null : input.EAN.Replace("'", "''");
 
                 var wareh = Warehouses.Where(x => x.Nazwa.Contains("BAZA MAGAZYNU")).ToList();
 
@@ -123,9 +125,9 @@ namespace lormeVan.Set.Magazyny
                 sql = string.Format("SELECT {0} WHERE [Usuniety] = 0 {1} {2} UNION ALL SELECT DISTINCT [Magazyn], [Firma], [NazwaBazy] = '{4}-' FROM MyModul100 (NOLOCK) WHERE {1} {2} "
                     ,
                           poCzymSzukac,
-                          input.SKU,
+                          sku,
                           jakieMagazyny,
-                          input.EAN,
+                          ean,
                           ((System.Data.SqlClient.SqlConnection)Conn).Database);
 
                 string txt1 = string.Empty;
@@ -145,9 +147,9 @@ namespace lormeVan.Set.Magazyny
                                       poCzymSzukac,
                                       tab[1],
                                       n.ToString(),
-                                      input.EAN,
+                                      ean,
                                       txt1,
-                                      input.SKU);
+                                      sku);
                         }
                     }
 
