@@ -194,8 +194,7 @@ namespace lormeVan.Set.Connection
                             RemoveAllLog(appConnStr);
 
                             int connURI = 6;
-                            // If Uruchom returns null, no result is set on source and the Result
-                            // read below will block.
+                            // If Uruchom returns null, source gets false and Open fails.
                             Subiekt subiekt = (Subiekt)gt.Uruchom(2, connURI);
 
                             if (subiekt != null)
@@ -216,6 +215,7 @@ namespace lormeVan.Set.Connection
 
                                 zwrot = true;
                             }
+                            else source.SetResult(false);
 
                         }
                         catch (Exception e)
