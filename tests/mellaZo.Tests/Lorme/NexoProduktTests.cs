@@ -1,3 +1,5 @@
+using System.Linq;
+using InsERT.Moria.Asortymenty;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.Sfera;
 using lormeVan.Set.Produkty;
@@ -68,6 +70,19 @@ namespace mellaZo.Tests.Lorme
 
             Assert.True(nexo.Dodaj(p), nexo.ErrMsg);
             Assert.Equal("NR-12 Kubki", Assert.Single(kubek.Cechy).Nazwa);
+        }
+
+        [Fact]
+        public void Size_and_colour_attach_the_features_named_by_feature_and_value()
+        {
+            Uchwyt uchwyt = new Uchwyt();
+            Asortyment kubek = new Asortyment { Id = 7, Symbol = "KUBEK", Nazwa = "Kubek" };
+            uchwyt.Zbior<Asortyment>().Add(kubek);
+            IAsortyment towar = uchwyt.PodajObiektTypu<IAsortymenty>().Znajdz(kubek);
+            string blad = string.Empty;
+
+            Assert.True(Nexo.DodajRozmiar(towar, new Atrybut { Cecha = "Rozmiar", Wartosc = "XL", Cecha2 = "Kolor", Wartosc2 = "Czerwony" }, 1, uchwyt, null, ref blad), blad);
+            Assert.Equal(new[] { "Rozmiar: XL", "Kolor: Czerwony" }, kubek.Cechy.Select(c => c.Nazwa));
         }
     }
 }

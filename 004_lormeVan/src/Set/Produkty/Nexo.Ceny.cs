@@ -55,13 +55,13 @@ namespace lormeVan.Set.Produkty
         {
             bool towarUtworzonyWyslij = true;
 
-            string cecha = String.Format("Rozmiar: {0}", atr.Cecha, atr.Wartosc);
+            string cecha = String.Format("{0}: {1}", atr.Cecha, atr.Wartosc);
             string cecha2 = string.Empty;
             // A colour is added only when both its feature and its value are non-empty. Otherwise
             // an empty name is passed on below.
             if (atr.Cecha2 != string.Empty && atr.Wartosc2 != string.Empty)
             {
-                cecha2 = String.Format("Kolor: {0}", atr.Cecha2, atr.Wartosc2);
+                cecha2 = String.Format("{0}: {1}", atr.Cecha2, atr.Wartosc2);
             }
 
             int catrId = DodajZnajdzCechaAtrybut(cecha, Conn);
