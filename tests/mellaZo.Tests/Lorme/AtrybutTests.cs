@@ -29,5 +29,19 @@ namespace mellaZo.Tests.Lorme
             Assert.True(atrybut.UsunAtrybut(towar, id));
             Assert.Equal("Atrybut nie istnieje w tabeli [CechyAsortymentu]", atrybut.ErrMsg);
         }
+
+        [Fact]
+        public void Parameter_linked_again_on_a_repeated_import_still_succeeds()
+        {
+            Uchwyt uchwyt = new Uchwyt();
+            Asortyment kubek = new Asortyment { Id = 1, Symbol = "KUBEK" };
+            uchwyt.Zbior<Asortyment>().Add(kubek);
+            var parametry = (lormeVan.Set.Parametry.iParametry)System.Activator.CreateInstance(typeof(lormeVan.Set.Parametry.iParametry).Assembly.GetType("lormeVan.Set.Parametry.Nexo"));
+            parametry.Conn = uchwyt;
+
+            Assert.True(parametry.Dodaj(1, "KUBEK", "Kolor", "Czerwony"), parametry.ErrMsg);
+            Assert.True(parametry.Dodaj(1, "KUBEK", "Kolor", "Czerwony"), parametry.ErrMsg);
+            Assert.Equal("Kolor:Czerwony", Assert.Single(kubek.Cechy).Nazwa);
+        }
     }
 }

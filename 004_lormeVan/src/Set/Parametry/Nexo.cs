@@ -98,8 +98,8 @@ namespace lormeVan.Set.Parametry
         }
 
         /// <summary>
-        /// Returns false when the attribute id does not exist or the product already has this
-        /// attribute, so a repeated call does not add a duplicate link.
+        /// Returns false when the attribute id does not exist; a product that already has this
+        /// attribute is not linked twice and counts as success.
         /// </summary>
         public bool PrzypiszCecheProdukt(int idCechy, int idTowaru )
         {
@@ -133,7 +133,7 @@ namespace lormeVan.Set.Parametry
                 }
                 else
                 {
-                    Result = false;
+                    Result = Cecha != null;
                 }
             }
             catch (Exception ex)
