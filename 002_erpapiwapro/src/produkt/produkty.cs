@@ -228,7 +228,7 @@ namespace erp_api.wapro.produkt
                             CENA_PROMOCJI_B = 0,
                             CENA_PROMOCJI_N = 0,
                             KRAJ_POCHODZENIA = "PL",
-                            INDEKS_PRODUCENTA = base.Tw_symbol
+                            INDEKS_PRODUCENTA = INDEKS_PRODUCENTA ?? base.Tw_symbol
                         };
 
                         // InsertOnSubmit only queues the row. Nothing reaches the database until

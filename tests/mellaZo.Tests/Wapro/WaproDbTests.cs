@@ -41,6 +41,20 @@ namespace mellaZo.Tests.Wapro
         }
 
         [DatabaseFact]
+        public void Dodaj_writes_the_producer_index_the_caller_set()
+        {
+            using (var c = new SqlConnection(DatabaseFixture.Baza("WAPRO_Demo")))
+            {
+                c.Open();
+                SqlTransaction t = c.BeginTransaction();
+                var p = new produkty(c, t) { Tw_id = 501, Tw_IdMagazynu = 1, Tw_nazwa = "Kubek", Tw_symbol = "KUBEK", INDEKS_PRODUCENTA = "PRD-7" };
+                Assert.True(p.Dodaj(), p.ErrMsg);
+                Assert.Equal("PRD-7", new SqlCommand("SELECT INDEKS_PRODUCENTA FROM dbo.ARTYKUL WHERE ID_ARTYKULU = 501", c, t).ExecuteScalar());
+                t.Rollback();
+            }
+        }
+
+        [DatabaseFact]
         public void Renaming_to_a_short_name_clears_the_second_part_of_the_old_name()
         {
             using (var c = new SqlConnection(DatabaseFixture.Baza("WAPRO_Demo")))
