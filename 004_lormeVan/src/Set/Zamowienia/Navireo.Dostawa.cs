@@ -38,6 +38,7 @@ namespace lormeVan.Set.Zamowienia
             {
                 using (dcDataContext dc = new dcDataContext(_conn))
                 {
+                    dc.Transaction = _trans;
                     string query = "SELECT MagazynyStan.st_MagId, MagazynyStan.st_TowId, Towar.tw_IdVatSp, Magazyny.mag_Nazwa, MagazynyStan.st_Stan, MagazynyStan.st_StanRez, Towar.tw_CenaNetto AS tc_CenaNetto0, VATStawka.vat_Stawka FROM Towar INNER JOIN MagazynyStan ON Towar.tw_Id = MagazynyStan.st_TowId INNER JOIN Magazyny ON MagazynyStan.st_MagId = Magazyny.mag_Id INNER JOIN VATStawka ON Towar.tw_IdVatSp = VATStawka.vat_Id WHERE(Towar.{0} LIKE @p0)";
                     // The column name is wrapped in brackets with any "]" doubled so a configured
                     // field name cannot break out of the identifier; an empty name falls back to
@@ -151,10 +152,10 @@ namespace lormeVan.Set.Zamowienia
                                 }
                         }
 
-                        // Only stock rows whose warehouse id matches magGl and also appears in the
+                        // Only stock rows of warehouses other than magGl that also appear in the
                         // remaining ordering are used. They are visited in ascending OrderNumber,
                         // and rows with a null reserved quantity are skipped.
-                        foreach (var stan in stany.Where(w => w.st_MagId == magGl).ToList()
+                        foreach (var stan in stany.Where(w => w.st_MagId != magGl).ToList()
                            .Join(order, j => j.st_MagId, i => i.Magazyn, (erp, ord) => new
                            {
                                erp,

@@ -1,0 +1,35 @@
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using lormeVan.Set.Zamowienia;
+using mellaZo.Tests.Database;
+using Xunit;
+
+namespace mellaZo.Tests.Orders
+{
+    /// <summary>The Navireo order writer's reads of a Navireo database (its tables made in the test's transaction).</summary>
+    public class NavireoZamowienieTests
+    {
+        [DatabaseFact]
+        public void Transfer_stock_check_reads_every_warehouse_inside_the_open_transaction()
+        {
+            using (SqlConnection c = new SqlConnection(DatabaseFixture.Baza("Subiekt_Demo")))
+            {
+                c.Open();
+                SqlTransaction t = c.BeginTransaction();
+                new SqlCommand("CREATE TABLE Towar (tw_Id int, tw_Symbol varchar(20), tw_IdVatSp int, tw_CenaNetto money); " +
+                    "CREATE TABLE MagazynyStan (st_TowId int, st_MagId int, st_Stan money, st_StanRez money); " +
+                    "CREATE TABLE Magazyny (mag_Id int, mag_Nazwa varchar(50)); CREATE TABLE VATStawka (vat_Id int, vat_Stawka money); " +
+                    "INSERT INTO Towar VALUES (7, 'KUBEK', 1, 10); INSERT INTO VATStawka VALUES (1, 23); " +
+                    "INSERT INTO Magazyny VALUES (1, 'Główny'); INSERT INTO Magazyny VALUES (2, 'Zapas'); " +
+                    "INSERT INTO MagazynyStan VALUES (7, 1, 1, 0); INSERT INTO MagazynyStan VALUES (7, 2, 5, 1)", c, t).ExecuteNonQuery();
+
+                List<Navireo.MagazynyStan> stany = Navireo.CheckStan("KUBEK", 1, 2m, c, t, null);
+
+                Assert.Equal(new[] { 1, 2 }, stany.Select(s => s.st_MagId).OrderBy(m => m));
+                Assert.Equal(4m, stany.Where(s => s.st_MagId == 2).Select(s => s.st_Stan - s.st_StanRez).Single());
+                t.Rollback();
+            }
+        }
+    }
+}
