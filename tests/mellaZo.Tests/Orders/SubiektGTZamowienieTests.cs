@@ -81,5 +81,31 @@ namespace mellaZo.Tests.Orders
                 t.Rollback();
             }
         }
+
+        [DatabaseFact]
+        public void Transfer_stock_check_reads_every_warehouse_inside_the_open_transaction()
+        {
+            string symbol = "S" + DateTime.Now.Ticks.ToString().Substring(8);
+            using (SqlConnection c = new SqlConnection(DatabaseFixture.Baza("Subiekt_Demo")))
+            {
+                c.Open();
+                SqlTransaction t = c.BeginTransaction();
+                // The two tables the stock query reads besides the demo's are made in the transaction.
+                new SqlCommand("CREATE TABLE tw_PozCechy (pc_IdTowar int, pc_PcN_Id int, pc_Ean varchar(20)); " +
+                    "CREATE TABLE bs_JestDokMa (jdma_MagId int, jdma_PrzedZlac money, jdma_PrzedZlacWyd money)", c, t).ExecuteNonQuery();
+                int towar = subiekt_api.sys.Identity("sl_TowarPodstawowy", c, t);
+                SqlCommand nowy = new SqlCommand("INSERT INTO tw__Towar (tw_Id, tw_Symbol, tw_Nazwa, tw_IdVatSp) VALUES (@tw, @s, 'Kubek', 100); " +
+                    "INSERT INTO tw_Stan (st_TowId, st_MagId, st_Stan, st_StanRez) VALUES (@tw, 1, 1, 0); INSERT INTO tw_Stan (st_TowId, st_MagId, st_Stan, st_StanRez) VALUES (@tw, 2, 5, 1)", c, t);
+                nowy.Parameters.AddWithValue("@tw", towar);
+                nowy.Parameters.AddWithValue("@s", symbol);
+                nowy.ExecuteNonQuery();
+
+                List<SubiektGT.MagazynyStan> stany = SubiektGT.CheckStan(symbol, 1, 2m, c, t, null);
+
+                Assert.Equal(new[] { 1, 2 }, stany.ConvertAll(s => s.st_MagId));
+                Assert.Equal(4m, stany[1].st_Stan - stany[1].st_StanRez);
+                t.Rollback();
+            }
+        }
     }
 }

@@ -15,7 +15,7 @@ namespace lormeVan.Set.Zamowienia
     {
         /// <summary>
         /// Returns stock rows for every warehouse holding the product matched by _symbol, ordered
-        /// by warehouse id. _magazyn, _ilosc and _trans are not used by the query. On any exception
+        /// by warehouse id, in _trans. _magazyn and _ilosc are not used by the query. On any exception
         /// the list stays empty, so callers cannot tell "no stock" from a failed read.
         /// </summary>
         public static List<MagazynyStan> CheckStan(string _symbol, int _magazyn, decimal _ilosc, SqlConnection _conn, SqlTransaction _trans, string poleSymbol)
@@ -25,6 +25,7 @@ namespace lormeVan.Set.Zamowienia
             {
                 using (var dc = new calbetro.Context.dcDataContext(_conn))
                 {
+                    dc.Transaction = _trans;
                     // Only the column name is formatted into the SQL. The doubled braces leave
                     // "{0}" in place for ExecuteQuery, so the symbol value itself is passed as a
                     // parameter. poleSymbol must be a valid column name, and it falls back to
