@@ -63,6 +63,9 @@ namespace lormeVan.Set.Zamowienia
             // without returning.
             if (ErrMsg == string.Empty)
             {
+                // Both CN and PKWiU codes are filled only when the schema has the CN column, checked
+                // once for all lines; the flag also tells each line whether to write them.
+                bool czyKodyCNPKWiU = subiekt_api.sys.isExistTableColumn("tw__Towar", "tw_KodCN", (SqlConnection)Conn, (SqlTransaction)Trans);
                 //Dodaj do dokumentu
                 foreach (calbetro.Core.ERP.Dokumenty.Linia itm in NoweLinie.Where(x => !x.Pomin))
                 {
@@ -251,9 +254,6 @@ namespace lormeVan.Set.Zamowienia
                                 linia.Ob_Opis = itm.Opis;
                             }
 
-                            // Both CN and PKWiU codes are filled only when the schema has the
-                            // column; the flag also tells the line whether to write them.
-                            bool czyKodyCNPKWiU = subiekt_api.sys.isExistTableColumn("nazwa_tabeli", "nazwa_kolumny", (SqlConnection)Conn, (SqlTransaction)Trans);
                             linia.CNnPKWIuCodes = czyKodyCNPKWiU;
                             if (czyKodyCNPKWiU)
                             {
