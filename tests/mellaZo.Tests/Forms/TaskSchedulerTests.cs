@@ -1,5 +1,9 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using mellaZo.Formatki.Automat;
 using Xunit;
 
 namespace mellaZo.Tests.Forms
@@ -35,6 +39,28 @@ namespace mellaZo.Tests.Forms
                 ukryj.Checked = true;
                 produkty.Checked = false;
                 Assert.False(ukryj.Checked);
+            }
+        }
+
+        [Fact]
+        public void ADistributorWithoutFilesQueuesNothingAndTheNextChoiceWorks()
+        {
+            using (var f = new TaskScheduler())
+            {
+                Action<string> wywolaj = nazwa => typeof(TaskScheduler).GetMethod(nazwa, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { f, EventArgs.Empty });
+                Pole<List<TaskScheduler.DystrybutorPlikNazwa>>(f, "xDistributorsFileName").Add(new TaskScheduler.DystrybutorPlikNazwa { PlikId = 5, PlikNazwa = "CSV", Dystrybutor = 1 });
+                // Bound as the load binds them: the second distributor has no files.
+                ComboBox dostawca = Pole<ComboBox>(f, "cbDystrybutor");
+                dostawca.DataSource = new List<TaskScheduler.Dystrybutorzy> { new TaskScheduler.Dystrybutorzy { DystrybutorId = 1, Dystrybutor = "A" }, new TaskScheduler.Dystrybutorzy { DystrybutorId = 2, Dystrybutor = "B" } };
+                dostawca.DisplayMember = "Dystrybutor";
+                dostawca.ValueMember = "DystrybutorId";
+                dostawca.SelectedIndexChanged += (s, e) => wywolaj("cbPliki_SelectedIndexChanged");
+
+                dostawca.SelectedValue = 2;
+                wywolaj("butAddDistributor_Click");
+                Assert.Empty(Pole<List<TaskScheduler.DystrybutorAkcja>>(f, "xActions"));
+                dostawca.SelectedValue = 1;
+                Assert.Equal(5, Pole<List<TaskScheduler.DystrybutorPlikNazwa>>(f, "xSelectedDistributorFileName").Single().PlikId);
             }
         }
     }

@@ -230,9 +230,12 @@ namespace mellaZo.Formatki.Automat
             if (xSelectedDistributorFileName != null && lsP != null)
             {
                 // Every entry with a positive id is removed, so at most one selection remains.
-                // When no file matches, LastOrDefault gives null and that null is what gets added.
+                // When no file matches, nothing is added, so the add button queues nothing.
                 xSelectedDistributorFileName.RemoveAll(x => x.PlikId > 0);
-                xSelectedDistributorFileName.Add(lsP.LastOrDefault());
+                if (lsP.Count > 0)
+                {
+                    xSelectedDistributorFileName.Add(lsP.Last());
+                }
             }
         }
 
