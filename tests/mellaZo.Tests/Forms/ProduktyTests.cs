@@ -223,6 +223,24 @@ namespace mellaZo.Tests.Forms
             finally { Koniec(); }
         }
 
+        /// <summary>
+        /// The price comparison (Ctrl+P) of a long list runs to its end: the products are compared in
+        /// parallel, and the file export's list, made after that, holds each of them.
+        /// </summary>
+        [DatabaseFact]
+        public void PriceComparisonOfALongListRunsToItsEnd()
+        {
+            a2c_produkty f = new a2c_produkty(string.Empty, string.Empty, false)
+            {
+                uProdukty = new calbetro.Core.Rejestry.Helpers.Produkty(DatabaseFixture.Baza("emo"), "mellaZo", 1),
+                EksportTylkoDoPlikuAlternatywa = true,
+                xProdukty = Enumerable.Range(1, 20000).Select(i => new mellaZo.model.ProductModelView { Id = i, EAN = "590" + i, Eksport = true, CenaZakupu = 10, Dystrybutor = "Hurt" }).ToList()
+            };
+            typeof(a2c_produkty).GetField("eksportTylkoDoPlikuAlternatywaSciezka", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, Path.GetTempPath());
+            typeof(a2c_produkty).GetMethod("PorownajCeny", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { false, null });
+            Assert.Equal(20000, f.xEksportFile.Count);
+        }
+
         static IEnumerable<Control> Kontrolki(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Kontrolki(k)));
 
         /// <summary>Rozmiary, Zdjęcia and Parametry of the chosen row: each dialog is titled with its product's name and lists its rows.</summary>

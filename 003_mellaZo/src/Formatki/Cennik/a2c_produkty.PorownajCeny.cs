@@ -76,7 +76,7 @@ namespace mellaZo.Formatki.Cennik
                                 dostepnosc = newProduct.c.SumaDostepnosci ?? 0,
                                 xaktualizacja_ceny_zrodla = uProdukty.Aktualizacja == 2 ? 1 : 0
                             };
-                            xCompare.Add(original.Id);
+                            lock (xCompare) xCompare.Add(original.Id);
                             tsCompareProdukt(waloryZrodlo);
                         }
                         // The length check comes first so that EANs shorter than five characters
@@ -110,7 +110,7 @@ namespace mellaZo.Formatki.Cennik
                                                 dostepnosc = newProduct.c.SumaDostepnosci ?? 0,
                                                 xaktualizacja_ceny_zrodla = uProdukty.Aktualizacja == 2 ? 1 : 0
                                             };
-                                            xCompare.Add(imProduct.Id);
+                                            lock (xCompare) xCompare.Add(imProduct.Id);
                                             tsCompareProdukt(waloryZrodloIMPEL);
                                         }
                                     }
