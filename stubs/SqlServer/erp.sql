@@ -135,7 +135,17 @@ CREATE TABLE dbo.tw_Parametr (
     twp_Nazwa5 varchar(50) NULL,
     twp_Nazwa6 varchar(50) NULL,
     twp_Nazwa7 varchar(50) NULL,
-    twp_Nazwa8 varchar(50) NULL
+    twp_Nazwa8 varchar(50) NULL,
+    twp_NazwaCeny1 varchar(50) NULL,
+    twp_NazwaCeny2 varchar(50) NULL,
+    twp_NazwaCeny3 varchar(50) NULL,
+    twp_NazwaCeny4 varchar(50) NULL,
+    twp_NazwaCeny5 varchar(50) NULL,
+    twp_NazwaCeny6 varchar(50) NULL,
+    twp_NazwaCeny7 varchar(50) NULL,
+    twp_NazwaCeny8 varchar(50) NULL,
+    twp_NazwaCeny9 varchar(50) NULL,
+    twp_NazwaCeny10 varchar(50) NULL
 )
 CREATE TABLE dbo.tw_CechaTw (
     cht_Id int NOT NULL PRIMARY KEY,
