@@ -45,6 +45,26 @@ namespace mellaZo.Tests.Database
             }
         }
 
+        /// <summary>The Subiekt GT adapter's price names are the ERP's price level names (tw_Parametr), in level order.</summary>
+        [DatabaseFact]
+        public void SubiektGTPriceNamesAreTheErpsLevelNames()
+        {
+            string[] nazwy = { "Detaliczna", "Hurtowa", "Specjalna", "Cena 4", "Cena 5", "Cena 6", "Cena 7", "Cena 8", "Cena 9", "Cena 10" };
+            DatabaseFixture.Wykonaj("Subiekt_Demo", "DELETE FROM tw_Parametr; INSERT INTO tw_Parametr (twp_Id, twp_NazwaCeny1, twp_NazwaCeny2, twp_NazwaCeny3, twp_NazwaCeny4, twp_NazwaCeny5, " +
+                "twp_NazwaCeny6, twp_NazwaCeny7, twp_NazwaCeny8, twp_NazwaCeny9, twp_NazwaCeny10) VALUES (1, '" + string.Join("', '", nazwy) + "')");
+            try
+            {
+                using (SqlConnection c = new SqlConnection(DatabaseFixture.Baza("Subiekt_Demo")))
+                {
+                    c.Open();
+                    ASubiekt gt = new ASubiekt { ConnERP = c };
+                    gt.Open();
+                    Assert.Equal(nazwy, gt.NazwyCen());
+                }
+            }
+            finally { DatabaseFixture.Wykonaj("Subiekt_Demo", "DELETE FROM tw_Parametr"); }
+        }
+
         /// <summary>
         /// As a2c_produkty runs it: a quick update (type 2) of a remembered Subiekt GT product, with
         /// the price mapping saved in the program's database, writes the stock of the named

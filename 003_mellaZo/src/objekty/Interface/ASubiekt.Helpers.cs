@@ -85,7 +85,7 @@ namespace mellaZo.objekty.Interface
             {
                 using (DataTable tbl = new DataTable())
                 {
-                    using (SqlCommand cmd = new SqlCommand(@"select * from sl_MagCena", Conn))
+                    using (SqlCommand cmd = new SqlCommand(@"select * from tw_Parametr", Conn))
                     {
                         using (SqlDataAdapter sda = new SqlDataAdapter(cmd))
                         {
@@ -97,16 +97,16 @@ namespace mellaZo.objekty.Interface
                     // With no rows, the defaults above are returned unchanged.
                     foreach (DataRow row in tbl.Rows)
                     {
-                        nazwy[0] = row["mc_NarzutMinProc"].ToString();
-                        nazwy[1] = row["mc_NarzutPrzecProc"].ToString();
-                        nazwy[2] = row["mc_NarzutMaxProc"].ToString();
-                        nazwy[3] = row["mc_RabatMaxProc"].ToString();
-                        nazwy[4] = row["mc_RabatPrzecProc"].ToString();
-                        nazwy[5] = row["mc_RabatMinProc"].ToString();
-                        nazwy[6] = row["mc_CenaMin"].ToString();
-                        nazwy[7] = row["mc_CenaPrzec"].ToString();
-                        nazwy[8] = row["mc_CenaMax"].ToString();
-                        nazwy[9] = row["mc_DataRedUTC"].ToString();
+                        nazwy[0] = row["twp_NazwaCeny1"].ToString();
+                        nazwy[1] = row["twp_NazwaCeny2"].ToString();
+                        nazwy[2] = row["twp_NazwaCeny3"].ToString();
+                        nazwy[3] = row["twp_NazwaCeny4"].ToString();
+                        nazwy[4] = row["twp_NazwaCeny5"].ToString();
+                        nazwy[5] = row["twp_NazwaCeny6"].ToString();
+                        nazwy[6] = row["twp_NazwaCeny7"].ToString();
+                        nazwy[7] = row["twp_NazwaCeny8"].ToString();
+                        nazwy[8] = row["twp_NazwaCeny9"].ToString();
+                        nazwy[9] = row["twp_NazwaCeny10"].ToString();
                     }
                 }
 
