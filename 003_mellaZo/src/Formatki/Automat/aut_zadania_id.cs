@@ -148,14 +148,15 @@ namespace mellaZo.Formatki.Automat
 			}
 			calbetro.Connection.Connection.Configuration.IDbConnectionConfigurationParameters dbConnectionConfigurationParameters = new DbConfigParameters();
 			// -k passes the connection string for the unattended run. Windows authentication uses
-			// SSPI; otherwise the stored user name and password are decrypted first.
+			// SSPI; otherwise the stored user name is decrypted first and the password goes as
+			// stored (encrypted), so the command line does not show it.
 			if (dbConnectionConfigurationParameters.IsWindowsAuthentication)
 			{
 				result += string.Format(" -k \"Integrated Security=SSPI;Data Source={1};Initial Catalog={0}\"", dbConnectionConfigurationParameters.DatabaseName, dbConnectionConfigurationParameters.Server);
 			}
 			else
 			{
-				result += string.Format(" -k \"User Id={0};Password={1};Data Source={3};Initial Catalog={2}\"", CryptoDES.Decrypt(dbConnectionConfigurationParameters.UserName, CryptoKey), CryptoDES.Decrypt(dbConnectionConfigurationParameters.Password, CryptoKey), dbConnectionConfigurationParameters.DatabaseName, dbConnectionConfigurationParameters.Server);
+				result += string.Format(" -k \"User Id={0};Password={1};Data Source={3};Initial Catalog={2}\"", CryptoDES.Decrypt(dbConnectionConfigurationParameters.UserName, CryptoKey), dbConnectionConfigurationParameters.Password, dbConnectionConfigurationParameters.DatabaseName, dbConnectionConfigurationParameters.Server);
 			}
 			dbConnectionConfigurationParameters = null;
 			if (rbBaza.Checked)
