@@ -866,7 +866,7 @@ namespace mellaZo
                 }
                 else if (par.Contains(DbConfigParameters.kOption_Pwd4))
                 {
-                    var p = par.Split('=');
+                    var p = par.Split(new[] { '=' }, 2);
                     DbConfigParameters.cmdIsAuth = false;
                     DbConfigParameters.cmdPwd = p[1];
                 }

@@ -59,5 +59,25 @@ namespace mellaZo.Tests.Database
                 DbConfigParameters.cmdIsAuth = null;
             }
         }
+
+        /// <summary>A password given with -pwd= is taken whole, an equals sign in it too.</summary>
+        [DatabaseFact]
+        public void APasswordWithAnEqualsSignIsTakenWhole()
+        {
+            DatabaseFixture.PolaczProgram();
+            try
+            {
+                using (Main m = new Main())
+                {
+                    typeof(Main).GetMethod("OdpalParametry", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(m, new object[] { new[] { "mellaZo.exe", "-pwd=Ab=12" } });
+                    Assert.Equal("Ab=12", DbConfigParameters.cmdPwd);
+                }
+            }
+            finally
+            {
+                DbConfigParameters.cmdServer = DbConfigParameters.cmdUser = DbConfigParameters.cmdPwd = DbConfigParameters.cmdDatabase = null;
+                DbConfigParameters.cmdIsAuth = null;
+            }
+        }
     }
 }
