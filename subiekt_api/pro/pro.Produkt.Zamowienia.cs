@@ -9,10 +9,10 @@ namespace subiekt_api.pro
     /// </summary>
     public partial class Produkt
     {
-        /// <summary>The product is neither blocked nor deleted.</summary>
+        /// <summary>No blocked or deleted product has this id (a one-off service line, id 0, passes).</summary>
         public static bool CzyAktwny(int id, SqlConnection conn, SqlTransaction trans)
         {
-            return Convert.ToInt32(sys.KhSkalar("SELECT COUNT(*) FROM tw__Towar WHERE tw_Id = @p0 AND tw_Zablokowany = 0 AND tw_Usuniety = 0", conn, trans, id)) > 0;
+            return Convert.ToInt32(sys.KhSkalar("SELECT COUNT(*) FROM tw__Towar WHERE tw_Id = @p0 AND (tw_Zablokowany <> 0 OR tw_Usuniety <> 0)", conn, trans, id)) == 0;
         }
 
         /// <summary>The unit the product is sold in, its stock unit when it has no other.</summary>

@@ -78,6 +78,11 @@ namespace mellaZo.Tests.Orders
                     Zestaw = new List<calbetro.Core.web.Zestaw> { new calbetro.Core.web.Zestaw { Produkty = new[] { kubek, brak } } } } };
                 Assert.True(zamowienia.Dodaj(dane, null), zamowienia.ErrMsg);
                 Assert.Equal(2m, Convert.ToDecimal(Jedno(c, t, "SELECT ob_Ilosc FROM dok_Pozycja WHERE ob_DokHanId = @w", dane.Id)));
+                // A one-off service (delivery) has no product: it is written as a line with product id 0.
+                dane.NrPelnyOryg = "WEB-D-" + symbol;
+                dane.Linie = new List<Linia> { new Linia { Symbol = "DOSTAWA", Nazwa = "Dostawa", JMs = "szt", Ilosc = 1m, CenaBrutto = 15m, VatS = "23", VatW = 23m, CzyUslugaJednorazowa = true } };
+                Assert.True(zamowienia.Dodaj(dane, null), zamowienia.ErrMsg);
+                Assert.Equal(0, Convert.ToInt32(Jedno(c, t, "SELECT ob_TowId FROM dok_Pozycja WHERE ob_DokHanId = @w", dane.Id)));
                 t.Rollback();
             }
         }
