@@ -112,6 +112,8 @@ namespace mellaZo.Tests.Forms
                     Pole<TextBox>(f, "tBUserPassword").Text = "haslo";
                     Pole<CheckBox>(f, "cBDownloadFilesFromDistributors").Checked = true;
                     ComboBox dostawca = Pole<ComboBox>(f, "cbDystrybutor");
+                    // The distributor shown first is chosen as loaded, without picking it again.
+                    Assert.Equal(dostawca.SelectedValue, Pole<List<mellaZo.Formatki.Automat.TaskScheduler.DystrybutorPlikNazwa>>(f, "xSelectedDistributorFileName").Single().Dystrybutor);
                     dostawca.SelectedIndex = -1;
                     dostawca.SelectedValue = 952;
                     Assert.Equal(951, Pole<ComboBox>(f, "cbPliki").SelectedValue);

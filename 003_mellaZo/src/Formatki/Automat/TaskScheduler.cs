@@ -184,8 +184,9 @@ namespace mellaZo.Formatki.Automat
                     {
                         // The handler is detached while both combos are bound, so that setting
                         // DataSource does not filter the file list halfway through. It is
-                        // re-attached afterwards. Binding happens only when both lists came back
-                        // non-empty, otherwise the combos stay empty.
+                        // re-attached afterwards and run once for the distributor shown first.
+                        // Binding happens only when both lists came back non-empty, otherwise
+                        // the combos stay empty.
                         cbDystrybutor.SelectedIndexChanged -= new EventHandler(cbPliki_SelectedIndexChanged);
                         cbDystrybutor.DataSource = xDistributors;
                         // These strings must match the property names of Dystrybutorzy and
@@ -198,6 +199,7 @@ namespace mellaZo.Formatki.Automat
                         cbPliki.DisplayMember = "PlikNazwa";
                         cbPliki.ValueMember = "PlikId";
                         cbDystrybutor.SelectedIndexChanged += new EventHandler(cbPliki_SelectedIndexChanged);
+                        cbPliki_SelectedIndexChanged(cbDystrybutor, EventArgs.Empty);
                     }
                     #endregion
                 }
