@@ -302,5 +302,42 @@ namespace mellaZo.Tests.Lorme
             Assert.Same(trzeci, mm.DokumentMMW.Magazyn);
             Assert.Equal(2m, mm.Pozycje.Single().Ilosc);
         }
+
+        [Fact]
+        public void A_single_excluded_warehouse_gives_no_goods()
+        {
+            kubek.StanyMagazynowe.First().IloscDostepna = 0m;
+            Zrodlo(2, "Zapas", 5m);
+            Magazyn trzeci = Zrodlo(3, "Trzeci", 5m);
+            lormeVan.Opcje.MM ustawienia = UstawieniaMM();
+            ustawienia.KolejnoscMagazynow.Add(new ImportDokumentu.WarehouseOrder { Magazyn = 1, Wykluczenia = "2" });
+
+            Assert.Same(trzeci, Przesun(2m, ustawienia, false, 2, 3).Single().DokumentMMW.Magazyn);
+        }
+
+        [Fact]
+        public void Forced_transfer_short_of_one_item_keeps_the_exclusions_for_the_next_item()
+        {
+            kubek.StanyMagazynowe.First().IloscDostepna = 0m;
+            Magazyn zapas = Zrodlo(2, "Zapas", 5m);
+            Magazyn trzeci = Zrodlo(3, "Trzeci", 5m);
+            Asortyment talerz = new Asortyment { Id = 8, Symbol = "TALERZ", Nazwa = "Talerz", Rodzaj = kubek.Rodzaj, StawkaVatSprzedaz = kubek.StawkaVatSprzedaz, JednostkaSprzedazy = kubek.JednostkaSprzedazy };
+            foreach (Magazyn m in new[] { magazyn, zapas, trzeci })
+                talerz.StanyMagazynowe.Add(new StanMagazynowy { Magazyn = m, Asortyment = talerz, IloscDostepna = 5m });
+            uchwyt.Zbior<Asortyment>().Add(talerz);
+            lormeVan.Opcje.MM ustawienia = UstawieniaMM();
+            ustawienia.KolejnoscMagazynow.Add(new ImportDokumentu.WarehouseOrder { Magazyn = 1, Wykluczenia = "2;4" });
+            ustawienia.KolejnoscMagazynow.Add(new ImportDokumentu.WarehouseOrder { Magazyn = 2, AlwaysMM = true, Order = 1 });
+            ustawienia.KolejnoscMagazynow.Add(new ImportDokumentu.WarehouseOrder { Magazyn = 3, AlwaysMM = true, Order = 2 });
+            DokumentMMZamowienia zamowienie = new DokumentMMZamowienia { Naglowek = new Naglowek { Numer = "ZK 1", Magazyn = 1, AllwaysMM = true } };
+            zamowienie.Linie.Add(new Linia { Id = 1, Symbol = "KUBEK", Ilosc = 2m });
+            zamowienie.Linie.Add(new Linia { Id = 2, Symbol = "TALERZ", Ilosc = 2m });
+            IZamowienia zamowienia = Zamowienia();
+
+            Assert.True(zamowienia.DodajMM(new List<DokumentMMZamowienia> { zamowienie }, ustawienia), zamowienia.ErrMsg);
+            List<DokumentMM> mm = uchwyt.Zbior<DokumentMM>().ToList();
+            Assert.Same(kubek, mm.Single(d => d.DokumentMMW.Magazyn == zapas).Pozycje.Single().AsortymentAktualny);
+            Assert.Same(talerz, mm.Single(d => d.DokumentMMW.Magazyn == trzeci).Pozycje.Single().AsortymentAktualny);
+        }
     }
 }

@@ -105,12 +105,12 @@ namespace lormeVan.Set.Zamowienia
                     int.TryParse(magazynGlownyS, out magazynGlowny);
                     List<mmItem> itemsMM = Przedmioty.Pobierz().Where(
                         q => q.magazynGlowny == magazynGlowny).ToList();
-                    // The options for this main warehouse may be missing, in which case no
-                    // exclusions apply.
-                    var magazynGlownyOpcje = Ustawienia.KolejnoscMagazynow.Where(q => q.Magazyn == magazynGlowny).FirstOrDefault();
 
                     foreach (var _itmMM in itemsMM)
                     {
+                        // The options for this main warehouse may be missing, in which case no
+                        // exclusions apply.
+                        var magazynGlownyOpcje = Ustawienia.KolejnoscMagazynow.Where(q => q.Magazyn == magazynGlowny).FirstOrDefault();
                         //Sprawdzamy czy item ma byc rozdzielany po istniejacych magazynach
                         var asortymenty = ((IDane<Asortyment>)asortymentyModul.Dane).Wszystkie();
                         asortyment = asortymenty.Where(a => a.Symbol == _itmMM.symbol).FirstOrDefault();
@@ -134,8 +134,8 @@ namespace lormeVan.Set.Zamowienia
                             foreach (var st in stanyFiltrowane.Where(q => (int)q.Magazyn.Id == magazynGlowny))
                             {
                                 // If the main warehouse has less free stock than ordered, its
-                                // exclusion settings are dropped, so every configured warehouse
-                                // stays a candidate source.
+                                // exclusion settings are dropped for this item, so every
+                                // configured warehouse stays a candidate source.
                                 if ((st.IloscDostepna - st.IloscZarezerwowanaIlosciowo) < _itmMM.ilosc)
                                     magazynGlownyOpcje = null;
                             }
@@ -176,11 +176,9 @@ namespace lormeVan.Set.Zamowienia
                             if (magazynGlownyOpcje != null && !string.IsNullOrEmpty(magazynGlownyOpcje.Wykluczenia))
                             {
                                 var wykluczenia = magazynGlownyOpcje.Wykluczenia.Split(';');
-                                // Exclusions only take effect when the list splits into at least
-                                // two parts, so a single id with no ';' is ignored. Every part
-                                // must parse as an integer, so an empty part from a trailing ';'
-                                // throws.
-                                if (wykluczenia.Length > 1)
+                                // Every part must parse as an integer, so an empty part from a
+                                // trailing ';' throws.
+                                if (wykluczenia.Length > 0)
                                 {
                                     foreach (var z in wykluczenia)
                                     {
