@@ -42,6 +42,9 @@ namespace mellaZo.Tests.Lorme
             Assert.Same(kubek, Assert.Single(uchwyt.Zbior<Asortyment>()));
             Assert.Equal(60m, kubek.CenaEwidencyjna);
             Assert.Equal(200m, Assert.Single(kubek.PozycjeCennika).CenaNetto);
+            p.Wysokosc = "12";
+            Assert.True(nexo.Dodaj(p), nexo.ErrMsg);
+            Assert.Equal(12m, kubek.PodstawowaJednostkaMiaryAsortymentu.RozmiarWysokosc);
         }
 
         [Fact]

@@ -675,8 +675,7 @@ namespace lormeVan.Set.Produkty
                                 asortymenti.Dane.StawkaVatKupno = stawka;
                             }
                             // The EAN is added only if no item has it on its base unit yet. If it
-                            // is already used, even by this same item, the barcode and the size
-                            // block inside this branch are skipped.
+                            // is already used, even by this same item, the barcode is skipped.
                             if (produkt.EAN != string.Empty)
                             {
                                 KodKreskowy kod = new KodKreskowy();
@@ -688,36 +687,36 @@ namespace lormeVan.Set.Produkty
                                     asortymenti.Dane.PodstawowaJednostkaMiaryAsortymentu.KodyKreskowe.Add(kod);
 
                                     asortymenti.Dane.PodstawowaJednostkaMiaryAsortymentu.PodstawowyKodKreskowy = kod;
+                                }
 
-                                    if (string.IsNullOrEmpty(produkt.Wysokosc) == false)
+                                if (string.IsNullOrEmpty(produkt.Wysokosc) == false)
+                                {
+                                    int value = 0;
+                                    // Sizes are parsed as whole numbers. Text that fails to
+                                    // parse, or is 0 or less, leaves the stored size
+                                    // unchanged.
+                                    int.TryParse(produkt.Wysokosc, out value);
+                                    if (value > 0)
                                     {
-                                        int value = 0;
-                                        // Sizes are parsed as whole numbers. Text that fails to
-                                        // parse, or is 0 or less, leaves the stored size
-                                        // unchanged.
-                                        int.TryParse(produkt.Wysokosc, out value);
-                                        if (value > 0)
-                                        {
-                                            asortymenti.Dane.PodstawowaJednostkaMiaryAsortymentu.RozmiarWysokosc = value;
-                                        }
+                                        asortymenti.Dane.PodstawowaJednostkaMiaryAsortymentu.RozmiarWysokosc = value;
                                     }
-                                    if (string.IsNullOrEmpty(produkt.Szerokosc) == false)
+                                }
+                                if (string.IsNullOrEmpty(produkt.Szerokosc) == false)
+                                {
+                                    int value = 0;
+                                    int.TryParse(produkt.Szerokosc, out value);
+                                    if (value > 0)
                                     {
-                                        int value = 0;
-                                        int.TryParse(produkt.Szerokosc, out value);
-                                        if (value > 0)
-                                        {
-                                            asortymenti.Dane.PodstawowaJednostkaMiaryAsortymentu.RozmiarSzerokosc = value;
-                                        }
+                                        asortymenti.Dane.PodstawowaJednostkaMiaryAsortymentu.RozmiarSzerokosc = value;
                                     }
-                                    if (string.IsNullOrEmpty(produkt.Dlugosc) == false)
+                                }
+                                if (string.IsNullOrEmpty(produkt.Dlugosc) == false)
+                                {
+                                    int value = 0;
+                                    int.TryParse(produkt.Dlugosc, out value);
+                                    if (value > 0)
                                     {
-                                        int value = 0;
-                                        int.TryParse(produkt.Dlugosc, out value);
-                                        if (value > 0)
-                                        {
-                                            asortymenti.Dane.PodstawowaJednostkaMiaryAsortymentu.RozmiarDlugosc = value;
-                                        }
+                                        asortymenti.Dane.PodstawowaJednostkaMiaryAsortymentu.RozmiarDlugosc = value;
                                     }
                                 }
                             }
