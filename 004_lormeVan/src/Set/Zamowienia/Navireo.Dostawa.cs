@@ -140,9 +140,8 @@ namespace lormeVan.Set.Zamowienia
                         if (magazyn != null && !string.IsNullOrEmpty(magazyn.Wykluczenia))
                         {
                             string[] wyklucz = magazyn.Wykluczenia.Split(';');
-                            // Exclusions are applied only when the split yields more than one
-                            // entry; a single number with no ";" is ignored.
-                            if (wyklucz.Length > 1)
+                            // Each entry is a warehouse number; a single one needs no ";".
+                            if (wyklucz.Length > 0)
                                 foreach (string z in wyklucz)
                                 {
                                     var mag = order.Where(w => w.Magazyn.ToString() == z).FirstOrDefault();
