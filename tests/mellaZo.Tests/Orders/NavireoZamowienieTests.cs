@@ -31,5 +31,21 @@ namespace mellaZo.Tests.Orders
                 t.Rollback();
             }
         }
+
+        [DatabaseFact]
+        public void Order_completion_check_finds_an_order_covered_by_stock_complete()
+        {
+            using (SqlConnection c = new SqlConnection(DatabaseFixture.Baza("Subiekt_Demo")))
+            {
+                c.Open();
+                SqlTransaction t = c.BeginTransaction();
+                new SqlCommand("INSERT INTO tw__Towar (tw_Id, tw_Symbol, tw_Nazwa) VALUES (9301, 'N42', 'Kubek'); " +
+                    "INSERT INTO tw_Stan (st_TowId, st_MagId, st_Stan, st_StanRez) VALUES (9301, 1, 5, 0); " +
+                    "INSERT INTO dok_Pozycja (ob_Id, ob_DokHanId, ob_TowId, ob_Ilosc, ob_MagId) VALUES (9301, 9301, 9301, 3, 1)", c, t).ExecuteNonQuery();
+
+                Assert.True(Navireo.KompletacjaZamowienia(9301, false, false, 1, "ZK 1", 1, new List<Navireo.CheckTowar>(), c, t).Complete);
+                t.Rollback();
+            }
+        }
     }
 }

@@ -486,21 +486,26 @@ namespace lormeVan.Set.Zamowienia
             try
             {
                 bool allProducts = true;
-                string where = "AND tw_Id IN (";
+                // The order's lines ({0} the order id) with the stock, reservation and purchase price
+                // of their product in the line's warehouse.
+                string where = "SELECT ob_TowId AS Item, st_MagId AS Warehouse, ob_Ilosc AS Qty, st_StanRez AS Reservation, st_Stan AS CurrentQty, tw_Symbol AS SKU, ISNULL(tc_CenaNetto0, 0) AS PurchasePrice FROM dok_Pozycja INNER JOIN tw__Towar ON tw_Id = ob_TowId INNER JOIN tw_Stan ON st_TowId = ob_TowId AND st_MagId = ob_MagId LEFT JOIN tw_Cena ON tc_IdTowar = tw_Id WHERE ob_DokHanId = {0}";
                 List<object> wartosciTowarow = new List<object>();
                 if (zamowienieId == 0)
                 {
                     allProducts = false;
                     where = string.Empty;
+                    // One SELECT a product, joined by UNION ALL: {0} is the warehouse, and each
+                    // product's id and quantity go in as the next two parameters.
                     foreach (CheckTowar item in towary)
                     {
                         if (!string.IsNullOrEmpty(where))
                         {
-                            where += ",";
+                            where += " UNION ALL ";
                         }
 
-                        where += "{" + (wartosciTowarow.Count + 2) + "}";
-                        wartosciTowarow.Add(string.Format("{0}|{1}", item.Towar, item.Qty));
+                        where += "SELECT tw_Id AS Item, st_MagId AS Warehouse, {" + (wartosciTowarow.Count + 3) + "} AS Qty, st_StanRez AS Reservation, st_Stan AS CurrentQty, tw_Symbol AS SKU, ISNULL(tc_CenaNetto0, 0) AS PurchasePrice FROM tw__Towar INNER JOIN tw_Stan ON st_TowId = tw_Id LEFT JOIN tw_Cena ON tc_IdTowar = tw_Id WHERE st_MagId = {0} AND tw_Id = {" + (wartosciTowarow.Count + 2) + "}";
+                        wartosciTowarow.Add(item.Towar);
+                        wartosciTowarow.Add(item.Qty);
                     }
                 }
                 using (dcDataContext db = new dcDataContext(Conn) { Transaction = Trans })
