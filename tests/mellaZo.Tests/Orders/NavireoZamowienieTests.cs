@@ -28,6 +28,24 @@ namespace mellaZo.Tests.Orders
 
                 Assert.Equal(new[] { 1, 2 }, stany.Select(s => s.st_MagId).OrderBy(m => m));
                 Assert.Equal(4m, stany.Where(s => s.st_MagId == 2).Select(s => s.st_Stan - s.st_StanRez).Single());
+                Assert.All(stany, s => Assert.Equal(7, s.tw_Id));
+                t.Rollback();
+            }
+        }
+
+        [DatabaseFact]
+        public void Transfer_stock_check_that_cannot_read_the_stock_says_so_rather_than_no_stock()
+        {
+            using (SqlConnection c = new SqlConnection(DatabaseFixture.Baza("Subiekt_Demo")))
+            {
+                c.Open();
+                SqlTransaction t = c.BeginTransaction();
+                new SqlCommand("CREATE TABLE Towar (tw_Id int, tw_Symbol varchar(20), tw_IdVatSp int, tw_CenaNetto money); " +
+                    "CREATE TABLE MagazynyStan (st_TowId int, st_MagId int, st_Stan money, st_StanRez money); " +
+                    "CREATE TABLE Magazyny (mag_Id int, mag_Nazwa varchar(50)); CREATE TABLE VATStawka (vat_Id int, vat_Stawka money)", c, t).ExecuteNonQuery();
+
+                // The configured search field is not a column of Towar, so the read fails.
+                Assert.Null(Navireo.CheckStan("KUBEK", 1, 2m, c, t, "tw_PodstKodKresk"));
                 t.Rollback();
             }
         }

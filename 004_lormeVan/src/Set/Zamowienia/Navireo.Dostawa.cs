@@ -32,14 +32,14 @@ namespace lormeVan.Set.Zamowienia
         {
             List<MagazynyStan> Magazyny = new List<MagazynyStan>();
 
-            // Any query failure is swallowed and the caller gets an empty list, which reads the
-            // same as "no stock anywhere".
+            // A query failure gives null, so the caller can tell it from "no stock anywhere"
+            // (an empty list).
             try
             {
                 using (dcDataContext dc = new dcDataContext(_conn))
                 {
                     dc.Transaction = _trans;
-                    string query = "SELECT MagazynyStan.st_MagId, MagazynyStan.st_TowId, Towar.tw_IdVatSp, Magazyny.mag_Nazwa, MagazynyStan.st_Stan, MagazynyStan.st_StanRez, Towar.tw_CenaNetto AS tc_CenaNetto0, VATStawka.vat_Stawka FROM Towar INNER JOIN MagazynyStan ON Towar.tw_Id = MagazynyStan.st_TowId INNER JOIN Magazyny ON MagazynyStan.st_MagId = Magazyny.mag_Id INNER JOIN VATStawka ON Towar.tw_IdVatSp = VATStawka.vat_Id WHERE(Towar.{0} LIKE @p0)";
+                    string query = "SELECT MagazynyStan.st_MagId, MagazynyStan.st_TowId AS tw_Id, Towar.tw_IdVatSp, Magazyny.mag_Nazwa, MagazynyStan.st_Stan, MagazynyStan.st_StanRez, Towar.tw_CenaNetto AS tc_CenaNetto0, VATStawka.vat_Stawka FROM Towar INNER JOIN MagazynyStan ON Towar.tw_Id = MagazynyStan.st_TowId INNER JOIN Magazyny ON MagazynyStan.st_MagId = Magazyny.mag_Id INNER JOIN VATStawka ON Towar.tw_IdVatSp = VATStawka.vat_Id WHERE(Towar.{0} LIKE @p0)";
                     // The column name is wrapped in brackets with any "]" doubled so a configured
                     // field name cannot break out of the identifier; an empty name falls back to
                     // tw_Symbol.
@@ -50,7 +50,7 @@ namespace lormeVan.Set.Zamowienia
                     Magazyny = dc.ExecuteQuery<MagazynyStan>(query, _symbol).ToList();
                 }
             }
-            catch { }
+            catch { Magazyny = null; }
 
             return Magazyny;
         }
@@ -88,6 +88,11 @@ namespace lormeVan.Set.Zamowienia
                     // visible.
                     List<MagazynyStan> stany = CheckStan(p.symbol, magGl, p.ilosc, (SqlConnection) Conn,
                         (SqlTransaction) Trans, Ustawienia.poCzymSzykacProduktu);
+                    if (stany == null)
+                    {
+                        ErrMsg = $"Błąd odczytu stanów magazynowych towaru {p.symbol}.";
+                        return false;
+                    }
                     bool magNiewystarcza = false;
 
                     // The main warehouse's ordering entry is looked up here because its exclusion
