@@ -14,7 +14,7 @@ using InsERT;
 namespace lormeVan.Set.Connection
 {
     /// <summary>
-    /// Session to Subiekt GT through the InsERT.GT COM object, started on its own STA thread.
+    /// Session to Subiekt GT through the InsERT.GT COM object, started on its own thread.
     /// </summary>
     public class SferaGT : iConnection, IDisposable
     {
@@ -114,7 +114,7 @@ namespace lormeVan.Set.Connection
         }
 
         /// <summary>
-        /// The attribute has no effect on an ordinary method; the STA requirement is met by the
+        /// The attribute has no effect on an ordinary method; the COM objects are made on the
         /// thread built below.
         /// </summary>
         [STAThread]
@@ -161,8 +161,9 @@ namespace lormeVan.Set.Connection
 
                     
 
-                    // COM objects created here belong to this STA thread, which has ended by the
-                    // time the caller uses the stored handle.
+                    // The thread joins the MTA, which outlives it, so the COM objects created here
+                    // (an apartment-threaded one in COM's host STA) stay usable when the caller
+                    // uses the stored handle after the thread has ended.
                     Thread t1 = new Thread(() =>
                     {
                         try
@@ -231,7 +232,7 @@ namespace lormeVan.Set.Connection
 
                     });
 
-                    t1.SetApartmentState(ApartmentState.STA);
+                    t1.SetApartmentState(ApartmentState.MTA);
                     t1.Start();
                     t1.Join();
 
@@ -272,9 +273,9 @@ namespace lormeVan.Set.Connection
         }
 
         /// <summary>
-        /// Kills every session from any host that holds more than five connections. On this machine
-        /// the newest spid is spared; on other hosts spidMaster keeps that value or 0, so all
-        /// sessions there are killed. Errors are gathered in zwrot and never returned.
+        /// Kills this host's sessions, except the one in spidMaster, when the host holds more than
+        /// five connections; other hosts' sessions are not listed, so they are not touched. Errors
+        /// are gathered in zwrot and never returned.
         /// </summary>
         private void RemoveAllLog(string ConnStr)
         {
@@ -283,7 +284,7 @@ namespace lormeVan.Set.Connection
             try
             {
                 int spidMaster = 0;
-                string spidQuery = "select spid, hostname as Host from sys.sysprocesses where hostname <> ''";
+                string spidQuery = "select spid, hostname as Host from sys.sysprocesses where hostname = host_name()";
 
                 using (var db = new dcDataContext(ConnStr))
                 {
