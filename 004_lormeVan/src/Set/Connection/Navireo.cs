@@ -215,7 +215,9 @@ namespace lormeVan.Set.Connection
 				}
 				else
 				{
-					// The COM server is created on a dedicated STA thread that is joined at once.
+					// The COM server is created on a dedicated thread that is joined at once. The
+					// thread joins the MTA, which outlives it, so the stored object (an
+					// apartment-threaded one in COM's host STA) stays usable after the thread ends.
 					// Its outcome comes back through the TaskCompletionSource, so exceptions
 					// thrown on that thread reach the caller.
 					TaskCompletionSource<object> source = new TaskCompletionSource<object>();
@@ -255,7 +257,7 @@ namespace lormeVan.Set.Connection
 							ErrMsg = GetError(exception.Message);
 						}
 					});
-					thread.SetApartmentState(ApartmentState.STA);
+					thread.SetApartmentState(ApartmentState.MTA);
 					thread.Start();
 					thread.Join();
 					zwrot = (bool)source.Task.Result;
@@ -264,7 +266,7 @@ namespace lormeVan.Set.Connection
 			catch (Exception ex2)
 			{
 				zwrot = false;
-				// ErrMsg set on the STA thread takes priority. The outer handler fills it only
+				// ErrMsg set on the login thread takes priority. The outer handler fills it only
 				// when it is still empty.
 				if (string.IsNullOrEmpty(ErrMsg))
 				{
