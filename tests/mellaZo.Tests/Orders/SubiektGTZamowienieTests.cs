@@ -83,6 +83,11 @@ namespace mellaZo.Tests.Orders
                 dane.Linie = new List<Linia> { new Linia { Symbol = "DOSTAWA", Nazwa = "Dostawa", JMs = "szt", Ilosc = 1m, CenaBrutto = 15m, VatS = "23", VatW = 23m, CzyUslugaJednorazowa = true } };
                 Assert.True(zamowienia.Dodaj(dane, null), zamowienia.ErrMsg);
                 Assert.Equal(0, Convert.ToInt32(Jedno(c, t, "SELECT ob_TowId FROM dok_Pozycja WHERE ob_DokHanId = @w", dane.Id)));
+                // The buyer's own payment form is taken with no payment mapping table set.
+                Jedno(c, t, "UPDATE kh__Kontrahent SET kh_IdFormaP = 1 WHERE kh_Id = @w", klient);
+                dane.NrPelnyOryg = "WEB-P-" + symbol;
+                dane.Ustawienia.PlatnoscKontrahenta = true;
+                Assert.True(zamowienia.Dodaj(dane, null), zamowienia.ErrMsg);
                 t.Rollback();
             }
         }

@@ -332,8 +332,8 @@ namespace lormeVan.Set.Zamowienia
             if (iFormaKontrahent.kh_IdFormaP > 0)
             {
                 // Only the last matching row wins, because every pass overwrites iPlatnosc and
-                // iKarta. When nothing matches, both stay 0.
-                foreach (DataRow row in dane.Ustawienia.Platnosci.Select($"WId = {iFormaKontrahent.kh_IdFormaP}"))
+                // iKarta. When nothing matches, or no mapping table is set, both stay 0.
+                foreach (DataRow row in dane.Ustawienia.Platnosci?.Select($"WId = {iFormaKontrahent.kh_IdFormaP}") ?? new DataRow[0])
                 {
                     int.TryParse(row["WIdPlatnosci"].ToString(), out iPlatnosc);
                     int.TryParse(row["WIdKarta"].ToString(), out iKarta);
