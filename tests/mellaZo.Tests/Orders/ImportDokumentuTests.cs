@@ -77,5 +77,56 @@ namespace mellaZo.Tests.Orders
                 t.Rollback();
             }
         }
+
+        [DatabaseFact]
+        public void Order_of_services_only_keeps_its_total_without_compensation()
+        {
+            string symbol = "U" + DateTime.Now.Ticks.ToString().Substring(8);
+            using (SqlConnection c = new SqlConnection(DatabaseFixture.Baza("Subiekt_Demo")))
+            {
+                c.Open();
+                SqlTransaction t = NowyTowar(c, symbol);
+                // A delivery of 15.00 in an order of 15.01: one unit of it is split off at the missing cent.
+                dok zDok = new dok { Id = 101, Numer = "WEB-" + symbol, F_Nazwa = "Jan Kowalski", F_Mail = symbol + "@example.com", Waluta = "PLN", Data = "2026-12-01", WartoscPoRabacieBrutto = 15.01m };
+                for (int i = 0; i < 2; i++)
+                    zDok.Adresy.Add(new adres { Typ = 0, Nazwa = "Jan Kowalski", Ulica = "Polna", Numer = "5", Kod = "00-001", Miasto = "Warszawa", Kraj = "PL" });
+                zDok.Linie.Add(new dok_line { Id = 1, Symbol = "DOSTAWA", Nazwa = "Dostawa", Ilosc = 1, CenaBrutto = 15.00m, CenaNetto = 12.20m, VatW = 0.23m, VatS = "23", Rabat = "0", CzyUsluga = true, CzyUslugaJednorazowa = true });
+                Polaczenie.SubiektGT conn = new Polaczenie.SubiektGT { Dane = new Polaczenie.Wejcie { Conn = c, Trans = t } };
+                DaneInput d = new DaneInput { IdProgramu = 1, IdUstawienia = 1, EmoBaza = "emo", MagazynGlowny = 1, PoCzymSzykacProduktu = "Tw_Symbol" };
+                DaneOut o;
+
+                using (ImportDokumentu import = new ImportDokumentu())
+                    Assert.True(import.Make(zDok, conn, d, out o), import.ErrMsg);
+
+                Assert.Equal(15.01m, Convert.ToDecimal(Jedno(c, t, "SELECT dok_WartBrutto FROM dok__Dokument WHERE dok_Id = @w", o.Id)));
+                t.Rollback();
+            }
+        }
+
+        [DatabaseFact]
+        public void Order_discount_of_a_fraction_of_a_percent_keeps_the_order_total()
+        {
+            string symbol = "R" + DateTime.Now.Ticks.ToString().Substring(8);
+            using (SqlConnection c = new SqlConnection(DatabaseFixture.Baza("Subiekt_Demo")))
+            {
+                c.Open();
+                SqlTransaction t = NowyTowar(c, symbol);
+                // Lines of 100.00 in an order of 80.02: a discount of about 20% spread over both lines.
+                dok zDok = new dok { Id = 102, Numer = "WEB-" + symbol, F_Nazwa = "Jan Kowalski", F_Mail = symbol + "@example.com", Waluta = "PLN", Data = "2026-12-01", WartoscPoRabacieBrutto = 80.02m };
+                for (int i = 0; i < 2; i++)
+                    zDok.Adresy.Add(new adres { Typ = 0, Nazwa = "Jan Kowalski", Ulica = "Polna", Numer = "5", Kod = "00-001", Miasto = "Warszawa", Kraj = "PL" });
+                zDok.Linie.Add(new dok_line { Id = 1, Symbol = symbol, Nazwa = "Kubek", Ilosc = 1, CenaBrutto = 33.33m, CenaNetto = 27.10m, VatW = 0.23m, VatS = "23", Rabat = "0" });
+                zDok.Linie.Add(new dok_line { Id = 2, Symbol = symbol, Nazwa = "Kubek", Ilosc = 1, CenaBrutto = 66.67m, CenaNetto = 54.20m, VatW = 0.23m, VatS = "23", Rabat = "0" });
+                Polaczenie.SubiektGT conn = new Polaczenie.SubiektGT { Dane = new Polaczenie.Wejcie { Conn = c, Trans = t } };
+                DaneInput d = new DaneInput { IdProgramu = 1, IdUstawienia = 1, EmoBaza = "emo", MagazynGlowny = 1, PoCzymSzykacProduktu = "Tw_Symbol" };
+                DaneOut o;
+
+                using (ImportDokumentu import = new ImportDokumentu())
+                    Assert.True(import.Make(zDok, conn, d, out o), import.ErrMsg);
+
+                Assert.Equal(80.02m, Convert.ToDecimal(Jedno(c, t, "SELECT dok_WartBrutto FROM dok__Dokument WHERE dok_Id = @w", o.Id)));
+                t.Rollback();
+            }
+        }
     }
 }

@@ -224,7 +224,7 @@ namespace lormeVan.Set.Zamowienia
                 {
                     if (!this.CzyUsluga(produkt))
                     {
-                        produkt.Rabat = rabatProcent.ToString().Replace(".", "");
+                        produkt.Rabat = rabatProcent.ToString();
                     }
                 }
 
@@ -275,7 +275,7 @@ namespace lormeVan.Set.Zamowienia
                             // Only lines containing "dopłata" are left here as products. With
                             // bezRabatu set, prices are written as final gross prices and every
                             // discount is cleared to "0".
-                            decimal.TryParse(biggestPosition.Rabat.Replace(".", ""), out rabat);
+                            decimal.TryParse(biggestPosition.Rabat, out rabat);
                             decimal newCena = Math.Round(biggestPosition.CenaBrutto * (1 - rabat / 100), 2);
                             newCena = newCena + roznica;
                             if (bezRabatu)
@@ -291,7 +291,7 @@ namespace lormeVan.Set.Zamowienia
                                 // carries no discounts at all.
                                 foreach (var linia in zDok.Linie.Cast<dok_line>().Where(a => a.Rabat != "0"))
                                 {
-                                    decimal.TryParse(linia.Rabat.Replace(".", ""), out rabat);
+                                    decimal.TryParse(linia.Rabat, out rabat);
                                     newCena = Math.Round((linia.CenaBrutto * (1 - rabat / 100)), 2);
                                     linia.CenaBrutto = Math.Round(newCena, 2);
                                     linia.CenaNetto = Math.Round(linia.CenaBrutto / (1 + linia.VatW), 4);
@@ -305,7 +305,7 @@ namespace lormeVan.Set.Zamowienia
                     {
                         if (!bezRabatu)
                         {
-                            decimal.TryParse(biggestPosition.Rabat.Replace(".", ""), out rabat);
+                            decimal.TryParse(biggestPosition.Rabat, out rabat);
                             decimal newCena = Math.Round((biggestPosition.CenaBrutto * (1 - rabat / 100)), 2);
                             newCena = newCena + roznica;
                             var a = rabat / 100;
@@ -360,9 +360,10 @@ namespace lormeVan.Set.Zamowienia
                         }
                         else
                         {
-                            // Splits one unit off the first product line. The new unit is priced
-                            // so the document total equals the order total exactly.
-                            var lastline = zDok.Linie.Cast<dok_line>().Where(a => !this.CzyUsluga(a) && !a.Symbol.ToLower().Contains("dopłata")).FirstOrDefault();
+                            // No product line exists here, so one unit is split off the first
+                            // line that is not a surcharge. The new unit is priced so the
+                            // document total equals the order total exactly.
+                            var lastline = zDok.Linie.Cast<dok_line>().Where(a => !a.Symbol.ToLower().Contains("dopłata")).FirstOrDefault();
                             lastline.Ilosc = lastline.Ilosc - 1;
                             decimal last_discount;
                             last_discount = 0;
