@@ -88,6 +88,12 @@ namespace mellaZo.Tests.Orders
                 dane.NrPelnyOryg = "WEB-P-" + symbol;
                 dane.Ustawienia.PlatnoscKontrahenta = true;
                 Assert.True(zamowienia.Dodaj(dane, null), zamowienia.ErrMsg);
+                // In net prices a line's gross value is kept in cents: 10.01 net at 23% is 12.31 gross.
+                dane.NrPelnyOryg = "WEB-N-" + symbol;
+                dane.UstawieniaLinia.CzyBrutto = false;
+                dane.Linie = new List<Linia> { new Linia { Symbol = symbol, Nazwa = "Kubek", JMs = "szt", Ilosc = 1m, CenaNetto = 10.01m, VatS = "23", VatW = 0.23m } };
+                Assert.True(zamowienia.Dodaj(dane, null), zamowienia.ErrMsg);
+                Assert.Equal(12.31m, Convert.ToDecimal(Jedno(c, t, "SELECT ob_WartBrutto FROM dok_Pozycja WHERE ob_DokHanId = @w", dane.Id)));
                 t.Rollback();
             }
         }

@@ -412,7 +412,7 @@ namespace lormeVan.Set.Zamowienia
 									// Net mode keeps the net price and derives gross from it. At
 									// 23%, net 10.00 gives gross 12.30, and 3 pieces give a value
 									// of 30.00 net and 36.90 gross. Gross is not rounded here; it
-									// is rounded after conversion or in the totals.
+									// is rounded when the line values are set below.
 									OrderLines.Ob_CenaNetto = Math.Round(line.CenaNetto, 2);
 									OrderLines.Ob_CenaBrutto = Math.Round(line.CenaNetto * (1.0M + (_proc / 100M)), 2);
 									OrderLines.Ob_CenaWaluta = OrderLines.Ob_CenaNetto;
@@ -493,7 +493,7 @@ namespace lormeVan.Set.Zamowienia
 							}
 							else
 							{
-								OrderLines.Ob_WartBrutto = _valueBrutto;
+								OrderLines.Ob_WartBrutto = Math.Round(_valueBrutto, 2);
 								OrderLines.Ob_WartNetto = _value;
 								OrderLines.Ob_WartVat = Math.Round(OrderLines.Ob_WartBrutto - OrderLines.Ob_WartNetto, 2);
 							}
