@@ -353,8 +353,8 @@ namespace lormeVan.Set.Zamowienia
                                 var leoRabat = subiekt_api.pro.Ceny.GetLeoRabat(idTowaru, Ustawienia.Kontrahent, Ustawienia.CennikLEO, Ustawienia.Magazyn, !Ustawienia.CzyBrutto ? 1 : 0, (SqlConnection)Conn, (SqlTransaction)Trans);
                                 // Gross mode derives net from gross; net mode derives gross from
                                 // net. For example, net 10.00 at 23% gives gross 12.30. The gross
-                                // value is left unrounded here; it is rounded later only for
-                                // foreign currency or in the totals.
+                                // value is left unrounded here; it is rounded when the line
+                                // values are set below.
                                 if (leoRabat > 0 && !Ustawienia.CzyBrutto)
                                 {
                                     linia.Ob_CenaNetto = Math.Round(itm.CenaNetto, 2);
@@ -476,7 +476,7 @@ namespace lormeVan.Set.Zamowienia
                             }
                             else
                             {
-                                linia.Ob_WartBrutto = wartoscBrutto;
+                                linia.Ob_WartBrutto = Math.Round(wartoscBrutto, 2);
                                 linia.Ob_WartNetto = wartoscNetto;
                                 linia.Ob_WartVat = Math.Round(linia.Ob_WartBrutto - linia.Ob_WartNetto, 2);
                             }
