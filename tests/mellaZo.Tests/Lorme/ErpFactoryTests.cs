@@ -1,4 +1,7 @@
+using System.Data.SqlClient;
+using System.Text.RegularExpressions;
 using lormeVan.Get;
+using lormeVan.Get.Produkty;
 using Xunit;
 
 namespace mellaZo.Tests.Lorme
@@ -21,6 +24,22 @@ namespace mellaZo.Tests.Lorme
             Assert.Equal("lormeVan.Get.Produkty.Nexo", Fabryka.GetProdukt(2).GetType().FullName);
             Assert.Equal("lormeVan.Get.Produkty.WFMAG", Fabryka.GetProdukt(3).GetType().FullName);
             Assert.Equal("lormeVan.Get.Produkty.SubiektGT", Fabryka.GetProdukt(4).GetType().FullName);
+        }
+
+        [Fact]
+        public void WfmagStockOfAWarehouseInAnotherDatabaseCountsInEveryQuantityItBuilds()
+        {
+            IProdukty produkty = Fabryka.GetProdukt(3);
+            produkty.Conn = new SqlConnection("Data Source=localhost,1;Initial Catalog=WAPRO_Demo");
+            produkty.Wlasciwosci = new lormeVan.Get.Produkty.Properties { stanWieleBaz = true, jakieBazyStan = "Filia" };
+            // Warehouse 2 of the database Filia: its id times the sum of the name's characters (485) times 100000.
+            produkty.Wlasciwosci.W2S.JakieMagazyny = "1,97000000";
+            produkty.Wlasciwosci.Magazyny.Add(new calbetro.Context.magazyny_kolejnosc { mag_MagazynId = 97000000, mag_NazwaMagazynu = "Sklep #Filia" });
+
+            string sql = produkty.Allegro(new DaneAllegro());
+
+            // The Allegro export builds the stock twice: for its quantity table and for its kits.
+            Assert.Equal(2, Regex.Matches(sql, @"\[Filia\]\.dbo\.STAN_MAGAZYNU s\d+ WHERE s\d+\.sts_ArtId = ar_ArtId AND s\d+\.sts_MagId = 2\)").Count);
         }
 
         [Fact]

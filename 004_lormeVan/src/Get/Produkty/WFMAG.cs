@@ -394,6 +394,7 @@ namespace lormeVan.Get.Produkty
         string StanyQuery(int sklepId)
         {
             string query;
+            string jakieMagazyny = Wlasciwosci.W2S.JakieMagazyny;
             string bazaQuery = StanyWieleBaz();
             string stanPoleWlasne = WFMagQueries.StanyPoleWlasne();
             if (stanPoleWlasne != string.Empty)
@@ -415,6 +416,7 @@ namespace lormeVan.Get.Produkty
                     query = string.Format(WFMagQueries.StanyDomyslne(), Wlasciwosci.W2S.JakieMagazyny, bazaQuery, sklepId);
                 }
             }
+            Wlasciwosci.W2S.JakieMagazyny = jakieMagazyny;
             return query;
         }
 
@@ -435,8 +437,8 @@ namespace lormeVan.Get.Produkty
 
         /// <summary>
         /// Builds extra stock subqueries for warehouses that are counted from other databases
-        /// listed in jakieBazyStan. As a side effect it removes those warehouses from
-        /// W2S.JakieMagazyny, so later readers of that setting see the shortened list.
+        /// listed in jakieBazyStan. It removes those warehouses from W2S.JakieMagazyny, so the
+        /// local stock of StanyQuery leaves them out; StanyQuery then puts the full list back.
         /// </summary>
         string StanyWieleBaz()
         {
