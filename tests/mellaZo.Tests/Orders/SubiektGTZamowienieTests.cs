@@ -123,5 +123,18 @@ namespace mellaZo.Tests.Orders
                 t.Rollback();
             }
         }
+
+        [DatabaseFact]
+        public void Transfer_stock_check_that_cannot_read_the_stock_says_so_rather_than_no_stock()
+        {
+            using (SqlConnection c = new SqlConnection(DatabaseFixture.Baza("Subiekt_Demo")))
+            {
+                c.Open();
+                SqlTransaction t = c.BeginTransaction();
+                // The stock query reads tw_PozCechy and bs_JestDokMa, which the demo lacks, so the read fails.
+                Assert.Null(SubiektGT.CheckStan("KUBEK", 1, 2m, c, t, null));
+                t.Rollback();
+            }
+        }
     }
 }

@@ -16,7 +16,7 @@ namespace lormeVan.Set.Zamowienia
         /// <summary>
         /// Returns stock rows for every warehouse holding the product matched by _symbol, ordered
         /// by warehouse id, in _trans. _magazyn and _ilosc are not used by the query. On any exception
-        /// the list stays empty, so callers cannot tell "no stock" from a failed read.
+        /// it returns null, so callers can tell a failed read from "no stock" (an empty list).
         /// </summary>
         public static List<MagazynyStan> CheckStan(string _symbol, int _magazyn, decimal _ilosc, SqlConnection _conn, SqlTransaction _trans, string poleSymbol)
         {
@@ -68,7 +68,7 @@ namespace lormeVan.Set.Zamowienia
             }
             catch
             {
-
+                rtn = null;
             }
             return rtn;
         }
@@ -102,6 +102,11 @@ namespace lormeVan.Set.Zamowienia
                 foreach (var erpDokument in _przedmioty.Pobierz().Where(p=>p.symbol!="_emo_dostawa").ToList())
                 {
                     var magazynyStan = CheckStan(erpDokument.symbol, magazynGlowny, erpDokument.ilosc, (SqlConnection)Conn, (SqlTransaction)Trans, Ustawienia.poCzymSzykacProduktu);
+                    if (magazynyStan == null)
+                    {
+                        ErrMsg = $"Błąd odczytu stanów magazynowych towaru {erpDokument.symbol}.";
+                        return false;
+                    }
                     
                     bool czyMM = false;
 
