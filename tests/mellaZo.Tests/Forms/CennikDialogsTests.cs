@@ -218,6 +218,23 @@ namespace mellaZo.Tests.Forms
             });
         }
 
+        [DatabaseFact]
+        public void ExclusionDictionaryClosedWhileLoadingStaysOpenUntilItsRowsAreIn()
+        {
+            Uruchom(() =>
+            {
+                using (a2c_slownik f = new a2c_slownik(Main.GetConnemoDB()) { sklep = 1 })
+                {
+                    f.Show();
+                    f.Close();
+                    Assert.False(f.IsDisposed);
+                    Assert.Contains("Proszę czekać...", okna);
+                    Czekaj(f, "bWload");
+                    Assert.Equal("gotowe.", Pole<ToolStripStatusLabel>(f, "tSSLabel").Text);
+                }
+            });
+        }
+
         /// <summary>Runs a try on the program's settings pointed at the stand-in (as MainMenuTests), answering dialogs.</summary>
         private void Uruchom(Action proba)
         {

@@ -525,6 +525,7 @@ namespace mellaZo.Formatki.Cennik
             this.Name = "a2c_slownik";
             this.Text = "Słownik wykluczeń";
             this.Load += new EventHandler(this.a2c_slownik_Load);
+            this.FormClosing += new FormClosingEventHandler(this.a2c_producent_FormClosing);
             this.panel1.ResumeLayout(false);
             this.tableLayoutPanel1.ResumeLayout(false);
             ((ISupportInitialize)(this.dGVpro)).EndInit();
