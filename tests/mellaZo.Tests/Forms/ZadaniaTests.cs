@@ -142,6 +142,17 @@ namespace mellaZo.Tests.Forms
                     Pole<Button>(f, "butZapisz").PerformClick();
                     akcje.Add(XDocument.Load(Directory.GetFiles(katalog, "*_Szybka.xml").Single()).Root.Element("Actions").Element("Exec"));
 
+                    // A task repeated every week, and one every month.
+                    foreach (string[] j in new[] { new[] { "tygodni", "P7D" }, new[] { "miesięcy", "P30D" } })
+                    {
+                        f = otworz("Automat", "Zadania");
+                        Pole<TextBox>(f, "tBTaskName").Text = j[0];
+                        Pole<TextBox>(f, "tBUserPassword").Text = "haslo";
+                        Pole<ComboBox>(f, "cBTimeUnit").SelectedItem = j[0];
+                        Pole<Button>(f, "butZapisz").PerformClick();
+                        Assert.Equal(j[1], XDocument.Load(Directory.GetFiles(katalog, "*_" + j[0] + ".xml").Single()).Root.Element("Triggers").Element("DailyTrigger").Element("Repetition").Element("Interval").Value);
+                    }
+
                     // The program started as the files action says, with no settings of its own.
                     Odpal(m, akcje[0]);
                     Assert.Equal(sb.DataSource, DbConfigParameters.cmdServer);

@@ -477,11 +477,12 @@ namespace mellaZo.Formatki.Automat
                             break;
 
                         case "tygodni":
-                            timeSpanTaskHandling = TimeSpan.FromDays(timeVal);
+                            timeSpanTaskHandling = TimeSpan.FromDays(timeVal * 7);
                             break;
 
+                        // A month is taken as 30 days.
                         case "miesięcy":
-                            timeSpanTaskHandling = TimeSpan.FromHours(timeVal);
+                            timeSpanTaskHandling = TimeSpan.FromDays(timeVal * 30);
                             break;
 
                         // Any unit not listed here, including "lat" and free text typed into the
