@@ -719,14 +719,14 @@ namespace mellaZo.objekty
         }
 
         /// <summary>
-        /// Returns the first translated name found for the attribute name, or the name itself when
-        /// no translation exists.
+        /// Returns the attribute name's translation into the language lang, or the name itself when
+        /// it has none in that language.
         /// </summary>
         public static string GetAtrybutNazwa(this string value, int lang, List<atrybuty_nazwa> xNazwa, List<atrybuty_nazwa_lang> xLang)
         {
             var rr = xNazwa
                     .Where(a => a.atrn_Nazwa == value)
-                    .Join(xLang,
+                    .Join(xLang.Where(t => t.atrnLang_Lang == lang),
                     s => s.atrn_Id,
                     t => t.atrnLang_Atrybut,
                     (s, t) => new { atrybut = s, lang_name = t }).Select(a => new { Nazwa = a.lang_name.atrnLang_Nazwa }).FirstOrDefault();

@@ -80,5 +80,18 @@ namespace mellaZo.Tests.Model
             w.Ilosc = 1;
             Assert.Equal(consts.status_Nieznany, ExtensionMethods.GetStatus(w, Statusy(), sklepStatus));
         }
+
+        [Fact]
+        public void AttributeNameIsTranslatedIntoTheAskedLanguage()
+        {
+            var nazwy = new List<atrybuty_nazwa> { new atrybuty_nazwa { atrn_Id = 3, atrn_Nazwa = "Kolor" } };
+            var tlumaczenia = new List<atrybuty_nazwa_lang>
+            {
+                new atrybuty_nazwa_lang { atrnLang_Atrybut = 3, atrnLang_Lang = 1, atrnLang_Nazwa = "Colour" },
+                new atrybuty_nazwa_lang { atrnLang_Atrybut = 3, atrnLang_Lang = 2, atrnLang_Nazwa = "Farbe" },
+            };
+            Assert.Equal("Farbe", "Kolor".GetAtrybutNazwa(2, nazwy, tlumaczenia));
+            Assert.Equal("Kolor", "Kolor".GetAtrybutNazwa(0, nazwy, tlumaczenia));
+        }
     }
 }
