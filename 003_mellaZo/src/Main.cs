@@ -1216,7 +1216,7 @@ namespace mellaZo
                 {
                     if (Convert.ToInt32(Wersja[1]) >= wersjaAssembly.Minor || Convert.ToInt32(Wersja[0]) > wersjaAssembly.Major)
                     {
-                        if (Convert.ToInt32(Wersja[2]) > wersjaAssembly.Build || Convert.ToInt32(Wersja[1]) > wersjaAssembly.Minor)
+                        if (Convert.ToInt32(Wersja[2]) > wersjaAssembly.Build || Convert.ToInt32(Wersja[1]) > wersjaAssembly.Minor || Convert.ToInt32(Wersja[0]) > wersjaAssembly.Major)
                         {
                             czyNowaWersja = true;
                             emoToolKit.objekty.licencje lictmp = new licencje(uLicencja);
