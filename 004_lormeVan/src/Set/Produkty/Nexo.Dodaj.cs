@@ -688,70 +688,37 @@ namespace lormeVan.Set.Produkty
 
                                     asortymenti.Dane.PodstawowaJednostkaMiaryAsortymentu.PodstawowyKodKreskowy = kod;
                                 }
-
-                                if (string.IsNullOrEmpty(produkt.Wysokosc) == false)
+                            }
+                            // Sizes are applied with or without an EAN.
+                            if (string.IsNullOrEmpty(produkt.Wysokosc) == false)
+                            {
+                                int value = 0;
+                                // Sizes are parsed as whole numbers. Text that fails to
+                                // parse, or is 0 or less, leaves the stored size
+                                // unchanged.
+                                int.TryParse(produkt.Wysokosc, out value);
+                                if (value > 0)
                                 {
-                                    int value = 0;
-                                    // Sizes are parsed as whole numbers. Text that fails to
-                                    // parse, or is 0 or less, leaves the stored size
-                                    // unchanged.
-                                    int.TryParse(produkt.Wysokosc, out value);
-                                    if (value > 0)
-                                    {
-                                        asortymenti.Dane.PodstawowaJednostkaMiaryAsortymentu.RozmiarWysokosc = value;
-                                    }
-                                }
-                                if (string.IsNullOrEmpty(produkt.Szerokosc) == false)
-                                {
-                                    int value = 0;
-                                    int.TryParse(produkt.Szerokosc, out value);
-                                    if (value > 0)
-                                    {
-                                        asortymenti.Dane.PodstawowaJednostkaMiaryAsortymentu.RozmiarSzerokosc = value;
-                                    }
-                                }
-                                if (string.IsNullOrEmpty(produkt.Dlugosc) == false)
-                                {
-                                    int value = 0;
-                                    int.TryParse(produkt.Dlugosc, out value);
-                                    if (value > 0)
-                                    {
-                                        asortymenti.Dane.PodstawowaJednostkaMiaryAsortymentu.RozmiarDlugosc = value;
-                                    }
+                                    asortymenti.Dane.PodstawowaJednostkaMiaryAsortymentu.RozmiarWysokosc = value;
                                 }
                             }
-                            else
+                            if (string.IsNullOrEmpty(produkt.Szerokosc) == false)
                             {
-                                // Without an EAN the sizes are still applied, with the same parse
-                                // and positive-value rule.
-                                if (string.IsNullOrEmpty(produkt.Wysokosc) == false)
+                                int value = 0;
+                                int.TryParse(produkt.Szerokosc, out value);
+                                if (value > 0)
                                 {
-                                    int value = 0;
-                                    int.TryParse(produkt.Wysokosc, out value);
-                                    if (value > 0)
-                                    {
-                                        asortymenti.Dane.PodstawowaJednostkaMiaryAsortymentu.RozmiarWysokosc = value;
-                                    }
+                                    asortymenti.Dane.PodstawowaJednostkaMiaryAsortymentu.RozmiarSzerokosc = value;
                                 }
-                                if (string.IsNullOrEmpty(produkt.Szerokosc) == false)
+                            }
+                            if (string.IsNullOrEmpty(produkt.Dlugosc) == false)
+                            {
+                                int value = 0;
+                                int.TryParse(produkt.Dlugosc, out value);
+                                if (value > 0)
                                 {
-                                    int value = 0;
-                                    int.TryParse(produkt.Szerokosc, out value);
-                                    if (value > 0)
-                                    {
-                                        asortymenti.Dane.PodstawowaJednostkaMiaryAsortymentu.RozmiarSzerokosc = value;
-                                    }
+                                    asortymenti.Dane.PodstawowaJednostkaMiaryAsortymentu.RozmiarDlugosc = value;
                                 }
-                                if (string.IsNullOrEmpty(produkt.Dlugosc) == false)
-                                {
-                                    int value = 0;
-                                    int.TryParse(produkt.Dlugosc, out value);
-                                    if (value > 0)
-                                    {
-                                        asortymenti.Dane.PodstawowaJednostkaMiaryAsortymentu.RozmiarDlugosc = value;
-                                    }
-                                }
-
                             }
                             // A weight of 0 or less keeps the stored mass.
                             if (produkt.Waga > 0m)
