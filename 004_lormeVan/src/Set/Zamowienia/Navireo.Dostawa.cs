@@ -146,14 +146,13 @@ namespace lormeVan.Set.Zamowienia
                         {
                             string[] wyklucz = magazyn.Wykluczenia.Split(';');
                             // Each entry is a warehouse number; a single one needs no ";".
-                            if (wyklucz.Length > 0)
-                                foreach (string z in wyklucz)
-                                {
-                                    var mag = order.Where(w => w.Magazyn.ToString() == z).FirstOrDefault();
-                                    // A number that matches no warehouse gives null, and removing
-                                    // null from the list does nothing.
-                                    order.Remove(mag);
-                                }
+                            foreach (string z in wyklucz)
+                            {
+                                var mag = order.Where(w => w.Magazyn.ToString() == z).FirstOrDefault();
+                                // A number that matches no warehouse gives null, and removing
+                                // null from the list does nothing.
+                                order.Remove(mag);
+                            }
                         }
 
                         // Only stock rows of warehouses other than magGl that also appear in the

@@ -178,15 +178,12 @@ namespace lormeVan.Set.Zamowienia
                                 var wykluczenia = magazynGlownyOpcje.Wykluczenia.Split(';');
                                 // Every part must parse as an integer, so an empty part from a
                                 // trailing ';' throws.
-                                if (wykluczenia.Length > 0)
+                                foreach (var z in wykluczenia)
                                 {
-                                    foreach (var z in wykluczenia)
-                                    {
-                                        var doUsuniecia = MagazynyDomyslne.Where(w => w.Magazyn == Convert.ToInt32(z)).FirstOrDefault();
-                                        // Removing a null result (an id not in the list) is a
-                                        // no-op, and only the first matching entry is removed.
-                                        MagazynyDomyslne.Remove(doUsuniecia);
-                                    }
+                                    var doUsuniecia = MagazynyDomyslne.Where(w => w.Magazyn == Convert.ToInt32(z)).FirstOrDefault();
+                                    // Removing a null result (an id not in the list) is a
+                                    // no-op, and only the first matching entry is removed.
+                                    MagazynyDomyslne.Remove(doUsuniecia);
                                 }
                             }
 
