@@ -57,7 +57,7 @@ namespace lormeVan.Set.Zamowienia.Zestaw
             List<calbetro.Core.web.ZestawProdukt> zestawy = new List<calbetro.Core.web.ZestawProdukt>();
             
             //MAG
-            string query = string.Format(@"
+            string query = @"
                     select T.st_Expl, T.TW_TwId, T.TW_Symbol, T.TW_TwKod, T.TW_Nazwa, TW_VatSp as TW_VAT, T.TW_PrzelicznikMag as TW_Przelicznik, T.TW_JednMiarSymbol as JM, T.TW_EANKod as EAN,  T.TW_PodstCena as TW_Cena, T.VATN, T.VATW 
                     from 
                     (select 1 as st_Expl, tw.TW_TwId, tw.TW_Symbol, tw.TW_Symbol as TW_TwKod, tw.TW_Nazwa, tw.TW_VatSp, tw.TW_PrzelicznikMag, tw.TW_JednMiarSymbol, tw.TW_EANKod, tw.TW_PodstCena, vat.VAT_Nazwa as VATN, vat.VAT_Wartosc as VATW 
@@ -74,7 +74,7 @@ namespace lormeVan.Set.Zamowienia.Zestaw
                     left join cdn.TwrKpl zt on zt.TK_TwrIDKpl = tw.TW_TwId 
                     where tw.TW_TwId = @twid   
                     and zt.TK_TwrIDKpl is not null ) as T
-                    ", poCzymSzukacProduktu);
+                    ";
 
              using (DataTable dt = new DataTable())
              {
