@@ -32,5 +32,14 @@ namespace mellaZo.Tests.Lorme
 
             Assert.Equal(new[] { 5 }, uchwyt.Zbior<DokumentZK>().Select(d => d.Id).ToArray());
         }
+
+        [Fact]
+        public void SferaOpenThatFailsBeforeTheLoginSaysWhy()
+        {
+            var conn = new SferaGT { Dane = new Wejcie() };
+
+            Assert.False(conn.Open());
+            Assert.False(string.IsNullOrEmpty(conn.ErrMsg));
+        }
     }
 }

@@ -260,9 +260,9 @@ namespace lormeVan.Set.Connection
                         }
                     }
 
-                    // If ErrMsg is null rather than empty, this branch is skipped and ErrMsg stays
-                    // null.
-                    if (ErrMsg == String.Empty)
+                    // With no message parsed from the inner exception, the exception's own
+                    // message is used.
+                    if (String.IsNullOrEmpty(ErrMsg))
                     {
                         ErrMsg = e.Message;
                     }
