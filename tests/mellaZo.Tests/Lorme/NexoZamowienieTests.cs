@@ -303,14 +303,16 @@ namespace mellaZo.Tests.Lorme
             Assert.Equal(2m, mm.Pozycje.Single().Ilosc);
         }
 
-        [Fact]
-        public void A_single_excluded_warehouse_gives_no_goods()
+        [Theory]
+        [InlineData("2")]
+        [InlineData("2;")]
+        public void A_single_excluded_warehouse_gives_no_goods(string wykluczenia)
         {
             kubek.StanyMagazynowe.First().IloscDostepna = 0m;
             Zrodlo(2, "Zapas", 5m);
             Magazyn trzeci = Zrodlo(3, "Trzeci", 5m);
             lormeVan.Opcje.MM ustawienia = UstawieniaMM();
-            ustawienia.KolejnoscMagazynow.Add(new ImportDokumentu.WarehouseOrder { Magazyn = 1, Wykluczenia = "2" });
+            ustawienia.KolejnoscMagazynow.Add(new ImportDokumentu.WarehouseOrder { Magazyn = 1, Wykluczenia = wykluczenia });
 
             Assert.Same(trzeci, Przesun(2m, ustawienia, false, 2, 3).Single().DokumentMMW.Magazyn);
         }

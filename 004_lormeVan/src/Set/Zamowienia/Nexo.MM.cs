@@ -175,9 +175,9 @@ namespace lormeVan.Set.Zamowienia
 
                             if (magazynGlownyOpcje != null && !string.IsNullOrEmpty(magazynGlownyOpcje.Wykluczenia))
                             {
-                                var wykluczenia = magazynGlownyOpcje.Wykluczenia.Split(';');
-                                // Every part must parse as an integer, so an empty part from a
-                                // trailing ';' throws.
+                                var wykluczenia = magazynGlownyOpcje.Wykluczenia.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+                                // Every part must parse as an integer; empty parts, such as one
+                                // after a trailing ';', are skipped.
                                 foreach (var z in wykluczenia)
                                 {
                                     var doUsuniecia = MagazynyDomyslne.Where(w => w.Magazyn == Convert.ToInt32(z)).FirstOrDefault();
