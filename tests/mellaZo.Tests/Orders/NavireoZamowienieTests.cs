@@ -51,6 +51,28 @@ namespace mellaZo.Tests.Orders
         }
 
         [DatabaseFact]
+        public void Changing_an_orders_flag_writes_its_payment_text_and_operator()
+        {
+            using (SqlConnection c = new SqlConnection(DatabaseFixture.Baza("Subiekt_Demo")))
+            {
+                c.Open();
+                SqlTransaction t = c.BeginTransaction();
+                new SqlCommand("ALTER TABLE dok__Dokument ADD dok_PlatnoscOpis nvarchar(255) NULL, dok_ZrodloSynchronizacji nvarchar(50) NULL, dok_WytworzyłUserId int NULL; " +
+                    "INSERT INTO dok__Dokument (dok_Id, dok_Typ, dok_NrPelny) VALUES (9302, 16, 'ZK 9302')", c, t).ExecuteNonQuery();
+                new SqlCommand("CREATE PROCEDURE prcMoria_UpdateFlagi @TypObiektu int, @PersonelId int, @DokumentId int, @FlagaId int, @Identyfikator nvarchar(50) AS RETURN 0", c, t).ExecuteNonQuery();
+                Navireo navireo = new Navireo { Conn = c, Trans = t };
+
+                Assert.True(navireo.ZmienFlage(9302, 0, 1, 5, "Kurier", "Przelew", 0, out string numer), navireo.ErrMsg);
+                SqlDataReader r = new SqlCommand("SELECT dok_PlatnoscOpis, dok_WytworzyłUserId FROM dok__Dokument WHERE dok_Id = 9302", c, t).ExecuteReader();
+                Assert.True(r.Read());
+                Assert.Equal("Przelew", r.GetString(0));
+                Assert.Equal(5, r.GetInt32(1));
+                r.Close();
+                t.Rollback();
+            }
+        }
+
+        [DatabaseFact]
         public void Order_completion_check_finds_an_order_covered_by_stock_complete()
         {
             using (SqlConnection c = new SqlConnection(DatabaseFixture.Baza("Subiekt_Demo")))

@@ -606,13 +606,15 @@ namespace lormeVan.Set.Zamowienia
                     using (SqlCommand cmd = new SqlCommand(@"UPDATE [dbo].[dok__Dokument] SET [dok_PlatnoscOpis] = @PlatnoscTekst, [dok_ZrodloSynchronizacji] = @Source, [dok_WytworzyłUserId] = @OperatorId WHERE dok_Id = @DokId", (SqlConnection)Conn))
                     {
                         cmd.Transaction = (SqlTransaction)Trans;
-                        cmd.Parameters.Add("@PlatnoscTekst", SqlDbType.NVarChar, 255).Value = DostawaTekst;
-                        cmd.Parameters.Add("@DostawaTekst", SqlDbType.NVarChar, 255).Value = PlatnoscTekst;
+                        cmd.Parameters.Add("@PlatnoscTekst", SqlDbType.NVarChar, 255).Value = PlatnoscTekst;
+                        cmd.Parameters.Add("@DostawaTekst", SqlDbType.NVarChar, 255).Value = DostawaTekst;
                         cmd.Parameters.Add("@Status", SqlDbType.Int).Value = status;
                         cmd.Parameters.Add("@Sklep", SqlDbType.Int).Value = sklep;
+                        cmd.Parameters.Add("@Source", SqlDbType.NVarChar, 50).Value = komentarz;
+                        cmd.Parameters.Add("@OperatorId", SqlDbType.Int).Value = personelId;
                         cmd.Parameters.Add("@DokId", SqlDbType.Int);
                         cmd.Parameters["@DokId"].Direction = ParameterDirection.InputOutput;
-                        cmd.Parameters["@DokId"].Value = 0;
+                        cmd.Parameters["@DokId"].Value = dokId;
                         cmd.ExecuteNonQuery();
 
                         int dokumentId = 0;
