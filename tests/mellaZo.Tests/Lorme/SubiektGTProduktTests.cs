@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using calbetro.Core.web.ProduktyPomoc;
 using lormeVan.Set.Produkty;
@@ -51,6 +52,41 @@ namespace mellaZo.Tests.Lorme
                 Assert.Equal("Kubek duży", Jedno(c, t, "SELECT tw_Nazwa FROM tw__Towar WHERE tw_Symbol = @s", symbol));
                 Assert.Equal(246m, Convert.ToDecimal(Jedno(c, t, "SELECT tc_CenaBrutto1 FROM tw_Cena JOIN tw__Towar ON tw_Id = tc_IdTowar WHERE tw_Symbol = @s", symbol)));
                 t.Rollback();
+            }
+        }
+
+        [DatabaseFact]
+        public void Price_only_update_with_a_missing_variant_writes_no_price_set_for_product_0()
+        {
+            string symbol = "C" + DateTime.Now.Ticks.ToString().Substring(8);
+            using (SqlConnection c = new SqlConnection(DatabaseFixture.Baza("Subiekt_Demo")))
+            {
+                c.Open();
+                new SqlCommand("IF DB_ID('SL_PUBLIC') IS NULL CREATE DATABASE SL_PUBLIC", c).ExecuteNonQuery();
+                c.ChangeDatabase("SL_PUBLIC");
+                new SqlCommand("IF OBJECT_ID('dbo.WlasciwoscCecha_Dodaj', 'P') IS NULL EXEC('CREATE PROCEDURE dbo.WlasciwoscCecha_Dodaj @Nazwa nvarchar(50), @Wartosc nvarchar(50), @Identyfikator int, @Cecha bigint OUTPUT AS SET @Cecha = 7')", c).ExecuteNonQuery();
+                c.ChangeDatabase("Subiekt_Demo");
+                try
+                {
+                    using (SqlTransaction t = c.BeginTransaction())
+                    {
+                        SqlCommand nowy = new SqlCommand("INSERT INTO tw__Towar (tw_Id, tw_Symbol, tw_Nazwa) VALUES (@id, @s, 'Kubek')", c, t);
+                        nowy.Parameters.AddWithValue("@id", subiekt_api.sys.Identity("sl_TowarPodstawowy", c, t));
+                        nowy.Parameters.AddWithValue("@s", symbol);
+                        nowy.ExecuteNonQuery();
+                        SubiektGT gt = new SubiektGT { Conn = c, Trans = t, Konfiguracja = new Ustawienia { Typ = TypAktualizacji.TylkoCena, poCzymSzukacProduktu = "Tw_Symbol", PoziomCenyDetal = "Tc_cenanetto1", SeperatorAtrybutu = "-" } };
+                        Produkt p = new Produkt { Symbol = symbol, Nazwa = "Kubek", StawkaVAT = 23, Ceny = new Cena { Detal = 100 } };
+                        p.Atrybuty = new List<Atrybut> { new Atrybut { Cecha = "Kolor", Wartosc = "Czerwony", Symbol = string.Empty, EAN = string.Empty, Cena = new Cena() } };
+
+                        Assert.True(gt.Dodaj(p), gt.ErrMsg);
+                        Assert.Equal(100m, Convert.ToDecimal(Jedno(c, t, "SELECT tc_CenaNetto1 FROM tw_Cena JOIN tw__Towar ON tw_Id = tc_IdTowar WHERE tw_Symbol = @s", symbol)));
+                        Assert.Equal(0, Convert.ToInt32(Jedno(c, t, "SELECT COUNT(*) FROM tw_Cena WHERE tc_IdTowar = 0", symbol)));
+                    }
+                }
+                finally
+                {
+                    new SqlCommand("DROP DATABASE SL_PUBLIC", c).ExecuteNonQuery();
+                }
             }
         }
 

@@ -1247,9 +1247,9 @@ namespace lormeVan.Set.Produkty
                                 SymbolSubiektGT = produkt.SymbolSubiektGT,
                                 Waga = produkt.Waga
                             };
-                            // Ids 0 and 1 both count as new here.
-                            CzyNowyProdukt = towId <= 1;
-                            if (Wynik)
+                            // A variant that is not found (id 0) gets no prices.
+                            CzyNowyProdukt = towId < 1;
+                            if (Wynik && towId > 0)
                             {
                                 if (Konfiguracja.CzyAktualizowacCeny || CzyNowyProdukt)
                                 {
@@ -1458,7 +1458,7 @@ namespace lormeVan.Set.Produkty
                                 SymbolSubiektGT = produkt.SymbolSubiektGT,
                                 Waga = produkt.Waga
                             };
-                            CzyNowyProdukt = towId <= 1;
+                            CzyNowyProdukt = towId < 1;
                             // Variants whose built symbol is longer than 20 characters are skipped
                             // without an error.
                             if (Wynik && tmp.Symbol.Length <= 20)
