@@ -604,3 +604,22 @@ CREATE TABLE CDN.TwrKpl (
     TK_Cena decimal(18,4) NULL
 )
 -- ==== end WFMAG kits
+GO
+-- ==== WFMAG orders: the order header, its lines, the articles' units and the payment schedules 004's
+-- ==== Set.Zamowienia.WFMAG reads and writes when it (re)writes an order's lines
+USE WAPRO_Demo
+CREATE TABLE dbo.ZAMOWIENIE (ID_ZAMOWIENIA numeric(18, 0) NOT NULL PRIMARY KEY, ID_FIRMY numeric(18, 0) NULL, ID_MAGAZYNU numeric(18, 0) NULL,
+    ID_KONTRAHENTA numeric(18, 0) NULL, ID_UZYTKOWNIKA numeric(18, 0) NULL, NUMER varchar(30) NULL, NR_ZAMOWIENIA_KLIENTA varchar(50) NULL,
+    DATA int NULL, OBLICZANIE_WG_CEN varchar(9) NULL, STAN_REALIZ varchar(1) NULL, STATUS_ZAM varchar(20) NULL, TYP tinyint NULL,
+    AUTONUMER int NULL, SEMAFOR tinyint NULL, FLAGA_STANU tinyint NULL)
+CREATE TABLE dbo.POZYCJA_ZAMOWIENIA (ID_POZYCJI_ZAMOWIENIA numeric(18, 0) NOT NULL PRIMARY KEY, ID_ZAMOWIENIA numeric(18, 0) NULL,
+    ID_ARTYKULU numeric(18, 0) NULL, ID_MAGAZYNU numeric(18, 0) NULL, ID_DOKUMENTU_HANDLOWEGO numeric(18, 0) NULL, LP int NULL, LP_MAG int NULL,
+    ZNAK int NULL, RODZAJ_ARTYKULU int NULL, ILOSC decimal(16, 6) NULL, ILOSC_MAG decimal(16, 6) NULL, PRZELICZNIK decimal(16, 6) NULL,
+    JEDNOSTKA varchar(10) NULL, OPIS varchar(max) NULL, CENA_NETTO decimal(16, 4) NULL, CENA_BRUTTO decimal(16, 4) NULL,
+    CENA_WALUTA decimal(16, 4) NULL, RABAT decimal(16, 6) NULL, WARTOSC_NETTO decimal(16, 2) NULL, WARTOSC_BRUTTO decimal(16, 2) NULL,
+    WARTOSC_VAT decimal(16, 2) NULL, KOD_VAT varchar(3) NULL, STAWKA_VAT decimal(16, 6) NULL, DO_REZERWACJI decimal(16, 6) NULL,
+    DATA_DODANIA int NULL, WALUTA varchar(3) NULL, TRANSAKCJA varchar(50) NULL)
+CREATE TABLE dbo.JEDNOSTKA (ID_JEDNOSTKI numeric(18, 0) NOT NULL PRIMARY KEY, ID_FIRMY numeric(18, 0) NULL, SKROT varchar(10) NULL,
+    NAZWA varchar(50) NULL, PRZELICZNIK decimal(16, 6) NULL)
+CREATE TABLE dbo.PLATNOSCI_SCHEMAT (ID_SCHEMATU numeric(18, 0) NOT NULL)
+-- ==== end WFMAG orders

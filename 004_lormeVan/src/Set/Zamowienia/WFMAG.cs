@@ -1978,9 +1978,12 @@ namespace lormeVan.Set.Zamowienia
                             if (!String.IsNullOrEmpty(jednostka.SKROT))
                             {
                                 lineP.JMs = jednostka.SKROT;
-                                // The quantity is scaled by the unit factor. Example: 2 packs with
-                                // factor 12 give 24.
+                                // The quantity is scaled by the unit factor and both prices are
+                                // divided by it, so the line value stays the same. Example: 2
+                                // packs at 24 with factor 12 give 24 at 2.
                                 lineP.Ilosc = lineP.Ilosc * jednostka.PRZELICZNIK.Value;
+                                lineP.CenaBrutto = lineP.CenaBrutto / jednostka.PRZELICZNIK.Value;
+                                lineP.CenaNetto = lineP.CenaNetto / jednostka.PRZELICZNIK.Value;
                                 newLinia.Ob_Przelicznik = jednostka.PRZELICZNIK.Value;
                             }
                         }
