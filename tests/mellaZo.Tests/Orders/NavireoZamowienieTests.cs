@@ -10,6 +10,11 @@ namespace mellaZo.Tests.Orders
     /// <summary>The Navireo order writer's reads of a Navireo database (its tables made in the test's transaction).</summary>
     public class NavireoZamowienieTests
     {
+        // The Navireo tables the transfer stock check reads.
+        private const string TabeleStanow = "CREATE TABLE Towar (tw_Id int, tw_Symbol varchar(20), tw_IdVatSp int, tw_CenaNetto money); " +
+            "CREATE TABLE MagazynyStan (st_TowId int, st_MagId int, st_Stan money, st_StanRez money); " +
+            "CREATE TABLE Magazyny (mag_Id int, mag_Nazwa varchar(50)); CREATE TABLE VATStawka (vat_Id int, vat_Stawka money)";
+
         [DatabaseFact]
         public void Transfer_stock_check_reads_every_warehouse_inside_the_open_transaction()
         {
@@ -17,10 +22,7 @@ namespace mellaZo.Tests.Orders
             {
                 c.Open();
                 SqlTransaction t = c.BeginTransaction();
-                new SqlCommand("CREATE TABLE Towar (tw_Id int, tw_Symbol varchar(20), tw_IdVatSp int, tw_CenaNetto money); " +
-                    "CREATE TABLE MagazynyStan (st_TowId int, st_MagId int, st_Stan money, st_StanRez money); " +
-                    "CREATE TABLE Magazyny (mag_Id int, mag_Nazwa varchar(50)); CREATE TABLE VATStawka (vat_Id int, vat_Stawka money); " +
-                    "INSERT INTO Towar VALUES (7, 'KUBEK', 1, 10); INSERT INTO VATStawka VALUES (1, 23); " +
+                new SqlCommand(TabeleStanow + "; INSERT INTO Towar VALUES (7, 'KUBEK', 1, 10); INSERT INTO VATStawka VALUES (1, 23); " +
                     "INSERT INTO Magazyny VALUES (1, 'Główny'); INSERT INTO Magazyny VALUES (2, 'Zapas'); " +
                     "INSERT INTO MagazynyStan VALUES (7, 1, 1, 0); INSERT INTO MagazynyStan VALUES (7, 2, 5, 1)", c, t).ExecuteNonQuery();
 
@@ -40,9 +42,7 @@ namespace mellaZo.Tests.Orders
             {
                 c.Open();
                 SqlTransaction t = c.BeginTransaction();
-                new SqlCommand("CREATE TABLE Towar (tw_Id int, tw_Symbol varchar(20), tw_IdVatSp int, tw_CenaNetto money); " +
-                    "CREATE TABLE MagazynyStan (st_TowId int, st_MagId int, st_Stan money, st_StanRez money); " +
-                    "CREATE TABLE Magazyny (mag_Id int, mag_Nazwa varchar(50)); CREATE TABLE VATStawka (vat_Id int, vat_Stawka money)", c, t).ExecuteNonQuery();
+                new SqlCommand(TabeleStanow, c, t).ExecuteNonQuery();
 
                 // The configured search field is not a column of Towar, so the read fails.
                 Assert.Null(Navireo.CheckStan("KUBEK", 1, 2m, c, t, "tw_PodstKodKresk"));
